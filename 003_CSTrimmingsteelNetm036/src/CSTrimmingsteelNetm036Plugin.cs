@@ -30,7 +30,7 @@ namespace CS_Trimming_steel_Net_m036
         public const double supHandLen = 120;
         private PluginSettings m_Data;
         private List<InputDefinition> m_InputList = null;
-        private List<Part> list_part = null;
+        private List<Part> list_part = new List<Part>();
 
         /**
          * This is constructor
@@ -108,211 +108,219 @@ namespace CS_Trimming_steel_Net_m036
 
                 if (true == IsSuccess)
                 {
-                    // m_InputList is null when the plugin is run again from saved input without
-                    // DefineInput in this session. The stored input is then adopted.
-                    if (m_InputList == null)
-                    {
-                        m_InputList = input;
-                        m_Data.LoadFromModelInfo(m_InputList);
-                    }
-                 if (m_Data.IsValid)
-                {
-                    int count = input.Count;
-                    int count_part;
-                    int i = 0;
-                    List<int> list_idPart = new List<int>();
-                    SetPlane setPlane = new SetPlane(m_Data.Model);
-                    // All entries except the last are part identifiers; the last is the support
-                    // point. Duplicate identifiers are skipped so a part picked twice is counted
-                    // and cut only once.
-                    for (; i < count-1; i++)
-                    {
-                        //create list of input parts
-                        Identifier id = input[i].GetInput() as Identifier;
-                        Part part = (Part)m_Data.Model.SelectModelObject(id);
-                        if(list_idPart.Contains(part.Identifier.ID)==false)
-                        {
-                            list_part.Add(part);
-                            list_idPart.Add(part.Identifier.ID);
-                            setPlane.AddModelObjects(part);
-                        }
-                    }
-                    count_part = list_part.Count;
-                    // At least three distinct parts are needed because the first and last act as
-                    // end members and only the ones between them are cut.
-                    if (count_part > 2)
-                    {
-                        //get pass point
-                        Point pointChunk = (Point)input[count - 1].GetInput() as Point;
-                        setPlane.AddPoints(pointChunk);
-
-                        //set work plane from coordinate system of part[1]
-                        CoordinateSystem cooL = list_part[1].GetCoordinateSystem();
-                        Vector slcX = cooL.AxisX;
-                        slcX.Normalize();
-                        slcX = new Vector(slcX.Y, -slcX.X, 0);
-                        cooL.AxisX.Normalize();
-                        setPlane.Begin(cooL.Origin, cooL.AxisX, -1 * slcX);
-
-                        //sort part
-                        list_part.Sort(SortPart);
-                        
-                        // The arm length is split evenly about its centre; for space 300 each arm
-                        // extends 150 to either side.
-                        double tmpSpace = m_Data.space / 2;
-                        double bmThickness;
-                        //get thickness of baseplate
-                        if (m_Data.BasePlateProfile != "")
-                        {
-                            // With a base plate profile set, its thickness is read from the
-                            // catalog. Otherwise the default thicknessMB of 10 is used.
-                            bmThickness = GetProperty(m_Data.BasePlateProfile, StringTableLoader.GetString(14457));
-                        }
-                        else bmThickness = thicknessMB;
-                        //get thickness of stiffener profile
-                        double bm_SH_Thickness = GetProperty(m_Data.stiffenerProfile, StringTableLoader.GetString(14457));
-                        //height of main beam
-                        double height = 0;
-                        
-                        Point pt0 = new Point();
-                        Point pt1 = new Point();
-                        Part startPart = list_part[1];
-                        double pointChunk_X = pointChunk.X;
-                        double sh_offset_Z = m_Data.SupporthandOffsetEnlarge + bm_SH_Thickness;
-                        double bm_offset_Z = m_Data.MainbeamOffset + bm_SH_Thickness;
-                        // The height falls back to the solid's extent in local X when the report
-                        // property is unavailable.
-                        if (!startPart.GetReportProperty(StringTableLoader.GetString(14458), ref height))
-                        {
-                            height = Math.Abs(startPart.GetSolid().MaximumPoint.X - startPart.GetSolid().MinimumPoint.X);
-                        }
-                        //check pointChunk.X against half of height to choose the cutting side
-                        Point ptCutPlane = new Point();
-                        bool isLeft;
-                        // A point in the lower half of the member height (X up to height/2) cuts
-                        // on the left. The cut plane is moved inward by the support hand offset
-                        // plus the plate thickness, toward the member's middle. For example, with
-                        // X 50, offset 15 and thickness 10 the cut lies at X 75.
-                        if (Compare.LE(pointChunk.X, height / 2))
-                        {
-                            pointChunk_X = pointChunk_X + m_Data.SupporthandOffset + bmThickness;
-                            ptCutPlane = new Point(pointChunk_X, pointChunk.Y, pointChunk.Z);
-                            isLeft = true;
-                        }
-                        else
-                        {
-                            pointChunk_X = pointChunk_X - m_Data.SupporthandOffset - bmThickness;
-                            ptCutPlane = new Point(pointChunk_X, pointChunk.Y, pointChunk.Z);
-                            isLeft = false;
-                        }
-                        setPlane.AddPoints(ptCutPlane);
-                      
-                        //plane
-                        Plane plane = new Plane();
-                        // The plane axes are swapped between sides, so the plane normal points the
-                        // opposite way and the kept material stays on the correct side of the cut.
-                        if (Compare.LE(pointChunk.X, height / 2))
-                        {
-                            plane.AxisY = new Vector(0, -100, 0);
-                            plane.AxisX = new Vector(0, 0, -100);
-                        }
-                        else
-                        {
-                            plane.AxisX = new Vector(0, -100, 0);
-                            plane.AxisY = new Vector(0, 0, -100);
-                        }
-                        plane.Origin = ptCutPlane;
-                        
-                        // cut all part in list_part by using plane
-                        //---------- BEGIN THE PERFORMANCE FOR CUTTING ALL PART ---------
-                        CutAllParts(plane, setPlane);
-                        //---------- END THE PERFORMANCE FOR CUTTING ALL PART---------
-
-                            //set original point of main plane
-                            Part lastPart = list_part[count_part - 1];
-                        setPlane.AddModelObjects(lastPart);
-                        //find lowest beam and make coosy plane
-                        Part p1 = getBeamG1(list_part);
-                        // The plate sits one plate thickness below the lowest inner member.
-                        double pt0Z = p1.GetSolid().MinimumPoint.Z - bmThickness;
-                        //pt0 lies behind the first part, pt1 in front of the last part
-                        startPart = list_part[0];
-                        // pt0 is set past the first part by the stiffener thickness plus the
-                        // enlarge offset, and pt1 is set before the last part by the same
-                        // thickness plus the main beam offset. Both share the same X and Z.
-                        pt0 = new Point(pointChunk.X, startPart.GetSolid().MaximumPoint.Y + sh_offset_Z, pt0Z);
-                        pt1 = new Point(pointChunk.X, lastPart.GetSolid().MinimumPoint.Y - bm_offset_Z, pt0Z);
-                        setPlane.AddPoints(pt0, pt1);
-                        // pt0 and pt1 are swapped when needed so that the plate always runs from
-                        // higher to lower Y on the left side and from lower to higher Y on the
-                        // right side, matching the axes used below.
-                        if ((isLeft == true && Compare.GE(pt0.Y, pt1.Y)) || isLeft == false && Compare.LE(pt0.Y, pt1.Y))
-                        {
-                            Point tmpPt = pt0;
-                            pt0 = pt1;
-                            pt1 = tmpPt;
-                        }
-
-                        if (isLeft == true)
-                        {
-                            Vector setSlotVX = new Vector(100, 0, 0);
-                            Vector setSlotVY = new Vector(0, 100, 0);
-                            // The plane origin moves to pt0 with axes matching the side, so the
-                            // arms and loads are built in coordinates relative to the plate start.
-                            setPlane.Begin(pt0, setSlotVX, setSlotVY);
-                        }
-                        else
-                        {
-                            Vector setSlotVX = new Vector(-100, 0, 0);
-                            Vector setSlotVY = new Vector(0, -100, 0);
-                            setPlane.Begin(pt0, setSlotVX, setSlotVY);
-                            // On the right side the axes are mirrored, so the parts are re-sorted
-                            // by Y in this new system.
-                            list_part.Sort(SortPart);
-                        }
-                        
-                        //------------------------MAIN BEAM-----------------------
-                        Beam mainBeam = new Beam();
-                        double z0 = list_part[0].GetSolid().MaximumPoint.Z + bm_SH_Thickness;
-                        double z1 = list_part[count_part - 1].GetSolid().MaximumPoint.Z + bm_SH_Thickness;
-                        // The plate is placed at the higher of the two end-member tops, each
-                        // raised by the stiffener thickness.
-                        if (Compare.GT(z0, z1))
-                        {
-                            mainBeam = CreateMainBeam(pt0, pt1, z0);
-                        }
-                        else
-                        {
-                            mainBeam = CreateMainBeam(pt0, pt1, z1);
-                        }
-                        setPlane.AddModelObjects(mainBeam);
-                        //SUPPORT HAND
-                        Beam sh_L = CreateSH(tmpSpace, bmThickness, bm_SH_Thickness, pt0, z0, setPlane, true);
-                        Vector slSHX1 = new Vector(-100, 0, 0);
-                        Vector slSHY1 = new Vector(0, -100, 0);
-                        setPlane.Begin(pt1, slSHX1, slSHY1);
-
-                        //support hand at right side of main beam
-                        Beam sh_R = CreateSH(tmpSpace, bmThickness, bm_SH_Thickness, pt1, z1, setPlane, false);
-                        setPlane.AddModelObjects(sh_L, sh_R);
-                        // Each End call matches an earlier Begin in this method, and the calls
-                        // must stay paired.
-                        setPlane.End();
-
-                        Weld weld0 = CreateWeld(mainBeam, sh_L);
-                        Weld weld1 = CreateWeld(mainBeam, sh_R);
-                        setPlane.AddModelObjects(weld0, weld1);
-
-                        setPlane.End();
-
-                        setPlane.End();
-                    }
-
-                    }
+                    RunPermitted(input);
                 }
             }
             catch (Exception ex) { ex.ToString(); }
             return true;
+        }
+
+        /**
+         * The work done once the permission check has passed
+         */
+        public void RunPermitted(List<InputDefinition> input)
+        {
+            // m_InputList is null when the plugin is run again from saved input without
+            // DefineInput in this session. The stored input is then adopted.
+            if (m_InputList == null)
+            {
+                m_InputList = input;
+                m_Data.LoadFromModelInfo(m_InputList);
+            }
+         if (m_Data.IsValid)
+        {
+            int count = input.Count;
+            int count_part;
+            int i = 0;
+            List<int> list_idPart = new List<int>();
+            SetPlane setPlane = new SetPlane(m_Data.Model);
+            // All entries except the last are part identifiers; the last is the support
+            // point. Duplicate identifiers are skipped so a part picked twice is counted
+            // and cut only once.
+            for (; i < count-1; i++)
+            {
+                //create list of input parts
+                Identifier id = input[i].GetInput() as Identifier;
+                Part part = (Part)m_Data.Model.SelectModelObject(id);
+                if(list_idPart.Contains(part.Identifier.ID)==false)
+                {
+                    list_part.Add(part);
+                    list_idPart.Add(part.Identifier.ID);
+                    setPlane.AddModelObjects(part);
+                }
+            }
+            count_part = list_part.Count;
+            // At least three distinct parts are needed because the first and last act as
+            // end members and only the ones between them are cut.
+            if (count_part > 2)
+            {
+                //get pass point
+                Point pointChunk = (Point)input[count - 1].GetInput() as Point;
+                setPlane.AddPoints(pointChunk);
+
+                //set work plane from coordinate system of part[1]
+                CoordinateSystem cooL = list_part[1].GetCoordinateSystem();
+                Vector slcX = cooL.AxisX;
+                slcX.Normalize();
+                slcX = new Vector(slcX.Y, -slcX.X, 0);
+                cooL.AxisX.Normalize();
+                setPlane.Begin(cooL.Origin, cooL.AxisX, -1 * slcX);
+
+                //sort part
+                list_part.Sort(SortPart);
+                
+                // The arm length is split evenly about its centre; for space 300 each arm
+                // extends 150 to either side.
+                double tmpSpace = m_Data.space / 2;
+                double bmThickness;
+                //get thickness of baseplate
+                if (m_Data.BasePlateProfile != "")
+                {
+                    // With a base plate profile set, its thickness is read from the
+                    // catalog. Otherwise the default thicknessMB of 10 is used.
+                    bmThickness = GetProperty(m_Data.BasePlateProfile, StringTableLoader.GetString(14457));
+                }
+                else bmThickness = thicknessMB;
+                //get thickness of stiffener profile
+                double bm_SH_Thickness = GetProperty(m_Data.stiffenerProfile, StringTableLoader.GetString(14457));
+                //height of main beam
+                double height = 0;
+                
+                Point pt0 = new Point();
+                Point pt1 = new Point();
+                Part startPart = list_part[1];
+                double pointChunk_X = pointChunk.X;
+                double sh_offset_Z = m_Data.SupporthandOffsetEnlarge + bm_SH_Thickness;
+                double bm_offset_Z = m_Data.MainbeamOffset + bm_SH_Thickness;
+                // The height falls back to the solid's extent in local X when the report
+                // property is unavailable.
+                if (!startPart.GetReportProperty(StringTableLoader.GetString(14458), ref height))
+                {
+                    height = Math.Abs(startPart.GetSolid().MaximumPoint.X - startPart.GetSolid().MinimumPoint.X);
+                }
+                //check pointChunk.X against half of height to choose the cutting side
+                Point ptCutPlane = new Point();
+                bool isLeft;
+                // A point in the lower half of the member height (X up to height/2) cuts
+                // on the left. The cut plane is moved inward by the support hand offset
+                // plus the plate thickness, toward the member's middle. For example, with
+                // X 50, offset 15 and thickness 10 the cut lies at X 75.
+                if (Compare.LE(pointChunk.X, height / 2))
+                {
+                    pointChunk_X = pointChunk_X + m_Data.SupporthandOffset + bmThickness;
+                    ptCutPlane = new Point(pointChunk_X, pointChunk.Y, pointChunk.Z);
+                    isLeft = true;
+                }
+                else
+                {
+                    pointChunk_X = pointChunk_X - m_Data.SupporthandOffset - bmThickness;
+                    ptCutPlane = new Point(pointChunk_X, pointChunk.Y, pointChunk.Z);
+                    isLeft = false;
+                }
+                setPlane.AddPoints(ptCutPlane);
+              
+                //plane
+                Plane plane = new Plane();
+                // The plane axes are swapped between sides, so the plane normal points the
+                // opposite way and the kept material stays on the correct side of the cut.
+                if (Compare.LE(pointChunk.X, height / 2))
+                {
+                    plane.AxisY = new Vector(0, -100, 0);
+                    plane.AxisX = new Vector(0, 0, -100);
+                }
+                else
+                {
+                    plane.AxisX = new Vector(0, -100, 0);
+                    plane.AxisY = new Vector(0, 0, -100);
+                }
+                plane.Origin = ptCutPlane;
+                
+                // cut all part in list_part by using plane
+                //---------- BEGIN THE PERFORMANCE FOR CUTTING ALL PART ---------
+                CutAllParts(plane, setPlane);
+                //---------- END THE PERFORMANCE FOR CUTTING ALL PART---------
+
+                    //set original point of main plane
+                    Part lastPart = list_part[count_part - 1];
+                setPlane.AddModelObjects(lastPart);
+                //find lowest beam and make coosy plane
+                Part p1 = getBeamG1(list_part);
+                // The plate sits one plate thickness below the lowest inner member.
+                double pt0Z = p1.GetSolid().MinimumPoint.Z - bmThickness;
+                //pt0 lies behind the first part, pt1 in front of the last part
+                startPart = list_part[0];
+                // pt0 is set past the first part by the stiffener thickness plus the
+                // enlarge offset, and pt1 is set before the last part by the same
+                // thickness plus the main beam offset. Both share the same X and Z.
+                pt0 = new Point(pointChunk.X, startPart.GetSolid().MaximumPoint.Y + sh_offset_Z, pt0Z);
+                pt1 = new Point(pointChunk.X, lastPart.GetSolid().MinimumPoint.Y - bm_offset_Z, pt0Z);
+                setPlane.AddPoints(pt0, pt1);
+                // pt0 and pt1 are swapped when needed so that the plate always runs from
+                // higher to lower Y on the left side and from lower to higher Y on the
+                // right side, matching the axes used below.
+                if ((isLeft == true && Compare.GE(pt0.Y, pt1.Y)) || isLeft == false && Compare.LE(pt0.Y, pt1.Y))
+                {
+                    Point tmpPt = pt0;
+                    pt0 = pt1;
+                    pt1 = tmpPt;
+                }
+
+                if (isLeft == true)
+                {
+                    Vector setSlotVX = new Vector(100, 0, 0);
+                    Vector setSlotVY = new Vector(0, 100, 0);
+                    // The plane origin moves to pt0 with axes matching the side, so the
+                    // arms and loads are built in coordinates relative to the plate start.
+                    setPlane.Begin(pt0, setSlotVX, setSlotVY);
+                }
+                else
+                {
+                    Vector setSlotVX = new Vector(-100, 0, 0);
+                    Vector setSlotVY = new Vector(0, -100, 0);
+                    setPlane.Begin(pt0, setSlotVX, setSlotVY);
+                    // On the right side the axes are mirrored, so the parts are re-sorted
+                    // by Y in this new system.
+                    list_part.Sort(SortPart);
+                }
+                
+                //------------------------MAIN BEAM-----------------------
+                Beam mainBeam = new Beam();
+                double z0 = list_part[0].GetSolid().MaximumPoint.Z + bm_SH_Thickness;
+                double z1 = list_part[count_part - 1].GetSolid().MaximumPoint.Z + bm_SH_Thickness;
+                // The plate is placed at the higher of the two end-member tops, each
+                // raised by the stiffener thickness.
+                if (Compare.GT(z0, z1))
+                {
+                    mainBeam = CreateMainBeam(pt0, pt1, z0);
+                }
+                else
+                {
+                    mainBeam = CreateMainBeam(pt0, pt1, z1);
+                }
+                setPlane.AddModelObjects(mainBeam);
+                //SUPPORT HAND
+                Beam sh_L = CreateSH(tmpSpace, bmThickness, bm_SH_Thickness, pt0, z0, setPlane, true);
+                Vector slSHX1 = new Vector(-100, 0, 0);
+                Vector slSHY1 = new Vector(0, -100, 0);
+                setPlane.Begin(pt1, slSHX1, slSHY1);
+
+                //support hand at right side of main beam
+                Beam sh_R = CreateSH(tmpSpace, bmThickness, bm_SH_Thickness, pt1, z1, setPlane, false);
+                setPlane.AddModelObjects(sh_L, sh_R);
+                // Each End call matches an earlier Begin in this method, and the calls
+                // must stay paired.
+                setPlane.End();
+
+                Weld weld0 = CreateWeld(mainBeam, sh_L);
+                Weld weld1 = CreateWeld(mainBeam, sh_R);
+                setPlane.AddModelObjects(weld0, weld1);
+
+                setPlane.End();
+
+                setPlane.End();
+            }
+
+            }
         }
 
         /*

@@ -5,7 +5,6 @@ using TSD = Tekla.Structures.Datatype;
 using TSG = Tekla.Structures.Geometry3d;
 using TSM = Tekla.Structures.Model;
 using TSMUI = Tekla.Structures.Model.UI;
-using logic = pelnovel.Logic;
 using System.Windows.Forms;
 
 public partial class BrimeVia : PluginFormBase

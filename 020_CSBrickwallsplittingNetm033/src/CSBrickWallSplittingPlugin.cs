@@ -8,7 +8,7 @@ using System.Globalization;
 
 using pelnovel;
 
-using pelnovel.Constants;
+using static pelnovel.Constants;
 
 using Tekla.Structures;
 
@@ -570,19 +570,19 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     copy.EndPoint = new Point( beam.EndPoint );
 
-                    copy.AssemblyNumber = pelnovel.Model.CopyNumberingSeries( beam.AssemblyNumber );
+                    copy.AssemblyNumber = pelnovel.ModelTools.CopyNumberingSeries( beam.AssemblyNumber );
 
-                    copy.PartNumber = pelnovel.Model.CopyNumberingSeries( beam.PartNumber );
+                    copy.PartNumber = pelnovel.ModelTools.CopyNumberingSeries( beam.PartNumber );
 
                     copy.CastUnitType = beam.CastUnitType;
 
                     copy.Class = beam.Class;
 
-                    copy.DeformingData = pelnovel.Model.CopyDeformingData( beam.DeformingData );
+                    copy.DeformingData = pelnovel.ModelTools.CopyDeformingData( beam.DeformingData );
 
-                    copy.EndPointOffset = pelnovel.Model.CopyOffset( beam.EndPointOffset );
+                    copy.EndPointOffset = pelnovel.ModelTools.CopyOffset( beam.EndPointOffset );
 
-                    copy.StartPointOffset = pelnovel.Model.CopyOffset( beam.StartPointOffset );
+                    copy.StartPointOffset = pelnovel.ModelTools.CopyOffset( beam.StartPointOffset );
 
                     copy.Finish = beam.Finish;
 
@@ -590,7 +590,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     copy.Name = beam.Name;
 
-                    copy.Position = pelnovel.Model.CopyPosition( beam.Position );
+                    copy.Position = pelnovel.ModelTools.CopyPosition( beam.Position );
 
                     copy.Profile.ProfileString = beam.Profile.ProfileString;
 
@@ -1791,7 +1791,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                     {
                         cutter.Insert();
 
-                        pelnovel.Model.PartCutByExistingPart( plate, cutter );
+                        pelnovel.ModelTools.PartCutByExistingPart( plate, cutter );
 
                         cutter.Delete();
                     }
@@ -1801,7 +1801,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                 {
                     // Through parts cut every piece, so each piece gets a pocket where the
                     // through-beam passes.
-                    pelnovel.Model.PartCutByExistingPart( plate, throughPart );
+                    pelnovel.ModelTools.PartCutByExistingPart( plate, throughPart );
                 }
             }
 
@@ -1851,7 +1851,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
             var profile = Tools.ConstructWallProfileString( height, thickness );
 
-            pelnovel.Model.CopyPartData( beam, wall );
+            pelnovel.ModelTools.CopyPartData( beam, wall );
 
             beam.StartPoint = startPoint + offset;
 
@@ -1882,7 +1882,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     if ( cutter != null )
                     {
-                        pelnovel.Model.PartCutByExistingPart( beam, cutter );
+                        pelnovel.ModelTools.PartCutByExistingPart( beam, cutter );
 
                         cutter.Delete();
                     }
@@ -1905,7 +1905,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                     {
                         cutter.Insert();
 
-                        pelnovel.Model.PartCutByExistingPart( beam, cutter );
+                        pelnovel.ModelTools.PartCutByExistingPart( beam, cutter );
 
                         cutter.Delete();
                     }
@@ -1914,7 +1914,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
             foreach ( var throughPart in throughParts )
             {
-                pelnovel.Model.PartCutByExistingPart( beam, throughPart );
+                pelnovel.ModelTools.PartCutByExistingPart( beam, throughPart );
             }
 
             var connectionType = ConnectionType.CREATE_NO_CONNECTION;
@@ -2088,7 +2088,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     if ( source != null )
                     {
-                        copy = pelnovel.Model.CopyBeam( source );
+                        copy = pelnovel.ModelTools.CopyBeam( source );
 
                         copy.StartPoint += offset;
 
@@ -2123,7 +2123,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     if ( source != null )
                     {
-                        pelnovel.Model.CopyPartData( copy, embed );
+                        pelnovel.ModelTools.CopyPartData( copy, embed );
 
                         foreach ( ContourPoint point in source.Contour.ContourPoints )
                         {
@@ -2164,7 +2164,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     if ( source != null )
                     {
-                        pelnovel.Model.CopyPartData( copy, embed );
+                        pelnovel.ModelTools.CopyPartData( copy, embed );
 
                         foreach ( ContourPoint sourcePoint in source.Contour.ContourPoints )
                         {
@@ -2218,7 +2218,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                     continue;
                 }
 
-                pelnovel.Model.CopyPartData( brep, sourceBrep );
+                pelnovel.ModelTools.CopyPartData( brep, sourceBrep );
 
                 brep.StartPoint = sourceBrep.StartPoint + offset;
 
@@ -2265,7 +2265,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     if ( source != null )
                     {
-                        copy = pelnovel.Model.CopyBeam( source );
+                        copy = pelnovel.ModelTools.CopyBeam( source );
 
                         copy.StartPoint += offset;
 
@@ -2299,7 +2299,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     if ( source != null )
                     {
-                        pelnovel.Model.CopyPartData( copy, embed );
+                        pelnovel.ModelTools.CopyPartData( copy, embed );
 
                         foreach ( ContourPoint point in source.Contour.ContourPoints )
                         {
@@ -2340,7 +2340,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                     if ( source != null )
                     {
-                        pelnovel.Model.CopyPartData( copy, embed );
+                        pelnovel.ModelTools.CopyPartData( copy, embed );
 
                         foreach ( ContourPoint sourcePoint in source.Contour.ContourPoints )
                         {
@@ -2392,7 +2392,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                     continue;
                 }
 
-                pelnovel.Model.CopyPartData( brep, sourceBrep );
+                pelnovel.ModelTools.CopyPartData( brep, sourceBrep );
 
                 brep.StartPoint = sourceBrep.StartPoint + offset;
 

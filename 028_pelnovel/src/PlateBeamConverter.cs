@@ -204,7 +204,7 @@ class PlateBeamConverter
                         // Each cutter is inserted only long enough to cut the plate. It is kept in
                         // lst_part_cut and deleted from the model; CommitParts inserts it again to
                         // cut head_plate.
-                        pelnovel.Model.PartCutByExistingPart(fromplate, cutter1);
+                        pelnovel.ModelTools.PartCutByExistingPart(fromplate, cutter1);
 
                         this.lst_part_cut.Add(cutter1);
                         cutter1.Delete();
@@ -219,7 +219,7 @@ class PlateBeamConverter
                         cutter1.Class = ResourceStrings.GetString(2542);
                         cutter1.Insert();
 
-                        pelnovel.Model.PartCutByExistingPart(fromplate, cutter1);
+                        pelnovel.ModelTools.PartCutByExistingPart(fromplate, cutter1);
 
                         this.lst_part_cut.Add(cutter1);
                         cutter1.Delete();
@@ -321,7 +321,7 @@ class PlateBeamConverter
         foreach (Part p in lst_part_cut)
         {
             p.Insert();
-            pelnovel.Model.PartCutByExistingPart(head_plate, p);
+            pelnovel.ModelTools.PartCutByExistingPart(head_plate, p);
             p.Delete();
         }
     }

@@ -1052,7 +1052,7 @@ internal class PanelConfig
 
                 if (CP.Insert())
                 {
-                    BooleanPart bp = pelnovel.Model.CutPartByExistingPart(PipePart, CP, BooleanPart.BooleanTypeEnum.BOOLEAN_CUT);
+                    BooleanPart bp = pelnovel.ModelTools.CutPartByExistingPart(PipePart, CP, BooleanPart.BooleanTypeEnum.BOOLEAN_CUT);
 
                     if (y_Plus)
                     {
@@ -1085,7 +1085,7 @@ internal class PanelConfig
             {
                 retVal = true;
 
-                pelnovel.Model.CutPartByExistingPart(BeamPart, CP, BooleanPart.BooleanTypeEnum.BOOLEAN_CUT);
+                pelnovel.ModelTools.CutPartByExistingPart(BeamPart, CP, BooleanPart.BooleanTypeEnum.BOOLEAN_CUT);
 
                 CP.Delete();
             }
@@ -2263,7 +2263,7 @@ internal class PanelConfig
 
                         CP.Insert();
 
-                        pelnovel.Model.CutPartByExistingPart(cutter.CutBeam, CP, BooleanPart.BooleanTypeEnum.BOOLEAN_CUT);
+                        pelnovel.ModelTools.CutPartByExistingPart(cutter.CutBeam, CP, BooleanPart.BooleanTypeEnum.BOOLEAN_CUT);
 
                         CP.Delete();
                     }

@@ -4,6 +4,7 @@ using TG3d = Tekla.Structures.Geometry3d;
 
 using pelnovel;
 using FenroTia;
+using Constants = FenroTia.Constants;
 
 /// <summary>
 /// Collinear segments sharing a direction, gathered into one dimension line; the first segment

@@ -7,6 +7,7 @@ using TG3d = Tekla.Structures.Geometry3d;
 
 using pelnovel;
 using FenroTia;
+using Constants = FenroTia.Constants;
 
 /// <summary>
 /// Writes length texts beside polygon edges in a drawing view, temporarily replacing a text

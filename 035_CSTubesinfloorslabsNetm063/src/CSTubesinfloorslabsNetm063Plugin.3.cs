@@ -145,7 +145,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
 						cutHeight = solid.MinimumPoint.Z + positionNumber + 0.26;
 						break;
 				}
-				pelnovel.Model.CopyPartData(beam,pipe);
+				pelnovel.ModelTools.CopyPartData(beam,pipe);
 				for (int i = 0; i < pipes.slabs.Count; i++) {
 					var slab = pipes.slabs[i] as Part;
 					var slabSolid = slab.GetSolid();
@@ -184,7 +184,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
 						// merging the points.
 						if (Distance.PointToPoint(beam2.StartPoint, beam2.EndPoint) > 0.26)
 						{
-							pelnovel.Model.CopyPartData(beam2,beam);
+							pelnovel.ModelTools.CopyPartData(beam2,beam);
 							if (resultClass != "")
 							{
 								beam2.Class = resultClass;
@@ -212,7 +212,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
 							var beam3 = new Beam(beam.StartPoint, intersections[0] as Point);
 							if (Distance.PointToPoint(beam3.StartPoint, beam3.EndPoint) > 0.26)
 							{
-								pelnovel.Model.CopyPartData(beam3,beam);
+								pelnovel.ModelTools.CopyPartData(beam3,beam);
 								if (resultClass != "")
 								{
 									beam3.Class = resultClass;
@@ -234,7 +234,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
 							var beam4 = new Beam(intersections[0] as Point, beam.EndPoint);
 							if (Distance.PointToPoint(beam4.StartPoint, beam4.EndPoint) > 0.26)
 							{
-								pelnovel.Model.CopyPartData(beam4,beam);
+								pelnovel.ModelTools.CopyPartData(beam4,beam);
 								if (resultClass != "")
 								{
 									beam4.Class = resultClass;
@@ -261,7 +261,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
 							var beam5 = new Beam(beam.StartPoint, beam.EndPoint);
 							if (Distance.PointToPoint(beam5.StartPoint, beam5.EndPoint) > 0.26)
 							{
-								pelnovel.Model.CopyPartData(beam5,beam);
+								pelnovel.ModelTools.CopyPartData(beam5,beam);
 								if (resultClass != "")
 								{
 									beam5.Class = resultClass;

@@ -9,7 +9,7 @@ using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Plugins;
 using Input = pelnovel.Input;
-using Model = pelnovel.Model;
+using Model = pelnovel.ModelTools;
 
 namespace CS_Tubes_in_floor_slabs_Net_m063
 {

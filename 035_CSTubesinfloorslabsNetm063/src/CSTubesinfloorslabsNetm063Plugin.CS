@@ -393,7 +393,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
             polyBeam.AddContourPoint(cp2);
             polyBeam.AddContourPoint(cp3);
             polyBeam.AddContourPoint(cp4);
-            pelnovel.Model.CopyPartData(polyBeam, beam);
+            pelnovel.ModelTools.CopyPartData(polyBeam, beam);
             polyBeam.Insert();
             beam.Delete();
             pipes.slabs.Insert(0, polyBeam);
@@ -433,7 +433,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                 beam.Profile.ProfileString = profileString;
                 beam.Position.Plane = Position.PlaneEnum.MIDDLE;
                 beam.Position.Depth = Position.DepthEnum.MIDDLE;
-                pelnovel.Model.PartCut(slab, beam);
+                pelnovel.ModelTools.PartCut(slab, beam);
             }
         }
 

@@ -86,7 +86,7 @@ namespace CS_X_Create_bent_plate
 
                     // Indexing beamList here needs at least one child property to be set. If none
                     // is set, the exception is caught below.
-                    pelnovel.Model.CopyBeam(beamList[0]);
+                    pelnovel.ModelTools.CopyBeam(beamList[0]);
 
                     // This snapshot is taken before any new plate exists. get_bentplate later
                     // compares it with a later snapshot to find the newly created plate.

@@ -25,7 +25,7 @@ internal partial class SlabConnectionBuilder
 	
 	public void InsertConnection(Beam bm, Part prt, int nr, string Name, int i, string files)
 	{
-		Connection ccpj = new Connection();
+		Tekla.Structures.Model.Connection ccpj = new Tekla.Structures.Model.Connection();
 		ccpj.SetPrimaryObject(bm);
 		ccpj.SetSecondaryObject(prt);
 		ccpj.AutoDirectionType = AutoDirectionTypeEnum.AUTODIR_NA;

@@ -438,7 +438,7 @@ internal partial class SlabConnectionBuilder
 
             {
                 ContourPlate contourPlate = contourPlates[index] as ContourPlate;
-                int result = pelnovel.Model.PartCut(part, contourPlate);
+                int result = pelnovel.ModelTools.PartCut(part, contourPlate);
             }
 
             index++;

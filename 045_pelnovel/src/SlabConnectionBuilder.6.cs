@@ -215,7 +215,7 @@ internal partial class SlabConnectionBuilder
 
     cutPlate.Profile.ProfileString = profile;
 
-    pelnovel.Model.PartCut(part, cutPlate);
+    pelnovel.ModelTools.PartCut(part, cutPlate);
   }
 
   private void CutBeamRecess(Point basePoint, double topLevel, double bottomLevel, double outerWidth, double innerWidth,
@@ -265,7 +265,7 @@ internal partial class SlabConnectionBuilder
 
     cutBeam.Position.Plane = Position.PlaneEnum.MIDDLE;
 
-    pelnovel.Model.PartCut(part, cutBeam);
+    pelnovel.ModelTools.PartCut(part, cutBeam);
   }
 
   private void FindMaxZ(ref double maxZ, ArrayList points)
@@ -430,7 +430,7 @@ internal partial class SlabConnectionBuilder
     // The profile is a bare number, the combined thickness, formatted with a fixed culture so its
     // decimal separator does not follow the user's locale.
     cutPlate.Profile.ProfileString = (firstThickness + secondThickness).ToString(new System.Globalization.CultureInfo(StringTableLoader.GetString(10797)));
-    pelnovel.Model.PartCut(part, cutPlate);
+    pelnovel.ModelTools.PartCut(part, cutPlate);
   }
 
   /// <summary>

@@ -10,7 +10,7 @@ using TSG = Tekla.Structures.Geometry3d;
 using System.Windows.Forms;
 using System.Globalization;
 using pelnovel;
-using pelnovel.Intersect;
+using static pelnovel.Intersect;
 
 
 internal class PartExportItem

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using pelnovel.XMLFunctions;
 using Tekla.Structures.Model;
 using Tekla.Structures.Geometry3d;
 using pelnovel;

@@ -6,7 +6,6 @@ using TelbeTec.FormParametersLibrary;
 using Tekla.Structures.Model;
 using Tekla.Structures.Plugins;
 using pelnovel;
-using BC = pelnovel.BasicComands;
 using TSM = Tekla.Structures.Model;
 using TSG = Tekla.Structures.Geometry3d;
 using Point = Tekla.Structures.Geometry3d.Point;
@@ -14,7 +13,6 @@ using Polygon = Tekla.Structures.Geometry3d.Polygon;
 using Line = Tekla.Structures.Geometry3d.Line;
 using Vector = Tekla.Structures.Geometry3d.Vector;
 using TS = Tekla.Structures.Geometry3d;
-using pelnovel.lang_uk;
 
 
 namespace TelbeTec

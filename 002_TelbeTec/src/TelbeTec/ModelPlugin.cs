@@ -548,7 +548,7 @@ namespace TelbeTec
 
             // The selected treatment cuts the brick unless cut-out is switched to 1.
             if (structuresData.CutOutBricks != 1)
-                pelnovel.Model.CutModelObjectByExistingPart(selectedTreatment, brick,
+                pelnovel.ModelTools.CutModelObjectByExistingPart(selectedTreatment, brick,
                     BooleanPart.BooleanTypeEnum.BOOLEAN_CUT);
 
             if (structuresData.AddBrickCombo == 1)

@@ -9,6 +9,7 @@ using System.ComponentModel;
 
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
+using ModelObjectSelector = Tekla.Structures.Model.UI.ModelObjectSelector;
 using Tekla.Structures.Dialog;
 
 public partial class CreatePluginOnSelected : UserControl {

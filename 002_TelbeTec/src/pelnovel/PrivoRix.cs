@@ -10,7 +10,7 @@ namespace pelnovel
     using Tekla.Structures.Dialog;
     using Tekla.Structures.Dialog.UIControls;
 
-    public class PrivoRix
+    public partial class PrivoRix
     {
         private const string LabelPrefix = "albl_";
         private const string CommonStringsFile = "CS_Common_strings.ail";

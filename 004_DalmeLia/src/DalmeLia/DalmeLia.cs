@@ -748,7 +748,7 @@ namespace DalmeLia
 				Beam beam = new Beam();
 				try
 				{
-					beam = pelnovel.Model.CopyBeam(antiSlipper);
+					beam = pelnovel.ModelTools.CopyBeam(antiSlipper);
 					beam.StartPoint = start;
 					beam.EndPoint = end;
 					beam.Class = StringTableLoader.GetString(39171);
@@ -1684,7 +1684,7 @@ namespace DalmeLia
 
 							if (LData.cutOutBoxValue == 1)
 							{
-								pelnovel.Model.PartCutByExistingPart(plateCont, sampleBeam);
+								pelnovel.ModelTools.PartCutByExistingPart(plateCont, sampleBeam);
 							}
 						}
 					}

@@ -13,7 +13,7 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
 	/// </summary>
 	public class DialogData
 	{
-		public Boolean fromOriginalPart;
+		public bool fromOriginalPart;
 		public DrawingTypes drawingType;
 		public SourceAttributes sourceAttribute;
 		public String textBoxFrom;

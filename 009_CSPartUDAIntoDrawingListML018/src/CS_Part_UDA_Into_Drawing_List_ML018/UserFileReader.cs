@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Tekla.Structures.Model;
 using System.IO;
-using Tekla.Structures.TeklaStructures;
+using static Tekla.Structures.TeklaStructures;
 using Tekla.Structures;
 
 namespace CS_Part_UDA_Into_Drawing_List_ML018

@@ -19,7 +19,7 @@ using Line = Tekla.Structures.Geometry3d.Line;
 using Point = Tekla.Structures.Geometry3d.Point;
 
 using pelnovel;
-using pelnovel.Drawings;
+using static pelnovel.Drawings;
 
 using Font = System.Drawing.Font;
 

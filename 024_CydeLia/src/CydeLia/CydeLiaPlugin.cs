@@ -11,7 +11,6 @@ using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Solid;
 using Tekla.Structures.Plugins;
 using pelnovel;
-using pelnovel.Basic;
 
 namespace CydeLia
 {

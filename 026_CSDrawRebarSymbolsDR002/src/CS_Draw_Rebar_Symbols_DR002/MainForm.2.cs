@@ -16,9 +16,7 @@ using Tekla.Structures;
 using Dr = Tekla.Structures.Drawing;
 
 using PG = System.Drawing.Printing;
-using KB = pelnovel.Constants_Bit;
 using TGeo = Tekla.Structures.Geometry3d;
-using CsWin = pelnovel.Windows;
 
 namespace CS_Draw_Rebar_Symbols_DR002
 {

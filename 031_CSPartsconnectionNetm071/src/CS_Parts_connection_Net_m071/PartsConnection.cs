@@ -2850,7 +2850,7 @@ namespace CS_Parts_connection_Net_m071
 			for (int i = 0; i < listt.Count; i++)
 			{
 				contourPlate = listt[i] as ContourPlate;
-				pelnovel.Model.PartCut(partToBeCut, contourPlate);
+				pelnovel.ModelTools.PartCut(partToBeCut, contourPlate);
 			}
 		}
 
@@ -3122,7 +3122,7 @@ namespace CS_Parts_connection_Net_m071
 			string profile = StringTable.LookupString(21743) + (depth + 0.26).ToString();
 			profile = profile.Replace(StringTable.LookupString(21739), StringTable.LookupString(21737));
 			plate.Profile.ProfileString = profile;
-			pelnovel.Model.PartCut(slab, plate);
+			pelnovel.ModelTools.PartCut(slab, plate);
 		}
 
 		/// <summary>
@@ -3166,7 +3166,7 @@ namespace CS_Parts_connection_Net_m071
 			cutBeam.Profile.ProfileString = profile;
 			cutBeam.Position.Depth = Position.DepthEnum.MIDDLE;
 			cutBeam.Position.Plane = Position.PlaneEnum.MIDDLE;
-			pelnovel.Model.PartCut(slab, cutBeam);
+			pelnovel.ModelTools.PartCut(slab, cutBeam);
 		}
 
 		/// <summary>
@@ -3336,7 +3336,7 @@ namespace CS_Parts_connection_Net_m071
 			// The en-US culture keeps a decimal point in the profile string whatever the system
 			// locale.
 			contourPlate.Profile.ProfileString = ((values + z).ToString(new CultureInfo("en-US")));
-			pelnovel.Model.PartCut(slab, contourPlate);
+			pelnovel.ModelTools.PartCut(slab, contourPlate);
 		}
 
 		/// <summary>

@@ -5,7 +5,7 @@ using Tekla.Structures.Model.Operations;
 using Tekla.Structures.Plugins.PluginBase;
 using Tekla.Structures.Plugins;
 using Tekla.Structures.Geometry3d;
-using pelnovel.Connection;
+using static pelnovel.Connection;
 
 namespace CS_Parts_connection_Net_m071
 {

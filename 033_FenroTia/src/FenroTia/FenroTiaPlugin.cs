@@ -128,37 +128,7 @@ namespace FenroTia
                 // Get input. DefineInput method get us right input definitions for our plugin.
                 if (blo == true) // user has given permission
                 {
-                    // When DefineInput was not called in this session, for example when an
-                    // existing plugin instance is re-run, the input comes from the saved
-                    // definitions passed in here.
-                    if (mInputList == null)
-                    {
-                        mInputList = input;
-
-                        MainForm1.ProcessInputs(input);
-                    }
-                    if (MainForm1.IsValid == true)
-                    {
-                        if (input.Count > 0)
-                        {
-
-                            // Get our view from input definitions. You can have multiple
-                            // input in some plugins. Now we have only one input in this plugin.
-                            Tekla.Structures.Drawing.View ActiveDrawingView =
-                            InputDefinitionFactory.GetView(mInputList[0]) as Tekla.Structures.Drawing.View;
-
-                            // Get Tekla Structures Drawing part from inpur.
-                            if (InputDefinitionFactory.GetDrawingObject(mInputList[0]) is Tekla.Structures.Drawing.Part)
-                            {
-                                Tekla.Structures.Drawing.Part myDrawingPart = InputDefinitionFactory.GetDrawingObject(mInputList[0]) as Tekla.Structures.Drawing.Part;
-
-                                Tekla.Structures.Model.Part myModelPart = mModel.SelectModelObject((myDrawingPart as Tekla.Structures.Drawing.ModelObject).ModelIdentifier) as Tekla.Structures.Model.Part;
-
-                                // set work plane and create dimensions
-                                CreateDLayers(ActiveDrawingView, myModelPart, myDrawingPart);
-                            }
-                        }
-                    }
+                    DimensionInput(input);
                 }
             }
             catch (Exception e1)
@@ -167,6 +137,42 @@ namespace FenroTia
             }
             // Run was successful, return true.
             return true;
+        }
+
+        // The work Run does when the user has permission: dimensions the picked part in its view.
+        private void DimensionInput(List<DrawingPluginBase.InputDefinition> input)
+        {
+            // When DefineInput was not called in this session, for example when an
+            // existing plugin instance is re-run, the input comes from the saved
+            // definitions passed in here.
+            if (mInputList == null)
+            {
+                mInputList = input;
+
+                MainForm1.ProcessInputs(input);
+            }
+            if (MainForm1.IsValid == true)
+            {
+                if (input.Count > 0)
+                {
+
+                    // Get our view from input definitions. You can have multiple
+                    // input in some plugins. Now we have only one input in this plugin.
+                    Tekla.Structures.Drawing.View ActiveDrawingView =
+                    InputDefinitionFactory.GetView(mInputList[0]) as Tekla.Structures.Drawing.View;
+
+                    // Get Tekla Structures Drawing part from inpur.
+                    if (InputDefinitionFactory.GetDrawingObject(mInputList[0]) is Tekla.Structures.Drawing.Part)
+                    {
+                        Tekla.Structures.Drawing.Part myDrawingPart = InputDefinitionFactory.GetDrawingObject(mInputList[0]) as Tekla.Structures.Drawing.Part;
+
+                        Tekla.Structures.Model.Part myModelPart = mModel.SelectModelObject((myDrawingPart as Tekla.Structures.Drawing.ModelObject).ModelIdentifier) as Tekla.Structures.Model.Part;
+
+                        // set work plane and create dimensions
+                        CreateDLayers(ActiveDrawingView, myModelPart, myDrawingPart);
+                    }
+                }
+            }
         }
 
         private void CreateDLayers(Tekla.Structures.Drawing.View ActiveDrawingView, Tekla.Structures.Model.Part myModelPart, Tekla.Structures.Drawing.Part myDrawingPart)

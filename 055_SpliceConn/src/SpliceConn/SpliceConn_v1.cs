@@ -19,6 +19,7 @@ namespace SpliceConn
         public double PlateLength;
     }
     [Plugin("CS_X_Combine_assemblies_Net_m199")]
+    [PluginUserInterface("CS_X_Combine_assemblies_Net_m199")]
     [SecondaryType((ConnectionBase.SecondaryType)0)]
     [PositionType((PositionTypeEnum)2)]
     [AutoDirectionType((AutoDirectionTypeEnum)4)]

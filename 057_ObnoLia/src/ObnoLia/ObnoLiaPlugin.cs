@@ -13,8 +13,6 @@ using CPlate = Tekla.Structures.Model.ContourPlate;
 using TSMUI = Tekla.Structures.Model.UI;
 using Cnst = Constants;
 using pelnovel;
-using pelnovel.CSEnums;
-using pelnovel.CSStructures;
 
 namespace ObnoLia
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Log;
+using static pelnovel.Log;
 using System;
 using System.Drawing;
 using Tekla.Structures;
@@ -10,6 +10,7 @@ using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
 using Point = Tekla.Structures.Geometry3d.Point;
 using Color = System.Drawing.Color;
+using ModelObjectSelector = Tekla.Structures.Model.UI.ModelObjectSelector;
 
 namespace pelnovel
 {

@@ -31,10 +31,10 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
             /// </summary>
             public double GetDoubleProperty(int objectId)
             {
-                // Each getter calls PartCoG afresh, so the double, integer and string forms of one
+                // Each getter calls PartCOG afresh, so the double, integer and string forms of one
                 // property are computed independently per request. Math.Round with one digit uses
                 // half-to-even by default.
-                return Math.Round(PartCoG.GetCoGOfMainPart(objectId).X, 1);
+                return Math.Round(PartCOG.GetCOGPosition(objectId).X, 1);
             }
 
             public int GetIntegerProperty(int objectId)
@@ -42,7 +42,7 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
                 // Convert.ToInt32 rounds the unrounded coordinate half to even, so 2.5 gives 2 and
                 // 3.5 gives 4. It can also disagree with the one-decimal double path. It throws
                 // OverflowException beyond the Int32 range.
-                return Convert.ToInt32(PartCoG.GetCoGOfMainPart(objectId).X);
+                return Convert.ToInt32(PartCOG.GetCOGPosition(objectId).X);
             }
 
             public string GetStringProperty(int objectId)
@@ -50,12 +50,12 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
                 // Invariant culture keeps the decimal separator a point whatever the user's
                 // regional settings, so reports parse the same everywhere. The format string comes
                 // from an.aam, shared by every string getter here.
-                return Math.Round(PartCoG.GetCoGOfMainPart(objectId).X, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
+                return Math.Round(PartCOG.GetCOGPosition(objectId).X, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
             }
             
         }
         /// <summary>
-        /// The gross variant mirrors the net one but reads GetGrossCoGOfMainPart. Keep both in step
+        /// The gross variant mirrors the net one but reads GetGrossCOGPosition. Keep both in step
         /// when changing rounding or formatting.
         /// </summary>
         [Export(typeof(ICustomPropertyPlugin))]
@@ -64,17 +64,17 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
         {
             public double GetDoubleProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetGrossCoGOfMainPart(objectId).X, 1);
+                return Math.Round(PartCOG.GetGrossCOGPosition(objectId).X, 1);
             }
 
             public int GetIntegerProperty(int objectId)
             {
-                return Convert.ToInt32(PartCoG.GetGrossCoGOfMainPart(objectId).X);
+                return Convert.ToInt32(PartCOG.GetGrossCOGPosition(objectId).X);
             }
 
             public string GetStringProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetGrossCoGOfMainPart(objectId).X, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
+                return Math.Round(PartCOG.GetGrossCOGPosition(objectId).X, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
             }
         }
         //_____ COG_Y_IN_ASSEMBLY
@@ -84,17 +84,17 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
         {
             public double GetDoubleProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetCoGOfMainPart(objectId).Y, 1);
+                return Math.Round(PartCOG.GetCOGPosition(objectId).Y, 1);
             }
 
             public int GetIntegerProperty(int objectId)
             {
-                return Convert.ToInt32(PartCoG.GetCoGOfMainPart(objectId).Y);
+                return Convert.ToInt32(PartCOG.GetCOGPosition(objectId).Y);
             }
 
             public string GetStringProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetCoGOfMainPart(objectId).Y, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
+                return Math.Round(PartCOG.GetCOGPosition(objectId).Y, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
             }
         }
         [Export(typeof(ICustomPropertyPlugin))]
@@ -103,17 +103,17 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
         {
             public double GetDoubleProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetGrossCoGOfMainPart(objectId).Y, 1);
+                return Math.Round(PartCOG.GetGrossCOGPosition(objectId).Y, 1);
             }
 
             public int GetIntegerProperty(int objectId)
             {
-                return Convert.ToInt32(PartCoG.GetGrossCoGOfMainPart(objectId).Y);
+                return Convert.ToInt32(PartCOG.GetGrossCOGPosition(objectId).Y);
             }
 
             public string GetStringProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetGrossCoGOfMainPart(objectId).Y, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
+                return Math.Round(PartCOG.GetGrossCOGPosition(objectId).Y, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
             }
         }
         //_____ COG_Z_IN_ASSEMBLY
@@ -123,17 +123,17 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
         {
             public double GetDoubleProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetCoGOfMainPart(objectId).Z, 1);
+                return Math.Round(PartCOG.GetCOGPosition(objectId).Z, 1);
             }
 
             public int GetIntegerProperty(int objectId)
             {
-                return Convert.ToInt32(PartCoG.GetCoGOfMainPart(objectId).Z);
+                return Convert.ToInt32(PartCOG.GetCOGPosition(objectId).Z);
             }
 
             public string GetStringProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetCoGOfMainPart(objectId).Z, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
+                return Math.Round(PartCOG.GetCOGPosition(objectId).Z, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
 
             }
         }
@@ -143,17 +143,17 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
         {
             public double GetDoubleProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetGrossCoGOfMainPart(objectId).Z, 1);
+                return Math.Round(PartCOG.GetGrossCOGPosition(objectId).Z, 1);
             }
 
             public int GetIntegerProperty(int objectId)
             {
-                return Convert.ToInt32(PartCoG.GetGrossCoGOfMainPart(objectId).Z);
+                return Convert.ToInt32(PartCOG.GetGrossCOGPosition(objectId).Z);
             }
 
             public string GetStringProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetGrossCoGOfMainPart(objectId).Z, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
+                return Math.Round(PartCOG.GetGrossCOGPosition(objectId).Z, 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
@@ -166,19 +166,19 @@ namespace QuareTix    //  # COG_X_IN_ASSEMBLY
         {
             public double GetDoubleProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetRotationOfMainPart(objectId), 1);
+                return Math.Round(pelnovel.Reorient.GetEndRotationFromMainPart(objectId), 1);
             }
 
             public int GetIntegerProperty(int objectId)
             {
                 // As with the coordinates, this can throw OverflowException for values outside the
                 // Int32 range.
-                return Convert.ToInt32(PartCoG.GetRotationOfMainPart(objectId));
+                return Convert.ToInt32(pelnovel.Reorient.GetEndRotationFromMainPart(objectId));
             }
 
             public string GetStringProperty(int objectId)
             {
-                return Math.Round(PartCoG.GetRotationOfMainPart(objectId), 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
+                return Math.Round(pelnovel.Reorient.GetEndRotationFromMainPart(objectId), 1).ToString(an.aam(36685), (IFormatProvider)CultureInfo.InvariantCulture);
 
             }
         }

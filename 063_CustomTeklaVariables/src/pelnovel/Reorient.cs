@@ -15,7 +15,7 @@ using System.Collections;
 
 namespace pelnovel
 {
-    class Reorient
+    public class Reorient
     {
         #region Get Ref Point From PrimeSteel
         /// <summary>
@@ -203,7 +203,7 @@ namespace pelnovel
         /// Returns the part's plan rotation in degrees against the X axis of the main-part system.
         /// A stored ROTATION user property short-cuts everything; a non-part id returns 0.
         /// </summary>
-        internal static double GetEndRotationFromMainPart(int id)
+        public static double GetEndRotationFromMainPart(int id)
         {
             Model m = new Model();
             double returnValue = 0;

@@ -1,0 +1,9 @@
+using System.Globalization;
+
+/// <summary>The code's hidden strings: each is given back as its number in decimal text; nothing is decoded.</summary>
+public static class StringTable
+{
+    public static string LookupString(int id) { return id.ToString(CultureInfo.InvariantCulture); }
+    public static string Lookup(int id) { return id.ToString(CultureInfo.InvariantCulture); }
+    public static string GetString(int id) { return id.ToString(CultureInfo.InvariantCulture); }
+}

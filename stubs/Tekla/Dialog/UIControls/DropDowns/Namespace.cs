@@ -1,0 +1,6 @@
+// Stand-in for the host CAD program's API: the namespace Tekla.Structures.Dialog.UIControls.DropDowns, which the parts import
+// (`using`) without calling any of its members; this internal type only makes the namespace exist.
+namespace Tekla.Structures.Dialog.UIControls.DropDowns
+{
+    internal static class Namespace { }
+}

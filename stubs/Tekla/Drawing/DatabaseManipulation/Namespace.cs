@@ -1,0 +1,6 @@
+// Stand-in for the host CAD program's API: the namespace Tekla.Structures.Drawing.DatabaseManipulation, which the parts import
+// (`using`) without calling any of its members; this internal type only makes the namespace exist.
+namespace Tekla.Structures.Drawing.DatabaseManipulation
+{
+    internal static class Namespace { }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host CAD program's API: the namespace Tekla.Structures.Drawing.ModelInformation, which the parts import
+// (`using`) without calling any of its members; this internal type only makes the namespace exist.
+namespace Tekla.Structures.Drawing.ModelInformation
+{
+    internal static class Namespace { }
+}
