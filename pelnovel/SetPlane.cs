@@ -7,15 +7,15 @@ using Tekla.Structures.Model;
 namespace pelnovel
 {
     /// <summary>
-    /// Changes the model's work plane for a piece of work. Begin sets a new plane and carries the registered
-    /// points, lists, polygons, segments and model objects into it; End restores the plane the work began in and
-    /// carries them back. What is registered after Begin is taken to be in the new plane.
+    /// Changes the model's work plane for a piece of work. Begin sets a new plane, given in the coordinates of the
+    /// current plane, and carries the registered points, lists, polygons, segments and model objects into it; each
+    /// End undoes the latest Begin (the planes nest) and carries them back. What is registered after Begin is taken
+    /// to be in the new plane.
     /// </summary>
     public class SetPlane
     {
         private readonly Model model;
-        private TransformationPlane original;
-        private TransformationPlane current;
+        private readonly Stack<TransformationPlane> previous = new Stack<TransformationPlane>();
         private readonly List<object> items = new List<object>();
         private readonly List<ModelObject> modelObjects = new List<ModelObject>();
 
@@ -26,8 +26,16 @@ namespace pelnovel
 
         /// <summary>Sets the global plane.</summary>
         public void Begin() { Begin(new TransformationPlane()); }
-        public void Begin(CoordinateSystem coordinateSystem) { Begin(new TransformationPlane(coordinateSystem)); }
-        public void Begin(Point origin, Vector axisX, Vector axisY) { Begin(new TransformationPlane(origin, axisX, axisY)); }
+        public void Begin(CoordinateSystem coordinateSystem) { Begin(coordinateSystem.Origin, coordinateSystem.AxisX, coordinateSystem.AxisY); }
+
+        /// <summary>The plane with the given origin and axes, read in the current plane.</summary>
+        public void Begin(Point origin, Vector axisX, Vector axisY)
+        {
+            Matrix toGlobal = model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal;
+            Point o = toGlobal.Transform(origin);
+            Begin(new TransformationPlane(o, new Vector(toGlobal.Transform(origin + axisX) - o), new Vector(toGlobal.Transform(origin + axisY) - o)));
+        }
+
         /// <summary>The plane with the given X and Z axes (Y square to both).</summary>
         public void BeginZ(Point origin, Vector axisX, Vector axisZ)
         {
@@ -43,24 +51,21 @@ namespace pelnovel
         public void Begin(TransformationPlane plane)
         {
             WorkPlaneHandler handler = model.GetWorkPlaneHandler();
-            if (original == null)
-            {
-                original = handler.GetCurrentTransformationPlane();
-                current = original;
-            }
+            TransformationPlane current = handler.GetCurrentTransformationPlane();
+            previous.Push(current);
             Carry(current, plane);
-            current = plane;
             handler.SetCurrentTransformationPlane(plane);
             SelectModelObjects();
         }
 
+        /// <summary>Returns to the plane of the latest Begin not yet ended; nothing when none is open.</summary>
         public void End()
         {
-            if (original == null) return;
-            Carry(current, original);
-            model.GetWorkPlaneHandler().SetCurrentTransformationPlane(original);
-            original = null;
-            current = null;
+            if (previous.Count == 0) return;
+            TransformationPlane back = previous.Pop();
+            WorkPlaneHandler handler = model.GetWorkPlaneHandler();
+            Carry(handler.GetCurrentTransformationPlane(), back);
+            handler.SetCurrentTransformationPlane(back);
             SelectModelObjects();
         }
 

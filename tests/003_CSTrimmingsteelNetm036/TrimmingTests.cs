@@ -54,6 +54,7 @@ public class TrimmingTests
         var stiffeners = beams.Where(b => b["Profile"] == "FL100*10").ToList();
         Assert.Equal(2, stiffeners.Count);
         Assert.All(stiffeners, s => Assert.Equal("S355", s["Material"]));
+        Assert.Equal(stiffeners[0].GetPoint("StartPoint").Z, stiffeners[1].GetPoint("StartPoint").Z, 3); // same height: the planes nest
 
         var welds = added.Where(r => r.Type == "Weld").ToList();
         Assert.All(welds, w => Assert.Equal(ModelStore.IdOf(plate), w.GetInt("MainObject", 0)));

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CS_Part_UDA_Into_Drawing_List_ML018;
 using Tekla.Structures.Host;
 using TeklaHost;
 using Xunit;
+using static Ui;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -45,17 +44,8 @@ namespace PartUdaIntoDrawingList.Tests
             return form;
         }
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         static void Pick(Form form, string combo, int index) => Field<ComboBox>(form, combo).SelectedIndex = index;
         static void Type(Form form, string box, string text) => Field<TextBox>(form, box).Text = text;
-
-        /// <summary>Pumps the window's messages until done (at most 10 s).</summary>
-        static bool Until(Func<bool> done)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.ElapsedMilliseconds < 10000) { Application.DoEvents(); Thread.Sleep(5); }
-            return done();
-        }
 
         /// <summary>
         /// While the action runs, a timer hands every modal window that opens (a message box, the format dialog) to

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Tekla.Structures.Host;
 using TeklaHost;
 using Xunit;
+using static Ui;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -102,8 +102,6 @@ namespace FenroTia.Tests
             Assert.NotEmpty(Run("outsideSimple=1"));
             Assert.False(File.Exists(new Tekla.Structures.Model.Model().GetInfo().ModelPath + "29644" + "29304"));
         }
-
-        static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         [Fact]
         public void DialogListsSettingsEnablesRowsAndApplies()

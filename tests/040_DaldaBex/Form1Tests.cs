@@ -1,13 +1,11 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Tekla.Structures.Host;
 using TeklaHost;
 using Xunit;
+using static Ui;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -30,21 +28,12 @@ namespace DaldaBex.Tests
             return form;
         }
 
-        static T Field<T>(Form form, string name) => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         static string Text(Form form, string control) => Field<Control>(form, control).Text;
         static double Number(Form form, string box) => double.Parse(Text(form, box));
         static void Press(Form form, string button) => Field<Button>(form, button).PerformClick();
 
         /// <summary>The host's lines since from, read by index (the pick worker keeps adding to them).</summary>
         static string[] LinesFrom(int from) => Enumerable.Range(from, HostLog.Lines.Count - from).Select(i => HostLog.Lines[i]).ToArray();
-
-        /// <summary>Pumps the window's messages until done (at most 10 s).</summary>
-        static bool Until(Func<bool> done)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.ElapsedMilliseconds < 10000) { Application.DoEvents(); Thread.Sleep(5); }
-            return done();
-        }
 
         /// <summary>The user switches to point picking and presses OK; the worker ends at its next update of the closed window.</summary>
         static void Finish(Form form)

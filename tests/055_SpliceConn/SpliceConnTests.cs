@@ -6,6 +6,7 @@ using Tekla.Structures.Host;
 using Tekla.Structures.Plugins;
 using TeklaHost;
 using Xunit;
+using static Ui;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -49,7 +50,6 @@ namespace SpliceConn.Tests
             Assert.Empty(s.Modified);
         }
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         static void Press(Form form, string button) => ((Button)Field<Control>(form, "okApplyModifyGetOnOffCancel").Controls[0].Controls[button]).PerformClick();
 
         [Fact]

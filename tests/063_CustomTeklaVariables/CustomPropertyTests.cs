@@ -34,13 +34,13 @@ namespace CustomTeklaVariables.Tests
         [Fact]
         public void SawAndBevelAnglesOfCutEnds()
         {
-            Assert.Equal(45, Value("cuts.model", "CUSTOM.S2P2", 3), 6);
-            Assert.Equal(180 - 45, Value("cuts.model", "CUSTOM.S1P2", 3), 6);
+            Assert.Equal(45, Value("cuts.model", "CUSTOM.B2P3", 3), 6);
+            Assert.Equal(180 - 45, Value("cuts.model", "CUSTOM.B1P3", 3), 6);
             Assert.Equal(90, Value("cuts.model", "CUSTOM.S1P3", 3), 6);
-            Assert.Equal(60, Value("cuts.model", "CUSTOM.B2P4", 1), 6);
-            Assert.Equal(180 - 60, Value("cuts.model", "CUSTOM.B1P4", 1), 6);
-            Assert.Equal(90, Value("cuts.model", "CUSTOM.S1P4", 1), 6);
-            Assert.Equal("60.000", Property("cuts.model", "CUSTOM.B2P4").GetStringProperty(1));
+            Assert.Equal(60, Value("cuts.model", "CUSTOM.S2P4", 1), 6);
+            Assert.Equal(180 - 60, Value("cuts.model", "CUSTOM.S1P4", 1), 6);
+            Assert.Equal(90, Value("cuts.model", "CUSTOM.B1P4", 1), 6);
+            Assert.Equal("60.000", Property("cuts.model", "CUSTOM.S2P4").GetStringProperty(1));
         }
 
         [Fact]

@@ -8,5 +8,14 @@ namespace Tekla.Structures.Catalogs
     internal static class Catalog
     {
         public static List<HostRecord> Lines(string type) { return ModelFile.Current.Records.Where(r => r.Type == type).ToList(); }
+
+        /// <summary>Fills an item from the first line of the type that matches; false when none does.</summary>
+        public static bool Select(string type, System.Func<HostRecord, bool> match, System.Action<HostRecord> fill)
+        {
+            var r = Lines(type).FirstOrDefault(match);
+            if (r == null) return false;
+            fill(r);
+            return true;
+        }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the host CAD program's API: a component of the component catalog (a `ComponentItem name=.. number=.. type=PLUGIN` line).
 namespace Tekla.Structures.Catalogs
 {
-    using System.Linq;
     using Tekla.Structures.Host;
 
     public class ComponentItem
@@ -27,12 +26,6 @@ namespace Tekla.Structures.Catalogs
             Type = System.Enum.TryParse((r["type"] ?? "").ToUpperInvariant(), out t) ? t : ComponentTypeEnum.UNKNOWN;
         }
 
-        public bool Select(string name, int number)
-        {
-            var r = Catalog.Lines("ComponentItem").FirstOrDefault(x => x["name"] == name && x.GetInt("number", 0) == number);
-            if (r == null) return false;
-            Fill(r);
-            return true;
-        }
+        public bool Select(string name, int number) { return Catalog.Select("ComponentItem", x => x["name"] == name && x.GetInt("number", 0) == number, Fill); }
     }
 }

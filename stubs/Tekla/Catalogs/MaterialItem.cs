@@ -1,7 +1,6 @@
 // Stand-in for the host CAD program's API: a material grade of the catalog (a `Material name=S235 type=STEEL density=7850` line).
 namespace Tekla.Structures.Catalogs
 {
-    using System.Linq;
     using Tekla.Structures.Host;
 
     public class MaterialItem
@@ -24,12 +23,6 @@ namespace Tekla.Structures.Catalogs
             Type = System.Enum.TryParse("MATERIAL_" + t, out e) || System.Enum.TryParse(t, out e) ? e : MaterialItemTypeEnum.MATERIAL_MISC;
         }
 
-        public bool Select(string name)
-        {
-            var r = Catalog.Lines("Material").FirstOrDefault(x => x["name"] == name);
-            if (r == null) return false;
-            Fill(r);
-            return true;
-        }
+        public bool Select(string name) { return Catalog.Select("Material", x => x["name"] == name, Fill); }
     }
 }

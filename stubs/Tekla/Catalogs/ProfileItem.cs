@@ -62,13 +62,7 @@ namespace Tekla.Structures.Catalogs
             aProfileItemParameters = Parameters(r.Values.Where(kv => kv.Key != "name" && kv.Key != "type"));
         }
 
-        public bool Select(string profileName)
-        {
-            var r = Catalog.Lines("Profile").FirstOrDefault(x => x["name"] == profileName);
-            if (r == null) return false;
-            Fill(r);
-            return true;
-        }
+        public bool Select(string profileName) { return Catalog.Select("Profile", x => x["name"] == profileName, Fill); }
 
         public bool Select() { return Select(ProfileName); }
     }

@@ -15,10 +15,49 @@ namespace Tekla.Structures.Drawing
         internal static DrawingStore Store { get { return DrawingStore.Current; } }
         internal HostRecord Record { get { return Id > 0 ? Store[Id] : null; } }
 
+        /// <summary>Reads the object from its record (the store's loader calls it).</summary>
+        internal abstract void Load(HostRecord r);
+
+        /// <summary>Writes the object's values into its record.</summary>
+        internal abstract void Save(HostRecord r);
+
         public abstract bool Insert();
-        public abstract bool Modify();
-        public abstract bool Delete();
-        public abstract bool Select();
+
+        /// <summary>Adds a record of the type holding the object's values and the user properties set before.</summary>
+        internal bool InsertRecord(string type)
+        {
+            var r = new HostRecord(type);
+            Store.Add(r);
+            Id = DrawingStore.IdOf(r);
+            Save(r);
+            FlushUserProperties(r);
+            return true;
+        }
+
+        public virtual bool Modify()
+        {
+            var r = Record;
+            if (r == null) return false;
+            Save(r);
+            Store.Touch(Id);
+            return true;
+        }
+
+        public virtual bool Delete()
+        {
+            if (Record == null) return false;
+            Store.Remove(Id);
+            Id = 0;
+            return true;
+        }
+
+        public virtual bool Select()
+        {
+            var r = Record;
+            if (r == null) return false;
+            Load(r);
+            return true;
+        }
 
         public bool IsSameDatabaseObject(DatabaseObject other)
         {
@@ -28,7 +67,7 @@ namespace Tekla.Structures.Drawing
         public Identifier GetIdentifier() { return new Identifier(Id); }
 
         /// <summary>Writes the user properties set before insertion into the new record.</summary>
-        internal void FlushUserProperties(HostRecord r)
+        void FlushUserProperties(HostRecord r)
         {
             foreach (var kv in pending) r["UDA:" + kv.Key] = kv.Value;
             pending.Clear();

@@ -48,11 +48,11 @@ namespace Tekla.Structures.Drawing
                 case "multi": d = new MultiDrawing(); break;
                 default: d = new GADrawing(); break;
             }
-            d.Read(r);
+            d.Load(r);
             return d;
         }
 
-        void Read(HostRecord r)
+        internal override void Load(HostRecord r)
         {
             Id = DrawingStore.IdOf(r);
             DrawingMapper.Read(this, r);
@@ -62,7 +62,7 @@ namespace Tekla.Structures.Drawing
             ModelId = r.GetInt("model", 0);
         }
 
-        void Write(HostRecord r)
+        internal override void Save(HostRecord r)
         {
             r["type"] = Kind;
             DrawingMapper.Write(this, r);
@@ -75,37 +75,7 @@ namespace Tekla.Structures.Drawing
         public override bool Insert()
         {
             if (Id > 0 && Record != null) return false;
-            var r = new HostRecord("Drawing");
-            Store.Add(r);
-            Id = DrawingStore.IdOf(r);
-            Write(r);
-            FlushUserProperties(r);
-            return true;
-        }
-
-        public override bool Modify()
-        {
-            var r = Record;
-            if (r == null) return false;
-            Write(r);
-            Store.Touch(Id);
-            return true;
-        }
-
-        public override bool Delete()
-        {
-            if (Record == null) return false;
-            Store.Remove(Id);
-            Id = 0;
-            return true;
-        }
-
-        public override bool Select()
-        {
-            var r = Record;
-            if (r == null) return false;
-            Read(r);
-            return true;
+            return InsertRecord("Drawing");
         }
 
         /// <summary>Saves the drawing's pending changes (the stand-in keeps every change at once).</summary>

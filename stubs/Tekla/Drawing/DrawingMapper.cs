@@ -74,11 +74,7 @@ namespace Tekla.Structures.Drawing
         static string Text(Type t, object v)
         {
             var inv = CultureInfo.InvariantCulture;
-            if (t == typeof(string)) return (string)v ?? "";
-            if (t.IsEnum) return v.ToString();
-            if (t == typeof(bool)) return (bool)v ? "true" : "false";
-            if (t == typeof(double) || t == typeof(float)) return HostRecord.Format(Convert.ToDouble(v));
-            if (t == typeof(int) || t == typeof(long)) return Convert.ToString(v, inv);
+            if (RecordMapper.IsScalar(t)) return RecordMapper.ScalarText(t, v);
             if (v == null) return "";
             if (typeof(Point).IsAssignableFrom(t)) return HostRecord.Format((Point)v);
             if (t == typeof(PointList)) return string.Join(";", ((PointList)v).Cast<Point>().Select(HostRecord.Format));
@@ -96,13 +92,7 @@ namespace Tekla.Structures.Drawing
             var inv = CultureInfo.InvariantCulture;
             try
             {
-                if (t == typeof(string)) { v = s; return true; }
-                if (t.IsEnum) { v = Enum.Parse(t, s.Trim(), true); return true; }
-                if (t == typeof(bool)) { s = s.Trim().ToLowerInvariant(); v = s == "1" || s == "true" || s == "yes"; return true; }
-                if (t == typeof(int)) { v = int.Parse(s, NumberStyles.Integer, inv); return true; }
-                if (t == typeof(long)) { v = long.Parse(s, NumberStyles.Integer, inv); return true; }
-                if (t == typeof(double)) { v = double.Parse(s, NumberStyles.Float, inv); return true; }
-                if (t == typeof(float)) { v = float.Parse(s, NumberStyles.Float, inv); return true; }
+                if (RecordMapper.IsScalar(t)) { v = RecordMapper.ParseScalar(t, s); return true; }
                 if (s.Length == 0) return false;
                 var pts = s.Split(';').Where(x => x.Trim().Length > 0).Select(HostRecord.ParsePoint).ToList();
                 if (t == typeof(Vector)) { v = new Vector(pts[0]); return true; }

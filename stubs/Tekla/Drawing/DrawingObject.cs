@@ -36,16 +36,14 @@ namespace Tekla.Structures.Drawing
             return d == null ? null : Drawing.FromRecord(d);
         }
 
-        /// <summary>Reads the object from its record (the store's loader calls it).</summary>
-        internal virtual void Load(HostRecord r)
+        internal override void Load(HostRecord r)
         {
             Id = DrawingStore.IdOf(r);
             ViewId = DrawingStore.ParentOf(r);
             DrawingMapper.Read(this, r);
         }
 
-        /// <summary>Writes the object's values into its record.</summary>
-        internal virtual void Save(HostRecord r)
+        internal override void Save(HostRecord r)
         {
             r["view"] = ViewId.ToString(System.Globalization.CultureInfo.InvariantCulture);
             DrawingMapper.Write(this, r);
@@ -54,37 +52,7 @@ namespace Tekla.Structures.Drawing
         public override bool Insert()
         {
             if (ViewId <= 0 || Store[ViewId] == null) return false;
-            var r = new HostRecord(DrawingStore.RecordType(GetType()));
-            Store.Add(r);
-            Id = DrawingStore.IdOf(r);
-            Save(r);
-            FlushUserProperties(r);
-            return true;
-        }
-
-        public override bool Modify()
-        {
-            var r = Record;
-            if (r == null) return false;
-            Save(r);
-            Store.Touch(Id);
-            return true;
-        }
-
-        public override bool Delete()
-        {
-            if (Record == null) return false;
-            Store.Remove(Id);
-            Id = 0;
-            return true;
-        }
-
-        public override bool Select()
-        {
-            var r = Record;
-            if (r == null) return false;
-            Load(r);
-            return true;
+            return InsertRecord(DrawingStore.RecordType(GetType()));
         }
     }
 }

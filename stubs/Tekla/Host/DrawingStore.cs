@@ -3,7 +3,6 @@ namespace Tekla.Structures.Host
 {
     using System;
     using System.Collections.Generic;
-    using System.Globalization;
     using System.Linq;
     using Tekla.Structures.Drawing;
 
@@ -80,7 +79,7 @@ namespace Tekla.Structures.Host
                 else fresh.Add(r);
                 if (r.Type == "Drawing" && Active == 0 && r.GetInt("active", 0) == 1) Active = id;
             }
-            foreach (var r in fresh) { SetId(r, nextId); byId[nextId++] = r; }
+            foreach (var r in fresh) { ModelStore.SetId(r, nextId); byId[nextId++] = r; }
             file.Savers.Add(Save);
         }
 
@@ -91,12 +90,6 @@ namespace Tekla.Structures.Host
             file.Records.RemoveAll(r => r.Type == "Selected" && (r.Has("drawingobject") || r.Has("drawing")));
             if (SelectedObjects.Count > 0) { var s = new HostRecord("Selected"); s["drawingobject"] = ModelStore.IdText(SelectedObjects); file.Records.Add(s); }
             if (SelectedDrawings.Count > 0) { var s = new HostRecord("Selected"); s["drawing"] = ModelStore.IdText(SelectedDrawings); file.Records.Add(s); }
-        }
-
-        static void SetId(HostRecord r, int id)
-        {
-            r["id"] = null;
-            r.Values.Insert(0, new KeyValuePair<string, string>("id", id.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static int IdOf(HostRecord r) { return r.GetInt("id", 0); }
@@ -144,7 +137,7 @@ namespace Tekla.Structures.Host
         public HostRecord Add(HostRecord r)
         {
             int id = nextId++;
-            SetId(r, id);
+            ModelStore.SetId(r, id);
             Records.Add(r);
             byId[id] = r;
             Inserted.Add(id);

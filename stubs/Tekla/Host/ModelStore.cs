@@ -116,7 +116,8 @@ namespace Tekla.Structures.Host
             file.Replace(names, recs.ToList());
         }
 
-        static void SetId(HostRecord r, int id)
+        /// <summary>Gives the record the id, as its first key.</summary>
+        internal static void SetId(HostRecord r, int id)
         {
             r["id"] = null;
             r.Values.Insert(0, new KeyValuePair<string, string>("id", id.ToString(CultureInfo.InvariantCulture)));
@@ -138,6 +139,16 @@ namespace Tekla.Structures.Host
         }
 
         public static string IdText(IEnumerable<int> ids) { return string.Join(",", ids.Select(i => i.ToString(CultureInfo.InvariantCulture))); }
+
+        /// <summary>Keeps the ids of the inserted objects under key (none: the key is dropped).</summary>
+        internal static void SetIds(HostRecord r, string key, System.Collections.IEnumerable objects)
+        {
+            var ids = objects.OfType<ModelObject>().Select(o => o.Identifier.ID).Where(i => i > 0).ToList();
+            r[key] = ids.Count > 0 ? IdText(ids) : null;
+        }
+
+        /// <summary>The objects of `1,2,3` text that are in the model.</summary>
+        internal System.Collections.ArrayList LoadAll(string ids) { return new System.Collections.ArrayList(Ids(ids).Select(Load).Where(o => o != null).ToList()); }
 
         public HostRecord this[int id] { get { HostRecord r; return byId.TryGetValue(id, out r) ? r : null; } }
 

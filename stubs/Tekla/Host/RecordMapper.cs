@@ -81,11 +81,7 @@ namespace Tekla.Structures.Host
                 var t = TypeOf(m);
                 var v = GetValue(m, obj);
                 string key = prefix + m.Name, text = null;
-                if (t == typeof(string)) text = (string)v ?? "";
-                else if (t.IsEnum) text = v.ToString();
-                else if (t == typeof(bool)) text = (bool)v ? "true" : "false";
-                else if (t == typeof(int) || t == typeof(long) || t == typeof(double) || t == typeof(float))
-                    text = t == typeof(double) || t == typeof(float) ? HostRecord.Format(Convert.ToDouble(v)) : Convert.ToString(v, CultureInfo.InvariantCulture);
+                if (IsScalar(t)) text = ScalarText(t, v);
                 else if (typeof(Vector).IsAssignableFrom(t)) { text = v == null ? "" : HostRecord.Format(plane.DirToGlobal((Vector)v)); geo.Add(key); }
                 else if (typeof(Point).IsAssignableFrom(t)) { text = v == null ? "" : HostRecord.Format(plane.ToGlobal((Point)v)); geo.Add(key); }
                 else if (t == typeof(Identifier)) text = v != null && ((Identifier)v).ID > 0 ? ((Identifier)v).ID.ToString(CultureInfo.InvariantCulture) : "";
@@ -251,19 +247,41 @@ namespace Tekla.Structures.Host
             return list;
         }
 
+        /// <summary>Text, enum, bool and number types: kept as their own text (also in drawing records).</summary>
+        internal static bool IsScalar(Type t)
+        {
+            return t == typeof(string) || t.IsEnum || t == typeof(bool) || t == typeof(int) || t == typeof(long) || t == typeof(double) || t == typeof(float);
+        }
+
+        internal static string ScalarText(Type t, object v)
+        {
+            if (t == typeof(string)) return (string)v ?? "";
+            if (t.IsEnum) return v.ToString();
+            if (t == typeof(bool)) return (bool)v ? "true" : "false";
+            if (t == typeof(double) || t == typeof(float)) return HostRecord.Format(Convert.ToDouble(v));
+            return Convert.ToString(v, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The value of a scalar type from its text; throws on text that is not one.</summary>
+        internal static object ParseScalar(Type t, string s)
+        {
+            var inv = CultureInfo.InvariantCulture;
+            if (t == typeof(string)) return s;
+            if (t.IsEnum) return Enum.Parse(t, s.Trim(), true);
+            if (t == typeof(bool)) { s = s.Trim().ToLowerInvariant(); return s == "1" || s == "true" || s == "yes"; }
+            if (t == typeof(int)) return int.Parse(s, NumberStyles.Integer, inv);
+            if (t == typeof(long)) return long.Parse(s, NumberStyles.Integer, inv);
+            if (t == typeof(double)) return double.Parse(s, NumberStyles.Float, inv);
+            return float.Parse(s, NumberStyles.Float, inv);
+        }
+
         static bool TryParse(Type t, string s, Frame plane, out object v)
         {
             v = null;
             var inv = CultureInfo.InvariantCulture;
             try
             {
-                if (t == typeof(string)) { v = s; return true; }
-                if (t.IsEnum) { v = Enum.Parse(t, s.Trim(), true); return true; }
-                if (t == typeof(bool)) { s = s.Trim().ToLowerInvariant(); v = s == "1" || s == "true" || s == "yes"; return true; }
-                if (t == typeof(int)) { v = int.Parse(s, NumberStyles.Integer, inv); return true; }
-                if (t == typeof(long)) { v = long.Parse(s, NumberStyles.Integer, inv); return true; }
-                if (t == typeof(double)) { v = double.Parse(s, NumberStyles.Float, inv); return true; }
-                if (t == typeof(float)) { v = float.Parse(s, NumberStyles.Float, inv); return true; }
+                if (IsScalar(t)) { v = ParseScalar(t, s); return true; }
                 if (typeof(Vector).IsAssignableFrom(t)) { if (s.Length == 0) return false; v = plane.DirToLocal(new Vector(HostRecord.ParsePoint(s))); return true; }
                 if (typeof(Point).IsAssignableFrom(t)) { if (s.Length == 0) return false; v = plane.ToLocal(HostRecord.ParsePoint(s)); return true; }
                 if (t == typeof(Identifier)) { int n; if (!int.TryParse(s, NumberStyles.Integer, inv, out n)) return false; v = new Identifier(n); return true; }

@@ -56,15 +56,13 @@ namespace Tekla.Structures.Model
         internal override void WriteTo(ModelStore s, HostRecord r)
         {
             base.WriteTo(s, r);
-            var ids = (OtherPartsToBolt ?? new ArrayList()).OfType<ModelObject>().Select(o => o.Identifier.ID).Where(i => i > 0).ToList();
-            r["OtherPartsToBolt"] = ids.Count > 0 ? ModelStore.IdText(ids) : null;
+            ModelStore.SetIds(r, "OtherPartsToBolt", OtherPartsToBolt ?? new ArrayList());
         }
 
         internal override void ReadFrom(ModelStore s, HostRecord r)
         {
             base.ReadFrom(s, r);
-            OtherPartsToBolt = new ArrayList();
-            foreach (var id in ModelStore.Ids(RecordMapper.Get(r, "OtherPartsToBolt"))) { var o = s.Load(id); if (o != null) OtherPartsToBolt.Add(o); }
+            OtherPartsToBolt = s.LoadAll(RecordMapper.Get(r, "OtherPartsToBolt"));
         }
 
         /// <summary>Bolt positions as (x, y) in the group's frame.</summary>

@@ -57,7 +57,7 @@ namespace Tekla.Structures.Model
                 switch (kind)
                 {
                     case "object": { var o = s.Load(ModelStore.Ids(v).FirstOrDefault()); if (o != null) input.AddInputObject(o); break; }
-                    case "objects": input.AddInputObjects(new ArrayList(ModelStore.Ids(v).Select(s.Load).Where(o => o != null).ToList())); break;
+                    case "objects": input.AddInputObjects(s.LoadAll(v)); break;
                     case "point": input.AddOneInputPosition(plane.ToLocal(HostRecord.ParsePoint(v))); break;
                     case "points": input.Items.Add(new InputItem(InputItem.InputTypeEnum.INPUT_2_POINTS, new ArrayList(pts.Select(p => plane.ToLocal(HostRecord.ParsePoint(p))).ToList()))); break;
                     case "polygon": input.Items.Add(new InputItem(InputItem.InputTypeEnum.INPUT_POLYGON, new ArrayList(pts.Select(p => plane.ToLocal(HostRecord.ParsePoint(p))).ToList()))); break;

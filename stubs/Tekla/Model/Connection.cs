@@ -25,15 +25,14 @@ namespace Tekla.Structures.Model
         {
             base.WriteTo(s, r);
             r["Primary"] = primary != null && primary.Identifier.ID > 0 ? primary.Identifier.ID.ToString() : null;
-            var ids = secondaries.OfType<ModelObject>().Select(o => o.Identifier.ID).Where(i => i > 0).ToList();
-            r["Secondaries"] = ids.Count > 0 ? ModelStore.IdText(ids) : null;
+            ModelStore.SetIds(r, "Secondaries", secondaries);
         }
 
         internal override void ReadFrom(ModelStore s, HostRecord r)
         {
             base.ReadFrom(s, r);
             primary = s.Load(ModelStore.Ids(RecordMapper.Get(r, "Primary")).FirstOrDefault());
-            secondaries = new ArrayList(ModelStore.Ids(RecordMapper.Get(r, "Secondaries")).Select(s.Load).Where(o => o != null).ToList());
+            secondaries = s.LoadAll(RecordMapper.Get(r, "Secondaries"));
         }
     }
 }

@@ -31,8 +31,7 @@ namespace Tekla.Structures.Model
         {
             base.WriteTo(s, r);
             r["Primary"] = primary != null && primary.Identifier.ID > 0 ? primary.Identifier.ID.ToString() : null;
-            var ids = secondaries.OfType<ModelObject>().Select(o => o.Identifier.ID).Where(i => i > 0).ToList();
-            r["Secondaries"] = ids.Count > 0 ? ModelStore.IdText(ids) : null;
+            ModelStore.SetIds(r, "Secondaries", secondaries);
             if (start != null) r.Set("InputPositions", new[] { s.Plane.ToGlobal(start), s.Plane.ToGlobal(end) });
         }
 
@@ -40,7 +39,7 @@ namespace Tekla.Structures.Model
         {
             base.ReadFrom(s, r);
             primary = s.Load(ModelStore.Ids(RecordMapper.Get(r, "Primary")).FirstOrDefault());
-            secondaries = new ArrayList(ModelStore.Ids(RecordMapper.Get(r, "Secondaries")).Select(s.Load).Where(o => o != null).ToList());
+            secondaries = s.LoadAll(RecordMapper.Get(r, "Secondaries"));
             var k = RecordMapper.Find(r, "InputPositions");
             var pts = k == null ? null : r.GetPoints(k);
             if (pts != null && pts.Count == 2) { start = s.Plane.ToLocal(pts[0]); end = s.Plane.ToLocal(pts[1]); }
