@@ -265,8 +265,7 @@ public partial class CreatePluginOnSelected : UserControl {
 					if (this.BeforePluginCreate != null) {
 						this.BeforePluginCreate(modelObject2, new EventArgs());
 					}
-					ComponentInput componentInput = new ComponentInput();
-					componentInput.AddInputObject(modelObject2);
+					ComponentInput componentInput = this.CreateInput(modelObject2, num);
 					// Name, and then the attributes loaded from "CS_temp", are applied before
 					// Insert. Otherwise the component would be inserted without the dialog's
 					// values.

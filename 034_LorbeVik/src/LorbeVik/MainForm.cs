@@ -476,7 +476,7 @@ namespace LorbeVik
 		private void OnDirectionChanged(object sender, EventArgs e)
 		{
 			// Stores the raw index. When nothing is selected, this is -1.
-			plugin.OffsetDirection = directionCombo.SelectedIndex;
+			plugin.OffsetDirection = (CreatePluginOnSelectedAdv.Corner)directionCombo.SelectedIndex;
 		}
 
 		private void OnPositionXChanged(object sender, EventArgs e)
