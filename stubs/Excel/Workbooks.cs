@@ -1,8 +1,9 @@
-// Stand-in for Microsoft Excel's interop library: the open workbooks; a workbook is a list of worksheets
-// and is saved as plain tab-separated text, one block per sheet (blocks split by a form-feed line).
+// Stand-in for Microsoft Excel's interop library: the open workbooks; a workbook is a list of worksheets,
+// read from and saved as a real .xlsx workbook through the package EPPlus.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using OfficeOpenXml;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -23,19 +24,16 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Open(string Filename)
         {
             Workbook book = new Workbook();
-            foreach (string block in File.ReadAllText(Filename).Split(new[] { "\f\n" }, System.StringSplitOptions.None))
-            {
-                _Worksheet sheet = new _Worksheet(book);
-                string[] lines = block.TrimEnd('\n').Split('\n');
-                for (int r = 0; r < lines.Length; r++)
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(Filename)))
+                foreach (ExcelWorksheet worksheet in package.Workbook.Worksheets)
                 {
-                    string[] fields = lines[r].Split('\t');
-                    for (int c = 0; c < fields.Length; c++)
-                        if (fields[c].Length > 0)
-                            sheet.SetValue(r + 1, c + 1, fields[c]);
+                    _Worksheet sheet = new _Worksheet(book);
+                    if (worksheet.Dimension != null)
+                        for (int r = worksheet.Dimension.Start.Row; r <= worksheet.Dimension.End.Row; r++)
+                            for (int c = worksheet.Dimension.Start.Column; c <= worksheet.Dimension.End.Column; c++)
+                                sheet.SetValue(r, c, worksheet.Cells[r, c].Value);
+                    book.Sheets.Add(sheet);
                 }
-                book.Sheets.Add(sheet);
-            }
             open.Add(book);
             return book;
         }
@@ -55,7 +53,13 @@ namespace Microsoft.Office.Interop.Excel
             // Excel adds the extension of its default format when the name has none.
             if (Path.GetExtension(fileName).Length == 0)
                 fileName += ".xlsx";
-            File.WriteAllText(fileName, string.Join("\f\n", Sheets.Select(s => s.ToText())));
+            File.Delete(fileName);
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(fileName)))
+            {
+                for (int i = 0; i < Sheets.Count; i++)
+                    Sheets[i].WriteTo(package.Workbook.Worksheets.Add("Sheet" + (i + 1)));
+                package.Save();
+            }
         }
     }
 }

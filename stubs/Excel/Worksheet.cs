@@ -1,9 +1,10 @@
-// Stand-in for Microsoft Excel's interop library: a worksheet holding its cell values, font colours and column widths.
+// Stand-in for Microsoft Excel's interop library: a worksheet holding its cell values, font colours and column widths
+// (written into a real workbook's sheet on save).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text;
+using OfficeOpenXml;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -65,15 +66,19 @@ namespace Microsoft.Office.Interop.Excel
 
         internal IEnumerable<KeyValuePair<(int row, int column), object>> Values { get { return values; } }
 
-        internal string ToText()
+        /// <summary>Writes the cell values, the font colours over the used cells and the column widths into a workbook's sheet.</summary>
+        internal void WriteTo(ExcelWorksheet target)
         {
-            StringBuilder text = new StringBuilder();
+            foreach (var cell in values)
+                target.Cells[cell.Key.Item1, cell.Key.Item2].Value = cell.Value;
             if (values.Count == 0)
-                return "";
+                return;
             int rows = values.Keys.Max(k => k.Item1), columns = values.Keys.Max(k => k.Item2);
-            for (int r = 1; r <= rows; r++)
-                text.Append(string.Join("\t", Enumerable.Range(1, columns).Select(c => Text(GetValue(r, c))))).Append('\n');
-            return text.ToString();
+            foreach (var set in Colors.Where(c => c.color is System.Drawing.Color && c.area.Row1 <= rows && c.area.Column1 <= columns))
+                target.Cells[set.area.Row1, set.area.Column1, Math.Min(set.area.Row2, rows), Math.Min(set.area.Column2, columns)]
+                    .Style.Font.Color.SetColor((System.Drawing.Color)set.color);
+            foreach (var width in Widths)
+                target.Column(width.Key).Width = width.Value + 2;
         }
     }
 

@@ -62,7 +62,31 @@ namespace TeklaHost
         /// <summary>Runs the savers and writes the model file back.</summary>
         public static void Save() { ModelFile.Current.Save(); }
 
-        public static Assembly Load(string dllPath) { return Assembly.LoadFrom(Path.GetFullPath(dllPath)); }
+        static readonly List<string> PartFolders = new List<string>();
+
+        /// <summary>Loads a part; what it needs is found beside it, as the host finds a plugin's or tool's dependencies.</summary>
+        public static Assembly Load(string dllPath)
+        {
+            var path = Path.GetFullPath(dllPath);
+            lock (PartFolders)
+            {
+                if (PartFolders.Count == 0) AppDomain.CurrentDomain.AssemblyResolve += FromPartFolders;
+                if (!PartFolders.Contains(Path.GetDirectoryName(path))) PartFolders.Add(Path.GetDirectoryName(path));
+            }
+            return Assembly.LoadFrom(path);
+        }
+
+        static Assembly FromPartFolders(object sender, ResolveEventArgs args)
+        {
+            var name = new AssemblyName(args.Name).Name;
+            var loaded = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == name);
+            if (loaded != null) return loaded;
+            lock (PartFolders)
+                foreach (var folder in PartFolders)
+                    foreach (var file in new[] { name + ".dll", name + ".exe" }.Select(f => Path.Combine(folder, f)))
+                        if (File.Exists(file)) return Assembly.LoadFrom(file);
+            return null;
+        }
 
         static IEnumerable<Type> TypesOf(Assembly asm)
         {
