@@ -99,7 +99,7 @@ namespace LanroTia
                     first = false;
                 }
                 else
-                    saveText = saveText + "/" + strline;
+                    saveText = saveText + ";" + strline;
             }
             // Callers set Changed to false before calling here, so this assignment does not
             // re-parse the string back into the boxes.
