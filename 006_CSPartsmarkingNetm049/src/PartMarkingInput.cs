@@ -94,6 +94,10 @@ class PartMarkingInput
 
     }
     /// <summary>
+    /// Called before the dialog opens; it has no visible effect: the values AssignDefaults set stand.
+    /// </summary>
+    public void OrderDialog() { }
+    /// <summary>
     /// The text attribute fields default to the "MassPartMarkingLineAttributes" file. All numeric
     /// fields default to 0, which for create means the mark is drawn.
     /// </summary>

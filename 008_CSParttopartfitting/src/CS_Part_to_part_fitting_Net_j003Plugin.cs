@@ -47,24 +47,32 @@ namespace CS_Part_to_part_fitting
                     return true;
                 }
 
-                // Primary is the main beam, the first secondary the other beam; the names set here
-                // are only on the local objects.
-                fittingData.MainPart = fittingData.Model.SelectModelObject(this.Primary) as Beam;
-                fittingData.MainPart.Name = "main beam";
-                fittingData.SecondaryPart = fittingData.Model.SelectModelObject((Identifier)this.Secondaries[0]) as Beam;
-                fittingData.SecondaryPart.Name = "second beam";
-
-                // No geometry is created unless the data reports itself valid.
-                if (fittingData.IsValid)
-                {
-                    this.CreateConnection();
-                }
+                RunPermitted();
             }
             catch (System.Exception ex)
             {
                 ex.ToString();
             }
             return true;
+        }
+
+        /// <summary>
+        /// The work Run does on permission; its exceptions are swallowed by Run.
+        /// </summary>
+        void RunPermitted()
+        {
+            // Primary is the main beam, the first secondary the other beam; the names set here
+            // are only on the local objects.
+            fittingData.MainPart = fittingData.Model.SelectModelObject(this.Primary) as Beam;
+            fittingData.MainPart.Name = "main beam";
+            fittingData.SecondaryPart = fittingData.Model.SelectModelObject((Identifier)this.Secondaries[0]) as Beam;
+            fittingData.SecondaryPart.Name = "second beam";
+
+            // No geometry is created unless the data reports itself valid.
+            if (fittingData.IsValid)
+            {
+                this.CreateConnection();
+            }
         }
 
         /// <summary>

@@ -184,7 +184,7 @@ namespace CS_Parts_marking_Net_m049
                 }
                 // The form is filled from the collected input before the dialog opens. It runs
                 // even when pickInput is still null because no drawing was active.
-                data.ini_form(pickInput);
+                data.GetInputFromForm(pickInput);
                 data.OrderDialog();
             }
             return pickInput;
@@ -204,101 +204,7 @@ namespace CS_Parts_marking_Net_m049
 
             if (flag)
             {
-                // pickInput is null when Run is reached without DefineInput having built it in
-                // this instance. The stored input is then used and the form is filled from it.
-                if (pickInput == null)
-                {
-                    pickInput = input;
-                    data.ini_form(pickInput);
-                }
-
-                // Marks are drawn only after the dialog has been submitted.
-                if (data.BoolSubmit)
-                {
-                    View view = (InputDefinitionFactory.GetView(pickInput[0])) as View;
-                    // The input needs at least one part entry plus the two trailing points.
-                    if (input.Count > 2)
-                    {
-                        #region Part Selection
-                        Part MyPart = null;
-                        List<PartMarking.partTypes> plist = new List<PartMarking.partTypes>();
-                        List<int> ids = new List<int>();
-                        Point p1 = null;
-                        Point p2 = null;
-
-                        // The last two entries are the points, so they are left out of the part
-                        // scan.
-                        for (int i = 0; i < input.Count - 2; i++)
-                        {
-                            if (InputDefinitionFactory.GetDrawingObject(pickInput[i]) is Part)
-                            {
-                                MyPart = (InputDefinitionFactory.GetDrawingObject(pickInput[i])) as Part;
-                                if (!ids.Contains(MyPart.ModelIdentifier.ID))
-                                {
-                                    PartMarking.partTypes p = new PartMarking.partTypes();
-                                    p.modelPart = myModel.SelectModelObject(MyPart.ModelIdentifier) as Tekla.Structures.Model.Part;
-                                    p.drawingPart = MyPart;
-                                    plist.Add(p);
-                                    ids.Add(MyPart.ModelIdentifier.ID);
-
-                                    #region Part Cordinates
-                                    // Only the parts at input positions 0 and 1 give coordinates.
-                                    // The top corner of each solid's bounding box is used to
-                                    // compare heights.
-                                    if (i == 0)
-                                    {
-                                        p1 = p.modelPart.GetSolid().MaximumPoint;
-                                    }
-                                    else if (i == 1)
-                                    {
-                                        p2 = p.modelPart.GetSolid().MaximumPoint;
-                                    }
-                                    #endregion Part Cordinates
-                                }
-                            }
-                        }
-                        #endregion Part Selection
-
-                        if (plist.Count > 1)
-                        {
-                            Point pPt0 = InputDefinitionFactory.GetPoint(pickInput[input.Count - 2]);
-                            Point pPt1 = InputDefinitionFactory.GetPoint(pickInput[input.Count - 1]);
-                            // The first picked point is stored on the instance.
-                            picPt1 = pPt0;
-
-                            // No mark is drawn when both points are the same in 3D.
-                            if (!Geo.CompareTwoPoints3D(pPt0, pPt1))
-                            {
-                                // The parts are swapped so the higher one is first in plist. For
-                                // example, with p1.Z = 3000 and p2.Z = 4500 the second part moves
-                                // to index 0, and mark 1 goes to the higher part.
-                                if (Compare.GT(p2.Z, p1.Z))
-                                {
-                                    PartMarking.partTypes p;
-                                    p = new PartMarking.partTypes();
-                                    p.modelPart = plist[1].modelPart;
-                                    p.drawingPart = plist[1].drawingPart;
-
-                                    plist[1] = new PartMarking.partTypes();
-                                    plist[1] = plist[0];
-
-                                    plist[0] = new PartMarking.partTypes();
-                                    plist[0] = p;
-                                }
-
-                                PartMarking PM = new PartMarking();
-                                PM.PartMarkingInit(myModel);
-                                // Dialog settings must be copied onto the marking before drawing,
-                                // because DrawPartMarking uses the marking's own fields.
-                                setPartMarking(PM, view);
-
-                                #region Draw Part Marking
-                                PM.DrawPartMarking(view, pPt0, pPt1, plist);
-                                #endregion Draw Part Marking
-                            }
-                        }
-                    }
-                }
+                RunPermitted(input);
             }
             }
             catch (Exception ex)
@@ -309,6 +215,109 @@ namespace CS_Parts_marking_Net_m049
             return true;
         }
 
+        /// <summary>
+        /// The work Run does on permission: orders the two input parts and draws the leader line and
+        /// their marks between the two input points.
+        /// </summary>
+        private void RunPermitted(List<InputDefinition> input)
+        {
+            // pickInput is null when Run is reached without DefineInput having built it in
+            // this instance. The stored input is then used and the form is filled from it.
+            if (pickInput == null)
+            {
+                pickInput = input;
+                data.GetInputFromForm(pickInput);
+            }
+
+            // Marks are drawn only after the dialog has been submitted.
+            if (data.mallManageriArvuti)
+            {
+                View view = (InputDefinitionFactory.GetView(pickInput[0])) as View;
+                // The input needs at least one part entry plus the two trailing points.
+                if (input.Count > 2)
+                {
+                    #region Part Selection
+                    Part MyPart = null;
+                    List<PartMarking.partTypes> plist = new List<PartMarking.partTypes>();
+                    List<int> ids = new List<int>();
+                    Point p1 = null;
+                    Point p2 = null;
+
+                    // The last two entries are the points, so they are left out of the part
+                    // scan.
+                    for (int i = 0; i < input.Count - 2; i++)
+                    {
+                        if (InputDefinitionFactory.GetDrawingObject(pickInput[i]) is Part)
+                        {
+                            MyPart = (InputDefinitionFactory.GetDrawingObject(pickInput[i])) as Part;
+                            if (!ids.Contains(MyPart.ModelIdentifier.ID))
+                            {
+                                PartMarking.partTypes p = new PartMarking.partTypes();
+                                p.modelPart = myModel.SelectModelObject(MyPart.ModelIdentifier) as Tekla.Structures.Model.Part;
+                                p.drawingPart = MyPart;
+                                plist.Add(p);
+                                ids.Add(MyPart.ModelIdentifier.ID);
+
+                                #region Part Cordinates
+                                // Only the parts at input positions 0 and 1 give coordinates.
+                                // The top corner of each solid's bounding box is used to
+                                // compare heights.
+                                if (i == 0)
+                                {
+                                    p1 = p.modelPart.GetSolid().MaximumPoint;
+                                }
+                                else if (i == 1)
+                                {
+                                    p2 = p.modelPart.GetSolid().MaximumPoint;
+                                }
+                                #endregion Part Cordinates
+                            }
+                        }
+                    }
+                    #endregion Part Selection
+
+                    if (plist.Count > 1)
+                    {
+                        Point pPt0 = InputDefinitionFactory.GetPoint(pickInput[input.Count - 2]);
+                        Point pPt1 = InputDefinitionFactory.GetPoint(pickInput[input.Count - 1]);
+                        // The first picked point is stored on the instance.
+                        picPt1 = pPt0;
+
+                        // No mark is drawn when both points are the same in 3D.
+                        if (!Geo.CompareTwoPoints3D(pPt0, pPt1))
+                        {
+                            // The parts are swapped so the higher one is first in plist. For
+                            // example, with p1.Z = 3000 and p2.Z = 4500 the second part moves
+                            // to index 0, and mark 1 goes to the higher part.
+                            if (Compare.GT(p2.Z, p1.Z))
+                            {
+                                PartMarking.partTypes p;
+                                p = new PartMarking.partTypes();
+                                p.modelPart = plist[1].modelPart;
+                                p.drawingPart = plist[1].drawingPart;
+
+                                plist[1] = new PartMarking.partTypes();
+                                plist[1] = plist[0];
+
+                                plist[0] = new PartMarking.partTypes();
+                                plist[0] = p;
+                            }
+
+                            PartMarking PM = new PartMarking();
+                            PM.PartMarkingInit(myModel);
+                            // Dialog settings must be copied onto the marking before drawing,
+                            // because DrawPartMarking uses the marking's own fields.
+                            setPartMarking(PM, view);
+
+                            #region Draw Part Marking
+                            PM.DrawPartMarking(view, pPt0, pPt1, plist);
+                            #endregion Draw Part Marking
+                        }
+                    }
+                }
+            }
+        }
+
         #region setPartMarking
         /// <summary>
         /// Copies every mark, text, line and arrow setting from the dialog data onto the marking
@@ -316,22 +325,22 @@ namespace CS_Parts_marking_Net_m049
         /// </summary>
         public void setPartMarking(PartMarking marking, View view)
         {
-            marking.mark1TextAttributes = data.Mark1TextAttributes;
-            marking.mark1PartPos = data.Mark1PartPos;
-            marking.mark1TextPosAttributes = data.Mark1TextPosAttributes;
-            marking.mark1Create = data.Mark1Create;
-            marking.mark1Elements = data.Mark1Elements;
-            marking.mark2TextAttributes = data.Mark2TextAttributes;
-            marking.mark2PartPos = data.Mark2PartPos;
-            marking.mark2TextPosAttributes = data.Mark2TextPosAttributes;
-            marking.mark2Create = data.Mark2Create;
-            marking.mark2Elements = data.Mark2Elements;
-            marking.indexCB1 = data.MarkIndex;
-            marking.A1prop = data.A1prop;
-            marking.A2prop = data.A2prop;
+            marking.mark1TextAttributes = data.textMark1;
+            marking.mark1PartPos = data.partPosMark1;
+            marking.mark1TextPosAttributes = data.textMark1PosAttr;
+            marking.mark1Create = data.createMark1;
+            marking.mark1Elements = data.mark1Items;
+            marking.mark2TextAttributes = data.textMark2;
+            marking.mark2PartPos = data.partPosMark2;
+            marking.mark2TextPosAttributes = data.textMark2PosAttr;
+            marking.mark2Create = data.createMark2;
+            marking.mark2Elements = data.mark2Items;
+            marking.indexCB1 = data.indexCB1;
+            marking.A1prop = data.A1Prop;
+            marking.A2prop = data.A2Prop;
             marking.lineColor = data.lineColor;
             marking.lineType = data.lineType;
-            marking.lineArrow = data.annotationVisibility;
+            marking.lineArrow = data.lineArrow;
         }
         #endregion setPartMarking
     }

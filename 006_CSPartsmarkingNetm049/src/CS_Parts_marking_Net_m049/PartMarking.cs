@@ -453,9 +453,8 @@ namespace CS_Parts_marking_Net_m049
 
             indexOfMatchingTeklaDrawingColor = Array.FindIndex(Enum.GetNames(typeof(Tekla.Structures.Drawing.DrawingColors)), a => a.Equals(Constants.m_SymbolColorComboboxColorNames[colourComboboxSelectedIndex]));
 
-            // If no name matches, FindIndex returns -1 and GetValue(-1) throws rather than falling
-            // back to Black.
-            if (Enum.IsDefined(typeof(Tekla.Structures.Drawing.DrawingColors), Enum.GetValues(typeof(Tekla.Structures.Drawing.DrawingColors)).GetValue(indexOfMatchingTeklaDrawingColor)))
+            // If no name matches, FindIndex returns -1 and the colour falls back to Black.
+            if (indexOfMatchingTeklaDrawingColor >= 0 && Enum.IsDefined(typeof(Tekla.Structures.Drawing.DrawingColors), Enum.GetValues(typeof(Tekla.Structures.Drawing.DrawingColors)).GetValue(indexOfMatchingTeklaDrawingColor)))
             {
                 thisColour = (Tekla.Structures.Drawing.DrawingColors)Enum.GetValues(typeof(Tekla.Structures.Drawing.DrawingColors)).GetValue(indexOfMatchingTeklaDrawingColor);
             }
