@@ -71,23 +71,7 @@ namespace VelroRex
         instance.SecretVersionNumberString = EmbeddedStringLoader.LookupString(14339);
         // Without permission nothing is built, and Run still returns true.
         if (instance.ObtainPermission())
-        {
-          // This instance may not have run DefineInput. In that case the input passed to Run is
-          // used and resolved here.
-          if (this.inputList == null)
-          {
-            this.inputList = input;
-            this.configInputData.ResolveInput(this.inputList);
-          }
-          // Index 0 holds the part identifier and index 1 the picked point, in the order
-          // DefineInput adds them.
-          Beam beam = (Beam) new Tekla.Structures.Model.Model().SelectModelObject((Identifier) this.inputList[0].GetInput());
-          Point point = (Point) this.inputList[1].GetInput();
-          this.configInputData.NormalizeSettings();
-          // IsActive is false when ResolveInput found no part, so no socket is built.
-          if (this.configInputData.IsActive)
-            SocketBuilder.BuildSocket(point, beam, this.configInputData.Settings);
-        }
+          this.RunPermitted(input);
       }
       catch (Exception ex)
       {
@@ -95,6 +79,26 @@ namespace VelroRex
       }
       // Run reports true whether or not a socket was built or an exception was caught.
       return true;
+    }
+
+    /// <summary>The work Run does on permission.</summary>
+    private void RunPermitted(List<InputDefinition> input)
+    {
+      // This instance may not have run DefineInput. In that case the input passed to Run is
+      // used and resolved here.
+      if (this.inputList == null)
+      {
+        this.inputList = input;
+        this.configInputData.ResolveInput(this.inputList);
+      }
+      // Index 0 holds the part identifier and index 1 the picked point, in the order
+      // DefineInput adds them.
+      Beam beam = (Beam) new Tekla.Structures.Model.Model().SelectModelObject((Identifier) this.inputList[0].GetInput());
+      Point point = (Point) this.inputList[1].GetInput();
+      this.configInputData.NormalizeSettings();
+      // IsActive is false when ResolveInput found no part, so no socket is built.
+      if (this.configInputData.IsActive)
+        SocketBuilder.BuildSocket(point, beam, this.configInputData.Settings);
     }
   }
 }
