@@ -81,26 +81,7 @@ namespace CS_Brick_wall_opening_Net_m032
                 bool obtainPermission = security.ObtainPermission();
                 if (obtainPermission)
                 {
-                    // The list is null when the plugin runs again from stored input instead of
-                    // fresh picks, so the saved input is parsed here.
-                    if (inputList == null)
-                    {
-                        inputList = input;
-                        plugin_model.fi_pick_partfromdata(inputList);
-                    }
-                    if (plugin_model.fl_creating)
-                    {
-                        Beam wall = fi_selectcurrent();
-                        // With reverseWall set, the created lintel is flipped end to end while
-                        // keeping its place in the model.
-                        if (plugin_model.reverseWall == 1)
-                        {
-                            analysisMyPosition(ref wall);
-                        }
-                        fi_attachToWall(plugin_model.wall, wall, (AssemblyMode)plugin_model.selected);
-
-                    }
-
+                    RunPermitted(input);
                 }
 
             }
@@ -112,17 +93,39 @@ namespace CS_Brick_wall_opening_Net_m032
             return true;
         }
 
+        /// <summary>The work Run does on permission.</summary>
+        public void RunPermitted(List<PluginBase.InputDefinition> input)
+        {
+            // The list is null when the plugin runs again from stored input instead of
+            // fresh picks, so the saved input is parsed here.
+            if (inputList == null)
+            {
+                inputList = input;
+                plugin_model.fi_pick_partfromdata(inputList);
+            }
+            if (plugin_model.fl_creating)
+            {
+                Beam wall = fi_selectcurrent();
+                // With reverseWall set, the created lintel is flipped end to end while
+                // keeping its place in the model.
+                if (plugin_model.reverseWall == 1)
+                {
+                    analysisMyPosition(ref wall);
+                }
+                fi_attachToWall(plugin_model.wall, wall, (AssemblyMode)plugin_model.selected);
 
-        //Here is function to obtain the part's extents in its own coordinate system:
+            }
+        }
+
+
+        //Here is function to obtain the part's extents in the wall's coordinate system:
         private Tuple<Point, Point> fi_gpoints(Beam wall)
         {
-            // The solid is read while the work plane is the part's own coordinate system, so the
-            // min and max points are in local coordinates. End restores the previous plane.
-            pelnovel.SetPlane s1 = new pelnovel.SetPlane(plugin_model.WorkingPlane);
-
-            s1.Begin(wall.GetCoordinateSystem());
+            // The solid is read in the current work plane, the wall's system that fi_selectcurrent
+            // set, so the min and max points are in the frame the callers compare with the wall's.
+            // (Read in the part's own system, the cut's extents ran across the wall and put the
+            // lintel and edge members at the wall start.)
             Solid s2 = wall.GetSolid();
-            s1.End();
 
             // New points are returned so that callers can shift them without touching the solid.
             return new Tuple<Point, Point>(new Point(s2.MinimumPoint), new Point(s2.MaximumPoint));
@@ -1198,7 +1201,9 @@ namespace CS_Brick_wall_opening_Net_m032
                     CoordinateSystem mirrored = new CoordinateSystem();
                     Point origin = new Point(solid.MaximumPoint.X, 0, 0);
                     mirrored.AxisY = new Vector(0, 1000, 0);
-                    mirrored.AxisX = -1.0 * wallSystem.AxisX;
+                    // The axes are read in the wall's plane, where the wall runs along X. (The wall's
+                    // global axis, used here before, turned walls not along global X out of the wall.)
+                    mirrored.AxisX = new Vector(-1000, 0, 0);
                     mirrored.Origin = origin;
                     s.Begin(mirrored);
                     // direction1 and direction2 record which wall end each picked point faces.

@@ -163,6 +163,20 @@ namespace DalmeLia
 				permission = security.ObtainPermission();
 
 				if (permission)
+					RunPermitted(Input);
+			}
+			catch (Exception)
+			{
+			}
+			return true;
+		}
+
+		// The work Run does on permission (moved out of Run behind the licence check; the finally that ends
+		// the plane stays with it).
+		public void RunPermitted(List<InputDefinition> Input)
+		{
+			try
+			{
 				{
 					_setPlane = new SetPlane(Model);
 
@@ -573,16 +587,10 @@ namespace DalmeLia
 					}
 				}
 			}
-			catch (Exception)
-			{
-			}
 			finally
 			{
-				// _setPlane is only created after permission is granted, so End is only called in
-				// that case.
-				if (permission) _setPlane.End();
+				_setPlane.End();
 			}
-			return true;
 		}
 
 		/// <summary>
