@@ -366,6 +366,16 @@ namespace TorroZo
             // and RunWorkerCompleted still sets the status to complete.
             if (security.ObtainPermission())
             {
+                RunExport();
+            }
+        }
+
+        /// <summary>
+        /// The export the licence check guards: the work plane is set to global, SeldaNia exports the assemblies,
+        /// the plane is restored and the log is written.
+        /// </summary>
+        public void RunExport()
+        {
                 try
                 {
                     UpdateStatusLabel(privoRix.GetText(ResourceStrings.LookupString(10591)));
@@ -415,7 +425,6 @@ namespace TorroZo
                     // Wrap up and conclude.
                     backgroundWorker1.ReportProgress(progressIncrements);
                 }
-            }
         }
 
         private void MessageBoxWorked()

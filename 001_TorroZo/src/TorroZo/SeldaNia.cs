@@ -1920,12 +1920,12 @@ namespace TorroZo
         /// <summary>
         /// X position of the reset row.
         /// </summary>
-        public string resetPosX;
+        public string resetPosX = string.Empty;
 
         /// <summary>
         /// Y position of the reset row.
         /// </summary>
-        public string resetPosY;
+        public string resetPosY = string.Empty;
 
         /// <summary>
         /// Culture reference for the number formatting.

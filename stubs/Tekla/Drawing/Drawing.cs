@@ -86,7 +86,13 @@ namespace Tekla.Structures.Drawing
             return true;
         }
 
-        public bool PlaceViews() { return Record != null; }
+        /// <summary>Places the views on the sheet: the stand-in keeps their places and prints and records the call.</summary>
+        public bool PlaceViews()
+        {
+            if (Record == null) return false;
+            HostLog.Write("drawing", "place views " + Record);
+            return true;
+        }
 
         public override string ToString() { return Kind + " " + Id.ToString(CultureInfo.InvariantCulture) + " " + Mark; }
     }

@@ -64,12 +64,15 @@ namespace Tekla.Structures.Host
             Records.AddRange(records);
         }
 
-        /// <summary>The side object kept under name, made once by create.</summary>
+        /// <summary>The side object kept under name, made once by create (a tool's worker thread may ask at the same time as its window).</summary>
         public T Side<T>(string name, Func<ModelFile, T> create) where T : class
         {
-            object o;
-            if (!Sides.TryGetValue(name, out o)) { o = create(this); Sides[name] = o; }
-            return (T)o;
+            lock (Sides)
+            {
+                object o;
+                if (!Sides.TryGetValue(name, out o)) { o = create(this); Sides[name] = o; }
+                return (T)o;
+            }
         }
 
         public void Save() { Save(Path); }

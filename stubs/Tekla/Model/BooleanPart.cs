@@ -33,6 +33,7 @@ namespace Tekla.Structures.Model
             if (t == null || !ModelStore.Types.TryGetValue(t, out type) || !typeof(Part).IsAssignableFrom(type)) return;
             OperativePart = (Part)System.Activator.CreateInstance(type);
             RecordMapper.Read(OperativePart, r, s.Plane, "OperativePart.");
+            OperativePart.ReadPlane = s.Plane;
         }
 
         public override CoordinateSystem GetCoordinateSystem()

@@ -10,6 +10,14 @@ namespace Tekla.Structures.Model
     {
         public Contour Contour { get; set; } = new Contour();
 
+        /// <summary>
+        /// Stand-in only (the host cuts openings with boolean parts, whose cuts the stand-in's solids leave out):
+        /// contours of openings through the whole plate, in the contour's plane (`Openings=x,y,z;...|x,y,z;...`).
+        /// Its solid gets them as holes; a plate without them is as before.
+        /// </summary>
+        [ListOf(typeof(Polygon))]
+        public System.Collections.ArrayList Openings { get; set; } = new System.Collections.ArrayList();
+
         public bool AddContourPoint(ContourPoint point) { Contour.AddContourPoint(point); return true; }
 
         /// <summary>
@@ -28,6 +36,8 @@ namespace Tekla.Structures.Model
             double lo = PartGeometry.PlateBottom(Position, t);
             sh.Contour = pts.Select(p => p + n * lo).ToList();
             sh.Extrusion = n * t;
+            if (Openings != null && Openings.Count > 0)
+                sh.Holes = Openings.Cast<Polygon>().Select(o => (IList<Point>)o.Points.Cast<Point>().Select(p => plane.ToGlobal(p) + n * lo).ToList()).ToList();
             sh.Volume = PartGeometry.Area(pts, n) * t;
             // extents in the plate's own frame; the longer side is the length
             var loc = pts.Select(sh.Frame.ToLocal).ToList();

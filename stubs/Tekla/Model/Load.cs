@@ -10,6 +10,8 @@ namespace Tekla.Structures.Model
 
         /// <summary>The part the load hangs on (kept as `FatherId=ID`).</summary>
         public Identifier FatherId { get; set; } = new Identifier();
+        /// <summary>The load group the load belongs to (kept as `Group=ID` of a `LoadGroup` record).</summary>
+        public LoadGroup Group { get; set; }
         public LoadPartNamesEnum PartNames { get; set; }
         public bool AutomaticPrimaryAxisWeight { get; set; }
         public Vector PrimaryAxisDirection { get; set; } = new Vector();

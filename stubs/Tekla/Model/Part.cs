@@ -14,6 +14,8 @@ namespace Tekla.Structures.Model
     {
         public List<Point> Contour;
         public Vector Extrusion;
+        /// <summary>Hole contours swept with the contour (a plate's Openings), or null.</summary>
+        public List<IList<Point>> Holes;
         public List<IList<IList<Point>>> Faces = new List<IList<IList<Point>>>();
         /// <summary>The part's own frame (global) and its extents along it: length (x), height (y), width (z).</summary>
         public Frame Frame;
@@ -33,7 +35,7 @@ namespace Tekla.Structures.Model
         public Solid ToSolid(Frame plane)
         {
             Func<IList<Point>, IList<Point>> local = l => l.Select(plane.ToLocal).ToList();
-            if (Contour != null) return Solid.FromPrism(local(Contour), plane.DirToLocal(Extrusion));
+            if (Contour != null) return Solid.FromPrism(local(Contour), plane.DirToLocal(Extrusion), Holes == null ? null : Holes.Select(local).ToList());
             return Solid.FromFaces(Faces.Select(f => (IList<IList<Point>>)f.Select(local).ToList()).ToList());
         }
 
@@ -67,12 +69,18 @@ namespace Tekla.Structures.Model
         /// <summary>The shape from this object's values, read in the given work plane.</summary>
         internal abstract PartShape Shape(Frame plane);
 
+        /// <summary>
+        /// The work plane this object's values were read in when it was read from the model without a record of its
+        /// own (a boolean's operative part): its shape stays where the model has it when the plane changes later.
+        /// </summary>
+        internal Frame ReadPlane;
+
         /// <summary>The shape as the model holds it (this object's values while it is not inserted).</summary>
         internal PartShape StoredShape()
         {
             var r = Record;
             var p = r == null ? this : (Part)Store.Load(r);
-            return p.Shape(Store.Plane);
+            return p.Shape(r == null && ReadPlane != null ? ReadPlane : Store.Plane);
         }
 
         public Solid GetSolid() { return StoredShape().ToSolid(Store.Plane); }
