@@ -1,6 +1,7 @@
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using System.Collections.Generic;
+using BrickPattern = TelbeTec.Layout.BrickBond;
 
 namespace TelbeTec
 {

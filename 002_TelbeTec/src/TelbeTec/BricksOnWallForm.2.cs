@@ -91,7 +91,7 @@ namespace TelbeTec
                     if (this.ImageComboBox017.SelectedIndex > 3 && this.ImageComboBox017.Visible)
                     {
                         this.TextBox110.Enabled = true;
-                        this.age.Enabled = true;
+                        this.TextBox111.Enabled = true;
                         this.TextBox112.Enabled = true;
                         this.Button004.Enabled = true;
                     }
@@ -114,7 +114,7 @@ namespace TelbeTec
                     this.Button003.Enabled = false;
 
                     this.TextBox110.Enabled = false;
-                    this.age.Enabled = false;
+                    this.TextBox111.Enabled = false;
                     this.TextBox112.Enabled = false;
                     this.Button004.Enabled = false;
 
@@ -170,7 +170,7 @@ namespace TelbeTec
         private void SetSecondPointFields(Point p)
         {
             SetAttributeValue(this.TextBox110, Math.Round(p.X, 2));
-            SetAttributeValue(this.age, Math.Round(p.Y, 2));
+            SetAttributeValue(this.TextBox111, Math.Round(p.Y, 2));
             SetAttributeValue(this.TextBox112, Math.Round(p.Z, 2));
         }
 

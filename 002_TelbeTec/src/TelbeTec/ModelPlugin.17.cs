@@ -10,6 +10,7 @@ using TSD = Tekla.Structures.Drawing;
 using TSMUI = Tekla.Structures.Model.UI;
 using TS = Tekla.Structures;
 using TSG = Tekla.Structures.Geometry3d;
+using Boolean = System.Boolean;
 
 namespace TelbeTec
 {

@@ -76,11 +76,11 @@ namespace TelbeTec
         /// <summary>
         /// The list order is fixed: the vast unit comes first, then the leeg unit.
         /// </summary>
-        private System.Collections.Generic.List<BrickUnit> CreateSettingsItems()
+        private System.Collections.Generic.List<CourseLayout> CreateSettingsItems()
         {
-            System.Collections.Generic.List<BrickUnit> list = new System.Collections.Generic.List<BrickUnit>();
-            list.Add(new BrickUnit("Klinkier Steen vast", structuresData));
-            list.Add(new BrickUnit("Klinkier Steen leeg", structuresData));
+            System.Collections.Generic.List<CourseLayout> list = new System.Collections.Generic.List<CourseLayout>();
+            list.Add(new CourseLayout("Klinkier Steen vast", structuresData));
+            list.Add(new CourseLayout("Klinkier Steen leeg", structuresData));
 
             return list;
         }

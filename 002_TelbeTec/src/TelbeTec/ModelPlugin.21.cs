@@ -156,6 +156,9 @@ namespace TelbeTec
 			return points.Max(maxXSelector2);
 		}
 
+		// The cached selector MaxPointX fills on its first call.
+		private static Func<Point, double> maxXSelector2;
+
 		private static double SelectX(Point point)
 		{
 			return point.X;
@@ -193,6 +196,23 @@ namespace TelbeTec
 			None = 0,
 			Lower = 1,
 			Upper = 2,
+			// The names the callers use. FindClosestRowIndex tells only Up (rows above), Down (rows below) and Both
+			// (either side) apart: the vertical names go with Up/Down, the horizontal ones (X, Z, Horizontal, Left,
+			// Right, Forward, Backward) and bmg/bme take Both.
+			Up = Upper,
+			Top = Upper,
+			Down = Lower,
+			Bottom = Lower,
+			Both = 3,
+			X = Both,
+			Z = Both,
+			Horizontal = Both,
+			Left = Both,
+			Right = Both,
+			Forward = Both,
+			Backward = Both,
+			bmg = Both,
+			bme = Both,
 		}
 	}
 }

@@ -2,14 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using TelbeTec.FormParametersLibrary;
 using Tekla.Structures.Model;
 using Tekla.Structures.Plugins;
 using pelnovel;
 using TSM = Tekla.Structures.Model;
 using TSG = Tekla.Structures.Geometry3d;
 using Point = Tekla.Structures.Geometry3d.Point;
-using Polygon = Tekla.Structures.Geometry3d.Polygon;
 using Line = Tekla.Structures.Geometry3d.Line;
 using Vector = Tekla.Structures.Geometry3d.Vector;
 using TS = Tekla.Structures.Geometry3d;
@@ -19,6 +17,10 @@ namespace TelbeTec
 {
     public partial class ModelPlugin : PluginBase
     {
+        // This file reads the plugin data as awt and the wall side as axf (the names the other pieces give them).
+        private StructuresData awt { get { return structuresData; } }
+        private int axf { get { return wallSide; } }
+
         #region Methods
         /// <summary>
         /// Places both courses of the wall: scans one horizontal line through the solid at
@@ -465,7 +467,7 @@ namespace TelbeTec
                 {
                     FindNextEdgeRange(upperRow, ref brickStart, ref brickEnd, startPoint, height, ModelPlugin.AxisDirection.Up, mortarWidth);
 
-                    AddBeam(ref Bricks, CreateBrick(brickStart, brickEnd, point, cutPlane, Position.DepthEnum.FRONT, upperRow, height, wall, wallHeightCheckBool: true, wallDoorCheck: wallDoorCheck, offsetPoint: offsetPoint));
+                    AddBeam(ref Bricks, CreateBrick(brickStart, brickEnd, point, cutPlane, Position.DepthEnum.FRONT, upperRow, height, wall, removeOverlapping: true, isOutside: wallDoorCheck, TriangleBeamHeight: offsetPoint));
                 }
                 else if (isCorner)
                 {
@@ -655,7 +657,7 @@ namespace TelbeTec
                 {
                     FindNextEdgeRange(upperRow, ref brickStart, ref brickEnd, startPoint, height, ModelPlugin.AxisDirection.Down, mortarWidth);
                     AddBeam(ref Bricks, CreateBrick(brickStart, brickEnd, point, cutPlane, Position.DepthEnum.BEHIND,
-                                   upperRow, height, wall, wallHeightCheckBool: true, wallDoorCheck: wallDoorCheck, offsetPoint: offsetPoint));
+                                   upperRow, height, wall, removeOverlapping: true, isOutside: wallDoorCheck, TriangleBeamHeight: offsetPoint));
                 }
                 //			CREATE ROW FOR BOTTOM TOP
                 else

@@ -10,12 +10,12 @@ namespace TelbeTec
 	using Tekla.Structures.Geometry3d;
 	using Tekla.Structures.Plugins;
 	using Tekla.Structures.Model.UI;
+	using Boolean = System.Boolean;
 	using Tekla.Structures.Catalogs;
 	using Tekla.Structures.Filtering;
 	using Tekla.Structures.Filtering.Categories;
 
 	using pelnovel;
-	using Ns_New;
 
 	public partial class ModelPlugin : PluginBase
 	{

@@ -94,7 +94,15 @@ namespace TelbeTec
         private ArrayList allSurfaces = new ArrayList();
         private List<Polygon> holePolygons = new List<Polygon>();
 
-        private CultureInfo culture = new CultureInfo(ResourceStringLoader.LookUpString(18220));
+        // The culture's name is a hidden string; a name that is no culture (here, its number) gives the invariant
+        // culture instead of failing the plugin's construction.
+        private CultureInfo culture = CultureOrInvariant(ResourceStringLoader.LookUpString(18220));
+
+        private static CultureInfo CultureOrInvariant(string name)
+        {
+            try { return new CultureInfo(name); }
+            catch (CultureNotFoundException) { return CultureInfo.InvariantCulture; }
+        }
 
         public ModelPlugin(StructuresData data)
         {
@@ -133,6 +141,14 @@ namespace TelbeTec
                 bool permissionGranted = security.ObtainPermission();
                 if (!permissionGranted) return false;
             }
+            return RunPermitted(input);
+        }
+
+        /// <summary>
+        /// The plugin's work, which Run does on permission (moved out of Run unchanged).
+        /// </summary>
+        public bool RunPermitted(List<InputDefinition> input)
+        {
             try
             {
                 {
@@ -323,7 +339,7 @@ namespace TelbeTec
                                 {
                                     if (Compare.GT(structuresData.TypeDistance, 0)
                                         && Compare.LT(structuresData.TypeDistance, checkThicknesOfRay))
-                                        PlaceBricks(mainPart,
+                                        PlaceBricksOnWall(mainPart,
                                             pointDoubleDictionary);
 
                                     ApplyBrickOperations(mainPart, soldiest, ref pointDoubleDictionary);
