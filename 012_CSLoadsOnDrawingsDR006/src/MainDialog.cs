@@ -940,6 +940,7 @@ namespace CS_Loads_On_Drawings_DR006
                 }
                 // Row 1 is read before the loop, so the switch has no case for 1 and the first
                 // pass uses these values.
+                // Each later row reads its own width too (before, every row took row 1's width).
                 attributeValue = base.GetAttributeValue<string>(this.LineRangeName_1);
                 for (int i = 1; i <= 9; i++)
                 {
@@ -949,41 +950,49 @@ namespace CS_Loads_On_Drawings_DR006
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_2);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_2);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_2);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_2);
                             break;
                         case 3:
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_3);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_3);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_3);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_3);
                             break;
                         case 4:
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_4);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_4);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_4);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_4);
                             break;
                         case 5:
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_5);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_5);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_5);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_5);
                             break;
                         case 6:
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_6);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_6);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_6);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_6);
                             break;
                         case 7:
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_7);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_7);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_7);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_7);
                             break;
                         case 8:
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_8);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_8);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_8);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_8);
                             break;
                         case 9:
                             attributeValue2 = base.GetAttributeValue<string>(this.LineRangeMin_9);
                             attributeValue3 = base.GetAttributeValue<string>(this.LineRangeMax_9);
                             attributeValue = base.GetAttributeValue<string>(this.LineRangeName_9);
+                            attributeValue4 = base.GetAttributeValue<string>(this.LineRangeWidth_9);
                             break;
                     }
                     double valueMin;
