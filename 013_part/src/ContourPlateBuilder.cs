@@ -9,6 +9,7 @@ using Tekla.Structures.Geometry3d;
 using Point = Tekla.Structures.Geometry3d.Point;
 using Polygon = Tekla.Structures.Model.Polygon;
 using Double = System.Double;
+using Boolean = System.Boolean;
 using System.Linq;
 using pelnovel;
 
@@ -426,11 +427,11 @@ using pelnovel;
                     edgeDirection.Normalize();
                     if (pelnovel.Compare.GT(Math.Abs(edgeDirection.Y), Math.Abs(edgeDirection.X))) 
                         {
-                        List<LineSegment> edgeSegments = de(polygon, true);
+                        List<LineSegment> edgeSegments = get_line_segments_from_polygon(polygon, true);
                         LineSegment sideSegment = null;
                         if (edgeSegments.Count > 1)
                             {
-                            sideSegment = dv(edgeSegments, edge, true);
+                            sideSegment = get_longest_line_segment(edgeSegments, edge, true);
                             }
                         else if (edgeSegments.Count > 0)
                             {
@@ -452,7 +453,7 @@ using pelnovel;
                     second = pieces[pieceIndex].Point2;
                     // eh may swap the end points among the pieces. The direction is taken only
                     // after that.
-                    eh(pieces, ref first, ref second);
+                    check_order_of_point_in_list_segment(pieces, ref first, ref second);
 
                     edgeDirection = new Vector(first - second);
                     
@@ -465,24 +466,24 @@ using pelnovel;
                         // A new line is a plain cut. The first line dx already knows becomes the
                         // main segment. A later, longer known line takes over as main, and the old
                         // main drops back to a plain cut.
-                        if (!dx(new LineSegment(first, second), out existingSegment))
+                        if (!is_rectangle(new LineSegment(first, second), out existingSegment))
                             {
-                            cut.gk = new Line(first, second);
-                            cut.gl = edge;
+                            cut.l1 = new Line(first, second);
+                            cut.ls_original = edge;
                             cuts.Add(cut);
                             }
                         else if (mainSegment != null && pelnovel.Compare.GT(edge.Length(), mainSegment.Length()))
                             {
-                            cut.gk = new Line(mainSegment.Point1, mainSegment.Point2);
-                            cut.gl = mainSource;
+                            cut.l1 = new Line(mainSegment.Point1, mainSegment.Point2);
+                            cut.ls_original = mainSource;
                             cuts.Add(cut);
                             mainSegment = new LineSegment(first, second);
                             mainSource = edge;
                             }
                         else if (mainSegment != null)
                             {
-                            cut.gk = new Line(first, second);
-                            cut.gl = edge;
+                            cut.l1 = new Line(first, second);
+                            cut.ls_original = edge;
                             cuts.Add(cut);
                             }
                         else
@@ -504,7 +505,7 @@ using pelnovel;
                 {
                 if (crossing)
                     {
-                    List<LineSegment> fallbackSegments = de(polygon, true);
+                    List<LineSegment> fallbackSegments = get_line_segments_from_polygon(polygon, true);
                     if (fallbackSegments.Count > 0)
                         {
                         Int32 start = 0;
@@ -522,8 +523,8 @@ using pelnovel;
                                 && !pelnovel.Geo.CompareTwoLinesSegment2D(new LineSegment(mainSegment.Point2, mainSegment.Point1), fallbackSegments[sideIndex]))
                                 {
                                 CutCandidate sideCut = new CutCandidate();
-                                sideCut.gk = new Line(fallbackSegments[sideIndex].Point1, fallbackSegments[sideIndex].Point2);
-                                sideCut.gl = fallbackSegments[sideIndex];
+                                sideCut.l1 = new Line(fallbackSegments[sideIndex].Point1, fallbackSegments[sideIndex].Point2);
+                                sideCut.ls_original = fallbackSegments[sideIndex];
                                 cuts.Add(sideCut);
                                 }
                             }
@@ -533,7 +534,7 @@ using pelnovel;
             
             // ek and el may reorder or trim the cuts and change the main segment, so the normal is
             // computed before el.
-            ek(ref cuts, ref mainSegment, ref mainSource);
+            complete_cut_candidates(ref cuts, ref mainSegment, ref mainSource);
             Line firstLine = null;
             Line secondLine = null;
             Line thirdLine = null;
@@ -545,7 +546,7 @@ using pelnovel;
                 {
                 if (mainSegment == null)
                     {
-                    List<LineSegment> directionSegments = de(polygon, true);
+                    List<LineSegment> directionSegments = get_line_segments_from_polygon(polygon, true);
                     if (directionSegments.Count > 0)
                         {
                         normal = directionSegments[0].GetDirectionVector();
@@ -562,11 +563,11 @@ using pelnovel;
                     normal.Normalize();
                     normal = new Vector(-1 * normal.Y, normal.X, normal.Z);
                     }
-                el(ref cuts, ref mainSegment, ref mainSource, true);
+                check_order_TW_lis_for_distance_to_origin(ref cuts, ref mainSegment, ref mainSource, true);
                 for (Int32 cutIndex = 0; cutIndex < cuts.Count; cutIndex++)
                     {
-                    Point lineOrigin = cuts[cutIndex].gk.Origin;
-                    Boolean inside = di(cuts[cutIndex].gl, polygon.Points, true);
+                    Point lineOrigin = cuts[cutIndex].l1.Origin;
+                    Boolean inside = is_left_right(cuts[cutIndex].ls_original, polygon.Points, true);
                     if (cuts.Count > 1)
                         {
                         // With more than one cut the inside test is inverted, which splits the
@@ -581,42 +582,42 @@ using pelnovel;
                             {
                             if (pelnovel.Compare.LT(firstLine.Origin.X, lineOrigin.X))
                                 {
-                                thirdLine = cuts[cutIndex].gk;
-                                thirdSource = cuts[cutIndex].gl;
+                                thirdLine = cuts[cutIndex].l1;
+                                thirdSource = cuts[cutIndex].ls_original;
                                 }
                             else
                                 {
                                 thirdLine = firstLine;
                                 thirdSource = firstSource;
-                                firstLine = cuts[cutIndex].gk;
-                                firstSource = cuts[cutIndex].gl;
+                                firstLine = cuts[cutIndex].l1;
+                                firstSource = cuts[cutIndex].ls_original;
                                 }
                             }
                         else
                             {
-                            firstLine = cuts[cutIndex].gk;
-                            firstSource = cuts[cutIndex].gl;
+                            firstLine = cuts[cutIndex].l1;
+                            firstSource = cuts[cutIndex].ls_original;
                             }
                         }
                     else if (secondLine != null)
                         {
                         if (pelnovel.Compare.LT(secondLine.Origin.X, lineOrigin.X))
                             {
-                            thirdLine = cuts[cutIndex].gk;
-                            thirdSource = cuts[cutIndex].gl;
+                            thirdLine = cuts[cutIndex].l1;
+                            thirdSource = cuts[cutIndex].ls_original;
                             }
                         else
                             {
                             thirdLine = secondLine;
                             thirdSource = secondSource;
-                            secondLine = cuts[cutIndex].gk;
-                            secondSource = cuts[cutIndex].gl;
+                            secondLine = cuts[cutIndex].l1;
+                            secondSource = cuts[cutIndex].ls_original;
                             }
                         }
                     else
                         {
-                        secondLine = cuts[cutIndex].gk;
-                        secondSource = cuts[cutIndex].gl;
+                        secondLine = cuts[cutIndex].l1;
+                        secondSource = cuts[cutIndex].ls_original;
                         }
                     }
                 }
@@ -663,7 +664,7 @@ using pelnovel;
                         {
                         return;
                         }
-                    cutResults.AddRange(cr(baseSource,
+                    cutResults.AddRange(create_cast_units_base_on_position(baseSource,
                         new LineSegment(thirdLine.Origin, new Point(thirdLine.Origin + (Point)thirdLine.Direction)),
                         perpendicular * side * (gap / 2), gap, true, candidate, normal));
                     return;
@@ -697,7 +698,7 @@ using pelnovel;
                 {
                 // With several lines and a main segment, dw picks the line to pair with the main.
                 // Choosing the first-group line negates the offset.
-                Int32 chosenIndex = dw(lines, true, secondIndex, new Line(mainSource.Point1, mainSource.Point2));
+                Int32 chosenIndex = get_index_from_list_lines(lines, true, secondIndex, new Line(mainSource.Point1, mainSource.Point2));
                 chosenLine = lines[chosenIndex];
                 chosenSource = sources[chosenIndex];
                 if (firstIndex.Equals(chosenIndex))
@@ -722,16 +723,16 @@ using pelnovel;
                 {
                 // The distance runs from the en point of the main line to the chosen line. A
                 // reference line exists only if dx recognises the main segment.
-                distance = Distance.PointToLine(en(new Line(mainSource.Point1, mainSource.Point2)), chosenLine);
+                distance = Distance.PointToLine(getTSGPoint(new Line(mainSource.Point1, mainSource.Point2)), chosenLine);
                 LineSegment existing = null;
-                if (dx(mainSegment, out existing))
+                if (is_rectangle(mainSegment, out existing))
                     {
                     referenceLine = new Line(existing.Point1, existing.Point2);
                     }
                 }
             else
                 {
-                distance = ds(chosenLine, true, !(secondLine == null), ref referenceLine);
+                distance = get_distance_from_collections_lines(chosenLine, true, !(secondLine == null), ref referenceLine);
                 }
             // Without a reference line no segment is produced.
             if (referenceLine == null)
@@ -748,7 +749,7 @@ using pelnovel;
                 {
                 // Only the X part of the offset is passed to dy. If dy finds nothing, the
                 // reference line's own segment becomes the main.
-                mainSource = dy(chosenSource, new Vector(offset.X, 0, 0), referenceLine);
+                mainSource = get_offset_sec(chosenSource, new Vector(offset.X, 0, 0), referenceLine);
                 if (mainSource == null)
                     {
                     mainSource = new LineSegment(referenceLine.Origin, referenceLine.Origin + (Point)referenceLine.Direction);
@@ -758,12 +759,12 @@ using pelnovel;
             // argument is true instead of false.
             if (secondLine != null)
                 {
-                cutResults.AddRange(cs(mainSource, new LineSegment(chosenLine.Origin, chosenLine.Origin + (Point)chosenLine.Direction),
+                cutResults.AddRange(create_cast_units_between_sections(mainSource, new LineSegment(chosenLine.Origin, chosenLine.Origin + (Point)chosenLine.Direction),
                     -1 * sign * offset, distance, true, true, candidate, normal));
                 }
             else
                 {
-                cutResults.AddRange(cs(mainSource, new LineSegment(chosenLine.Origin, chosenLine.Origin + (Point)chosenLine.Direction),
+                cutResults.AddRange(create_cast_units_between_sections(mainSource, new LineSegment(chosenLine.Origin, chosenLine.Origin + (Point)chosenLine.Direction),
                     sign * offset, distance, true, false, candidate, normal));
                 }
         }

@@ -43,10 +43,13 @@ namespace Tekla.Structures.Catalogs
         }
     }
 
-    /// <summary>A library profile: a `Profile name=... type=...` line.</summary>
+    /// <summary>A library profile: a `Profile name=... type=...` line (`section=x,y,z;...` the outline of its cross section).</summary>
     public class LibraryProfileItem : ProfileItem
     {
         public string ProfileName { get; set; } = "";
+
+        /// <summary>The outline points of the cross section (the line's `section` point list; empty when it has none).</summary>
+        public List<Tekla.Structures.Geometry3d.Point> CrossSection { get; set; } = new List<Tekla.Structures.Geometry3d.Point>();
 
         internal static LibraryProfileItem From(HostRecord r)
         {
@@ -59,7 +62,39 @@ namespace Tekla.Structures.Catalogs
         {
             ProfileName = r.Get("name", "");
             ProfileItemType = TypeOf(r["type"]);
-            aProfileItemParameters = Parameters(r.Values.Where(kv => kv.Key != "name" && kv.Key != "type"));
+            aProfileItemParameters = Parameters(r.Values.Where(kv => kv.Key != "name" && kv.Key != "type" && kv.Key != "section"));
+            CrossSection = r.GetPoints("section");
+        }
+
+        /// <summary>Writes the item as a new `Profile` line of the catalog; false when a profile of that name exists.</summary>
+        public bool Insert()
+        {
+            if (string.IsNullOrEmpty(ProfileName) || new LibraryProfileItem().Select(ProfileName)) return false;
+            lock (ModelFile.Current.Records) ModelFile.Current.Records.Add(ToRecord());
+            return true;
+        }
+
+        /// <summary>Writes the item over the catalog's `Profile` line of its name; false when there is none.</summary>
+        public bool Modify()
+        {
+            var records = ModelFile.Current.Records;
+            lock (records)
+            {
+                int i = records.FindIndex(x => x.Type == "Profile" && x["name"] == ProfileName);
+                if (i < 0) return false;
+                records[i] = ToRecord();
+            }
+            return true;
+        }
+
+        HostRecord ToRecord()
+        {
+            var r = new HostRecord("Profile");
+            r["name"] = ProfileName;
+            r["type"] = ProfileItemType.ToString();
+            foreach (ProfileItemParameter p in aProfileItemParameters) r.Set(p.Symbol, p.Value);
+            if (CrossSection.Count > 0) r.Set("section", CrossSection);
+            return r;
         }
 
         public bool Select(string profileName) { return Catalog.Select("Profile", x => x["name"] == profileName, Fill); }
