@@ -6,6 +6,7 @@ using Tekla.Structures;
 using Tekla.Structures.Model;
 using pelnovel;
 using Tekla.Structures.Dialog;
+using Object = System.Object;
 
 namespace PeldaRia
 {
@@ -181,8 +182,12 @@ namespace PeldaRia
 
                     foreach (string fileName in foundFiles)
                     {
-                        string nameWithoutExt = Path.GetFileNameWithoutExtension(fileName);
-                        string actualExt = Path.GetExtension(fileName);
+                        string name = Path.GetFileName(fileName);
+                        // The requested string holds dots of its own (PART_NUM2.5_THICK.PROPERTIES), so
+                        // Path.GetExtension (".PROPERTIES") never equalled it and nothing was listed: the
+                        // name's ending is compared instead, and the name shown is what stands before it.
+                        string actualExt = name.EndsWith(extension, StringComparison.Ordinal) ? extension : Path.GetExtension(fileName);
+                        string nameWithoutExt = name.Substring(0, name.Length - actualExt.Length).TrimEnd('.');
 
                         // Only names whose extension equals the requested string exactly, with
                         // case-sensitive comparison, are kept. A name already in the list is
