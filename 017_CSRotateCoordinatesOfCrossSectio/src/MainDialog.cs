@@ -16,6 +16,8 @@ using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Dialog.UIControls;
 using Tekla.Structures.Datatype;
 using Tekla.Structures.Catalogs;
+using Point = System.Drawing.Point;
+using Color = System.Drawing.Color;
 
 namespace CS_Rotate_Coordinates_Of_Cross_Section_ML087
 {
@@ -295,7 +297,7 @@ namespace CS_Rotate_Coordinates_Of_Cross_Section_ML087
         private Button goTSButton;
         private Label label10;
         private ProgressBar progressBar1;
-        private BackgroundWorker backgroundWorker1;
+        internal BackgroundWorker backgroundWorker1;
         private Button okButton;
         private TextBox textBox2;
         private TextBox textBox1;

@@ -56,70 +56,82 @@ namespace SeldaTra
 
                 if (obSecurity.ObtainPermission())
                 {
-                    mModel = new Model();
-
-                    // Any position count other than one leaves bSuccess false and adds no
-                    // features.
-                    if (this.Positions.Count == 1)
-                    {
-                        SteelFrameConnections obSteelFrameConnectionObject = new SteelFrameConnections();
-
-                        if (!(IsDefaultValue(mInputPropertiesData.LipcutSize)))
-                        {
-                            obSteelFrameConnectionObject.MinLipCutSize = mInputPropertiesData.LipcutSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.NotchSize)))
-                        {
-                            obSteelFrameConnectionObject.MinNotchSize = mInputPropertiesData.NotchSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.SwageSize)))
-                        {
-                            obSteelFrameConnectionObject.MinSwageSize = mInputPropertiesData.SwageSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.DimpleSize)))
-                        {
-                            obSteelFrameConnectionObject.DimpleSize = mInputPropertiesData.DimpleSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.UseTrussTool)))
-                        {
-                            // Inverted flag: a stored 0 turns the truss tool on and any other set
-                            // value turns it off.
-                            obSteelFrameConnectionObject.TrussTool = mInputPropertiesData.UseTrussTool == 0;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.TrussCutSize)))
-                        {
-                            obSteelFrameConnectionObject.TrussCutLength = mInputPropertiesData.TrussCutSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.DimpleOuterOversize)))
-                        {
-                            obSteelFrameConnectionObject.SetDimpleOuterOversize = mInputPropertiesData.DimpleOuterOversize;
-                        }
-
-                        // Inverted flags: a stored 1 switches the feature off, and any other
-                        // value, including 0, switches it on.
-                        obSteelFrameConnectionObject.PlaceDimples = !(mInputPropertiesData.PlaceDimples == 1);
-                        obSteelFrameConnectionObject.PlaceSwage = !(mInputPropertiesData.PlaceSwage == 1);
-                        obSteelFrameConnectionObject.PlaceNotch = !(mInputPropertiesData.PlaceNotch == 1);
-                        obSteelFrameConnectionObject.PlaceLipcut = !(mInputPropertiesData.PlaceLipcut == 1);
-
-                        if (!(IsDefaultValue(mInputPropertiesData.DimpleBackmark)))
-                        {
-                            obSteelFrameConnectionObject.DimpleBackmark = mInputPropertiesData.DimpleBackmark;
-                        }
-
-                        bSuccess = obSteelFrameConnectionObject.ProcessDimpleConnection(Primary, Positions[0]);
-                    }
+                    bSuccess = RunPermitted();
                 }
             }
             catch (Exception e)
             {
                 e.ToString();
+            }
+
+            return bSuccess;
+        }
+
+        /// <summary>
+        /// The work Run does once permission is granted.
+        /// </summary>
+        public bool RunPermitted()
+        {
+            bool bSuccess = false;
+
+            mModel = new Model();
+
+            // Any position count other than one leaves bSuccess false and adds no
+            // features.
+            if (this.Positions.Count == 1)
+            {
+                SteelFrameConnections obSteelFrameConnectionObject = new SteelFrameConnections();
+
+                if (!(IsDefaultValue(mInputPropertiesData.LipcutSize)))
+                {
+                    obSteelFrameConnectionObject.MinLipCutSize = mInputPropertiesData.LipcutSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.NotchSize)))
+                {
+                    obSteelFrameConnectionObject.MinNotchSize = mInputPropertiesData.NotchSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.SwageSize)))
+                {
+                    obSteelFrameConnectionObject.MinSwageSize = mInputPropertiesData.SwageSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.DimpleSize)))
+                {
+                    obSteelFrameConnectionObject.DimpleSize = mInputPropertiesData.DimpleSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.UseTrussTool)))
+                {
+                    // Inverted flag: a stored 0 turns the truss tool on and any other set
+                    // value turns it off.
+                    obSteelFrameConnectionObject.TrussTool = mInputPropertiesData.UseTrussTool == 0;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.TrussCutSize)))
+                {
+                    obSteelFrameConnectionObject.TrussCutLength = mInputPropertiesData.TrussCutSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.DimpleOuterOversize)))
+                {
+                    obSteelFrameConnectionObject.SetDimpleOuterOversize = mInputPropertiesData.DimpleOuterOversize;
+                }
+
+                // Inverted flags: a stored 1 switches the feature off, and any other
+                // value, including 0, switches it on.
+                obSteelFrameConnectionObject.PlaceDimples = !(mInputPropertiesData.PlaceDimples == 1);
+                obSteelFrameConnectionObject.PlaceSwage = !(mInputPropertiesData.PlaceSwage == 1);
+                obSteelFrameConnectionObject.PlaceNotch = !(mInputPropertiesData.PlaceNotch == 1);
+                obSteelFrameConnectionObject.PlaceLipcut = !(mInputPropertiesData.PlaceLipcut == 1);
+
+                if (!(IsDefaultValue(mInputPropertiesData.DimpleBackmark)))
+                {
+                    obSteelFrameConnectionObject.DimpleBackmark = mInputPropertiesData.DimpleBackmark;
+                }
+
+                bSuccess = obSteelFrameConnectionObject.ProcessDimpleConnection(Primary, Positions[0]);
             }
 
             return bSuccess;

@@ -109,90 +109,102 @@ namespace SeldaTra
 
                 if (obSecurity.ObtainPermission())
                 {
-                    mModel = new Model();
-
-                    // Unlike the detail, the temporary beam is created here only after permission
-                    // is granted.
-                    BlankCallForM092Initialisation();
-
-                    // With no secondaries the method adds nothing and returns false.
-                    if (Secondaries.Count > 0)
-                    {
-                        SteelFrameConnections obStudWallConnObject = new SteelFrameConnections();
-
-                        // The cut-back type must be set before the distance, because the distance
-                        // is applied only when the resolved type is FIXED.
-                        obStudWallConnObject.CutBackType = CutbackTypeEnumToString();
-
-                        // The comparison ignores case. With NONE or AUTOMATIC the library's own
-                        // cut-back distance stays as it is.
-                        if (String.Compare(obStudWallConnObject.CutBackType, "FIXED", true) == 0)
-                        {
-                            obStudWallConnObject.CutBackDistance = mInputPropertiesData.CutBackDist;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.LipcutSize)))
-                        {
-                            obStudWallConnObject.MinLipCutSize = mInputPropertiesData.LipcutSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.NotchSize)))
-                        {
-                            obStudWallConnObject.MinNotchSize = mInputPropertiesData.NotchSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.SwageSize)))
-                        {
-                            obStudWallConnObject.MinSwageSize = mInputPropertiesData.SwageSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.DimpleSize)))
-                        {
-                            obStudWallConnObject.DimpleSize = mInputPropertiesData.DimpleSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.UseTrussTool)))
-                        {
-                            // Inverted flag: a stored 0 turns the truss tool on and any other set
-                            // value turns it off.
-                            obStudWallConnObject.TrussTool = mInputPropertiesData.UseTrussTool == 0;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.TrussCutSize)))
-                        {
-                            obStudWallConnObject.TrussCutLength = mInputPropertiesData.TrussCutSize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.DimpleOuterOversize)))
-                        {
-                            obStudWallConnObject.SetDimpleOuterOversize = mInputPropertiesData.DimpleOuterOversize;
-                        }
-
-                        if (!(IsDefaultValue(mInputPropertiesData.CutbackOrigin)))
-                        {
-                            obStudWallConnObject.SetCutbackOrigin = mInputPropertiesData.CutbackOrigin;
-                        }
-
-                        // A stored 1 switches each feature off, and any other value, including 0,
-                        // switches it on. These flags are always written, unlike the sizes, which
-                        // are written only when not default.
-                        obStudWallConnObject.PlaceDimples = !(mInputPropertiesData.PlaceDimples == 1);
-                        obStudWallConnObject.PlaceLipcut = !(mInputPropertiesData.PlaceLipcut == 1);
-                        obStudWallConnObject.PlaceSwage = !(mInputPropertiesData.PlaceSwage == 1);
-                        obStudWallConnObject.PlaceNotch = !(mInputPropertiesData.PlaceNotch == 1);
-
-                        if (!(IsDefaultValue(mInputPropertiesData.DimpleBackmark)))
-                        {
-                            obStudWallConnObject.DimpleBackmark = mInputPropertiesData.DimpleBackmark;
-                        }
-
-                        bSuccess = obStudWallConnObject.CreateStdConnection(Primary, Secondaries);
-                    }
+                    bSuccess = RunPermitted();
                 }
             }
             catch (Exception e)
             {
                 e.ToString();
+            }
+
+            return bSuccess;
+        }
+
+        /// <summary>
+        /// The work Run does once permission is granted.
+        /// </summary>
+        public bool RunPermitted()
+        {
+            bool bSuccess = false;
+
+            mModel = new Model();
+
+            // Unlike the detail, the temporary beam is created here only after permission
+            // is granted.
+            BlankCallForM092Initialisation();
+
+            // With no secondaries the method adds nothing and returns false.
+            if (Secondaries.Count > 0)
+            {
+                SteelFrameConnections obStudWallConnObject = new SteelFrameConnections();
+
+                // The cut-back type must be set before the distance, because the distance
+                // is applied only when the resolved type is FIXED.
+                obStudWallConnObject.CutBackType = CutbackTypeEnumToString();
+
+                // The comparison ignores case. With NONE or AUTOMATIC the library's own
+                // cut-back distance stays as it is.
+                if (String.Compare(obStudWallConnObject.CutBackType, "FIXED", true) == 0)
+                {
+                    obStudWallConnObject.CutBackDistance = mInputPropertiesData.CutBackDist;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.LipcutSize)))
+                {
+                    obStudWallConnObject.MinLipCutSize = mInputPropertiesData.LipcutSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.NotchSize)))
+                {
+                    obStudWallConnObject.MinNotchSize = mInputPropertiesData.NotchSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.SwageSize)))
+                {
+                    obStudWallConnObject.MinSwageSize = mInputPropertiesData.SwageSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.DimpleSize)))
+                {
+                    obStudWallConnObject.DimpleSize = mInputPropertiesData.DimpleSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.UseTrussTool)))
+                {
+                    // Inverted flag: a stored 0 turns the truss tool on and any other set
+                    // value turns it off.
+                    obStudWallConnObject.TrussTool = mInputPropertiesData.UseTrussTool == 0;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.TrussCutSize)))
+                {
+                    obStudWallConnObject.TrussCutLength = mInputPropertiesData.TrussCutSize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.DimpleOuterOversize)))
+                {
+                    obStudWallConnObject.SetDimpleOuterOversize = mInputPropertiesData.DimpleOuterOversize;
+                }
+
+                if (!(IsDefaultValue(mInputPropertiesData.CutbackOrigin)))
+                {
+                    obStudWallConnObject.SetCutbackOrigin = mInputPropertiesData.CutbackOrigin;
+                }
+
+                // A stored 1 switches each feature off, and any other value, including 0,
+                // switches it on. These flags are always written, unlike the sizes, which
+                // are written only when not default.
+                obStudWallConnObject.PlaceDimples = !(mInputPropertiesData.PlaceDimples == 1);
+                obStudWallConnObject.PlaceLipcut = !(mInputPropertiesData.PlaceLipcut == 1);
+                obStudWallConnObject.PlaceSwage = !(mInputPropertiesData.PlaceSwage == 1);
+                obStudWallConnObject.PlaceNotch = !(mInputPropertiesData.PlaceNotch == 1);
+
+                if (!(IsDefaultValue(mInputPropertiesData.DimpleBackmark)))
+                {
+                    obStudWallConnObject.DimpleBackmark = mInputPropertiesData.DimpleBackmark;
+                }
+
+                bSuccess = obStudWallConnObject.CreateStdConnection(Primary, Secondaries);
             }
 
             return bSuccess;
