@@ -4,8 +4,8 @@ using System.Linq;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Drawing;
 using pelnovel;
-using CS_Slab_dimensioning_DR060.MainDialog;
-using CS_Slab_dimensioning_DR060.Constants;
+using static CS_Slab_dimensioning_DR060.MainDialog;
+using static CS_Slab_dimensioning_DR060.Constants;
 using Line = Tekla.Structures.Geometry3d.Line;
 
 internal static class DimensionHelper

@@ -4,6 +4,7 @@ using System.Linq;
 using Tekla.Structures.Geometry3d;
 using TSD = Tekla.Structures.Drawing;
 using CS_Slab_dimensioning_DR060;
+using Constants = CS_Slab_dimensioning_DR060.Constants;
 using pelnovel;
 
 class DimensionSegment

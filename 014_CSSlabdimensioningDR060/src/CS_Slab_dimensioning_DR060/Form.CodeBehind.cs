@@ -14,7 +14,6 @@ using Tekla.Structures.Model.Operations;
 using Tekla.Structures.Filtering.Categories;
 using Tekla.Structures.Drawing.Operations.Dimensions;
 using Tekla.Structures.Filtering.Categories;
-using Module = Tekla.Structures.Drawing.Module;
 
 namespace CS_Slab_dimensioning_DR060
 {

@@ -6,12 +6,6 @@ namespace CS_Slab_dimensioning_DR060
 {
 	public partial class MainDialog : Tekla.Structures.Dialog.ApplicationFormBase
 	{
-		/// <summary>
-		/// Shared by every instance of the dialog and overwritten on each save of list 1.
-		/// </summary>
-		public static string prefixItems;
-
-		public static string suffixItems;
 
 		/// <summary>
 		/// Swaps two separator-delimited parts of the mark text so the text keeps the same order as

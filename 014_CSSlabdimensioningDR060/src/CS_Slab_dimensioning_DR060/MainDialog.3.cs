@@ -27,8 +27,6 @@ namespace CS_Slab_dimensioning_DR060
 {
     public partial class MainDialog : ApplicationFormBase
     {
-        public static string prefixItems;
-        public static string suffixItems;
 
         # region Tvorba kot
         /// <summary>
@@ -475,9 +473,9 @@ namespace CS_Slab_dimensioning_DR060
                         // its end edges runs along the long axis; otherwise the bounding rectangle
                         // is used. The indexing assumes at least two points, which the four-point
                         // fallback guarantees.
-                        Vector lengthAxis31 = new Vector(polyPart.Points[polyPart.Points.Count - 1] as Point - polyPart.Points[0] as Point);
+                        Vector lengthAxis31 = new Vector((polyPart.Points[polyPart.Points.Count - 1] as Point) - (polyPart.Points[0] as Point));
                         lengthAxis31.Normalize();
-                        Vector lengthAxis32 = new Vector(polyPart.Points[polyPart.Points.Count - 2] as Point - polyPart.Points[1] as Point);
+                        Vector lengthAxis32 = new Vector((polyPart.Points[polyPart.Points.Count - 2] as Point) - (polyPart.Points[1] as Point));
                         lengthAxis32.Normalize();
                         if (!PolygonHelper.AreVectorsEqual(longAxis3, lengthAxis31) && !PolygonHelper.AreVectorsEqual(longAxis3, lengthAxis32))
                         {
@@ -500,9 +498,9 @@ namespace CS_Slab_dimensioning_DR060
                         Polygon centerContour;
                         Vector tranAxis = new Vector(secondPoint - firstPoint);
                         tranAxis.Normalize();
-                        Vector lengthAxis3 = new Vector(polyPart.Points[1] as Point - polyPart.Points[0] as Point);
+                        Vector lengthAxis3 = new Vector((polyPart.Points[1] as Point) - (polyPart.Points[0] as Point));
                         lengthAxis3.Normalize();
-                        Vector lengthAxis32 = new Vector(polyPart.Points[polyPart.Points.Count - 2] as Point - polyPart.Points[polyPart.Points.Count - 1] as Point);
+                        Vector lengthAxis32 = new Vector((polyPart.Points[polyPart.Points.Count - 2] as Point) - (polyPart.Points[polyPart.Points.Count - 1] as Point));
                         lengthAxis32.Normalize();
                         if (!PolygonHelper.AreVectorsEqual(tranAxis, lengthAxis3) && !PolygonHelper.AreVectorsEqual(tranAxis, lengthAxis32))
                         {
@@ -731,7 +729,7 @@ namespace CS_Slab_dimensioning_DR060
 
                             secMark2 = new DrawingPartMark(modV, vie, suffixItems, "", prefixStandard, 0, "", scale, currAttr);
 
-                            DrawPartDimension(item.GetDrawingPart(), outline, otherTextOfDim, prefixStandard, preMark, secMark, preMark2, secMark2, location);
+                            DrawPartDimension(item.GetDrawingPart(), outline, otherTextOfDim, prefixStandard, prefixStandard, preMark, secMark, preMark2, secMark2, location);
                         }
 
                         // Progress

@@ -21,10 +21,6 @@ namespace CS_Slab_dimensioning_DR060
 	{
         ////Model connection and event
         private Tekla.Structures.Model.Events modelEvents;
-        /// <summary>
-        /// Delegate to close the UI from another thread.
-        /// </summary>
-        public CloseDialog closeDialogDelegate;
         //---- Source
         private const string SourceFileName = "CS_Slab_dimensioning_(DR060).cs";
 
@@ -94,125 +90,6 @@ namespace CS_Slab_dimensioning_DR060
         public bool gridCombine;
         public double gridMaxDistance;
         private double lastGridDistance;
-		#region Windows Form Designer generated code
-
-		////------------------------------------------------------------------------------------------------------------------
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		////------------------------------------------------------------------------------------------------------------------
-		private System.ComponentModel.IContainer components = null;
-        private Tekla.Structures.Dialog.UIControls.SaveLoad saveLoad;
-        private HelpProvider helpProvider;
-        private Button cancelButton;
-        private TabPage gridTab;
-        private TabPage partTab;
-        private TabControl mainTabControl;
-        private Button runButton;
-        private Label versionLabel;
-        private Label gridLongLabel;
-        private Label gridTranLabel;
-        private PictureBox logoPicture;
-        private Label neighbourLabel;
-        private ComboBox gridLongCheck;
-        private ComboBox gridTranCheck;
-        private ComboBox gridTranLocationBox;
-        private ComboBox gridLongLocationBox;
-        private ComboBox gridTranPropertyBox;
-        private ComboBox gridLongPropertyBox;
-        private Label gridLocationLabel;
-        private Label gridPropertyLabel;
-        private ComboBox gridDimensionCheck;
-        private ComboBox gridPlaysBox;
-        private ComboBox partTranCheck;
-        private Label partTranLabel;
-        private Label partLongLabel;
-        private Label partLongPropertyLabel;
-        private ComboBox partTranLocationBox;
-        private ComboBox partLongLocationBox;
-        private ComboBox partTranPropertyBox;
-        private ComboBox partLongPropertyBox;
-        private Label partLongLocationLabel;
-        private Label partTranLocationLabel;
-        private ComboBox partDimensionCheck;
-        private Label partLongGroupLabel;
-        private Label partTranGroupLabel;
-        private TextBox gridMaxDistanceBox;
-        private ProgressBar progressBar;
-        private System.ComponentModel.BackgroundWorker backgroundWorker;
-        private Label groupLabel;
-        private ComboBox partTranPlaysBox;
-        private Label partTranEliminLabel;
-        private Label partTranAlignLabel;
-        private Label partLongAlignLabel;
-        private ComboBox middleCombo;
-        private ComboBox lowerCombo;
-        private Label partTranPlaysLabel;
-        private ComboBox bottomCombo;
-        private ComboBox partLongEliminateCheck;
-        private ComboBox partLongPlaysBox;
-        private Label partLongPlaysLabel;
-        private Label partTranValueLabel;
-        private TextBox middleTextBox;
-        private TextBox partTranConsiderValueBox;
-        private TextBox bottomTextBox;
-        private TextBox partLongConsiderValueBox;
-        private ComboBox gridCombineCheck;
-        private Label gridCombineLabel;
-        private ComboBox neighbourBox;
-        private Label neighbourFilterLabel;
-        private TextBox lowerTextBox;
-        private Label partTranEliminValueLabel;
-        private TabPage markTab;
-        private ComboBox markLongBox;
-        private Label markLongLabel;
-        private ComboBox markTranBox;
-        private Label markTranLabel;
-        private TextBox markTextLong;
-        private TextBox markTextTran;
-        private ComboBox markCombo;
-        private Label markComboLabel;
-        private ComboBox markSizeBox;
-        private Label markSizeLabel;
-        private ComboBox markCodeBox;
-        private Label markCodeLabel;
-        private ComboBox markTypeBox;
-        private Label markTypeLabel;
-        private ComboBox markLengthBox;
-        private Label markLengthLabel;
-        private Button markAddButton;
-        private Button markRemoveButton;
-        private Button markUpButton;
-        private Button markDownButton;
-        private ListBox markSourceList;
-        private ListBox markDestList;
-        private ComboBox createPrefixCheck;
-        private Label prefixLabel;
-        private Button prefixAddButton;
-        private Button prefixDeleteButton;
-        private Button prefixUpButton;
-        private Button prefixDownButton;
-        private ListBox markList;
-        private ListBox markAvailableList;
-        private Label prefixLengthLabel;
-        private Label prefixNumLabel;
-        private Label prefixStdLabel;
-        private Label suffixLabel;
-        private ComboBox prefixStandardBox;
-        private Timer loadTimer;
-        private Label suffixCheckLabel;
-        private ComboBox prefixLengthBox;
-        private Label prefixNumberLabel;
-        private ComboBox prefixNumberBox;
-        private TextBox partTranGroupNumBox;
-        private TextBox partLongGroupNumBox;
-        private Label groupNumLabel;
-        private Label groupPropertyLabel;
-        private ComboBox partTranGroupLocBox;
-        private ComboBox partTranGroupPropBox;
-        private ComboBox partLongGroupLocBox;
-        private ComboBox partLongGroupPropBox;
-		#endregion
 
         public Tekla.Structures.Model.Events TSEvents
         {
@@ -388,19 +265,19 @@ namespace CS_Slab_dimensioning_DR060
             SetGroupVisible(2, false);
             SetGroupVisible(3, false);
 
-            this.prefixStandardBox.Items.Clear();
+            this.suffixCombo.Items.Clear();
             foreach (string name in settingFileList)
             {
-                this.prefixStandardBox.Items.Add(name);
+                this.suffixCombo.Items.Add(name);
             }
 
             // With no prefix standard files there is nothing to select. Setting SelectedIndex = 0
             // on an empty box would throw, so the text is cleared instead.
-            if (this.prefixStandardBox.Items.Count > 0)
-                { this.prefixStandardBox.SelectedIndex = 0; }
+            if (this.suffixCombo.Items.Count > 0)
+                { this.suffixCombo.SelectedIndex = 0; }
             else
             {
-                this.prefixStandardBox.Text = "";
+                this.suffixCombo.Text = "";
             }
 
         }
@@ -740,7 +617,7 @@ namespace CS_Slab_dimensioning_DR060
             this.createPrefix = GetAttributeValue<int>(createPrefixCheck) == 0 ? true : false;
             this.prefixLengthPos = GetAttributeValue<int>(prefixLengthBox);
             this.prefixNumPos = GetAttributeValue<int>(prefixNumberBox);
-            this.prefixStandard = GetAttributeValue<string>(prefixStandardBox);
+            this.prefixStandard = GetAttributeValue<string>(suffixCombo);
             this.createSuffix = GetAttributeValue<int>(markLengthBox) == 0 ? true : false;
         }
 

@@ -83,7 +83,28 @@ namespace Tekla.Structures.Model
             return p.Shape(r == null && ReadPlane != null ? ReadPlane : Store.Plane);
         }
 
-        public Solid GetSolid() { return StoredShape().ToSolid(Store.Plane); }
+        /// <summary>The part's solid in the current plane; its Intersect leaves out the stretches inside the part's boolean cuts.</summary>
+        public Solid GetSolid()
+        {
+            var plane = Store.Plane;
+            var solid = StoredShape().ToSolid(plane);
+            if (Record != null) solid.CutSource = () => CutSolids(plane);
+            return solid;
+        }
+
+        /// <summary>The solids of the part's BOOLEAN_CUT parts in the given plane.</summary>
+        List<Solid> CutSolids(Frame plane)
+        {
+            var list = new List<Solid>();
+            var e = GetBooleans();
+            while (e.MoveNext())
+            {
+                var b = e.Current as BooleanPart;
+                if (b != null && b.Type == BooleanPart.BooleanTypeEnum.BOOLEAN_CUT && b.OperativePart != null)
+                    list.Add(b.OperativePart.StoredShape().ToSolid(plane));
+            }
+            return list;
+        }
 
         public Solid GetSolid(Solid.SolidCreationTypeEnum type) { return GetSolid(); }
 

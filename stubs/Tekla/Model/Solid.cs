@@ -107,8 +107,61 @@ namespace Tekla.Structures.Model
 
         /// <summary>Points where the segment from point1 to point2 crosses the solid's faces, in order
         /// from point1, each point once.</summary>
-        public ArrayList Intersect(Point point1, Point point2) =>
-            new ArrayList(SolidGeometry.SegmentCrossings(faces, point1, point2));
+        public ArrayList Intersect(Point point1, Point point2)
+        {
+            var hits = SolidGeometry.SegmentCrossings(faces, point1, point2);
+            if (CutSource != null && cuts == null) cuts = CutSource();
+            if (cuts == null || cuts.Count == 0) return new ArrayList(hits);
+            return new ArrayList(OutsideCuts(point1, point2));
+        }
+
+        /// <summary>The solids of the part's boolean cuts (in the same plane), taken when Intersect first needs them.</summary>
+        internal Func<List<Solid>> CutSource;
+        List<Solid> cuts;
+
+        /// <summary>
+        /// As the host's solid of a cut part: the ends of the segment's stretches that lie in this solid and in
+        /// none of its cuts, in order from point1 (the stretches inside a cut are left out).
+        /// </summary>
+        List<Point> OutsideCuts(Point point1, Point point2)
+        {
+            var d = new Vector(point2 - point1);
+            double len = d.GetLength();
+            var marks = new List<double>();
+            var all = new List<Point>(SolidGeometry.SegmentCrossings(faces, point1, point2));
+            foreach (var c in cuts) all.AddRange(SolidGeometry.SegmentCrossings(c.faces, point1, point2));
+            foreach (var p in all) marks.Add(Vector.Dot(new Vector(p - point1), d) / (len * len));
+            marks.Sort();
+            var unique = new List<double>();
+            foreach (var t in marks) if (unique.Count == 0 || (t - unique[unique.Count - 1]) * len > 1e-4) unique.Add(t);
+            double step = 1e-2 / len;
+            Func<double, bool> solidAt = t =>
+            {
+                if (t < 0 || t > 1) return false;
+                var q = new Point(point1.X + d.X * t, point1.Y + d.Y * t, point1.Z + d.Z * t);
+                if (!Contains(q)) return false;
+                foreach (var c in cuts) if (c.Contains(q)) return false;
+                return true;
+            };
+            var result = new List<Point>();
+            for (int i = 0; i < unique.Count; i++)
+            {
+                double t = unique[i];
+                double before = i > 0 ? Math.Max((unique[i - 1] + t) / 2, t - step) : t - step;
+                double after = i + 1 < unique.Count ? Math.Min((unique[i + 1] + t) / 2, t + step) : t + step;
+                if (solidAt(before) != solidAt(after)) result.Add(new Point(point1.X + d.X * t, point1.Y + d.Y * t, point1.Z + d.Z * t));
+            }
+            return result;
+        }
+
+        /// <summary>Whether the point is inside the solid: a slanted ray from it crosses the faces an odd number of times.</summary>
+        bool Contains(Point q)
+        {
+            var min = MinimumPoint; var max = MaximumPoint;
+            double reach = Distance.PointToPoint(min, max) + Distance.PointToPoint(q, min) + 1000;
+            var ray = new Vector(0.5773, 0.5779, 0.5768).GetNormal() * reach;
+            return SolidGeometry.SegmentCrossings(faces, q, q + ray).Count % 2 == 1;
+        }
 
         public ArrayList Intersect(LineSegment lineSegment) => Intersect(lineSegment.Point1, lineSegment.Point2);
 
