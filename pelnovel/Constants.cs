@@ -21,6 +21,15 @@ namespace pelnovel
         /// <summary>How Connection.ConnectPartToPart joins two parts (the numbers are the dialogs' list indexes).</summary>
         public enum ConnectionType { CREATE_NO_CONNECTION = 0, CAST_UNIT = 1, WELD = 2, SUBASSEMBLY = 3 }
 
+        /// <summary>Where a wall component's input points lie across the wall's thickness (021: the plugin data's position, 0-2).</summary>
+        public enum Position { FRONT, MIDDLE, BEHIND }
+
+        /// <summary>Which bottom corner of the wall is the component's origin (021: the plugin data's posOrigin, 0-2).</summary>
+        public enum OriginPosition { START, END, GLOBAL }
+
+        /// <summary>The kind of a wall opening as the wall component reads it (OPENING_TYPEn; 0 marks an unused slot).</summary>
+        public enum OpeningType { WINDOW = 1, DOOR = 2 }
+
         /// <summary>The calling program's name (its localization and help files are named after it).</summary>
         public static string GetAssemblyName()
         {

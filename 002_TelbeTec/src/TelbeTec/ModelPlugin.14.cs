@@ -179,7 +179,7 @@ namespace TelbeTec
         /// Lays one brick per point in pointsList and changes each point's X in place. When
         /// keepPointsList is set and there is no double-brick offset, it recurses on a copy of the
         /// original point. The offset passed down is the distance already covered, which repeats
-        /// the bricks along the row. Each nested call has a non-zero offset, so the recursion goes
+        /// the bricks along the row. Only a non-zero offset is passed down, so the recursion goes
         /// only one level deep.
         /// </summary>
         private void PlaceBricks2(
@@ -459,7 +459,9 @@ namespace TelbeTec
                 // is not created. Repetition still follows.
                 if (isDoubleBrick || brickType != 1.0 || this.ModeFlag != 1 || !Compare.GT(endPoint.X, point.X))
                     this.CreateBrick(startPoint, endPoint, point, cutPlane, Position.DepthEnum.BEHIND, isUpBrick, courseHeight, part, isDoubleBrick, keepPointsList, xOffsetDoubleBricks, null);
-                if (Compare.ZR(xOffsetDoubleBricks) && keepPointsList)
+                // A brick already cut back to the original point (its end clamped to the wall's
+                // edge) has covered nothing: repeating with offset 0 would recurse without end.
+                if (Compare.ZR(xOffsetDoubleBricks) && keepPointsList && Compare.NZ(originalPoint.X - endPoint.X))
                 {
                     ArrayList bricksList = this.CopyPointList(originalPoint);
                     this.PlaceBricks2(bricksList, part, isDoubleBrick, keepPointsList, originalPoint.X - endPoint.X);

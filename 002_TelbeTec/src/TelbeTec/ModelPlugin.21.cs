@@ -197,13 +197,13 @@ namespace TelbeTec
 			Lower = 1,
 			Upper = 2,
 			// The names the callers use. FindClosestRowIndex tells only Up (rows above), Down (rows below) and Both
-			// (either side) apart: the vertical names go with Up/Down, the horizontal ones (X, Z, Horizontal, Left,
-			// Right, Forward, Backward) and bmg/bme take Both.
+			// (either side, i.e. no direction: None) apart: the vertical names go with Up/Down, the horizontal ones
+			// (X, Z, Horizontal, Left, Right, Forward, Backward) and bmg/bme take Both.
 			Up = Upper,
 			Top = Upper,
 			Down = Lower,
 			Bottom = Lower,
-			Both = 3,
+			Both = None,
 			X = Both,
 			Z = Both,
 			Horizontal = Both,

@@ -4,8 +4,8 @@ namespace Tekla.Structures.Model
     using Tekla.Structures.Geometry3d;
     using Tekla.Structures.Host;
 
-    /// <summary>Kept with `InputPositions=x,y,z;x,y,z`.</summary>
-    public class CustomPart : BaseComponent
+    /// <summary>Kept with `InputPositions=x,y,z;x,y,z`. It can be added to an assembly (as a secondary).</summary>
+    public class CustomPart : BaseComponent, IAssemblable
     {
         public Position Position { get; set; } = new Position();
 
