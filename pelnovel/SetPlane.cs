@@ -71,6 +71,7 @@ namespace pelnovel
 
         public void AddPoints(params Point[] points) { items.AddRange(points); }
         public void AddList<T>(List<T> list) { items.Add(list); }
+        public void AddList(ArrayList list) { items.Add(list); }
         public void AddArrayList(ArrayList list) { items.Add(list); }
         public void AddPolygons(params Polygon[] polygons) { items.AddRange(polygons); }
         public void AddLineSegment(params LineSegment[] segments) { items.AddRange(segments); }

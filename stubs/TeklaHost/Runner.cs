@@ -177,6 +177,8 @@ namespace TeklaHost
                 HostLog.Write("message", "no input: the plugin is not created");
                 plugin = null;
             }
+            // the host runs a created plugin on an instance of its own, built from the same values (RunGuardedOnNewInstance)
+            if (plugin != null && newInstance) plugin = CreatePlugin(plugin.GetType(), Pairs(attrs));
             if (plugin != null)
             {
                 var m = plugin.GetType().GetMethod(method ?? "Run", All);
@@ -185,6 +187,19 @@ namespace TeklaHost
             }
             Commit();
             return result as bool? ?? plugin != null;
+        }
+
+        [ThreadStatic] static bool newInstance;
+
+        /// <summary>
+        /// RunGuarded with Run (or the method) called on a new instance of the plugin built from the same values, not on the
+        /// one DefineInput ran on, as the host does when it creates the plugin: for a plugin that tells the two apart.
+        /// </summary>
+        public static bool RunGuardedOnNewInstance(string dll, string name, string method, params string[] attrs)
+        {
+            newInstance = true;
+            try { return RunGuarded(dll, name, method, attrs); }
+            finally { newInstance = false; }
         }
 
         /// <summary>A connection's input as the host asks for it: the primary part, then its secondaries (by SecondaryType), then a detail's position.</summary>

@@ -41,7 +41,7 @@ namespace CS_Generate_window_frame_Net_m054
 			localization = new PrivoRix( ResourceStrings.GetString( 10940 ) );
 			localization.Localize( this );
 			versionLabel.Text = Constants.GetProtectedVersion();
-			new UIHelp( this, helpButton, helpLabel, ResourceStrings.GetString( 11078 ) );
+			new UIHelp( this, HelpTips, SaveLoadControl, ResourceStrings.GetString( 11078 ) );
 			// The behaviors must exist before InitializeCells, which copies them into each cell's
 			// behavior list.
 			columnBehavior1 = new DrawSegment.CellBehavior( columnOptionControl1, columnSizeControl1, sizeModeControl, this );

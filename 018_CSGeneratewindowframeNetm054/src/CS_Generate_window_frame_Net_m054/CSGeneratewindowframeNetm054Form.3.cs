@@ -94,30 +94,30 @@ namespace CS_Generate_window_frame_Net_m054
                 // The checks run in the order A, then B, so a positive value in A locks B and C
                 // even when B is also positive. All three are open only when neither value is
                 // above zero. For example, A = 0 and B = 2 enables A and B and disables C.
-                if (ItemPartA.Value > 0)
+                if (columnBehavior1.Value > 0)
                 {
-                    ItemPartA.IsEnabled = true;
-                    ItemPartB.IsEnabled = false;
-                    ItemPartC.IsEnabled = false;
+                    columnBehavior1.IsEnabled = true;
+                    columnBehavior2.IsEnabled = false;
+                    columnBehavior3.IsEnabled = false;
                 }
-                else if (ItemPartB.Value > 0)
+                else if (columnBehavior2.Value > 0)
                 {
-                    ItemPartA.IsEnabled = true;
-                    ItemPartB.IsEnabled = true;
-                    ItemPartC.IsEnabled = false;
+                    columnBehavior1.IsEnabled = true;
+                    columnBehavior2.IsEnabled = true;
+                    columnBehavior3.IsEnabled = false;
                 }
                 else
                 {
-                    ItemPartA.IsEnabled = true;
-                    ItemPartB.IsEnabled = true;
-                    ItemPartC.IsEnabled = true;
+                    columnBehavior1.IsEnabled = true;
+                    columnBehavior2.IsEnabled = true;
+                    columnBehavior3.IsEnabled = true;
                 }
             }
             else
             {
-                ItemPartA.IsEnabled = false;
-                ItemPartB.IsEnabled = false;
-                ItemPartC.IsEnabled = false;
+                columnBehavior1.IsEnabled = false;
+                columnBehavior2.IsEnabled = false;
+                columnBehavior3.IsEnabled = false;
             }
 
             // Parts D, F and E follow the same chain for the even indices 0, 2 and 4. Odd or unset
@@ -126,30 +126,30 @@ namespace CS_Generate_window_frame_Net_m054
             {
                 // The chain order here is D, then F, then E. A positive D locks F and E, and a
                 // positive F locks only E.
-                if (ItemPartD.Value > 0)
+                if (rowBehavior1.Value > 0)
                 {
-                    ItemPartD.IsEnabled = true;
-                    ItemPartF.IsEnabled = false;
-                    ItemPartE.IsEnabled = false;
+                    rowBehavior1.IsEnabled = true;
+                    rowBehavior3.IsEnabled = false;
+                    rowBehavior2.IsEnabled = false;
                 }
-                else if (ItemPartF.Value > 0)
+                else if (rowBehavior3.Value > 0)
                 {
-                    ItemPartD.IsEnabled = true;
-                    ItemPartF.IsEnabled = true;
-                    ItemPartE.IsEnabled = false;
+                    rowBehavior1.IsEnabled = true;
+                    rowBehavior3.IsEnabled = true;
+                    rowBehavior2.IsEnabled = false;
                 }
                 else
                 {
-                    ItemPartD.IsEnabled = true;
-                    ItemPartF.IsEnabled = true;
-                    ItemPartE.IsEnabled = true;
+                    rowBehavior1.IsEnabled = true;
+                    rowBehavior3.IsEnabled = true;
+                    rowBehavior2.IsEnabled = true;
                 }
             }
             else
             {
-                ItemPartD.IsEnabled = false;
-                ItemPartF.IsEnabled = false;
-                ItemPartE.IsEnabled = false;
+                rowBehavior1.IsEnabled = false;
+                rowBehavior3.IsEnabled = false;
+                rowBehavior2.IsEnabled = false;
             }
         }
         

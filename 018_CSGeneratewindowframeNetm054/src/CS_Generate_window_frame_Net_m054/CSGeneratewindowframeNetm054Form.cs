@@ -14,25 +14,25 @@ namespace CS_Generate_window_frame_Net_m054
   public partial class CSGeneratewindowframeNetm054Form : PluginFormBase
   {
     /// <summary>
-    /// Records, PictureBoxes and GroupItems have no initializer, so each is null until the form
+    /// allCells, regionPictureBoxes and frameRegions have no initializer, so each is null until the form
     /// assigns it. Any code reaching them before that assignment throws a NullReferenceException.
     /// </summary>
-    List<DrawSegment> Records;
+    List<DrawSegment> allCells;
     /// <summary>
-    /// ItemPartA to ItemPartF have no initializer. Their starting value is the default of
+    /// columnBehavior1-3 and rowBehavior1-3 have no initializer. Their starting value is the default of
     /// DrawSegment.CellBehavior, which depends on whether that nested type is a class, a struct or
     /// an enum.
     /// </summary>
-    DrawSegment.CellBehavior ItemPartA ;
-    DrawSegment.CellBehavior ItemPartB ;
-    DrawSegment.CellBehavior ItemPartC;
+    DrawSegment.CellBehavior columnBehavior1;
+    DrawSegment.CellBehavior columnBehavior2;
+    DrawSegment.CellBehavior columnBehavior3;
 
-    List<PictureBox> PictureBoxes;
-    List<FrameDrawer> GroupItems;
-    DrawSegment.CellBehavior ItemPartD ;
-    DrawSegment.CellBehavior ItemPartE;
-    DrawSegment.CellBehavior ItemPartF;
-    pelnovel.PrivoRix Localization;
+    List<PictureBox> regionPictureBoxes;
+    List<FrameDrawer> frameRegions;
+    DrawSegment.CellBehavior rowBehavior1;
+    DrawSegment.CellBehavior rowBehavior2;
+    DrawSegment.CellBehavior rowBehavior3;
+    pelnovel.PrivoRix localization;
     /// <summary>
     /// Windows Forms designers register non-visual components such as ImageList, Timer and
     /// HelpProvider in this container. Disposing the container disposes every component registered
@@ -50,7 +50,7 @@ namespace CS_Generate_window_frame_Net_m054
     /// way.
     /// </summary>
     System.Windows.Forms.HelpProvider HelpTips;
-    System.Windows.Forms.TabControl MainTabs;
+    System.Windows.Forms.TabControl mainTabControl;
     System.Windows.Forms.TabPage GeneralTab;
     System.Windows.Forms.TabPage SecondTab;
     System.Windows.Forms.Label Label01;

@@ -93,114 +93,7 @@ namespace CS_Generate_window_frame_Net_m054
 
                 if (permission)
                 {
-                    // A beam is inserted and deleted straight away, so none of it stays in the
-                    // model. The prompt line is then cleared.
-                    Beam testBeam = new Beam();
-                    testBeam.Class = ResourceStrings.GetString(25356);
-                    testBeam.StartPoint = new Point(0, 0, 0);
-                    testBeam.EndPoint = new Point(10, 0, 0);
-                    testBeam.Profile.ProfileString = ResourceStrings.GetString(25399);
-                    testBeam.Insert();
-                    testBeam.Delete();
-                    Tekla.Structures.Model.Operations.Operation.DisplayPrompt(string.Empty);
-
-                    // A null list means DefineInput did not run in this instance, as when an
-                    // existing frame is modified. The stored input is read instead.
-                    if (m_inputList == null)
-                    {
-                        m_inputList = input;
-                        _generator.ReadInputs(m_inputList);
-                    }
-
-                    if (_generator.IsValid)
-                    {
-                        // The first plane uses the picked line as X and the off point to set the
-                        // normal. The second plane is nested at the frame origin, which is why End
-                        // is called twice below.
-                        SetPlane setPlane = new SetPlane(_generator.ModelInstance);
-                        setPlane.AddPoints(new Point[] { _generator.LineStart, _generator.LineEnd, _generator.OffPoint });
-                        Vector xAxis = Geo.GetVectorLineSegment(_generator.LineEnd, _generator.LineStart);
-                        Vector yAxis = Geo.GetVectorLineSegment(_generator.OffPoint, _generator.LineStart);
-                        Vector normal = xAxis.Cross(yAxis);
-                        setPlane.Begin(_generator.LineStart, xAxis, normal);
-
-                        Point origin = new Point(_generator.LineStart);
-                        // Input types 4 and 5 measure from the line end. The origin is placed at
-                        // LineEnd minus the right offset minus the frame width.
-                        if (_generator.InputType != 4 && _generator.InputType != 5)
-                        {
-                            origin.X += _generator.OffsetLeft;
-                        }
-                        else
-                        {
-                            origin.X = _generator.LineEnd.X - _generator.OffsetRight;
-                            // double.MaxValue and double.MaxValue / 2 mark widths that are not
-                            // set. The widest set width is taken: all, then first and second, then
-                            // first only.
-                            if (Compare.NE(double.MaxValue, _generator.WidthAll)) { origin.X -= _generator.WidthAll; }
-                            else if (Compare.NE(double.MaxValue / 2.0, _generator.WidthOneTwo)) { origin.X -= _generator.WidthOneTwo; }
-                            else { origin.X -= _generator.WidthOne; }
-                        }
-
-                        // The off point's side decides the sign of the local Z axis, so the bottom
-                        // offset always moves toward that side.
-                        if (Compare.GT(_generator.OffPoint.Z, 0))
-                        {
-                            origin.Z += _generator.OffsetBottom;
-                            setPlane.Begin(origin, new Vector(1, 0, 0), new Vector(0, 0, 1));
-                        }
-                        else
-                        {
-                            origin.Z -= _generator.OffsetBottom;
-                            setPlane.Begin(origin, new Vector(1, 0, 0), new Vector(0, 0, -1));
-                        }
-
-                        // Any failure while building is swallowed so the planes are still ended.
-                        // Beams inserted before the failure stay in the model.
-                        try
-                        {
-                            SetupSegmentGeometry();
-                            CreateBeams();
-                            int sideIndex = 0;
-                            // sideIndex only advances on closed panels. Sides must be listed in
-                            // the order of the closed panels in Panels.
-                            foreach (FrameBuilder panel in _generator.Panels)
-                            {
-                                if (panel.IsClosed() && _generator.ReverseSide)
-                                {
-                                    FrameSpec side = _generator.Sides[sideIndex];
-                                    BeamTemplate template = _generator.SecondaryParts[side.TemplateIndex];
-                                    panel.BuildOutline(_generator.Sides[sideIndex], template, _generator);
-                                    sideIndex++;
-                                }
-                            }
-                            AdjustOutlineBeams();
-                        }
-                        catch (Exception ex) { ex.ToString(); }
-
-                        // There is one End for each Begin, matching the two nested planes above.
-                        setPlane.End();
-                        setPlane.End();
-                    }
-                    else
-                    {
-                        // An invalid input only shows a prompt and creates nothing. Codes without
-                        // a case show nothing.
-                        switch (_generator.ErrorCode)
-                        {
-                            case FrameGenerator.ErrorCode2.None: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25393))); break;
-                            case FrameGenerator.ErrorCode2.NotFound: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25588))); break;
-                            case FrameGenerator.ErrorCode2.NE: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25503))); break;
-                            case FrameGenerator.ErrorCode2.OverPR: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25519))); break;
-                            case FrameGenerator.ErrorCode2.OverND: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24703))); break;
-                            case FrameGenerator.ErrorCode2.RFY: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24625))); break;
-                            case FrameGenerator.ErrorCode2.RDEP: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24831))); break;
-                            case FrameGenerator.ErrorCode2.EDNA: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24709))); break;
-                            case FrameGenerator.ErrorCode2.RTT: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24927))); break;
-                            case FrameGenerator.ErrorCode2.WDTDUAPPL: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24937))); break;
-                            case FrameGenerator.ErrorCode2.ErrChoice: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24871))); break;
-                        }
-                    }
+                    RunPermitted(input);
                 }
             }
             catch (Exception ex) { ex.ToString(); }
@@ -210,6 +103,121 @@ namespace CS_Generate_window_frame_Net_m054
             return true;
         }
  
+        /// <summary>
+        /// The work Run does once the licence check has given permission.
+        /// </summary>
+        public void RunPermitted(List<InputDefinition> input)
+        {
+            // A beam is inserted and deleted straight away, so none of it stays in the
+            // model. The prompt line is then cleared.
+            Beam testBeam = new Beam();
+            testBeam.Class = ResourceStrings.GetString(25356);
+            testBeam.StartPoint = new Point(0, 0, 0);
+            testBeam.EndPoint = new Point(10, 0, 0);
+            testBeam.Profile.ProfileString = ResourceStrings.GetString(25399);
+            testBeam.Insert();
+            testBeam.Delete();
+            Tekla.Structures.Model.Operations.Operation.DisplayPrompt(string.Empty);
+
+            // A null list means DefineInput did not run in this instance, as when an
+            // existing frame is modified. The stored input is read instead.
+            if (m_inputList == null)
+            {
+                m_inputList = input;
+                _generator.ReadInputs(m_inputList);
+            }
+
+            if (_generator.IsValid)
+            {
+                // The first plane uses the picked line as X and the off point to set the
+                // normal. The second plane is nested at the frame origin, which is why End
+                // is called twice below.
+                SetPlane setPlane = new SetPlane(_generator.ModelInstance);
+                setPlane.AddPoints(new Point[] { _generator.LineStart, _generator.LineEnd, _generator.OffPoint });
+                Vector xAxis = Geo.GetVectorLineSegment(_generator.LineStart, _generator.LineEnd);
+                Vector yAxis = Geo.GetVectorLineSegment(_generator.LineStart, _generator.OffPoint);
+                Vector normal = xAxis.Cross(yAxis);
+                setPlane.Begin(_generator.LineStart, xAxis, normal);
+
+                Point origin = new Point(_generator.LineStart);
+                // Input types 4 and 5 measure from the line end. The origin is placed at
+                // LineEnd minus the right offset minus the frame width.
+                if (_generator.InputType != 4 && _generator.InputType != 5)
+                {
+                    origin.X += _generator.OffsetLeft;
+                }
+                else
+                {
+                    origin.X = _generator.LineEnd.X - _generator.OffsetRight;
+                    // double.MaxValue and double.MaxValue / 2 mark widths that are not
+                    // set. The widest set width is taken: all, then first and second, then
+                    // first only.
+                    if (Compare.NE(double.MaxValue, _generator.WidthAll)) { origin.X -= _generator.WidthAll; }
+                    else if (Compare.NE(double.MaxValue / 2.0, _generator.WidthOneTwo)) { origin.X -= _generator.WidthOneTwo; }
+                    else { origin.X -= _generator.WidthOne; }
+                }
+
+                // The off point's side decides the sign of the local Z axis, so the bottom
+                // offset always moves toward that side.
+                if (Compare.GT(_generator.OffPoint.Z, 0))
+                {
+                    origin.Z += _generator.OffsetBottom;
+                    setPlane.Begin(origin, new Vector(1, 0, 0), new Vector(0, 0, 1));
+                }
+                else
+                {
+                    origin.Z -= _generator.OffsetBottom;
+                    setPlane.Begin(origin, new Vector(1, 0, 0), new Vector(0, 0, -1));
+                }
+
+                // Any failure while building is swallowed so the planes are still ended.
+                // Beams inserted before the failure stay in the model.
+                try
+                {
+                    SetupSegmentGeometry();
+                    CreateBeams();
+                    int sideIndex = 0;
+                    // sideIndex only advances on closed panels. Sides must be listed in
+                    // the order of the closed panels in Panels.
+                    foreach (FrameBuilder panel in _generator.Panels)
+                    {
+                        if (panel.IsClosed() && _generator.ReverseSide)
+                        {
+                            FrameSpec side = _generator.Sides[sideIndex];
+                            BeamTemplate template = _generator.SecondaryParts[side.TemplateIndex];
+                            panel.BuildOutline(_generator.Sides[sideIndex], template, _generator);
+                            sideIndex++;
+                        }
+                    }
+                    AdjustOutlineBeams();
+                }
+                catch (Exception ex) { ex.ToString(); }
+
+                // There is one End for each Begin, matching the two nested planes above.
+                setPlane.End();
+                setPlane.End();
+            }
+            else
+            {
+                // An invalid input only shows a prompt and creates nothing. Codes without
+                // a case show nothing.
+                switch (_generator.ErrorCode)
+                {
+                    case FrameGenerator.ErrorCode2.None: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25393))); break;
+                    case FrameGenerator.ErrorCode2.HeightOneInvalid: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25588))); break;
+                    case FrameGenerator.ErrorCode2.HeightOneTwoInvalid: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25503))); break;
+                    case FrameGenerator.ErrorCode2.HeightAllInvalid: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(25519))); break;
+                    case FrameGenerator.ErrorCode2.MemberSpanInvalid: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24703))); break;
+                    case FrameGenerator.ErrorCode2.NoMemberSelected: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24625))); break;
+                    case FrameGenerator.ErrorCode2.HeightMismatch: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24831))); break;
+                    case FrameGenerator.ErrorCode2.WidthMismatch: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24709))); break;
+                    case FrameGenerator.ErrorCode2.PanelGroupingFailed: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24927))); break;
+                    case FrameGenerator.ErrorCode2.WidthOneInvalid: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24937))); break;
+                    case FrameGenerator.ErrorCode2.WidthOneTwoInvalid: Tekla.Structures.Model.Operations.Operation.DisplayPrompt(_cslocal.GetText(ResourceStrings.GetString(24871))); break;
+                }
+            }
+        }
+
         #region Private Method
 
         private void 
@@ -337,7 +345,7 @@ namespace CS_Generate_window_frame_Net_m054
                 // then the prefix. Section gives the prefix, a separator, then the description,
                 // and the separator is not doubled when the prefix already ends with it. Any other
                 // type uses the free text.
-                assembly.AssemblyNumber.Prefix = _generator.Prefix; assembly.AssemblyNumber.StartNumber = _generator.StartNumber; if (_generator.NameType == FrameGenerator.NameType2.None) { assembly.Name = _generator.Description + ResourceStrings.GetString(25074) + _generator.Prefix; } else if (_generator.NameType == FrameGenerator.NameType2.Section) { if (_generator.Prefix.EndsWith(ResourceStrings.GetString(25074))) assembly.Name = _generator.Prefix + _generator.Description; else assembly.Name = _generator.Prefix + ResourceStrings.GetString(25074) + _generator.Description; } else { assembly.Name = _generator.NameText; }
+                assembly.AssemblyNumber.Prefix = _generator.Prefix; assembly.AssemblyNumber.StartNumber = _generator.StartNumber; if (_generator.NameType == FrameGenerator.NameType2.Default) { assembly.Name = _generator.Description + ResourceStrings.GetString(25074) + _generator.Prefix; } else if (_generator.NameType == FrameGenerator.NameType2.Numbered) { if (_generator.Prefix.EndsWith(ResourceStrings.GetString(25074))) assembly.Name = _generator.Prefix + _generator.Description; else assembly.Name = _generator.Prefix + ResourceStrings.GetString(25074) + _generator.Description; } else { assembly.Name = _generator.NameText; }
 
                 ((ModelObject)assembly).Modify(); ((ModelObject)assembly).SetUserProperty(ResourceStrings.GetString(25072), ResourceStrings.GetString(25060));
             }
@@ -367,7 +375,7 @@ namespace CS_Generate_window_frame_Net_m054
                 // ends the left beam at the first inner column.
                 if (row == 1 || row == 2)
                 {
-                    if (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Vertical)
+                    if (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Standard)
                     {
                         layout[0] = 4;    // 4:L
                         layout[1] = 3;    // 3:M+R
@@ -375,7 +383,7 @@ namespace CS_Generate_window_frame_Net_m054
                 }
                 // A split at the second inner column cuts the right bay off. From 7 this gives 6
                 // and 1, and from 4+3 it gives 4, 2 and 1.
-                if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Vertical))
+                if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Standard))
                 {
                     if (layout[0] == 7)   // 7:L+M+R
                     {
@@ -392,7 +400,7 @@ namespace CS_Generate_window_frame_Net_m054
             else if (_generator.HorizontalSegments[0, row].Enabled && _generator.HorizontalSegments[1, row].Enabled)
             {
                 layout[0] = 6;    // 6:L+M
-                if ((row == 1 || row == 2) && (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Vertical))
+                if ((row == 1 || row == 2) && (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Standard))
                 {
                     layout[0] = 4;    // 4:L
                     layout[1] = 2;    // 2:M
@@ -406,7 +414,7 @@ namespace CS_Generate_window_frame_Net_m054
             else if (_generator.HorizontalSegments[1, row].Enabled && _generator.HorizontalSegments[2, row].Enabled)
             {
                 layout[0] = 3;    // 3:M+R
-                if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Vertical))
+                if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Standard))
                 {
                     layout[0] = 2;    // 2:M
                     layout[1] = 1;    // 1:R
@@ -752,13 +760,13 @@ namespace CS_Generate_window_frame_Net_m054
                 layout[0] = 7;    // 7:U+C+D
                 if (column == 1 || column == 2)
                 {
-                    if (_generator.VerticalSegments[column, 0].IsSplit && _generator.VerticalSegments[column, 0].Kind == FrameGenerator.SegmentKind.Horizontal)
+                    if (_generator.VerticalSegments[column, 0].IsSplit && _generator.VerticalSegments[column, 0].Kind == FrameGenerator.SegmentKind.Extended)
                     {
                         layout[0] = 4;    // 4:U
                         layout[1] = 3;    // 3:C+D
                     }
                 }
-                if ((column == 1 || column == 2) && (_generator.VerticalSegments[column, 1].IsSplit && _generator.VerticalSegments[column, 1].Kind == FrameGenerator.SegmentKind.Horizontal))
+                if ((column == 1 || column == 2) && (_generator.VerticalSegments[column, 1].IsSplit && _generator.VerticalSegments[column, 1].Kind == FrameGenerator.SegmentKind.Extended))
                 {
                     if (layout[0] == 7)   // 7:U+C+D
                     {
@@ -775,7 +783,7 @@ namespace CS_Generate_window_frame_Net_m054
             else if (_generator.VerticalSegments[column, 0].Enabled && _generator.VerticalSegments[column, 1].Enabled)
             {
                 layout[0] = 6; // 6:U+C
-                if ((column == 1 || column == 2) && (_generator.VerticalSegments[column, 0].IsSplit && _generator.VerticalSegments[column, 0].Kind == FrameGenerator.SegmentKind.Horizontal))
+                if ((column == 1 || column == 2) && (_generator.VerticalSegments[column, 0].IsSplit && _generator.VerticalSegments[column, 0].Kind == FrameGenerator.SegmentKind.Extended))
                 {
                     layout[0] = 4; // 4:U
                     layout[1] = 2; // 2:C
@@ -789,7 +797,7 @@ namespace CS_Generate_window_frame_Net_m054
             else if (_generator.VerticalSegments[column, 1].Enabled && _generator.VerticalSegments[column, 2].Enabled)
             {
                 layout[0] = 3; // 3:C+D
-                if ((column == 1 || column == 2) && (_generator.VerticalSegments[column, 1].IsSplit && _generator.VerticalSegments[column, 1].Kind == FrameGenerator.SegmentKind.Horizontal))
+                if ((column == 1 || column == 2) && (_generator.VerticalSegments[column, 1].IsSplit && _generator.VerticalSegments[column, 1].Kind == FrameGenerator.SegmentKind.Extended))
                 {
                     layout[0] = 2; // 2:C
                     layout[1] = 1; // 1:D
@@ -1302,7 +1310,7 @@ namespace CS_Generate_window_frame_Net_m054
 
 		/// <param name="polygon"></param>
 		/// <returns>True when the signed area sum of the polygon is positive.</returns>
-        private Boolean
+        private System.Boolean
         IsClockwise (Polygon polygon)
         {
             // This is the trapezoid form of the signed area, the sum of (x2 - x1)(y2 + y1). With Y
@@ -1332,10 +1340,10 @@ namespace CS_Generate_window_frame_Net_m054
                 int[] layout = new int[3];
                 // This repeats the layout rules of CreateHorizontalBeams. Both places must agree,
                 // or a merged beam would take a template other than the one copied here.
-                if (_generator.HorizontalSegments[0, row].Enabled && _generator.HorizontalSegments[1, row].Enabled && _generator.HorizontalSegments[2, row].Enabled) { layout[0] = 7; if (row == 1 || row == 2) { if (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Vertical) { layout[0] = 4; layout[1] = 3; } } if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Vertical)) { if (layout[0] == 7) { layout[0] = 6; layout[1] = 1; } else { layout[1] = 2; layout[2] = 1; } } }
-                else if (_generator.HorizontalSegments[0, row].Enabled && _generator.HorizontalSegments[1, row].Enabled) { layout[0] = 6; if ((row == 1 || row == 2) && (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Vertical)) { layout[0] = 4; layout[1] = 2; } }
+                if (_generator.HorizontalSegments[0, row].Enabled && _generator.HorizontalSegments[1, row].Enabled && _generator.HorizontalSegments[2, row].Enabled) { layout[0] = 7; if (row == 1 || row == 2) { if (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Standard) { layout[0] = 4; layout[1] = 3; } } if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Standard)) { if (layout[0] == 7) { layout[0] = 6; layout[1] = 1; } else { layout[1] = 2; layout[2] = 1; } } }
+                else if (_generator.HorizontalSegments[0, row].Enabled && _generator.HorizontalSegments[1, row].Enabled) { layout[0] = 6; if ((row == 1 || row == 2) && (_generator.HorizontalSegments[1, row].IsSplit && _generator.HorizontalSegments[1, row].Kind == FrameGenerator.SegmentKind.Standard)) { layout[0] = 4; layout[1] = 2; } }
                 else if (_generator.HorizontalSegments[0, row].Enabled && _generator.HorizontalSegments[2, row].Enabled) { layout[0] = 4; layout[1] = 1; }
-                else if (_generator.HorizontalSegments[1, row].Enabled && _generator.HorizontalSegments[2, row].Enabled) { layout[0] = 3; if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Vertical)) { layout[0] = 2; layout[1] = 1; } }
+                else if (_generator.HorizontalSegments[1, row].Enabled && _generator.HorizontalSegments[2, row].Enabled) { layout[0] = 3; if ((row == 1 || row == 2) && (_generator.HorizontalSegments[2, row].IsSplit && _generator.HorizontalSegments[2, row].Kind == FrameGenerator.SegmentKind.Standard)) { layout[0] = 2; layout[1] = 1; } }
                 else if (_generator.HorizontalSegments[0, row].Enabled) { layout[0] = 4; }
                 else if (_generator.HorizontalSegments[1, row].Enabled) { layout[0] = 2; }
                 else if (_generator.HorizontalSegments[2, row].Enabled) { layout[0] = 1; }
@@ -1367,10 +1375,10 @@ namespace CS_Generate_window_frame_Net_m054
             {
                 // Here the loop variable is the column index of VerticalSegments, with the same
                 // layout rules as CreateVerticalBeams.
-                int[] layout = new int[3]; if (_generator.VerticalSegments[row, 0].Enabled && _generator.VerticalSegments[row, 1].Enabled && _generator.VerticalSegments[row, 2].Enabled) { layout[0] = 7; if (row == 1 || row == 2) { if (_generator.VerticalSegments[row, 0].IsSplit && _generator.VerticalSegments[row, 0].Kind == FrameGenerator.SegmentKind.Horizontal) { layout[0] = 4; layout[1] = 3; } } if ((row == 1 || row == 2) && (_generator.VerticalSegments[row, 1].IsSplit && _generator.VerticalSegments[row, 1].Kind == FrameGenerator.SegmentKind.Horizontal)) { if (layout[0] == 7) { layout[0] = 6; layout[1] = 1; } else { layout[1] = 2; layout[2] = 1; } } }
-                else if (_generator.VerticalSegments[row, 0].Enabled && _generator.VerticalSegments[row, 1].Enabled) { layout[0] = 6; if ((row == 1 || row == 2) && (_generator.VerticalSegments[row, 0].IsSplit && _generator.VerticalSegments[row, 0].Kind == FrameGenerator.SegmentKind.Horizontal)) { layout[0] = 4; layout[1] = 2; } }
+                int[] layout = new int[3]; if (_generator.VerticalSegments[row, 0].Enabled && _generator.VerticalSegments[row, 1].Enabled && _generator.VerticalSegments[row, 2].Enabled) { layout[0] = 7; if (row == 1 || row == 2) { if (_generator.VerticalSegments[row, 0].IsSplit && _generator.VerticalSegments[row, 0].Kind == FrameGenerator.SegmentKind.Extended) { layout[0] = 4; layout[1] = 3; } } if ((row == 1 || row == 2) && (_generator.VerticalSegments[row, 1].IsSplit && _generator.VerticalSegments[row, 1].Kind == FrameGenerator.SegmentKind.Extended)) { if (layout[0] == 7) { layout[0] = 6; layout[1] = 1; } else { layout[1] = 2; layout[2] = 1; } } }
+                else if (_generator.VerticalSegments[row, 0].Enabled && _generator.VerticalSegments[row, 1].Enabled) { layout[0] = 6; if ((row == 1 || row == 2) && (_generator.VerticalSegments[row, 0].IsSplit && _generator.VerticalSegments[row, 0].Kind == FrameGenerator.SegmentKind.Extended)) { layout[0] = 4; layout[1] = 2; } }
                 else if (_generator.VerticalSegments[row, 0].Enabled && _generator.VerticalSegments[row, 2].Enabled) { layout[0] = 4; layout[1] = 1; }
-                else if (_generator.VerticalSegments[row, 1].Enabled && _generator.VerticalSegments[row, 2].Enabled) { layout[0] = 3; if ((row == 1 || row == 2) && (_generator.VerticalSegments[row, 1].IsSplit && _generator.VerticalSegments[row, 1].Kind == FrameGenerator.SegmentKind.Horizontal)) { layout[0] = 2; layout[1] = 1; } }
+                else if (_generator.VerticalSegments[row, 1].Enabled && _generator.VerticalSegments[row, 2].Enabled) { layout[0] = 3; if ((row == 1 || row == 2) && (_generator.VerticalSegments[row, 1].IsSplit && _generator.VerticalSegments[row, 1].Kind == FrameGenerator.SegmentKind.Extended)) { layout[0] = 2; layout[1] = 1; } }
                 else if (_generator.VerticalSegments[row, 0].Enabled) { layout[0] = 4; }
                 else if (_generator.VerticalSegments[row, 1].Enabled) { layout[0] = 2; }
                 else if (_generator.VerticalSegments[row, 2].Enabled) { layout[0] = 1; }
