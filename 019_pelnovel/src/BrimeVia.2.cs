@@ -53,7 +53,11 @@ public partial class BrimeVia : PluginFormBase
         /// The value is built by joining several sources listed in UDAWriterData.sourceAttributes.
         /// Each source is resolved on its own and the results are concatenated.
         /// </summary>
-        ADVANCED_INPUT //maybe combination of various outputs
+        ADVANCED_INPUT, //maybe combination of various outputs
+        // Pile values (ManageUDA: TOPOFPILE, DOWELLENGTH, PILETOPINCONC).
+        TOP_FOUNDATION_PILE,
+        DOWELLENGTH,
+        PILETOP_IN_CON
     }
 
 }

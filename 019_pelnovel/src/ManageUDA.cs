@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using UserFileReader;
+using Tekla.Structures.Plugins;
+using static BrimeVia;
 using TSM = Tekla.Structures.Model;
 
 /// <summary>

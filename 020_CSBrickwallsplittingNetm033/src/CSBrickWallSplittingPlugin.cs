@@ -139,32 +139,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
                 if ( permission )
                 {
-                    var part = new Beam { Class = StringTable.GetString( 20209 ) };
-                    part.StartPoint = new Point( 0, 0, 0 );
-                    part.EndPoint = new Point( 10, 0, 0 );
-                    part.Profile.ProfileString = StringTable.GetString( 20216 );
-                    part.Insert();
-                    part.Delete();
-
-                    if ( this.inputDefinitions == null )
-                    {
-                        this.inputDefinitions = input;
-
-                        this.settings.qx( inputDefinitions );
-                    }
-
-                    // The split runs only when the flag is set and a picked object is available.
-                    if ( this.settings.amh )
-                    {
-                        var picked = this.settings.ami;
-
-                        if ( picked != null )
-                        {
-                            this.skipModelSearch = false;
-
-                            SplitWall( picked );
-                        }
-                    }
+                    RunPermitted( input );
                 }
             }
             catch ( Exception exception )
@@ -174,6 +149,37 @@ namespace CS_Brick_wall_splitting_Net_m033
 
             // Returns true on every path. Exceptions from the split are caught here.
             return true;
+        }
+
+        /// <summary>The work Run does on permission (moved here from Run so that it can be run behind the licence check).</summary>
+        private void RunPermitted( List<InputDefinition> input )
+        {
+            var part = new Beam { Class = StringTable.GetString( 20209 ) };
+            part.StartPoint = new Point( 0, 0, 0 );
+            part.EndPoint = new Point( 10, 0, 0 );
+            part.Profile.ProfileString = StringTable.GetString( 20216 );
+            part.Insert();
+            part.Delete();
+
+            if ( this.inputDefinitions == null )
+            {
+                this.inputDefinitions = input;
+
+                this.settings.qx( inputDefinitions );
+            }
+
+            // The split runs only when the flag is set and a picked object is available.
+            if ( this.settings.amh )
+            {
+                var picked = this.settings.ami;
+
+                if ( picked != null )
+                {
+                    this.skipModelSearch = false;
+
+                    SplitWall( picked );
+                }
+            }
         }
 
         public void SelectCutList()
@@ -1770,7 +1776,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                 }
             }
 
-            Polygon.CorrectPolygon( ref shape );
+            Tools.CorrectPolygon( ref shape );
 
             var plate = CreateCutterPlate( shape, thickness, offset );
 
@@ -1954,7 +1960,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                         plate.Contour.AddContourPoint( contourPoint );
                     }
 
-                    var culture = new CultureInfo( StringTable.GetString( 20184 ) );
+                    var culture = Tools.GetCulture( StringTable.GetString( 20184 ) );
 
                     // Thickness is rounded to two decimals and written with the configured culture
                     // as the plate profile. For example, 240.456 becomes 240.46. If the conversion

@@ -68,151 +68,7 @@ namespace Custom.Components
                 if (!security.ObtainPermission())
                     return false;
 
-                TransformationPlane tp = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
-
-                GetProjectInfo();
-
-                Input.Def(ref Data.pileStartAsmb, castUnitToPrim);
-                Input.Def(ref Data.pileStartPart, castUnitLoosePart);
-                Input.Def(ref Data.pilePrefAsmb, "");
-                Input.Def(ref Data.pilePrefPart, "");
-                Input.Def(ref Data.pileProfile, _pileProfile);
-                Input.Def(ref Data.group_no, _group_no);
-                Input.Def(ref Data.xoffset, (int)_xoffset);
-                Input.Def(ref Data.yoffset, (int)_yoffset);
-                Input.Def(ref Data.inColumnHeight, (int)_inColumnHeight);
-                Input.Def(ref Data.dowelHeight, (int)_dowelHeight);
-                Input.Def(ref Data.height, (int)_height);
-                Input.Def(ref Data.columnRound, (int)_columnRound);
-                Input.Def(ref Data.roundOffset, (int)_roundOffset);
-                Input.Def(ref Data.pileMaterial, _pileMaterial);
-
-                Input.Def(ref Data.overlength, (int)Constants.DEF);
-                Input.Def(ref Data.rotation, 0);
-                Input.Def(ref Data.pileCUType, 0);
-                Input.Def(ref Data.slopedPile, 0);
-                Input.Def(ref Data.slopedDimension, 0);
-                Input.Def(ref Data.slopedDimensionX, 0d);
-                Input.Def(ref Data.slopedDimensionY, 0d);
-
-                Input.Def(ref Data.createRectangular, 0);
-                Input.Def(ref Data.rectangularXDistances, StringTable.Lookup(4914));
-                Input.Def(ref Data.rectangularYDistances, StringTable.Lookup(4868));
-                Input.Def(ref Data.rectangularNotCreatePiles, "");
-                Input.Def(ref Data.rectangularRotation, 0d);
-                Input.Def(ref Data.rectangularPointPosition, 1);
-
-                Input.Def(ref Data.createCircular, 0);
-                Input.Def(ref Data.circularNumberOfPilesOption, 0);
-                Input.Def(ref Data.circularNumberOfPiles, 8);
-                Input.Def(ref Data.circularFillAngle, 360d);
-                Input.Def(ref Data.circularBetweenAngle, 45d);
-                Input.Def(ref Data.circularNotCreatePiles, "");
-                Input.Def(ref Data.circularRadius, 1000d);
-                Input.Def(ref Data.circularRotation, 0d);
-
-                // Positions[0] is the picked point. Only the listed part types are handled; any
-                // other type only gives a prompt.
-                PART selectedObject = Model.SelectModelObject(Primary) as PART;
-                Point startPoint = Positions[0];
-                Point intersectPoint = new T3D.Point(0, 0, 0);
-                if (selectedObject.ToString() == StringTable.Lookup(4886) ||
-                    selectedObject.ToString() == StringTable.Lookup(5098) ||
-                    selectedObject.ToString() == StringTable.Lookup(5066))
-                {
-                    LineSegment beamIntersectLine = new LineSegment();
-                    IntersectBeam(startPoint, selectedObject, ref intersectPoint, ref beamIntersectLine);
-                    // This sets the work plane used by all later positions. Grid and circle
-                    // offsets are local to the picked point and the host direction.
-                    CreateSupportBeams(intersectPoint, startPoint, beamIntersectLine);
-
-                    selectedObject.Select();
-                    TSM.Solid selectSolid = selectedObject.GetSolid();
-                    mLowerPoint = selectSolid.MinimumPoint;
-                    mUpperPoint = selectSolid.MaximumPoint;
-
-                    // A vertical line through the local origin, extended 100 beyond the solid on
-                    // both ends, is used to find the host's top and bottom at the pile axis. If it
-                    // hits fewer than two points, the bounding box Z values are used instead.
-                    ArrayList solidEdit = selectSolid.Intersect(new T3D.Point(0, 0, mLowerPoint.Z - 100), new T3D.Point(0, 0, mUpperPoint.Z + 100));
-
-                    T3D.Point upperPoint = new T3D.Point(0, 0, 0);
-                    T3D.Point lowerPoint = new T3D.Point(0, 0, 0);
-                    if (solidEdit.Count >= 2)
-                    {
-                        upperPoint = solidEdit[solidEdit.Count - 1] as T3D.Point;
-                        lowerPoint = solidEdit[0] as T3D.Point;
-                    }
-                    else
-                    {
-                        upperPoint.Z = selectSolid.MaximumPoint.Z;
-                        lowerPoint.Z = selectSolid.MinimumPoint.Z;
-                    }
-
-                    double dowelHeight;
-                    // Unset overlength, or overlength shorter than dowelHeight, falls back to
-                    // dowelHeight. So the value used is never below dowelHeight.
-                    if (Data.overlength == Constants.DEF || Data.overlength < Data.dowelHeight)
-                    {
-                        dowelHeight = Data.dowelHeight;
-                    }
-                    else
-                    {
-                        dowelHeight = Data.overlength;
-                    }
-
-                    List<T3D.Point> positions = new List<T3D.Point>();
-                    // Grid and circle can both be on in one run. Each keeps its own rotation, and
-                    // the piles of both are created.
-                    if (Data.createRectangular == 1 || Data.createCircular == 1)
-                    {
-                        positions.Clear();
-                        TransformationPlane curTP = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
-
-                        bool needTransform = false;
-                        if (Data.createRectangular == 1)
-                        {
-                            if (Compare.NZ(Data.rectangularRotation))
-                            {
-                                RotateCoordinateSystem(Data.rectangularRotation, Model);
-                                needTransform = true;
-                            }
-
-                            Rectangular(ref positions);
-                            CreatePiles(positions, selectedObject, lowerPoint, dowelHeight);
-                            positions.Clear();
-                            // разворот для круга
-                        }
-                        if (Data.createCircular == 1)
-                        {
-                            if (Compare.NZ(Data.circularRotation))
-                            {
-                                // The grid rotation is undone before the circle rotation is
-                                // applied, so the two angles never add up.
-                                if (needTransform)
-                                    Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(curTP);
-
-                                RotateCoordinateSystem(Data.circularRotation, Model);
-                            }
-                            Circular(ref positions);
-                            CreatePiles(positions, selectedObject, lowerPoint, dowelHeight);
-                            positions.Clear();
-                        }
-                    }
-                    else
-                    {
-                        // A single pile sits at the local origin, which is the projected pick
-                        // point.
-                        positions.Add(new Point());
-                        CreatePiles(positions, selectedObject, lowerPoint, dowelHeight);
-                    }
-                }
-                else
-                    Operation.DisplayPrompt(privoRix.GetText(StringTable.Lookup(5046)));
-
-                // The work plane captured at the start is put back. This also happens when no part
-                // type matched.
-                Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(tp);
+                RunPermitted();
             }
 
             catch (Exception)
@@ -220,6 +76,162 @@ namespace Custom.Components
             }
 
             return true;
+        }
+
+        /// <summary>The work Run does on permission of the licence check (moved here unchanged).</summary>
+        private void RunPermitted()
+        {
+            TransformationPlane tp = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+
+            GetProjectInfo();
+
+            Input.Def(ref Data.pileStartAsmb, castUnitToPrim);
+            Input.Def(ref Data.pileStartPart, castUnitLoosePart);
+            Input.Def(ref Data.pilePrefAsmb, "");
+            Input.Def(ref Data.pilePrefPart, "");
+            Input.Def(ref Data.pileProfile, _pileProfile);
+            Input.Def(ref Data.group_no, _group_no);
+            Input.Def(ref Data.xoffset, (int)_xoffset);
+            Input.Def(ref Data.yoffset, (int)_yoffset);
+            Input.Def(ref Data.inColumnHeight, (int)_inColumnHeight);
+            Input.Def(ref Data.dowelHeight, (int)_dowelHeight);
+            Input.Def(ref Data.height, (int)_height);
+            Input.Def(ref Data.columnRound, (int)_columnRound);
+            Input.Def(ref Data.roundOffset, (int)_roundOffset);
+            Input.Def(ref Data.pileMaterial, _pileMaterial);
+
+            Input.Def(ref Data.overlength, (int)Constants.DEF);
+            Input.Def(ref Data.rotation, 0);
+            Input.Def(ref Data.pileCUType, 0);
+            Input.Def(ref Data.slopedPile, 0);
+            Input.Def(ref Data.slopedDimension, 0);
+            Input.Def(ref Data.slopedDimensionX, 0d);
+            Input.Def(ref Data.slopedDimensionY, 0d);
+
+            Input.Def(ref Data.createRectangular, 0);
+            Input.Def(ref Data.rectangularXDistances, StringTable.Lookup(4914));
+            Input.Def(ref Data.rectangularYDistances, StringTable.Lookup(4868));
+            Input.Def(ref Data.rectangularNotCreatePiles, "");
+            Input.Def(ref Data.rectangularRotation, 0d);
+            Input.Def(ref Data.rectangularPointPosition, 1);
+
+            Input.Def(ref Data.createCircular, 0);
+            Input.Def(ref Data.circularNumberOfPilesOption, 0);
+            Input.Def(ref Data.circularNumberOfPiles, 8);
+            Input.Def(ref Data.circularFillAngle, 360d);
+            Input.Def(ref Data.circularBetweenAngle, 45d);
+            Input.Def(ref Data.circularNotCreatePiles, "");
+            Input.Def(ref Data.circularRadius, 1000d);
+            Input.Def(ref Data.circularRotation, 0d);
+
+            // Positions[0] is the picked point. Only the listed part types are handled; any
+            // other type only gives a prompt.
+            PART selectedObject = Model.SelectModelObject(Primary) as PART;
+            Point startPoint = Positions[0];
+            Point intersectPoint = new T3D.Point(0, 0, 0);
+            if (selectedObject.ToString() == StringTable.Lookup(4886) ||
+                selectedObject.ToString() == StringTable.Lookup(5098) ||
+                selectedObject.ToString() == StringTable.Lookup(5066))
+            {
+                PlacePiles(selectedObject, startPoint, intersectPoint);
+            }
+            else
+                Operation.DisplayPrompt(privoRix.GetText(StringTable.Lookup(5046)));
+
+            // The work plane captured at the start is put back. This also happens when no part
+            // type matched.
+            Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(tp);
+        }
+
+        /// <summary>The work Run does on a primary of one of the handled part types (moved here unchanged).</summary>
+        private void PlacePiles(PART selectedObject, Point startPoint, Point intersectPoint)
+        {
+            LineSegment beamIntersectLine = new LineSegment();
+            IntersectBeam(startPoint, selectedObject, ref intersectPoint, ref beamIntersectLine);
+            // This sets the work plane used by all later positions. Grid and circle
+            // offsets are local to the picked point and the host direction.
+            CreateSupportBeams(intersectPoint, startPoint, beamIntersectLine);
+
+            selectedObject.Select();
+            TSM.Solid selectSolid = selectedObject.GetSolid();
+            mLowerPoint = selectSolid.MinimumPoint;
+            mUpperPoint = selectSolid.MaximumPoint;
+
+            // A vertical line through the local origin, extended 100 beyond the solid on
+            // both ends, is used to find the host's top and bottom at the pile axis. If it
+            // hits fewer than two points, the bounding box Z values are used instead.
+            ArrayList solidEdit = selectSolid.Intersect(new T3D.Point(0, 0, mLowerPoint.Z - 100), new T3D.Point(0, 0, mUpperPoint.Z + 100));
+
+            T3D.Point upperPoint = new T3D.Point(0, 0, 0);
+            T3D.Point lowerPoint = new T3D.Point(0, 0, 0);
+            if (solidEdit.Count >= 2)
+            {
+                upperPoint = solidEdit[solidEdit.Count - 1] as T3D.Point;
+                lowerPoint = solidEdit[0] as T3D.Point;
+            }
+            else
+            {
+                upperPoint.Z = selectSolid.MaximumPoint.Z;
+                lowerPoint.Z = selectSolid.MinimumPoint.Z;
+            }
+
+            double dowelHeight;
+            // Unset overlength, or overlength shorter than dowelHeight, falls back to
+            // dowelHeight. So the value used is never below dowelHeight.
+            if (Data.overlength == Constants.DEF || Data.overlength < Data.dowelHeight)
+            {
+                dowelHeight = Data.dowelHeight;
+            }
+            else
+            {
+                dowelHeight = Data.overlength;
+            }
+
+            List<T3D.Point> positions = new List<T3D.Point>();
+            // Grid and circle can both be on in one run. Each keeps its own rotation, and
+            // the piles of both are created.
+            if (Data.createRectangular == 1 || Data.createCircular == 1)
+            {
+                positions.Clear();
+                TransformationPlane curTP = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+
+                bool needTransform = false;
+                if (Data.createRectangular == 1)
+                {
+                    if (Compare.NZ(Data.rectangularRotation))
+                    {
+                        RotateCoordinateSystem(Data.rectangularRotation, Model);
+                        needTransform = true;
+                    }
+
+                    Rectangular(ref positions);
+                    CreatePiles(positions, selectedObject, lowerPoint, dowelHeight);
+                    positions.Clear();
+                    // разворот для круга
+                }
+                if (Data.createCircular == 1)
+                {
+                    if (Compare.NZ(Data.circularRotation))
+                    {
+                        // The grid rotation is undone before the circle rotation is
+                        // applied, so the two angles never add up.
+                        if (needTransform)
+                            Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(curTP);
+
+                        RotateCoordinateSystem(Data.circularRotation, Model);
+                    }
+                    Circular(ref positions);
+                    CreatePiles(positions, selectedObject, lowerPoint, dowelHeight);
+                    positions.Clear();
+                }
+            }
+            else
+            {
+                // A single pile sits at the local origin, which is the projected pick
+                // point.
+                positions.Add(new Point());
+                CreatePiles(positions, selectedObject, lowerPoint, dowelHeight);
+            }
         }
         /// <summary>
         /// In plane mode (useClosest false, with at least three points) the point is projected onto
