@@ -118,32 +118,7 @@ namespace CS_Stair_extra_profiles_Net_m070
                 bool permission = sec.ObtainPermission();
 
                 if (permission)
-                {
-                    Beam trialBeam = new Beam();
-                    trialBeam.Class = StringTable.GetString(31517);
-                    trialBeam.StartPoint = new Point(0, 0, 0);
-                    trialBeam.EndPoint = new Point(10, 0, 0);
-                    trialBeam.Profile.ProfileString = StringTable.GetString(31510);
-
-                    trialBeam.Insert();
-                    trialBeam.Delete();
-
-                    // On a rerun DefineInput is not called, so the stored input is taken from the
-                    // argument instead.
-                    if (inputDefinitions == null)
-                    {
-                        inputDefinitions = input;
-                        settings.UpdateInputDef(inputDefinitions);
-                    }
-
-                    if (settings.InputObjectsValid)
-                        CreatePoint();
-                    else
-                    {
-                        string promt = localization.GetText(StringTable.GetString(29825));
-                        Operation.DisplayPrompt(promt);
-                    }
-                }
+                    RunPermitted(input);
             }
             catch (Exception e)
             {
@@ -151,6 +126,37 @@ namespace CS_Stair_extra_profiles_Net_m070
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// The work done once the permission check has passed.
+        /// </summary>
+        public void RunPermitted(List<InputDefinition> input)
+        {
+            Beam trialBeam = new Beam();
+            trialBeam.Class = StringTable.GetString(31517);
+            trialBeam.StartPoint = new Point(0, 0, 0);
+            trialBeam.EndPoint = new Point(10, 0, 0);
+            trialBeam.Profile.ProfileString = StringTable.GetString(31510);
+
+            trialBeam.Insert();
+            trialBeam.Delete();
+
+            // On a rerun DefineInput is not called, so the stored input is taken from the
+            // argument instead.
+            if (inputDefinitions == null)
+            {
+                inputDefinitions = input;
+                settings.UpdateInputDef(inputDefinitions);
+            }
+
+            if (settings.InputObjectsValid)
+                CreatePoint();
+            else
+            {
+                string promt = localization.GetText(StringTable.GetString(29825));
+                Operation.DisplayPrompt(promt);
+            }
         }
         #endregion
 

@@ -23,6 +23,17 @@ namespace Tekla.Structures.Drawing
             }
             return new DrawingObjectEnumerator(list);
         }
+
+        /// <summary>Selects the objects (inserted ones); without extendSelection the earlier selection is dropped first.</summary>
+        public bool SelectObjects(System.Collections.ArrayList drawingObjects, bool extendSelection)
+        {
+            var store = DrawingStore.Current;
+            if (!extendSelection) store.SelectedObjects.Clear();
+            if (drawingObjects == null) return false;
+            foreach (var o in drawingObjects.OfType<DrawingObject>())
+                if (o.Record != null && !store.SelectedObjects.Contains(o.Id)) store.SelectedObjects.Add(o.Id);
+            return true;
+        }
     }
 
     public class DrawingSelector
