@@ -125,59 +125,7 @@ namespace CS_Hollow_Core_Lifting_Tool_Net_m020
                 // returns true without changing the model.
                 if (flag && (Input.Count == 2))
                 {
-                    // Defaults must be set before the geometry steps because location, cutType and
-                    // length are read from mypluginData below.
-                    this.SetParametersDefaults();
-                    Identifier identifier1 = Input[0].GetInput() as Identifier;
-                    Part part1 = this.MyModel.SelectModelObject(identifier1) as Part;
-                    List<LineSegment> segments = new List<LineSegment>();
-                    double num1 = 0.0;
-                    if (part1 is Beam)
-                    {
-                        Beam beam1 = this.MyModel.SelectModelObject(identifier1) as Beam;
-                        Point point1 = Input[1].GetInput() as Point;
-                        CoordinateSystem coordinateSystem = beam1.GetCoordinateSystem();
-                        if (coordinateSystem != null)
-                        {
-                            // From here on all coordinates, including the solid's bounding box,
-                            // are in the beam's local system, and the picked point is transformed
-                            // into it to match.
-                            this.MyModel.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane(coordinateSystem));
-                            Matrix toCoordinateSystem = MatrixFactory.ToCoordinateSystem(coordinateSystem);
-                            point1 = toCoordinateSystem.Transform(point1);
-                            IList<Point> list2 = this.WorkingBigBeam(beam1, ref segments);
-                            IList<Point> list3 = this.WorkingBigBeamUpsideDown(list2);
-                            // location 0 uses the core centre points; any other value uses the
-                            // points shifted by half the gap to the next point.
-                            IList<Point> list4 = (this.mypluginData.location != 0) ? list3 : list2;
-                            if (list4.Count > 0)
-                            {
-                                double num2 = 0.0;
-                                Assembly assembly = beam1.GetAssembly();
-                                // Only Z is snapped to a core; X and Y of the pick are kept. num1
-                                // gets the opening length and num2 the depth of the opening's
-                                // reference edge.
-                                Point point2 = new Point(point1.X, point1.Y, this.CalculateNewPoint(point1, list4, segments, ref num1, beam1, ref num2));
-                                if (!this.IsDefaultValue(this.mypluginData.lifterComponent))
-                                {
-                                    LiftingDevice properLifter = this.GetProperLifter();
-                                    if (properLifter != null)
-                                    {
-                                        // The width passed is the slab's local X extent, which
-                                        // DrawComponentLifter compares against X to decide on
-                                        // which half the point lies.
-                                        this.DrawComponentLifter(point2, properLifter, Math.Abs((double) (beam1.GetSolid().MaximumPoint.X - beam1.GetSolid().MinimumPoint.X)), ref assembly);
-                                    }
-                                }
-                                // The opening is made only when a positive length is set and a
-                                // core span was found; num1 stays 0 when no segment was matched.
-                                if ((this.mypluginData.length > 0.0) && (num1 > 0.0))
-                                {
-                                    this.CreateCutOper(point2, this.mypluginData.length, num1, beam1, num2, ref assembly);
-                                }
-                            }
-                        }
-                    }
+                    this.RunPermitted(Input);
                 }
             }
             catch (Exception exception)
@@ -191,6 +139,66 @@ namespace CS_Hollow_Core_Lifting_Tool_Net_m020
                 this.MyModel.GetWorkPlaneHandler().SetCurrentTransformationPlane(workPlane);
             }
             return true;
+        }
+
+        /// <summary>
+        /// The work Run does once the permission check has passed and exactly two inputs were given.
+        /// </summary>
+        public void RunPermitted(List<InputDefinition> Input)
+        {
+            // Defaults must be set before the geometry steps because location, cutType and
+            // length are read from mypluginData below.
+            this.SetParametersDefaults();
+            Identifier identifier1 = Input[0].GetInput() as Identifier;
+            Part part1 = this.MyModel.SelectModelObject(identifier1) as Part;
+            List<LineSegment> segments = new List<LineSegment>();
+            double num1 = 0.0;
+            if (part1 is Beam)
+            {
+                Beam beam1 = this.MyModel.SelectModelObject(identifier1) as Beam;
+                Point point1 = Input[1].GetInput() as Point;
+                CoordinateSystem coordinateSystem = beam1.GetCoordinateSystem();
+                if (coordinateSystem != null)
+                {
+                    // From here on all coordinates, including the solid's bounding box,
+                    // are in the beam's local system, and the picked point is transformed
+                    // into it to match.
+                    this.MyModel.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane(coordinateSystem));
+                    Matrix toCoordinateSystem = MatrixFactory.ToCoordinateSystem(coordinateSystem);
+                    point1 = toCoordinateSystem.Transform(point1);
+                    IList<Point> list2 = this.WorkingBigBeam(beam1, ref segments);
+                    IList<Point> list3 = this.WorkingBigBeamUpsideDown(list2);
+                    // location 0 uses the core centre points; any other value uses the
+                    // points shifted by half the gap to the next point.
+                    IList<Point> list4 = (this.mypluginData.location != 0) ? list3 : list2;
+                    if (list4.Count > 0)
+                    {
+                        double num2 = 0.0;
+                        Assembly assembly = beam1.GetAssembly();
+                        // Only Z is snapped to a core; X and Y of the pick are kept. num1
+                        // gets the opening length and num2 the depth of the opening's
+                        // reference edge.
+                        Point point2 = new Point(point1.X, point1.Y, this.CalculateNewPoint(point1, list4, segments, ref num1, beam1, ref num2));
+                        if (!this.IsDefaultValue(this.mypluginData.lifterComponent))
+                        {
+                            LiftingDevice properLifter = this.GetProperLifter();
+                            if (properLifter != null)
+                            {
+                                // The width passed is the slab's local X extent, which
+                                // DrawComponentLifter compares against X to decide on
+                                // which half the point lies.
+                                this.DrawComponentLifter(point2, properLifter, Math.Abs((double) (beam1.GetSolid().MaximumPoint.X - beam1.GetSolid().MinimumPoint.X)), ref assembly);
+                            }
+                        }
+                        // The opening is made only when a positive length is set and a
+                        // core span was found; num1 stays 0 when no segment was matched.
+                        if ((this.mypluginData.length > 0.0) && (num1 > 0.0))
+                        {
+                            this.CreateCutOper(point2, this.mypluginData.length, num1, beam1, num2, ref assembly);
+                        }
+                    }
+                }
+            }
         }
 
         /// <summary>

@@ -32,6 +32,7 @@ namespace Tekla.Structures.Drawing
             if (drawingObjects == null) return false;
             foreach (var o in drawingObjects.OfType<DrawingObject>())
                 if (o.Record != null && !store.SelectedObjects.Contains(o.Id)) store.SelectedObjects.Add(o.Id);
+            HostLog.Write("drawing", "select " + ModelStore.IdText(store.SelectedObjects));
             return true;
         }
     }
