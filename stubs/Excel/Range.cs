@@ -51,6 +51,12 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range Rows { get { return new Range(sheet, Row1, Column1, Row2, Column2, RangeView.Rows); } }
 
+        public Range Columns { get { return new Range(sheet, Row1, Column1, Row2, Column2, RangeView.Columns); } }
+
+        /// <summary>The number of the block's first row and first column on the sheet.</summary>
+        public int Row { get { return Row1; } }
+        public int Column { get { return Column1; } }
+
         public int Count
         {
             get

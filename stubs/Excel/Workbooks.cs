@@ -48,6 +48,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         internal readonly List<_Worksheet> Sheets = new List<_Worksheet>();
 
+        public Sheets Worksheets { get { return new Sheets(Sheets); } }
+
         internal void SaveAs(string fileName)
         {
             // Excel adds the extension of its default format when the name has none.

@@ -23,10 +23,20 @@ namespace Tekla.Structures.Dialog
             structuresExtender = new StructuresExtender();
         }
 
+        /// <summary>Raised once the form is prepared (InitializeForm, or a plugin dialog's load).</summary>
+        public event EventHandler FormInitialized;
+
+        /// <summary>Raises <see cref="FormInitialized"/>.</summary>
+        protected void RaiseFormInitialized()
+        {
+            if (FormInitialized != null) FormInitialized(this, EventArgs.Empty);
+        }
+
         /// <summary>Prepares the form: shows the values stored by an earlier Apply. True when done.</summary>
         public bool InitializeForm()
         {
             LoadValues(PluginAttributes.Values);
+            RaiseFormInitialized();
             return true;
         }
 

@@ -14,6 +14,7 @@ namespace Tekla.Structures.Dialog
         {
             if (!DesignMode) LoadValues(PluginAttributes.Values);
             base.OnLoad(e);
+            if (!DesignMode) RaiseFormInitialized();
         }
 
         /// <summary>Stores the bound values for the selected plugins, leaving those whose filter box is cleared.</summary>

@@ -33,13 +33,15 @@ namespace Tekla.Structures.Model
             Vector hDir, wDir, shift;
             PartGeometry.Section(f, part.Position, h, w, out hDir, out wDir, out shift);
             var along = new Vector(e - s);
+            // a profile whose catalog line has a section outline is swept as that outline
+            var outline = PartGeometry.Outline(part.Profile == null ? "" : part.Profile.ProfileString, s + shift, hDir, wDir);
             return new PartShape
             {
                 Frame = PartGeometry.BeamFrame(s, e),
-                Contour = PartGeometry.Rectangle(s + shift, hDir, wDir, h, w),
+                Contour = outline ?? PartGeometry.Rectangle(s + shift, hDir, wDir, h, w),
                 Extrusion = along,
                 Length = along.GetLength(), Height = h, Width = w,
-                Volume = along.GetLength() * h * w,
+                Volume = along.GetLength() * (outline == null ? h * w : PartGeometry.Area(outline, PartGeometry.Normal(outline))),
                 CenterLine = new List<Point> { s + shift, e + shift },
                 ReferenceLine = new List<Point> { plane.ToGlobal(startPoint ?? new Point()), plane.ToGlobal(endPoint ?? new Point()) }
             };

@@ -102,6 +102,19 @@ namespace Tekla.Structures.Model
             };
         }
 
+        /// <summary>
+        /// The section outline of the profile's catalog line (`section=x,y,0;...`, x across the width, y up the height)
+        /// placed at p, its extents' middle on p as the box's; null when the line has none (the section is the rectangle).
+        /// </summary>
+        internal static List<Point> Outline(string profile, Point p, Vector hDir, Vector wDir)
+        {
+            var c = CatalogProfile(profile);
+            var pts = c == null ? new List<Point>() : c.GetPoints("section");
+            if (pts.Count < 3) return null;
+            double cx = (pts.Min(q => q.X) + pts.Max(q => q.X)) / 2, cy = (pts.Min(q => q.Y) + pts.Max(q => q.Y)) / 2;
+            return pts.Select(q => p + wDir * (q.X - cx) + hDir * (q.Y - cy)).ToList();
+        }
+
         /// <summary>Faces of a box over the section rectangle from a to b (for solids of several pieces).</summary>
         internal static IEnumerable<IList<IList<Point>>> BoxFaces(List<Point> rect, Vector along)
         {
