@@ -13,6 +13,7 @@ using s = System.String;
 using drw = Tekla.Structures.Drawing;
 using g3d = Tekla.Structures.Geometry3d;
 using CS_Wood_wall_on_panel_Net_m082;
+using pelnovel;
 
 internal class PluginSession
 {

@@ -142,7 +142,7 @@ namespace CS_Wood_wall_on_panel_Net_m082
             // 
             // textBoxCustomName
             // 
-            this.structuresExtender.SetAttributeName(this.textBoxCustomName, "CustomName");
+            this.structuresExtender.SetAttributeName(this.textBoxCustomName, "attribute");
             this.structuresExtender.SetAttributeTypeName(this.textBoxCustomName, "String");
             this.structuresExtender.SetBindPropertyName(this.textBoxCustomName, "Text");
             this.textBoxCustomName.Location = new System.Drawing.Point(445, 10);

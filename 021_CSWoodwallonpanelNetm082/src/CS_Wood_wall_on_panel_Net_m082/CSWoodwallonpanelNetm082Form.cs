@@ -110,7 +110,9 @@ namespace CS_Wood_wall_on_panel_Net_m082
 
             foreach (string i in EnvironmentFiles.PropertyFileDirectories)
             {
-                foreach (string attr in Directory.GetFiles(i, GetComponentType("26") + ".E26"))
+                // Mended: the pattern had no wildcard, so it matched only a file named "<prefix>.E26" and the list
+                // could hold one name at most (no choice to make); it now takes every "<prefix>*.E26".
+                foreach (string attr in Directory.GetFiles(i, GetComponentType("26") + "*.E26"))
                     AddAttributeFileName(attr, ref fileName, cbPluginAttributes);
             }
 

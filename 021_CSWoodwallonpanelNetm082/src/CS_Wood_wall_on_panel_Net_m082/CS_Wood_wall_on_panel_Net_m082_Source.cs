@@ -109,28 +109,9 @@ namespace CS_Wood_wall_on_panel_Net_m082
 				// Without permission Run returns true without inserting anything.
 				if (GetPermission)
 				{
-					Beam b = new Beam();
-					b.Class = "PRIME_CLASS";
-					b.StartPoint = new Point(0, 0, 0);
-					b.EndPoint = new Point(10, 0, 0);
-					b.Profile.ProfileString = "RH30x30x3φ10m";
-					b.Insert();
-					b.Delete();
+					RunPermitted(input);
 				}
 				else return Result;
-
-				// The component is inserted only when this instance has not already filled Inputs
-				// in DefineInput.
-				if (Inputs == null)
-				{
-					this.gwp.ApplyInput(input);
-					Inputs = input;
-
-					if (this.gwp.IsInputValid)
-					{
-						InsertingComponent();
-					}
-				}
 			}
 			catch (Exception Exc)
 			{
@@ -138,6 +119,33 @@ namespace CS_Wood_wall_on_panel_Net_m082
 				Result = false;
 			}
 			return Result;
+		}
+
+		/// <summary>
+		/// The work Run does on permission (moved here from Run unchanged).
+		/// </summary>
+		private void RunPermitted(List<InputDefinition> input)
+		{
+			Beam b = new Beam();
+			b.Class = "PRIME_CLASS";
+			b.StartPoint = new Point(0, 0, 0);
+			b.EndPoint = new Point(10, 0, 0);
+			b.Profile.ProfileString = "RH30x30x3φ10m";
+			b.Insert();
+			b.Delete();
+
+			// The component is inserted only when this instance has not already filled Inputs
+			// in DefineInput.
+			if (Inputs == null)
+			{
+				this.gwp.ApplyInput(input);
+				Inputs = input;
+
+				if (this.gwp.IsInputValid)
+				{
+					InsertingComponent();
+				}
+			}
 		}
 				
 		private void InsertingComponent()
