@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
-using cs_core;
-using cs_core.text;
 using Tekla.Structures.Geometry3d;
 using System.Windows.Forms;
 
@@ -20,7 +18,7 @@ namespace WeldeVex
         /// </summary>
         public List<Wall> GetWallTypeFromUDA(string udaName)
         {
-            ModelObjectEnumerator selectedObject = new ModelObjectSelector().GetSelectedObjects();
+            ModelObjectEnumerator selectedObject = new Tekla.Structures.Model.UI.ModelObjectSelector().GetSelectedObjects();
             List<Wall> lstWalls = new List<Wall>();
 
             // Keeps the enumerator from stepping into instances, so each selected object is
