@@ -12,6 +12,20 @@ namespace ClipperLib
     {
         private readonly Clipper64 clipper = new Clipper64();
 
+        /// <summary>Clipper 6's constructor with its init options (none of them is used by the parts).</summary>
+        public Clipper(int InitOptions = 0)
+        {
+        }
+
+        /// <summary>Clipper 4's name: adds closed subject or clip polygons (false when none was taken).</summary>
+        public bool AddPolygons(List<List<IntPoint>> ppg, PolyType polyType)
+        {
+            bool added = false;
+            foreach (List<IntPoint> pg in ppg)
+                added |= AddPath(pg, polyType, true);
+            return added;
+        }
+
         /// <summary>Adds a subject or clip path; Clipper 6 refuses an open clip path and a closed path of fewer than 3 points.</summary>
         public bool AddPath(List<IntPoint> pg, PolyType polyType, bool Closed)
         {

@@ -31,7 +31,8 @@ namespace CS_Draw_Rebar_Symbols_DR002
             SELECTED_PARTS = 0,
             SELECTED_VIEWS,
             SELECTED_DRAWINGS,
-            SELECTED_REBARS
+            SELECTED_REBARS,
+            APPLY
         }
 
 

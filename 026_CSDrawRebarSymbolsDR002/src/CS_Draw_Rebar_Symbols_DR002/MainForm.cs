@@ -8,6 +8,7 @@ using Tekla.Structures;
 using Tekla.Structures.Dialog;
 using Tekla.Structures.Dialog.UIControls;
 using Tekla.Structures.Drawing;
+using View = Tekla.Structures.Drawing.View;
 using pelnovel;
 
 namespace CS_Draw_Rebar_Symbols_DR002 {
