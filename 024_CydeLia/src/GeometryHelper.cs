@@ -4,7 +4,6 @@ using System.Linq;
 using pelnovel;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.Solid;
 using Tekla.Structures.Model.UI;
 
 /// <summary>
@@ -41,7 +40,7 @@ class GeometryHelper
     /// </summary>
     internal static void GetPartSideDimensions(Part part, out double lower, out double upper)
     {
-        List<List<Point>> list = GeometryHelper.RemoveFacesInYPlanes(pelnovel.Intersect.GetPartFacesPoints(part, SolidCreationTypeEnum.FITTED));
+        List<List<Point>> list = GeometryHelper.RemoveFacesInYPlanes(pelnovel.Intersect.GetPartFacesPoints(part, Solid.SolidCreationTypeEnum.FITTED));
         List<List<double>> list2 = new List<List<double>>();
         foreach (List<Point> list3 in list)
         {

@@ -102,7 +102,7 @@ class PluginZoneCalculator
                 data = ProcessMultipleZones(sizesList, mesh, MaximumPoint, MinimumPoint);
             }
 
-            FormHelper.ApplyData(data);
+            FormHelper.ApplyPluginValues(data);
         }
 
         return data;

@@ -68,12 +68,38 @@ class RebarWire
         protected set { this._pattern = value; }
     }
 
+    // The callers name the same members in three ways (plugin and planners, feature, outlines and
+    // spacing planner); each name below reads and writes the field of the same meaning above.
+    public WireLine uninterSpace { get { return this._wire; } }
+    public WireLine diameter { get { return this._wire; } }
+    public WireLine btj { get { return this._wire; } }
+    public Point startPoint { get { return this._startPoint; } set { this._startPoint = value; } }
+    public Point P0 { get { return this._startPoint; } set { this._startPoint = value; } }
+    public Point btk { get { return this._startPoint; } set { this._startPoint = value; } }
+    public Point endPoint { get { return this._endPoint; } set { this._endPoint = value; } }
+    public Point P1 { get { return this._endPoint; } set { this._endPoint = value; } }
+    public Point btl { get { return this._endPoint; } set { this._endPoint = value; } }
+    public SectionKind kind { get { return this._mode; } set { this._mode = value; } }
+    public SectionKind lineType { get { return this._mode; } set { this._mode = value; } }
+    public SectionKind Section { get { return this._mode; } set { this._mode = value; } }
+    public SectionKind btm { get { return this._mode; } set { this._mode = value; } }
+    /// <summary>A wire fixed by the reduction (shortened or added there); cut pieces keep the flag.</summary>
+    public bool isFixed { get { return this._isFlipped; } set { this._isFlipped = value; } }
+    public bool Modified { get { return this._isFlipped; } set { this._isFlipped = value; } }
+    /// <summary>An extension (stretch) wire: the rows laid out at the slab's ends and the extra bars.</summary>
+    public bool isStretch { get { return this._isFirst; } }
+    public bool btn { get { return this._isFirst; } }
+    public bool isBorderBar { get { return this._isLast; } }
+    /// <summary>A control wire read back from a tagged group: its outline is closed.</summary>
+    public bool btq { get { return this._hasPattern; } }
+    public RebarHookSet wireMark { get { return this._pattern; } }
+
     #region Enums
-    public enum SectionKind { Mode0, Mode1, Mode2, Mode3, Mode4, Mode5, Mode6, Mode7 };
+    public enum SectionKind { line, stretch, wirelineContainerStretch, wirelineContainerUninterStretch, Inner, Start, End, Both, Complete, Extra, Trash, ALignedTrash, Boundary, ReducedBegin, ReducedEnd, ReducedBoth, azt, azu, azw, azx, azy };
     #endregion
 
     /// <summary>
-    /// The shorter overloads fill the missing arguments with Mode0 and false. HasPattern always
+    /// The shorter overloads fill the missing arguments with line and false. HasPattern always
     /// starts false.
     /// </summary>
     public RebarWire(WireLine input, Point start, Point end)
@@ -81,7 +107,7 @@ class RebarWire
         Wire = input;
         StartPoint2 = start;
         EndPoint2 = end;
-        Mode = SectionKind.Mode0;
+        Mode = SectionKind.line;
         IsFlipped = false;
         IsFirst = false;
         IsLast = false;

@@ -77,7 +77,7 @@ namespace CydeLia
         /// file controls. Mode 3 shows the type list and the file controls without the detail list.
         /// Any other index only clears the detail list and leaves visibility as it was.
         /// </summary>
-        void OnModeChanged(Object sender, EventArgs e)
+        void OnModeChanged(object sender, EventArgs e)
         {
             detailComboBox.Items.Clear();
             if (modeComboBox.SelectedIndex == 2)
@@ -157,7 +157,7 @@ namespace CydeLia
             if (typeComboBox.Items.Count > 0)
                 typeComboBox.SelectedIndex = 0;
         }
-        void OnTypeChanged(Object sender, EventArgs e)
+        void OnTypeChanged(object sender, EventArgs e)
         {
             detailComboBox.Items.Clear();
             int nSelectedIndex = typeComboBox.SelectedIndex;

@@ -61,165 +61,7 @@ namespace CydeLia
                     // Without permission nothing is created and Run still returns true.
                     if (!security.ObtainPermission())
                         break;
-                    InitModel();
-                    // When DefineInput did not run in this instance, the input passed by the
-                    // framework is adopted so the selected object can be resolved.
-                    if (this.input == null)
-                    {
-                        this.input = input;
-                        plugin.SetInputObjects(this.input);
-                    }
-                    // Stops before any work plane is set when the picked input cannot be resolved
-                    // to an object.
-                    if (plugin.isInputValid == false) break;
-                    SetPlane localWorkPlane = new SetPlane(plugin.model);
-                    Part _part = plugin.selectedObject as Part;
-                    Type type = _part.GetType();
-
-                    // For a contour plate the plane is first set on the part so the solid's bounds
-                    // are local, then moved to a point at the minimum X and half the maximum Y of
-                    // that solid.
-                    if (type == typeof(ContourPlate))
-                    {
-                        localWorkPlane.Begin(_part.GetCoordinateSystem());
-                        Solid solid = _part.GetSolid();
-                        // Uses half of MaximumPoint.Y, not the midpoint of min and max, so it is
-                        // the centre only when the local minimum Y is zero.
-                        Point pt = new Point(solid.MinimumPoint.X, solid.MaximumPoint.Y / 2, 0);
-                        localWorkPlane.AddPoints(new Point[] { pt });
-                        localWorkPlane.End();
-
-                        CoordinateSystem coordSystem = _part.GetCoordinateSystem();
-                        GeometricPlane gp = new GeometricPlane(coordSystem);
-                        CoordinateSystem newCoordSystem = new CoordinateSystem(pt, coordSystem.AxisX, gp.Normal);
-                        // This plane stays active; the upDirection cases below begin further
-                        // planes on top of it.
-                        localWorkPlane.Begin(newCoordSystem);
-                    }
-                    else
-                    {
-                        localWorkPlane.Begin(_part.GetCoordinateSystem());
-                    }
-
-                    // Values 1, 3, 4, 5 and 6 pick a fixed orientation relative to the part plane;
-                    // 0 picks the orientation automatically; any other value keeps the part plane.
-                    switch (plugin.upDirection)
-                    {
-                        case 1:
-                            CoordinateSystem newCoordSystem0 = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, -1, 0));
-                            localWorkPlane.Begin(newCoordSystem0);
-                            break;
-                        case 3:
-                            Solid solid3 = _part.GetSolid();
-                            // Origin sits at half the local maximum X and at the minimum Z; cases
-                            // 3 and 4 differ only in the sign of the Y axis.
-                            CoordinateSystem newCoordSystem3 = new CoordinateSystem(new Point(solid3.MaximumPoint.X / 2, 0, solid3.MinimumPoint.Z), new Vector(0, 0, 1), new Vector(-1, 0, 0));
-                            localWorkPlane.Begin(newCoordSystem3);
-                            break;
-                        case 5:
-                            CoordinateSystem newCoordSystem5 = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, 0, -1));
-                            localWorkPlane.Begin(newCoordSystem5);
-                            break;
-                        case 4:
-                            Solid solid4 = _part.GetSolid();
-                            CoordinateSystem newCoordSystem4 = new CoordinateSystem(new Point(solid4.MaximumPoint.X / 2, 0, solid4.MinimumPoint.Z), new Vector(0, 0, 1), new Vector(1, 0, 0));
-                            localWorkPlane.Begin(newCoordSystem4);
-                            break;
-                        case 6:
-                            CoordinateSystem newCoordSystem6 = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, 0, 1));
-                            localWorkPlane.Begin(newCoordSystem6);
-                            break;
-                        case 0:
-
-                            // tempA is the footprint area, length times width, in the current part
-                            // plane, measured before any further plane is begun.
-                            double tempZ = GetLengthOfPart(_part, false);
-                            double tempX = GetLengthOfPart(_part, true);
-                            double tempA = tempZ * tempX;
-                            Solid solid = _part.GetSolid();
-                            CoordinateSystem newCoordSystem = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, 0, 1));
-                            // tempB is the same footprint measured with Z as the plane's Y axis.
-                            localWorkPlane.Begin(newCoordSystem);
-                            tempZ = GetLengthOfPart(_part, false);
-                            tempX = GetLengthOfPart(_part, true);
-                            double tempB = tempZ * tempX;
-
-                            // Ends the trial plane so tempC is measured from the part plane, not
-                            // from the tempB plane.
-                            localWorkPlane.End();
-                            CoordinateSystem newCoordSystem1 = new CoordinateSystem(new Point(solid.MaximumPoint.X / 2, 0, solid.MinimumPoint.Z), new Vector(0, 0, 1), new Vector(1, 0, 0));
-                            localWorkPlane.Begin(newCoordSystem1);
-                            tempZ = GetLengthOfPart(_part, false);
-                            tempX = GetLengthOfPart(_part, true);
-                            // tempC is the footprint with the plane turned about the part's
-                            // vertical axis as in case 4.
-                            double tempC = tempZ * tempX;
-                            localWorkPlane.End();
-
-                            // The orientation with the strictly largest footprint wins; if tempA
-                            // wins or two values tie for largest, no plane is added and the part
-                            // plane stays active.
-                            if (Compare.GT(tempA, tempC) && Compare.GT(tempA, tempB))
-                            {
-                            }
-                            else if (Compare.GT(tempC, tempA) && Compare.GT(tempC, tempB))
-                            {
-                                localWorkPlane.Begin(newCoordSystem1);
-                            }
-                            else if (Compare.GT(tempB, tempA) && Compare.GT(tempB, tempC))
-                            {
-                                localWorkPlane.Begin(newCoordSystem);
-                            }
-                            break;
-                    }
-                    // Existing control wires are read before any new bars are made, so they take
-                    // part in the layout of both directions.
-                    List<RebarHookSet> wiresListOut = WiresListReinforcements();
-
-                    // creationMethod 1 recomputes the zones, and the calculator returns the plugin
-                    // data that every later step uses.
-                    if (plugin.creationMethod == 1)
-                    {
-                        PluginZoneCalculator rcgeom = new PluginZoneCalculator(plugin);
-                        plugin = rcgeom.ComputeZones();
-                    }
-
-                    // Cross zones are laid over the part's X extent and long zones over its Z
-                    // extent, both measured in the active plane.
-                    List<Zone> zonesCross = plugin.ZonesCross(GetLengthOfPart(_part, true));
-
-                    List<Zone> zonesLong = plugin.ZonesLong(GetLengthOfPart(_part, false));
-
-                    RebarReductionCalculator gMGeometry = new RebarReductionCalculator(plugin, GetLengthOfPart(_part, true), plugin.widthToUseLong.ToArray(), plugin.areaToUseLong.ToArray());
-
-                    FiligranPlatePlanner err = new FiligranPlatePlanner(plugin.model, plugin, GetLengthOfPart(_part, false), gMGeometry, _part);
-
-                    List<List<ProfileOutline>> listUninterListLong = MakeListUninterListZZ(false, err, _part, zonesLong, wiresListOut);
-
-                    List<List<ProfileOutline>> listUninterListCross = MakeListUninterListZZ(true, err, _part, zonesCross, wiresListOut);
-
-                    // Long wires are filtered against the unfiltered cross wires, then cross wires
-                    // against the already filtered long wires, so this order changes the result.
-                    listUninterListLong = MaximizeMesh(listUninterListLong, listUninterListCross, false);
-
-                    listUninterListCross = MaximizeMesh(listUninterListCross, listUninterListLong, true);
-
-
-                    foreach (List<ProfileOutline> listUninterZZ in listUninterListLong)
-                    {
-                        CreateRebars(listUninterZZ, _part, false);
-                    }
-                    foreach (List<ProfileOutline> listUninterZZ in listUninterListCross)
-                    {
-                        CreateRebars(listUninterZZ, _part, true);
-                    }
-
-                    // Two Ends unwind the part plane and the orientation plane; for a contour
-                    // plate, or a winning tempB or tempC, more planes were begun than are ended
-                    // here.
-                    localWorkPlane.End();
-                    localWorkPlane.End();
-                    SetProperties(zonesCross, zonesLong, _part);
+                    RunPermitted(input);
                     break;
                 }
             }
@@ -230,6 +72,172 @@ namespace CydeLia
                 exept.ToString();
             }
             return true;
+        }
+
+        /// <summary>
+        /// The work Run does on permission (moved here from Run unchanged, so it can be run behind the licence check).
+        /// </summary>
+        void RunPermitted(List<InputDefinition> input)
+        {
+            InitModel();
+            // When DefineInput did not run in this instance, the input passed by the
+            // framework is adopted so the selected object can be resolved.
+            if (this.input == null)
+            {
+                this.input = input;
+                plugin.SetInputObjects(this.input);
+            }
+            // Stops before any work plane is set when the picked input cannot be resolved
+            // to an object.
+            if (plugin.isInputValid == false) return;
+            SetPlane localWorkPlane = new SetPlane(plugin.model);
+            Part _part = plugin.selectedObject as Part;
+            Type type = _part.GetType();
+
+            // For a contour plate the plane is first set on the part so the solid's bounds
+            // are local, then moved to a point at the minimum X and half the maximum Y of
+            // that solid.
+            if (type == typeof(ContourPlate))
+            {
+                localWorkPlane.Begin(_part.GetCoordinateSystem());
+                Solid solid = _part.GetSolid();
+                // Uses half of MaximumPoint.Y, not the midpoint of min and max, so it is
+                // the centre only when the local minimum Y is zero.
+                Point pt = new Point(solid.MinimumPoint.X, solid.MaximumPoint.Y / 2, 0);
+                localWorkPlane.AddPoints(new Point[] { pt });
+                localWorkPlane.End();
+
+                CoordinateSystem coordSystem = _part.GetCoordinateSystem();
+                GeometricPlane gp = new GeometricPlane(coordSystem);
+                CoordinateSystem newCoordSystem = new CoordinateSystem(pt, coordSystem.AxisX, gp.Normal);
+                // This plane stays active; the upDirection cases below begin further
+                // planes on top of it.
+                localWorkPlane.Begin(newCoordSystem);
+            }
+            else
+            {
+                localWorkPlane.Begin(_part.GetCoordinateSystem());
+            }
+
+            // Values 1, 3, 4, 5 and 6 pick a fixed orientation relative to the part plane;
+            // 0 picks the orientation automatically; any other value keeps the part plane.
+            switch (plugin.upDirection)
+            {
+                case 1:
+                    CoordinateSystem newCoordSystem0 = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, -1, 0));
+                    localWorkPlane.Begin(newCoordSystem0);
+                    break;
+                case 3:
+                    Solid solid3 = _part.GetSolid();
+                    // Origin sits at half the local maximum X and at the minimum Z; cases
+                    // 3 and 4 differ only in the sign of the Y axis.
+                    CoordinateSystem newCoordSystem3 = new CoordinateSystem(new Point(solid3.MaximumPoint.X / 2, 0, solid3.MinimumPoint.Z), new Vector(0, 0, 1), new Vector(-1, 0, 0));
+                    localWorkPlane.Begin(newCoordSystem3);
+                    break;
+                case 5:
+                    CoordinateSystem newCoordSystem5 = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, 0, -1));
+                    localWorkPlane.Begin(newCoordSystem5);
+                    break;
+                case 4:
+                    Solid solid4 = _part.GetSolid();
+                    CoordinateSystem newCoordSystem4 = new CoordinateSystem(new Point(solid4.MaximumPoint.X / 2, 0, solid4.MinimumPoint.Z), new Vector(0, 0, 1), new Vector(1, 0, 0));
+                    localWorkPlane.Begin(newCoordSystem4);
+                    break;
+                case 6:
+                    CoordinateSystem newCoordSystem6 = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, 0, 1));
+                    localWorkPlane.Begin(newCoordSystem6);
+                    break;
+                case 0:
+
+                    // tempA is the footprint area, length times width, in the current part
+                    // plane, measured before any further plane is begun.
+                    double tempZ = GetLengthOfPart(_part, false);
+                    double tempX = GetLengthOfPart(_part, true);
+                    double tempA = tempZ * tempX;
+                    Solid solid = _part.GetSolid();
+                    CoordinateSystem newCoordSystem = new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, 0, 1));
+                    // tempB is the same footprint measured with Z as the plane's Y axis.
+                    localWorkPlane.Begin(newCoordSystem);
+                    tempZ = GetLengthOfPart(_part, false);
+                    tempX = GetLengthOfPart(_part, true);
+                    double tempB = tempZ * tempX;
+
+                    // Ends the trial plane so tempC is measured from the part plane, not
+                    // from the tempB plane.
+                    localWorkPlane.End();
+                    CoordinateSystem newCoordSystem1 = new CoordinateSystem(new Point(solid.MaximumPoint.X / 2, 0, solid.MinimumPoint.Z), new Vector(0, 0, 1), new Vector(1, 0, 0));
+                    localWorkPlane.Begin(newCoordSystem1);
+                    tempZ = GetLengthOfPart(_part, false);
+                    tempX = GetLengthOfPart(_part, true);
+                    // tempC is the footprint with the plane turned about the part's
+                    // vertical axis as in case 4.
+                    double tempC = tempZ * tempX;
+                    localWorkPlane.End();
+
+                    // The orientation with the strictly largest footprint wins; if tempA
+                    // wins or two values tie for largest, no plane is added and the part
+                    // plane stays active.
+                    if (Compare.GT(tempA, tempC) && Compare.GT(tempA, tempB))
+                    {
+                    }
+                    else if (Compare.GT(tempC, tempA) && Compare.GT(tempC, tempB))
+                    {
+                        localWorkPlane.Begin(newCoordSystem1);
+                    }
+                    else if (Compare.GT(tempB, tempA) && Compare.GT(tempB, tempC))
+                    {
+                        localWorkPlane.Begin(newCoordSystem);
+                    }
+                    break;
+            }
+            // Existing control wires are read before any new bars are made, so they take
+            // part in the layout of both directions.
+            List<RebarHookSet> wiresListOut = WiresListReinforcements();
+
+            // creationMethod 1 recomputes the zones, and the calculator returns the plugin
+            // data that every later step uses.
+            if (plugin.creationMethod == 1)
+            {
+                PluginZoneCalculator rcgeom = new PluginZoneCalculator(plugin);
+                plugin = rcgeom.ComputeZones();
+            }
+
+            // Cross zones are laid over the part's X extent and long zones over its Z
+            // extent, both measured in the active plane.
+            List<Zone> zonesCross = plugin.ZonesCross(GetLengthOfPart(_part, true));
+
+            List<Zone> zonesLong = plugin.ZonesLong(GetLengthOfPart(_part, false));
+
+            RebarReductionCalculator gMGeometry = new RebarReductionCalculator(plugin, GetLengthOfPart(_part, true), plugin.widthToUseLong.ToArray(), plugin.areaToUseLong.ToArray());
+
+            FiligranPlatePlanner err = new FiligranPlatePlanner(plugin.model, plugin, GetLengthOfPart(_part, false), gMGeometry, _part);
+
+            List<List<ProfileOutline>> listUninterListLong = MakeListUninterListZZ(false, err, _part, zonesLong, wiresListOut);
+
+            List<List<ProfileOutline>> listUninterListCross = MakeListUninterListZZ(true, err, _part, zonesCross, wiresListOut);
+
+            // Long wires are filtered against the unfiltered cross wires, then cross wires
+            // against the already filtered long wires, so this order changes the result.
+            listUninterListLong = MaximizeMesh(listUninterListLong, listUninterListCross, false);
+
+            listUninterListCross = MaximizeMesh(listUninterListCross, listUninterListLong, true);
+
+
+            foreach (List<ProfileOutline> listUninterZZ in listUninterListLong)
+            {
+                CreateRebars(listUninterZZ, _part, false);
+            }
+            foreach (List<ProfileOutline> listUninterZZ in listUninterListCross)
+            {
+                CreateRebars(listUninterZZ, _part, true);
+            }
+
+            // Two Ends unwind the part plane and the orientation plane; for a contour
+            // plate, or a winning tempB or tempC, more planes were begun than are ended
+            // here.
+            localWorkPlane.End();
+            localWorkPlane.End();
+            SetProperties(zonesCross, zonesLong, _part);
         }
 
         /// <summary>

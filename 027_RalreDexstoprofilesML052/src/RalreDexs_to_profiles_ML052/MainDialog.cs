@@ -180,6 +180,16 @@ namespace RalreDexs_to_profiles_ML052 {
             sec.SecretVersionNumberString = "3.07";
             if (sec.ObtainPermission())
             {
+                CodeParts();
+            }
+        }
+
+        /// <summary>
+        /// The coding DoWork runs on permission: collects the beams of the chosen material, groups
+        /// their sections, writes the codes and saves the code library.
+        /// </summary>
+        public void CodeParts()
+        {
             try
             {
                 ModelObjectEnumerator selectedObjectsEnum;
@@ -709,7 +719,6 @@ namespace RalreDexs_to_profiles_ML052 {
                 backgroundWorkerPreloadAssemblies.ReportProgress(progressBarMain.Maximum);
             }
         }
-    }
 
         /// <summary>
         /// Clamps the reported value to the bar's range, because sums of fractional steps can go

@@ -472,7 +472,7 @@ namespace RalreDexs_to_profiles_ML052
         }
 
         /**Compare two points with tollerance in all 3 axis */
-        public static Boolean CompareTwoPointsWithTollerance(Point point1, Point point2)
+        public static bool CompareTwoPointsWithTollerance(Point point1, Point point2)
         {
             if (CompareDoubleWithTollerance(point1.X, point2.X, 1))
                 if (CompareDoubleWithTollerance(point1.Y, point2.Y, 1))

@@ -13,7 +13,8 @@ namespace Tekla.Structures.Geometry3d
         public CoordinateSystem() { Origin = new Point(); AxisX = new Vector(1, 0, 0); AxisY = new Vector(0, 1, 0); }
         public CoordinateSystem(Point origin, Vector axisX, Vector axisY)
         {
-            Origin = new Point(origin); AxisX = new Vector(axisX); AxisY = new Vector(axisY);
+            // A null axis is kept as null (the host takes one and the caller sets it later), not copied.
+            Origin = new Point(origin); AxisX = new Vector(axisX); AxisY = axisY == null ? null : new Vector(axisY);
         }
 
         public override string ToString() => "Origin " + Origin + " AxisX " + AxisX + " AxisY " + AxisY;

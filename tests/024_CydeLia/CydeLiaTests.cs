@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Tekla.Structures.Host;
+using TeklaHost;
+using Xunit;
+using static Ui;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CydeLia.Tests
+{
+    /// <summary>
+    /// slab.model: slab 1 is 6000 x 2400 x 200 (global X, Y; centred on z=0). The plugin's plane: X along the slab, Y up,
+    /// Z across it, so long wires run along global X and cross wires along global Y. pattern.txt holds two wire patterns
+    /// (8 at 150, 10 at 100).
+    /// </summary>
+    public class CydeLiaTests
+    {
+        static string Dir => Path.GetDirectoryName(typeof(CydeLiaTests).Assembly.Location);
+        static string Dll => typeof(CydeLiaPlugin).Assembly.Location;
+        static string ModelDir;
+
+        static void Open(string model)
+        {
+            ModelDir = Path.Combine(Path.GetTempPath(), "024_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ModelDir);
+            foreach (var f in new[] { model, "pattern.txt" }) File.Copy(Path.Combine(Dir, f), Path.Combine(ModelDir, f));
+            Runner.Open(Path.Combine(ModelDir, model));
+            PluginAttributes.Values.Clear();
+        }
+
+        static List<HostRecord> Run(params string[] attrs)
+        {
+            var all = new List<string> { "DatFileNameLong=" + Path.Combine(ModelDir, "pattern.txt") };
+            all.AddRange(attrs);
+            Runner.RunGuarded(Dll, "CydeLia", "RunPermitted", all.ToArray());
+            var store = ModelStore.Current;
+            return store.Inserted.Select(id => store[id]).Where(r => r.Type == "RebarGroup").ToList();
+        }
+
+        static double[] Xs(HostRecord g) => g["Polygons"].Split('|', ';').Select(p => double.Parse(p.Split(',')[0], CultureInfo.InvariantCulture)).ToArray();
+        static double[] Ys(HostRecord g) => g["Polygons"].Split('|', ';').Select(p => double.Parse(p.Split(',')[1], CultureInfo.InvariantCulture)).ToArray();
+        static string Uda(string name) => ModelStore.Current[1]["UDA:" + name];
+
+        [Fact]
+        public void MeshOnSlabMakesLongAndCrossGroupsAndDensities()
+        {
+            Open("slab.model");
+            var groups = Run();
+            var longs = groups.Where(g => g["Class"] == "14").ToList();
+            var cross = groups.Where(g => g["Class"] == "2").ToList();
+            Assert.NotEmpty(longs);
+            Assert.NotEmpty(cross);
+            // Long wires run along X to the side cover 25, from 25 + overhang 25 = 50 on, across 2400 - 50 at most.
+            Assert.All(longs, g => Assert.Equal(new[] { 25.0, 5975.0 }, Xs(g).Distinct().OrderBy(v => v).Select(v => Math.Round(v, 3))));
+            Assert.Equal(50, Math.Round(longs.SelectMany(Ys).Min(), 3));
+            Assert.True(longs.SelectMany(Ys).Max() <= 2350 + 1e-6);
+            // Cross wires: the file's pattern 10 at 100 fits the default 100 per metre best; they run along Y to the cover.
+            Assert.All(cross, g => Assert.Equal("10", g["Size"]));
+            Assert.All(cross, g => Assert.Equal(new[] { 25.0, 2375.0 }, Ys(g).Distinct().OrderBy(v => v).Select(v => Math.Round(v, 3))));
+            Assert.All(cross.SelectMany(g => g["Spacings"].Split(';')), s => Assert.Equal("100", s));
+            // Densities: required 150 (long) and 100 (cross) per metre; the cross pattern gives 10 * 10 * pi / 4 * 10 = 785.
+            Assert.Equal("150.0", Uda("24902"));
+            Assert.Equal("100.0", Uda("25003"));
+            Assert.Equal("785.0", Uda("24972"));
+            Assert.NotNull(Uda("24991"));
+        }
+
+        [Fact]
+        public void TaggedGroupIsReadBackAsControlWire()
+        {
+            Open("control.model");
+            var groups = Run();
+            var closed = groups.Single(g => g["Name"] == "CTRL");
+            // The control wire keeps its place and its marks, and is tagged again for the next run.
+            Assert.Equal(new[] { 1000.0 }, Ys(closed).Distinct().Select(v => Math.Round(v, 3)));
+            Assert.Equal("7", closed["Class"]);
+            Assert.Equal("K", closed["NumberingSeries.Prefix"]);
+            Assert.Equal("25056", closed["UDA:25072"]);
+            // Open groups are never tagged.
+            Assert.All(groups.Where(g => g["Name"] != "CTRL"), g => Assert.Null(g["UDA:25072"]));
+        }
+
+        [Fact]
+        public void SlabShorterThanMinimumMeshGivesPromptAndNoLongWires()
+        {
+            Open("slab.model");
+            var log = new StringWriter();
+            var old = Console.Out;
+            Console.SetOut(log);
+            List<HostRecord> groups;
+            try { groups = Run("MinMeshDimensionL=7000"); }
+            finally { Console.SetOut(old); }
+            Assert.Contains("25060", log.ToString());
+            Assert.DoesNotContain(groups, g => g["Class"] == "14");
+        }
+
+        [Fact]
+        public void FeatureTagsOnlyTheComponentsGroups()
+        {
+            Open("feature.model");
+            new CydeLia_DM.RebarsFiligranModifyFeature().Activate();
+            Assert.Equal("_MASTER_", ModelStore.Current[2]["UDA:_READ_ONLY_DEMO_RFMH_"]);
+            Assert.Null(ModelStore.Current[3]["UDA:_READ_ONLY_DEMO_RFMH_"]);
+        }
+
+        [Fact]
+        public void DialogFillsCombosFromFilesAndAppliesValues()
+        {
+            Open("slab.model");
+            // The property-file pattern and the filter folder option are hidden strings: here the file is named 14567 and
+            // the option 14873 names the filter folder.
+            Directory.CreateDirectory(Path.Combine(ModelDir, "attributes"));
+            File.WriteAllText(Path.Combine(ModelDir, "attributes", "14567"), "");
+            string filters = Path.Combine(ModelDir, "filters");
+            Directory.CreateDirectory(filters);
+            File.WriteAllText(Path.Combine(filters, "EMBEDS.PObjGrp"), "");
+            File.AppendAllText(Path.Combine(ModelDir, "slab.model"), "Advanced name=14873 value=" + filters + "\n");
+            string table = Path.Combine(ModelDir, "girders.txt");
+            File.WriteAllText(table, "key;name;size\nKT;KT800;80\nKT;KT1000;100\nEQ;EQ90;90\n");
+            Runner.Open(Path.Combine(ModelDir, "slab.model"));
+            PluginAttributes.Values.Clear();
+            PluginAttributes.Values["BrGirderExcelLib"] = table;
+            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Contains("EMBEDS", Field<ComboBox>(form, "StackingFilterPart").Items.Cast<object>().Select(o => o.ToString()));
+                var mode = Field<ComboBox>(form, "modeComboBox");
+                mode.SelectedIndex = 1;
+                Assert.Contains("14567", Field<ComboBox>(form, "detailComboBox").Items.Cast<object>().Select(o => o.ToString()));
+                Assert.False(Field<ComboBox>(form, "typeComboBox").Visible);
+                mode.SelectedIndex = 2;
+                var type = Field<ComboBox>(form, "typeComboBox");
+                Assert.True(type.Visible);
+                Assert.Equal(new[] { "KT", "EQ" }, type.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal(new[] { "KT800", "KT1000" }, Field<ComboBox>(form, "detailComboBox").Items.Cast<object>().Select(o => o.ToString()));
+                type.SelectedIndex = 1;
+                Assert.Equal("EQ90", Field<TextBox>(form, "attributeTextBox").Text);
+                Field<TextBox>(form, "txt_RebarName").Text = "MESH";
+                ((Button)form.Controls.Find("applyButton", true)[0]).PerformClick();
+            }
+            Assert.Equal("2", PluginAttributes.Values["BracedGirderType"]);
+            Assert.Equal("EQ", PluginAttributes.Values["BrGirderGroup"]);
+            Assert.Equal("EQ90", PluginAttributes.Values["BrGirderStandard"]);
+            Open("slab.model");
+            PluginAttributes.Values["NameLong"] = "MESH";
+            Assert.All(Run().Where(g => g["Class"] == "14"), g => Assert.Equal("MESH", g["Name"]));
+        }
+    }
+}
