@@ -3,7 +3,7 @@ using pelnovel;
 using System;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.Solid;
+using static Tekla.Structures.Model.Solid;
 using System.Collections.Generic;
 using System.Collections;
 
@@ -188,6 +188,77 @@ static class PartModifier
         weld.Insert();
         return weld;
     }
+    /// <summary>
+    /// Cuts the part by the plate: a boolean of the given type (0 BOOLEAN_CUT) shaped by the plate removes the part's
+    /// material inside the plate's faces; the plate stays. With cutPlate the plate is cut by the part the same way.
+    /// The settings are not read: the plate's own shape cuts.
+    /// </summary>
+    /// <returns>Number of booleans made</returns>
+    public static int AllCut(ContourPlate plate, Part part, bool cutPlate, ConversionSettings info, int booleanType)
+    {
+        BooleanPart.BooleanTypeEnum type = (BooleanPart.BooleanTypeEnum)booleanType;
+        int count = 0;
+        if (pelnovel.ModelTools.CutPartByExistingPart(part, plate, type) != null)
+            count++;
+        if (cutPlate && pelnovel.ModelTools.CutPartByExistingPart(plate, part, type) != null)
+            count++;
+        return count;
+    }
+
+    /// <summary>
+    /// Extends a beam to the plate's faces: where its axis line crosses faces of the plate beyond an end, that end is
+    /// moved to the farthest crossing. A beam that ends at or beyond the plate, or a part that is not a beam, stays.
+    /// </summary>
+    /// <returns>True if the beam was lengthened</returns>
+    public static bool ExtendedPointUtilization(ContourPlate plate, Part part)
+    {
+        Beam beam = part as Beam;
+        if (beam == null)
+            return false;
+        Point start = new Point(beam.StartPoint);
+        Point end = new Point(beam.EndPoint);
+        double length = Geo.GetDistanceBeetveenTwoPoints3D(start, end);
+        if (Compare.LE(length, 0))
+            return false;
+        Vector axis = Geo.GetVectorLineSegment(start, end).GetNormal();
+        Tekla.Structures.Geometry3d.Line line = new Tekla.Structures.Geometry3d.Line(start, end);
+
+        // Positions along the axis, measured from the start point: below 0 lies before the start, above length
+        // beyond the end.
+        double first = 0;
+        double last = length;
+        foreach (List<Point> face in pelnovel.Intersect.GetPartFacesPoints(plate, SolidCreationTypeEnum.NORMAL))
+        {
+            if (face.Count < 3)
+                continue;
+            CoordinateSystem faceSystem = Geo.GetCoordinateSystemFromPolygon(face);
+            Vector normal = faceSystem.AxisX.Cross(faceSystem.AxisY);
+            // An axis parallel to the face never crosses it.
+            if (Compare.EQ(Math.Abs(normal.GetNormal().Dot(axis)), 0))
+                continue;
+            Point crossing = Intersection.LineToPlane(line, new GeometricPlane(faceSystem));
+            if (crossing == null)
+                continue;
+            // The crossing counts when it lies on the face itself, borders included.
+            Matrix toFace = MatrixFactory.ToCoordinateSystem(faceSystem);
+            List<Point> flatFace = new List<Point>();
+            foreach (Point p in face)
+                flatFace.Add(toFace.Transform(p));
+            if (!Geo.IsPointInsidePolygon2D(flatFace, toFace.Transform(crossing), true))
+                continue;
+            double position = Geo.GetVectorLineSegment(start, crossing).Dot(axis);
+            if (Compare.LT(position, first))
+                first = position;
+            if (Compare.GT(position, last))
+                last = position;
+        }
+        if (Compare.EQ(first, 0) && Compare.EQ(last, length))
+            return false;
+        beam.StartPoint = new Point(start.X + axis.X * first, start.Y + axis.Y * first, start.Z + axis.Z * first);
+        beam.EndPoint = new Point(start.X + axis.X * last, start.Y + axis.Y * last, start.Z + axis.Z * last);
+        return beam.Modify();
+    }
+
     /// <summary>
     /// Draws a line extended along its direction
     /// </summary>
