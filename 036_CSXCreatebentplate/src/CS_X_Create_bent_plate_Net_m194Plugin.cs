@@ -52,6 +52,33 @@ namespace CS_X_Create_bent_plate
                     if (!validity)
                         break;
 
+                    // The work done on permission.
+                    RunPermitted();
+                    break;
+                }
+            }
+            catch (Exception e)
+            {
+                // Any failure shows a prompt and still returns true.
+                Tekla.Structures.Model.Operations.Operation.DisplayPrompt("엔터치면 창꺼짐. 에러나면 알려주시길");
+                e.ToString();
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The work Run does once the permission check has passed: the segments named on the primary beam are
+        /// joined into one bent plate. Any failure shows the prompt and still returns true.
+        /// </summary>
+        public bool RunPermitted()
+        {
+            try
+            {
+                // The loop body runs at most once; each break acts as an early exit that still
+                // reaches the return below.
+                bool firstRun = true;
+                while (firstRun)
+                {
                     data.PrimaryBeam = data.ActiveModel.SelectModelObject(this.Primary) as TSM.Beam;
                     data.SecondaryBeam = data.ActiveModel.SelectModelObject(this.Secondaries[0]) as TSM.Beam;
 
