@@ -1647,14 +1647,11 @@ namespace CS_Parts_connection_Net_m071
 				weld1 = WdList[0];
 			}
 
-			// Only the first child of each item is connected, using the first configured weld.
+			// Each item is connected to its part, using the first configured weld. (It took the item's first child, as for
+			// the components, and an item has none: no item was ever joined.)
 			for (int i = 0; i < breps.Count; i++)
 			{
-				ModelObjectEnumerator children = breps[i].GetChildren();
-				if (children.MoveNext())
-				{
-					pelnovel.Connection.ConnectPartToPart(bonPart[i], children.Current, (pelnovel.Constants.ConnectionType)instList[i], weld1);
-				}
+				pelnovel.Connection.ConnectPartToPart(bonPart[i], breps[i], (pelnovel.Constants.ConnectionType)instList[i], weld1);
 			}
 		}
 

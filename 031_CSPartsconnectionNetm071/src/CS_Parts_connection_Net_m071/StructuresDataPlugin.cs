@@ -2,8 +2,8 @@ using pelnovel;
 using Tekla.Structures;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.Operations;
-using Tekla.Structures.Plugins.PluginBase;
 using Tekla.Structures.Plugins;
+using static Tekla.Structures.Plugins.PluginBase; // InputDefinition is nested in PluginBase, a class: imported by "using static".
 using Tekla.Structures.Geometry3d;
 using static pelnovel.Connection;
 
