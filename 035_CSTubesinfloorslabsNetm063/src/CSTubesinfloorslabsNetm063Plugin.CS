@@ -47,7 +47,6 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
         }
 
         public override bool Run(List<InputDefinition> input) {
-            this.oe();
             try {
                 bool hasPermission = false;
                 pelnovel.Security security = pelnovel.Security.GetInstance();
@@ -55,6 +54,20 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                 security.SecretVersionNumberString = ResourceStrings.GetString(26049);
                 hasPermission = security.ObtainPermission();
                 if (hasPermission) {
+                    this.RunPermitted(input);
+                }
+            } catch (Exception e) {
+                e.ToString();
+            }
+            return true;
+        }
+
+        /// <summary>The work Run does on permission: the test beam, then the routing of the picked pipe's run.</summary>
+        private void RunPermitted(List<InputDefinition> input) {
+            // oe() stood first in Run; it only sets up the localization this work prompts with.
+            this.oe();
+            try {
+                {
                     Beam testBeam = new Beam();
                     testBeam.Class = ResourceStrings.GetString(26051);
                     testBeam.StartPoint = new Point(0, 0, 0);
@@ -90,9 +103,9 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                         } else {
                             ArrayList allSlabs = new ArrayList();
                             ArrayList slabs = new ArrayList();
-                            this.ng(ref allSlabs);
+                            this.CollectCandidateParts(ref allSlabs);
                             this.oa(slabClasses, slabNames, slabMaterial, allSlabs, ref slabs);
-                            this.nh(pipeObjects, ref slabs);
+                            this.RemoveMatchingParts(pipeObjects, ref slabs);
                             if (slabs.Count == 0) {
                                 Tekla.Structures.Model.Operations.Operation.DisplayPrompt(localization.GetText(ResourceStrings.GetString(25607)));
                             } else {
@@ -110,7 +123,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                 this.nx(ref firstPoint, selectedBeam, originPoint, pipeObjects, ref pipesList);
                                 double baseLevel = 0;
                                 this.nv(firstPoint, pipeObjects, ref pipesList, ref baseLevel);
-                                this.nl(ref lastPoint, pipesList);
+                                this.GetPipeEndpoint(ref lastPoint, pipesList);
                                 this.nu(ref pipesList);
                                 pelnovel.Input.Def(ref this.dataPlugin.bottomLevelLimit, pelnovel.Constants.DEF);
                                 pelnovel.Input.Def(ref this.dataPlugin.topLevelLimit, pelnovel.Constants.DEF);
@@ -133,13 +146,13 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                         Tekla.Structures.Model.Operations.Operation.DisplayPrompt(localization.GetText(ResourceStrings.GetString(25755)));
                                     } else {
                                         this.CollectSlabLevels(ref pipesList);
-                                        this.ns(ref pipesList, slabs);
+                                        this.AssignSlabsToPipes(ref pipesList, slabs);
                                         this.CollectSlabLevels(ref pipesList);
                                         double level = 0;
-                                        this.ni(ref pipesList, ref level);
+                                        this.CreatePipeCuts(ref pipesList, ref level);
                                         this.mt(ref pipesList);
                                         double currentLevel = level;
-                                        this.nc(ref pipesList);
+                                        this.ClearCutOutBoxes(ref pipesList);
                                         List<Point> startPoints = new List<Point>();
                                         List<Point> endPoints = new List<Point>();
                                         List<Point> insidePoints = new List<Point>();
@@ -153,8 +166,8 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                         if (pipesList.Count == 1 && pipesList[0].cuttedPipes.Count == 1 && this.dataPlugin.endCBup != 0 && this.dataPlugin.endCBdown != 0) {
                                             this.ReplaceWithPolyBeam(ref pipesList);
                                         } else {
-                                            this.nn(ref pipesList, firstPoint, level, ref cutObjects);
-                                            this.nm(ref pipesList, lastPoint, level, ref cutObjects);
+                                            this.ApplyStartCuts(ref pipesList, firstPoint, level, ref cutObjects);
+                                            this.ApplyEndCuts(ref pipesList, lastPoint, level, ref cutObjects);
                                         }
                                         ArrayList results = new ArrayList();
                                         this.lh(ref cutObjects, ref results);
@@ -168,7 +181,6 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
             } catch (Exception e) {
                 e.ToString();
             }
-            return true;
         }
 
         private void CollectIntersectionPoints(List<Pipes> pipesList, ref List<Point> startPoints, ref List<Point> endPoints, ref List<Point> insidePoints, ref List<Point> outsidePoints) {
