@@ -289,12 +289,21 @@ partial class ExportResultForm : Form
         None = 0,
         Success = 1,
         Failure = 2,
+        // Names the callers use, by number (the filter combo's index order).
+        LOG_INFO = None,
+        LOG_ERROR = Success,
+        LOG_WARNING = Failure,
+        Exported = Success,
+        Failed = Failure,
     }
 
     public enum ResultMode
     {
         Standard = 0,
         Extended = 1,
+        // Names the callers use, by number.
+        EXPORT = Standard,
+        IMPORT = Extended,
     }
 
     /// <summary>

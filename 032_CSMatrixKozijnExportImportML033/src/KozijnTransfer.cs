@@ -180,25 +180,25 @@ internal partial class KozijnTransfer
 
                         if (_data.IsImportEnabled)
                         {
-                            Vector planeNormal = new Vector(solinaMatrixPart.Placements[i].bib);
+                            Vector planeNormal = new Vector(solinaMatrixPart.Placements[i].Direction);
                             // The origin is pushed 200 along the normal. This gives a second point
                             // that fixes the plane's direction.
-                            Point origin = moveLocationForSavety(solinaMatrixPart.Placements[i].bia, planeNormal, 200);
+                            Point origin = moveLocationForSavety(solinaMatrixPart.Placements[i].Origin, planeNormal, 200);
 
 
                             Point supportPoint2 = new Point();
                             Point pointNew2Parallel = new Point();
-                            Geo.PointParallel(ref supportPoint2, ref pointNew2Parallel, solinaMatrixPart.Placements[i].bia, origin, -200);
+                            Geo.PointParallel(ref supportPoint2, ref pointNew2Parallel, solinaMatrixPart.Placements[i].Origin, origin, -200);
                             XAxis = new Vector(supportPoint2.X, supportPoint2.Y, supportPoint2.Z);
                             YAxis = planeNormal.Cross(XAxis);
 
 
 
-                            Point newOrigin = moveLocationForSavety(solinaMatrixPart.Placements[i].bia, YAxis, 200);
-                            XAxis = Geo.GetVectorLineSegment(supportPoint2, solinaMatrixPart.Placements[i].bia);
-                            YAxis = Geo.GetVectorLineSegment(newOrigin, solinaMatrixPart.Placements[i].bia);
+                            Point newOrigin = moveLocationForSavety(solinaMatrixPart.Placements[i].Origin, YAxis, 200);
+                            XAxis = Geo.GetVectorLineSegment(supportPoint2, solinaMatrixPart.Placements[i].Origin);
+                            YAxis = Geo.GetVectorLineSegment(newOrigin, solinaMatrixPart.Placements[i].Origin);
                             setPlane.AddPoints(new Point[] { origin });
-                            setPlane.Begin(new Point(solinaMatrixPart.Placements[i].bia), XAxis, YAxis);
+                            setPlane.Begin(new Point(solinaMatrixPart.Placements[i].Origin), XAxis, YAxis);
                             // An origin below zero in the new plane means the plane faces the
                             // wrong way. It is reopened with the Y axis flipped, which turns the
                             // normal around.
@@ -208,7 +208,7 @@ internal partial class KozijnTransfer
                                 YAxis.X = -YAxis.X;
                                 YAxis.Y = -YAxis.Y;
                                 YAxis.Z = -YAxis.Z;
-                                setPlane.Begin(new Point(solinaMatrixPart.Placements[i].bia), XAxis, YAxis);
+                                setPlane.Begin(new Point(solinaMatrixPart.Placements[i].Origin), XAxis, YAxis);
 
                             }
 
@@ -344,13 +344,13 @@ internal partial class KozijnTransfer
 
         foreach (PanelLayout am in _matrixRAMFabrieken.Values)
         {
-            double distancee1S = Geo.GetDistanceBeetveenTwoPoints3D(am.Frames[0].Origin, matrixRAMFabriek.Placements[i].bia);
+            double distancee1S = Geo.GetDistanceBeetveenTwoPoints3D(am.Frames[0].Origin, matrixRAMFabriek.Placements[i].Origin);
 
             // The part count must equal the plain-segment count, so each part can pair with
             // exactly one segment and none are left over. A part counts as matched when the
             // absolute direction of its segment equals the absolute normal of a segment and the
             // two lie no farther apart than that segment's thickness.
-            if ((Compare.LE(distancee1S, 1)) && (Geo.CompareTwoPoints3D(am.Frames[0].ZAxis, matrixRAMFabriek.Placements[i].bib)) && (am.SideGroups[0].Parts.Count == matrixRAMFabriek.PlainSegments.Count))
+            if ((Compare.LE(distancee1S, 1)) && (Geo.CompareTwoPoints3D(am.Frames[0].ZAxis, matrixRAMFabriek.Placements[i].Direction)) && (am.SideGroups[0].Parts.Count == matrixRAMFabriek.PlainSegments.Count))
             {
                 bool ret = false;
                 foreach (PartSegment bhq in am.SideGroups[0].Parts)

@@ -2449,6 +2449,13 @@ internal class PanelConfig
 
         Renumber = 1,
 
-        Separate = 2
+        Separate = 2,
+
+        // Names the dialog uses, by number (the part-type combo's index order).
+        PART = Default,
+
+        BEAM = Renumber,
+
+        CONTOURPLATE = Separate
     }
 }

@@ -155,7 +155,7 @@ partial class PlateConverter
 	{
 		bool isVertical = false;
 		{
-			Tekla.Structures.Model.UI.WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
+			Tekla.Structures.Model.WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
 			Tekla.Structures.Model.TransformationPlane currentPlane = workPlaneHandler.GetCurrentTransformationPlane();
 			Tekla.Structures.Model.TransformationPlane globalPlane = new Tekla.Structures.Model.TransformationPlane();
 

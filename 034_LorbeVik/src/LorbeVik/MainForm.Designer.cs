@@ -278,12 +278,12 @@ namespace LorbeVik
             this.ApplyButton1.Name = "ApplyButton1";
             this.ApplyButton1.Size = new System.Drawing.Size(778, 29);
             this.ApplyButton1.TabIndex = 19;
-            this.ApplyButton1.OkClicked += new System.EventHandler(this.OK_click);
-            this.ApplyButton1.ApplyClicked += new System.EventHandler(this.apply_click);
-            this.ApplyButton1.ModifyClicked += new System.EventHandler(this.modify_click);
-            this.ApplyButton1.GetClicked += new System.EventHandler(this.get_click);
-            this.ApplyButton1.OnOffClicked += new System.EventHandler(this.on_off_click);
-            this.ApplyButton1.CancelClicked += new System.EventHandler(this.cancel_click);
+            this.ApplyButton1.OkClicked += new System.EventHandler(this.OkClicked);
+            this.ApplyButton1.ApplyClicked += new System.EventHandler(this.ApplyClicked);
+            this.ApplyButton1.ModifyClicked += new System.EventHandler(this.ModifyClicked);
+            this.ApplyButton1.GetClicked += new System.EventHandler(this.GetClicked);
+            this.ApplyButton1.OnOffClicked += new System.EventHandler(this.ToggleSelectionClicked);
+            this.ApplyButton1.CancelClicked += new System.EventHandler(this.CancelClicked);
             // 
             // tabControl1
             // 
@@ -357,7 +357,7 @@ namespace LorbeVik
             this.fix_cs_text_box.Name = "fix_cs_text_box";
             this.fix_cs_text_box.Size = new System.Drawing.Size(98, 20);
             this.fix_cs_text_box.TabIndex = 8;
-            this.fix_cs_text_box.TextChanged += new System.EventHandler(this.textBox7_TextChanged);
+            this.fix_cs_text_box.TextChanged += new System.EventHandler(this.OnPositionXChanged);
             // 
             // label12
             // 
@@ -376,7 +376,7 @@ namespace LorbeVik
             this.fix_cs_button.TabIndex = 77;
             this.fix_cs_button.Text = "Choose from model";
             this.fix_cs_button.UseVisualStyleBackColor = true;
-            this.fix_cs_button.Click += new System.EventHandler(this.fix_cs_Click);
+            this.fix_cs_button.Click += new System.EventHandler(this.OnPreviewClicked);
             // 
             // fix_top_2_check_box
             // 
@@ -415,7 +415,7 @@ namespace LorbeVik
             this.fix_top_2_text_box.Name = "fix_top_2_text_box";
             this.fix_top_2_text_box.Size = new System.Drawing.Size(98, 20);
             this.fix_top_2_text_box.TabIndex = 11;
-            this.fix_top_2_text_box.TextChanged += new System.EventHandler(this.textBox6_TextChanged);
+            this.fix_top_2_text_box.TextChanged += new System.EventHandler(this.OnPositionYChanged);
             // 
             // label9
             // 
@@ -437,7 +437,7 @@ namespace LorbeVik
             this.fix_top_1_text_box.Name = "fix_top_1_text_box";
             this.fix_top_1_text_box.Size = new System.Drawing.Size(98, 20);
             this.fix_top_1_text_box.TabIndex = 13;
-            this.fix_top_1_text_box.TextChanged += new System.EventHandler(this.textBox5_TextChanged);
+            this.fix_top_1_text_box.TextChanged += new System.EventHandler(this.OnPositionZChanged);
             // 
             // fix_left_2_text_box
             // 
@@ -491,7 +491,7 @@ namespace LorbeVik
             this.plates_LCS_z_negative_text_box.Name = "plates_LCS_z_negative_text_box";
             this.plates_LCS_z_negative_text_box.Size = new System.Drawing.Size(92, 20);
             this.plates_LCS_z_negative_text_box.TabIndex = 8;
-            this.plates_LCS_z_negative_text_box.TextChanged += new System.EventHandler(this.textBox16_TextChanged);
+            this.plates_LCS_z_negative_text_box.TextChanged += new System.EventHandler(this.OnOffsetXChanged);
             // 
             // label15
             // 
@@ -539,7 +539,7 @@ namespace LorbeVik
             this.plates_LCS_x_positive_text_box.Name = "plates_LCS_x_positive_text_box";
             this.plates_LCS_x_positive_text_box.Size = new System.Drawing.Size(92, 20);
             this.plates_LCS_x_positive_text_box.TabIndex = 11;
-            this.plates_LCS_x_positive_text_box.TextChanged += new System.EventHandler(this.textBox15_TextChanged);
+            this.plates_LCS_x_positive_text_box.TextChanged += new System.EventHandler(this.OnOffsetYChanged);
             // 
             // label16
             // 
@@ -561,7 +561,7 @@ namespace LorbeVik
             this.plates_LCS_z_positive_text_box.Name = "plates_LCS_z_positive_text_box";
             this.plates_LCS_z_positive_text_box.Size = new System.Drawing.Size(92, 20);
             this.plates_LCS_z_positive_text_box.TabIndex = 13;
-            this.plates_LCS_z_positive_text_box.TextChanged += new System.EventHandler(this.textBox14_TextChanged);
+            this.plates_LCS_z_positive_text_box.TextChanged += new System.EventHandler(this.OnOffsetZChanged);
             // 
             // plates_LCS_z_positive_check_box
             // 
@@ -667,7 +667,7 @@ namespace LorbeVik
             this.offset_ucs_z_text_box.Name = "offset_ucs_z_text_box";
             this.offset_ucs_z_text_box.Size = new System.Drawing.Size(97, 20);
             this.offset_ucs_z_text_box.TabIndex = 18;
-            this.offset_ucs_z_text_box.TextChanged += new System.EventHandler(this.textBox13_TextChanged);
+            this.offset_ucs_z_text_box.TextChanged += new System.EventHandler(this.OnStepDistanceChanged);
             // 
             // offset_x_distance_check_box
             // 
@@ -722,7 +722,7 @@ namespace LorbeVik
             this.offset_x_combo_box.Name = StringResourceTable.GetResourceString(24010);
             this.offset_x_combo_box.Size = new System.Drawing.Size(104, 21);
             this.offset_x_combo_box.TabIndex = 44;
-            this.offset_x_combo_box.SelectedIndexChanged += new System.EventHandler(this.offset_x_combo_box_SelectedIndexChanged);
+            this.offset_x_combo_box.SelectedIndexChanged += new System.EventHandler(this.OnDirectionChanged);
             // 
             // label7
             // 
@@ -769,7 +769,7 @@ namespace LorbeVik
             this.offset_type_combo_box.Name = StringResourceTable.GetResourceString(23908);
             this.offset_type_combo_box.Size = new System.Drawing.Size(229, 21);
             this.offset_type_combo_box.TabIndex = 3;
-            this.offset_type_combo_box.SelectedIndexChanged += new System.EventHandler(this.offset_type_combo_box_SelectedIndexChanged);
+            this.offset_type_combo_box.SelectedIndexChanged += new System.EventHandler(this.OnModeChanged);
             // 
             // profile_tab2_UI
             // 
@@ -1090,7 +1090,7 @@ namespace LorbeVik
             this.materialCatalog1.SelectedMaterial = "";
             this.materialCatalog1.Size = new System.Drawing.Size(69, 20);
             this.materialCatalog1.TabIndex = 28;
-            this.materialCatalog1.SelectionDone += new System.EventHandler(this.materialCatalog1_SelectionDone);
+            this.materialCatalog1.SelectionDone += new System.EventHandler(this.OnMaterialSelected);
             // 
             // beam_end_height_check_box
             // 
@@ -1177,7 +1177,7 @@ namespace LorbeVik
             this.z_mirror_combo_box.Name = "z_mirror_combo_box";
             this.z_mirror_combo_box.Size = new System.Drawing.Size(82, 21);
             this.z_mirror_combo_box.TabIndex = 75;
-            this.z_mirror_combo_box.SelectedIndexChanged += new System.EventHandler(this.z_mirror_combo_box_SelectedIndexChanged);
+            this.z_mirror_combo_box.SelectedIndexChanged += new System.EventHandler(this.OnOptionChanged);
             // 
             // height_same_as_at_start_check_box
             // 
@@ -1462,7 +1462,7 @@ namespace LorbeVik
             this.part_up_down_imageListCombo_box.Size = new System.Drawing.Size(60, 28);
             this.part_up_down_imageListCombo_box.TabIndex = 84;
             this.part_up_down_imageListCombo_box.ToolTipText = "";
-            this.part_up_down_imageListCombo_box.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.part_up_down_imageListCombo_box_ImageListComboBoxSelectedIndexChanged);
+            this.part_up_down_imageListCombo_box.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.OnProfileChanged);
             // 
             // part_up_imagelist1
             // 
@@ -1540,7 +1540,7 @@ namespace LorbeVik
             this.edit_existing_plates_combo_box.Size = new System.Drawing.Size(105, 71);
             this.edit_existing_plates_combo_box.TabIndex = 71;
             this.edit_existing_plates_combo_box.ToolTipText = "";
-            this.edit_existing_plates_combo_box.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.existing_options_imagelist);
+            this.edit_existing_plates_combo_box.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.OnPlateChanged);
             // 
             // existing_options_imagelist1
             // 
@@ -1620,7 +1620,7 @@ namespace LorbeVik
             this.parts_option_imagelist1.Size = new System.Drawing.Size(105, 71);
             this.parts_option_imagelist1.TabIndex = 63;
             this.parts_option_imagelist1.ToolTipText = "";
-            this.parts_option_imagelist1.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.parts_option_imagelist1_ImageListComboBoxSelectedIndexChanged);
+            this.parts_option_imagelist1.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.OnFilterChanged);
             // 
             // parts_option_imagelist
             // 
@@ -3102,8 +3102,8 @@ namespace LorbeVik
             this.MinimumSize = new System.Drawing.Size(800, 643);
             this.Name = "MainForm";
             this.Text = "Convert profile to plates";
-            this.Load += new System.EventHandler(this.MainForm_Load);
-            this.Shown += new System.EventHandler(this.MainForm_Shown);
+            this.Load += new System.EventHandler(this.OnLayoutChanged);
+            this.Shown += new System.EventHandler(this.OnMaterialChanged);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
@@ -3136,5 +3136,225 @@ namespace LorbeVik
             this.tabControl2.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        // The controls InitializeComponent builds (components, imageList1 and imageList2 are declared in MainForm.cs).
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private Tekla.Structures.Dialog.UIControls.OkApplyModifyGetOnOffCancel ApplyButton1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox fix_UI;
+        private System.Windows.Forms.TextBox fix_cs_text_box;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Button fix_cs_button;
+        private System.Windows.Forms.CheckBox fix_top_2_check_box;
+        private System.Windows.Forms.CheckBox fix_top_1_check_box;
+        private System.Windows.Forms.TextBox fix_top_2_text_box;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox fix_top_1_text_box;
+        private System.Windows.Forms.CheckBox fix_left_2_text_box;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.GroupBox gravity_centre_UI;
+        private System.Windows.Forms.TextBox plates_LCS_z_negative_text_box;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.CheckBox plates_LCS_x_positive_check_box;
+        private System.Windows.Forms.CheckBox plates_LCS_z_negative_check_box;
+        private System.Windows.Forms.TextBox plates_LCS_x_positive_text_box;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.TextBox plates_LCS_z_positive_text_box;
+        private System.Windows.Forms.CheckBox plates_LCS_z_positive_check_box;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.GroupBox new_profile_UI;
+        private System.Windows.Forms.CheckBox offset_z_check_box;
+        private System.Windows.Forms.ComboBox offset_z_combo_box;
+        private System.Windows.Forms.TextBox offset_text_box;
+        private System.Windows.Forms.CheckBox offset_ucs_z_check_box;
+        private System.Windows.Forms.TextBox offset_ucs_z_text_box;
+        private System.Windows.Forms.CheckBox offset_x_distance_check_box;
+        private System.Windows.Forms.Label label51;
+        private System.Windows.Forms.CheckBox offset_lcs_x_check_box;
+        private System.Windows.Forms.ComboBox offset_x_combo_box;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.CheckBox offset_type_check_box;
+        private System.Windows.Forms.ComboBox offset_type_combo_box;
+        private System.Windows.Forms.GroupBox profile_tab2_UI;
+        private System.Windows.Forms.ComboBox beam_tilt_y_combo_box;
+        private System.Windows.Forms.CheckBox allow_tilt_check_box;
+        private System.Windows.Forms.ComboBox beam_tilt_z_combo_box;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.TextBox beam_start_height_text_box;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TextBox beam_start_width_text_box;
+        private System.Windows.Forms.CheckBox beam_end_width_check_box;
+        private System.Windows.Forms.CheckBox beam_end_dim2_text_box;
+        private System.Windows.Forms.TextBox beam_end_width_text_box;
+        private System.Windows.Forms.TextBox beam_start_dim1_text_box;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.CheckBox beam_end_dim1_text_box;
+        private System.Windows.Forms.CheckBox beam_end_dim_check_box;
+        private System.Windows.Forms.TextBox beam_start_dim2_text_box;
+        private System.Windows.Forms.TextBox beam_end_dim_text_box;
+        private System.Windows.Forms.CheckBox beam_start_dim2_check_box;
+        private System.Windows.Forms.CheckBox beam_end_cut_check_box;
+        private System.Windows.Forms.Label label53;
+        private System.Windows.Forms.TextBox beam_end_cut_text_box;
+        private Tekla.Structures.Dialog.UIControls.MaterialCatalog materialCatalog1;
+        private System.Windows.Forms.CheckBox beam_end_height_check_box;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.TextBox beam_end_height_text_box;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.GroupBox profile_tab1_UI;
+        private System.Windows.Forms.ComboBox z_mirror_combo_box;
+        private System.Windows.Forms.CheckBox height_same_as_at_start_check_box;
+        private System.Windows.Forms.CheckBox width_same_as_at_start_check_box;
+        private System.Windows.Forms.CheckBox create_at_old_position_ability;
+        private System.Windows.Forms.CheckBox cut_Beam_ability;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.CheckBox caps_and_plugs_ability;
+        private System.Windows.Forms.ComboBox length_input_style_combo_box;
+        private System.Windows.Forms.ComboBox width_input_style_combo_box;
+        private System.Windows.Forms.Label beam_class;
+        private System.Windows.Forms.Label beam_class_number;
+        private System.Windows.Forms.ComboBox beam_start_cap_height_combo_box;
+        private System.Windows.Forms.ComboBox beam_end_cap_height_combo_box;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.GroupBox output_UI;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.CheckBox create_parts_ability;
+        private System.Windows.Forms.TextBox copy_part_mark_text_box;
+        private System.Windows.Forms.CheckBox copy_part_mark_ability;
+        private System.Windows.Forms.TextBox create_parts_text_box;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox part_up_down_imageListCombo_box;
+        private System.Windows.Forms.ImageList part_up_imagelist1;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.CheckBox existing_part_ability;
+        private System.Windows.Forms.CheckBox how_check_box;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox edit_existing_plates_combo_box;
+        private System.Windows.Forms.ImageList existing_options_imagelist1;
+        private System.Windows.Forms.ComboBox how_combo_box;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.CheckBox height_input_check_box;
+        private System.Windows.Forms.CheckBox part_new_ability;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox parts_option_imagelist1;
+        private System.Windows.Forms.ImageList parts_option_imagelist;
+        private System.Windows.Forms.TextBox height_input;
+        private System.Windows.Forms.TabPage tabPage1;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox start_end_height_image_list_combo_box;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox start_end_width_image_list_combo_box;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox start_end_dim2_imagelist_combo_box;
+        private System.Windows.Forms.ImageList imageList6;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox start_end_dim1_imagelist_combo_box;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox beam_end_width_imagelist_text_box;
+        private System.Windows.Forms.ImageList imageList5;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox beam_end_height_imagelist_text_box;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox beam_start_height_imagelist_text_box;
+        private System.Windows.Forms.ImageList imageList4;
+        private Tekla.Structures.Dialog.UIControls.ImageListComboBox beam_start_width_imagelist_text_box;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox beam_start_height_out_FP12_text_box;
+        private System.Windows.Forms.CheckBox beam_height_at_start_chek_box;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.TextBox beam_start_height_out_FP11_text_box;
+        private System.Windows.Forms.CheckBox beam_start_height_out_FP11_check_box;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.TextBox beam_start_height_out_FP3_text_box;
+        private System.Windows.Forms.CheckBox beam_start_height_out_FP3_check_box;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox row3_combo_box;
+        private System.Windows.Forms.CheckBox row3_combo_check_box;
+        private System.Windows.Forms.Label label61;
+        private System.Windows.Forms.TextBox beam_start_height_out_FP1_text_box;
+        private System.Windows.Forms.CheckBox beam_start_height_out_FP1_check_box;
+        private System.Windows.Forms.Label label60;
+        private System.Windows.Forms.CheckBox start_end_height_check_box;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.CheckBox start_end_width_check_box;
+        private System.Windows.Forms.TextBox column1_row2_text_box;
+        private System.Windows.Forms.CheckBox column1_row2_check_box;
+        private System.Windows.Forms.Label label59;
+        private System.Windows.Forms.TextBox column1_row1_text_box;
+        private System.Windows.Forms.CheckBox column1_row1_check_box;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.TextBox column8_row1_text_box;
+        private System.Windows.Forms.TextBox column8_row2_text_box;
+        private System.Windows.Forms.CheckBox column8_row2_check_box;
+        private System.Windows.Forms.CheckBox column8_row1_check_box;
+        private System.Windows.Forms.TextBox column7_row2_text_box;
+        private System.Windows.Forms.CheckBox column7_row2_check_box;
+        private System.Windows.Forms.Label label58;
+        private System.Windows.Forms.TextBox column7_row1_text_box;
+        private System.Windows.Forms.CheckBox column7_row1_check_box;
+        private System.Windows.Forms.CheckBox start_end_dim2_imagelist_check_box;
+        private System.Windows.Forms.Label label57;
+        private System.Windows.Forms.CheckBox start_end_dim1_imagelist_check_box;
+        private System.Windows.Forms.CheckBox beam_end_width_imagelist_check_box;
+        private System.Windows.Forms.Label label56;
+        private System.Windows.Forms.CheckBox beam_end_height_imagelist_check_box;
+        private System.Windows.Forms.Label label55;
+        private System.Windows.Forms.TextBox column4_row2_text_box;
+        private System.Windows.Forms.CheckBox column4_row2_check_box;
+        private System.Windows.Forms.TextBox column4_row1_text_box;
+        private System.Windows.Forms.CheckBox column4_row1_check_box;
+        private System.Windows.Forms.CheckBox beam_start_height_imagelist_check_box;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.CheckBox beam_start_width_imagelist_check_box;
+        private System.Windows.Forms.CheckBox column2_row2_check_box;
+        private System.Windows.Forms.TextBox column2_row2_text_box;
+        private System.Windows.Forms.TextBox column2_row1_text_box;
+        private System.Windows.Forms.CheckBox column2_row1_check_box;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.TextBox value1_text_box;
+        private System.Windows.Forms.CheckBox value1_check_box;
+        private System.Windows.Forms.CheckBox value10_check_box;
+        private System.Windows.Forms.TextBox value2_text_box;
+        private System.Windows.Forms.TextBox value10_text_box;
+        private System.Windows.Forms.CheckBox value2_check_box;
+        private System.Windows.Forms.CheckBox value9_check_box;
+        private System.Windows.Forms.TextBox value3_text_box;
+        private System.Windows.Forms.TextBox value9_text_box;
+        private System.Windows.Forms.CheckBox value3_check_box;
+        private System.Windows.Forms.CheckBox value8_check_box;
+        private System.Windows.Forms.TextBox value4_text_box;
+        private System.Windows.Forms.TextBox value8_text_box;
+        private System.Windows.Forms.CheckBox value4_check_box;
+        private System.Windows.Forms.CheckBox value7_check_box;
+        private System.Windows.Forms.TextBox value5_text_box;
+        private System.Windows.Forms.TextBox value7_text_box;
+        private System.Windows.Forms.CheckBox value5_check_box;
+        private System.Windows.Forms.CheckBox value6_check_box;
+        private System.Windows.Forms.TextBox value6_text_box;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.Label label63;
+        private System.Windows.Forms.TextBox setting1_text_box;
+        private System.Windows.Forms.CheckBox setting1_check_box;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.TextBox setting2_text_box;
+        private System.Windows.Forms.CheckBox setting2_check_box;
+        private System.Windows.Forms.TextBox setting3_text_box;
+        private System.Windows.Forms.CheckBox setting3_check_box;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Label label62;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.Label label50;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.Label label47;
+        private Tekla.Structures.Dialog.UIControls.SaveLoad saveLoad1;
+        private System.Windows.Forms.TableLayoutPanel tableLayout_place_holders_only;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage5;
+        private System.Windows.Forms.TabPage tabPage6;
+        private System.Windows.Forms.HelpProvider helpProvider1;
+        private pelnovel.Filter filter1;
+        private pelnovel.CreatePluginOnSelectedAdv createPluginOnSelectedAdv1;
     }
 }

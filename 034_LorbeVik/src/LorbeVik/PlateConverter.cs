@@ -10,9 +10,8 @@ using Tekla.Structures.Model.UI;
 using Tekla.Structures.Plugins;
 using Tekla.Structures.Filtering;
 using Tekla.Structures.Filtering.Categories;
+using LorbeVik;
 
-namespace LorbeVik
-{
     partial class PlateConverter
     {
         public enum ToggleMode
@@ -57,7 +56,10 @@ namespace LorbeVik
         {
             Low = 0,
             Medium = 1,
-            High = 2
+            High = 2,
+            // The names the contour-plate placing switch uses: placing 1 and 2 (0 is the middle).
+            ABOVE = 1,
+            BELOW = 2
         }
 
         public enum FlagMode
@@ -395,4 +397,3 @@ namespace LorbeVik
         static List<Point> ToPointList(object points) { return ((ArrayList)(points)).Cast<Point>().ToList(); }
         static List<Point> ConvertArrayListToPoints(object points) { return ((ArrayList)(points)).Cast<Point>().ToList(); }
     }
-}

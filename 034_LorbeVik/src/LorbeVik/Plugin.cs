@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Tekla.Structures;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
@@ -330,22 +331,30 @@ namespace LorbeVik
 
 			if (validation)
 			{
-				try
-				{
-					// At least the point and the part are needed. Further entries only switch the
-					// two flags passed to the converter: with 2 entries both are false, with 3
-					// only the last is true, with 4 both are true.
-					if (Input != null && Input.Count > 1)
-					{
-						var converter = new PlateConverter(Data, (Point)Input[0].GetInput(), (Identifier)Input[1].GetInput(), Input.Count > 3, Input.Count > 2);
-						converter.ProcessBeams(Localization);
-					}
-
-				} catch { }
+				RunPermitted(Input);
 			}
 
 			// Run reports true even when permission is refused or the conversion throws.
 			return true;
+		}
+
+		/// <summary>
+		/// The work Run does on permission: the conversion of the picked part into plates.
+		/// </summary>
+		private void RunPermitted(List<InputDefinition> Input)
+		{
+			try
+			{
+				// At least the point and the part are needed. Further entries only switch the
+				// two flags passed to the converter: with 2 entries both are false, with 3
+				// only the last is true, with 4 both are true.
+				if (Input != null && Input.Count > 1)
+				{
+					var converter = new PlateConverter(Data, (Point)Input[0].GetInput(), (Identifier)Input[1].GetInput(), Input.Count > 3, Input.Count > 2);
+					converter.ProcessBeams(Localization);
+				}
+
+			} catch { }
 		}
 		#endregion
 

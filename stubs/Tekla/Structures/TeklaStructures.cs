@@ -15,7 +15,9 @@ namespace Tekla.Structures
     {
         class Window : IMainWindow
         {
-            public IntPtr Handle { get { return IntPtr.Zero; } }
+            // A hidden form stands for the host's window, so that dialogs shown with it as owner have a real owner.
+            Form form;
+            public IntPtr Handle { get { return (form ?? (form = new Form())).Handle; } }
             public void Activate() { HostLog.Write("window", "activate main window"); }
         }
 

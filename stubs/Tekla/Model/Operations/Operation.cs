@@ -22,6 +22,7 @@ namespace Tekla.Structures.Model.Operations
         {
             if (string.IsNullOrEmpty(fileName)) return false;
             HostLog.Write("macro", fileName);
+            UI.View.OpenedBy(fileName);
             return true;
         }
 

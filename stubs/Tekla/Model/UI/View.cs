@@ -43,6 +43,16 @@ namespace Tekla.Structures.Model.UI
 
         public bool IsVisible() { return Visible; }
 
+        /// <summary>
+        /// A view the named macro opens: a run of it shows the first hidden view whose line names it
+        /// (`ModelView id=2 visible=false macro=NAME`), as the host's macro would open a new view.
+        /// </summary>
+        internal static void OpenedBy(string macro)
+        {
+            var r = Records.FirstOrDefault(v => v["macro"] == macro && v.Get("visible", "true") == "false");
+            if (r != null) r["visible"] = "true";
+        }
+
         public bool Select()
         {
             var r = Record;
