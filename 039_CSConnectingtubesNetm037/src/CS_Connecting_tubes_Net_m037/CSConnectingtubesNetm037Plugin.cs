@@ -157,10 +157,6 @@ namespace CS_Connecting_tubes_Net_m037
         public override bool Run(List<PluginBase.InputDefinition> input)
         {
             _ClassInput.LoadDefaults();
-            _pickedAssembly = new List<Assembly>();
-            _pickedPoints = new List<Tekla.Structures.Geometry3d.Point>();
-            _pickedPart = new List<Part>();
-            _pickedIdList = new List<int>();
             try
             {
                 bool _check = false;
@@ -173,162 +169,7 @@ namespace CS_Connecting_tubes_Net_m037
 
                 if (_check)
                 {
-                    // Obtain input.
-                    if (_inputList == null) { _inputList = input; _ClassInput.SetInput(_inputList); }
-                    if (_ClassInput.IsReady)
-                    {
-                        // Selected objects.
-                        int _objsCnt = input.Count;
-                        int _itObjs = 0;
-                        List<int> _pickedObjsId = new List<int>();
-                        SetPlane _setCS = new SetPlane(_ClassInput.CurrentModel);
-                        // Multiple possible input types.
-                        while (_itObjs < (_objsCnt - 1))
-                        {
-                            Identifier _id = input[_itObjs].GetInput() as Identifier;
-                            // Select the objects.
-                            if (_ClassInput.CurrentModel.SelectModelObject(_id) is Assembly)
-                            {
-                                // Input objects.
-                                Assembly _pickedAss = _ClassInput.CurrentModel.SelectModelObject(_id) as Assembly;
-                                // Picked assemblies are expanded into all their parts. Identifier
-                                // IDs stop the same assembly or part from being added twice.
-                                if (!_pickedObjsId.Contains(_pickedAss.Identifier.ID))
-                                {
-                                    this._pickedAssembly.Add(_pickedAss);
-                                    _objsAdding(_pickedAss);
-                                    _pickedObjsId.Add(_pickedAss.Identifier.ID);
-                                    _setCS.AddModelObjects(new ModelObject[] { _pickedAss });
-                                }
-                            }
-                            else if (_ClassInput.CurrentModel.SelectModelObject(_id) is Part)
-                            {
-                                Part _pickedPrt = _ClassInput.CurrentModel.SelectModelObject(_id) as Part;
-                                if (!this._pickedIdList.Contains(_pickedPrt.Identifier.ID))
-                                {
-                                    this._pickedPart.Add(_pickedPrt);
-                                    this._pickedIdList.Add(_pickedPrt.Identifier.ID);
-                                }
-                            }
-                            _itObjs++;
-                        }
-                        if (input[_objsCnt - 1].GetInput() is ArrayList)
-                        {
-                            ArrayList _pickedPts = (ArrayList)input[_objsCnt - 1].GetInput();
-                            for (int _iP = 0; _iP < _pickedPts.Count; _iP++)
-                            {
-                                // Duplicate points are dropped, so each location is cut only once.
-                                if (!_checkIntersection(_pickedPts[_iP] as Tekla.Structures.Geometry3d.Point))
-                                {
-                                    this._pickedPoints.Add(_pickedPts[_iP] as Tekla.Structures.Geometry3d.Point);
-                                    _setCS.AddPoints(new Tekla.Structures.Geometry3d.Point[] { (_pickedPts[_iP] as Tekla.Structures.Geometry3d.Point) });
-                                }
-                            }
-                        }
-                        else
-                        {
-                            this._pickedPoints.Add((Tekla.Structures.Geometry3d.Point)input[_objsCnt - 1].GetInput());
-                            _setCS.AddPoints(new Tekla.Structures.Geometry3d.Point[] { this._pickedPoints[0] });
-                        }
-                        #region FirstOrder
-                        // Sorting needs at least one tube. With an empty part list, indexing at 0
-                        // throws, and the outer catch ends the run.
-                        CoordinateSystem _pickedCS = _pickedPart[0].GetCoordinateSystem();
-                        Vector _v = _pickedCS.AxisX;
-                        _v.Normalize();
-                        // Turns the tube's X axis by 90 degrees in the horizontal plane, giving a
-                        // perpendicular used as the plane's second axis. Example: X (1,0,0) gives
-                        // (0,-1,0).
-                        _v = new Vector(_v.Y, -1 * _v.X, 0);
-                        _pickedCS.AxisX.Normalize();
-                        // Sort the tubes along the local X axis.
-                        _setCS.Begin(_pickedCS.Origin, _pickedCS.AxisX, -1 * _v);
-
-                        // The sort must happen while the plane is active, because the comparer
-                        // reads solid coordinates in the plane's local system.
-                        this._pickedPart.Sort(new Comparison<Part>(_comparePartX));
-
-                        _setCS.End();
-                        #endregion
-
-                        #region SecondOrder
-                        // The second plane sits at the first picked point. Its X axis is
-                        // horizontal and perpendicular to the tube, and its Z axis follows the
-                        // tube's local Y.
-                        _pickedCS = _pickedPart[0].GetCoordinateSystem();
-                        Tekla.Structures.Geometry3d.Point _firstP = new Tekla.Structures.Geometry3d.Point(_pickedPoints[0]);
-                        _setCS.AddPoints(new Tekla.Structures.Geometry3d.Point[] { _firstP });
-                        _pickedCS.AxisX.Normalize();
-                        Tekla.Structures.Geometry3d.Vector _axisX = new Tekla.Structures.Geometry3d.Vector(_pickedCS.AxisX);
-                        _axisX = new Tekla.Structures.Geometry3d.Vector(_axisX.Y, -1 * _axisX.X, 0);
-                        Tekla.Structures.Geometry3d.Vector _axisZ = new Tekla.Structures.Geometry3d.Vector(_pickedCS.AxisY);
-                        _setCS.Begin(_firstP, _axisX, _axisZ);
-
-                        _pickedPart[0].Select();
-                        _pickedPart[_pickedPart.Count - 1].Select();
-
-                        // Several tubes.
-                        double _minPt, _maxPt;
-                        // Compares the top Z of the first and last tube to find which end of the
-                        // ordered list is higher. The plane direction is flipped or the list is
-                        // reversed so that later cuts start from a consistent side.
-                        _minPt = _pickedPart[0].GetSolid().MaximumPoint.Z;
-                        if (_pickedPart.Count > 1)
-                        {
-                            _maxPt = _pickedPart[_pickedPart.Count - 1].GetSolid().MaximumPoint.Z;
-                            if (pelnovel.Compare.LT(_minPt, _maxPt))
-                            {
-                                if (pelnovel.Compare.LT(System.Math.Abs(_minPt), System.Math.Abs(_maxPt)))
-                                {
-                                    _setCS.End();
-                                    _axisX *= -1;
-                                    _setCS.Begin(_firstP, _axisX, _axisZ);
-                                }
-                                else
-                                {
-                                    _pickedPart.Reverse();
-                                }
-                            }
-                            if (pelnovel.Compare.GT(_minPt, _maxPt) && pelnovel.Compare.GT(System.Math.Abs(_minPt), System.Math.Abs(_maxPt)))
-                            {
-                                _setCS.End();
-                                _axisX *= -1;
-                                _setCS.Begin(_firstP, _axisX, _axisZ);
-                                _pickedPart.Reverse();
-                            }
-                        }
-                        else
-                        {
-                            // With a single tube, the plane is flipped when the tube's top lies
-                            // above the first point.
-                            if (pelnovel.Compare.GT(_minPt, _firstP.Z))
-                            {
-                                _setCS.End();
-                                _axisX *= -1;
-                                _setCS.Begin(_firstP, _axisX, _axisZ);
-                            }
-                        }
-                        // Offsets.
-                        _offsetListX = _getOffsetValues(true);
-                        _offsetListY = _getOffsetValues(false);
-                        // The first set.
-                        _setupCuts(0, _setCS);
-                        // Others.
-                        for (int _iP = 1; _iP < this._pickedPoints.Count; _iP++)
-                        {
-                            _setCS.End();
-                            _setCS.Begin(_pickedPoints[_iP], _axisX, _axisZ);
-                            _setupCuts(_iP, _setCS);
-                            _setCS.End();
-                        }
-                        // With one point the loop never runs, so the plane opened at the first
-                        // point is closed here.
-                        if (_pickedPoints.Count == 1)
-                        {
-                            _setCS.End();
-                        }
-                        #endregion
-                    }
+                    RunPermitted(input);
                 }
             }
             catch (System.Exception Exc)
@@ -337,6 +178,174 @@ namespace CS_Connecting_tubes_Net_m037
                 Exc.ToString();
             }
             return true;
+        }
+
+        /// <summary>
+        /// The work Run does on permission (moved here from Run for this build, unchanged): collects the tubes,
+        /// orders them, sets the plane at the first point and makes the cuts and inner tubes for each point.
+        /// </summary>
+        public void RunPermitted(List<PluginBase.InputDefinition> input)
+        {
+            _pickedAssembly = new List<Assembly>();
+            _pickedPoints = new List<Tekla.Structures.Geometry3d.Point>();
+            _pickedPart = new List<Part>();
+            _pickedIdList = new List<int>();
+                // Obtain input.
+                if (_inputList == null) { _inputList = input; _ClassInput.SetInput(_inputList); }
+                if (_ClassInput.IsReady)
+                {
+                    // Selected objects.
+                    int _objsCnt = input.Count;
+                    int _itObjs = 0;
+                    List<int> _pickedObjsId = new List<int>();
+                    SetPlane _setCS = new SetPlane(_ClassInput.CurrentModel);
+                    // Multiple possible input types.
+                    while (_itObjs < (_objsCnt - 1))
+                    {
+                        Identifier _id = input[_itObjs].GetInput() as Identifier;
+                        // Select the objects.
+                        if (_ClassInput.CurrentModel.SelectModelObject(_id) is Assembly)
+                        {
+                            // Input objects.
+                            Assembly _pickedAss = _ClassInput.CurrentModel.SelectModelObject(_id) as Assembly;
+                            // Picked assemblies are expanded into all their parts. Identifier
+                            // IDs stop the same assembly or part from being added twice.
+                            if (!_pickedObjsId.Contains(_pickedAss.Identifier.ID))
+                            {
+                                this._pickedAssembly.Add(_pickedAss);
+                                _objsAdding(_pickedAss);
+                                _pickedObjsId.Add(_pickedAss.Identifier.ID);
+                                _setCS.AddModelObjects(new ModelObject[] { _pickedAss });
+                            }
+                        }
+                        else if (_ClassInput.CurrentModel.SelectModelObject(_id) is Part)
+                        {
+                            Part _pickedPrt = _ClassInput.CurrentModel.SelectModelObject(_id) as Part;
+                            if (!this._pickedIdList.Contains(_pickedPrt.Identifier.ID))
+                            {
+                                this._pickedPart.Add(_pickedPrt);
+                                this._pickedIdList.Add(_pickedPrt.Identifier.ID);
+                            }
+                        }
+                        _itObjs++;
+                    }
+                    if (input[_objsCnt - 1].GetInput() is ArrayList)
+                    {
+                        ArrayList _pickedPts = (ArrayList)input[_objsCnt - 1].GetInput();
+                        for (int _iP = 0; _iP < _pickedPts.Count; _iP++)
+                        {
+                            // Duplicate points are dropped, so each location is cut only once.
+                            if (!_checkIntersection(_pickedPts[_iP] as Tekla.Structures.Geometry3d.Point))
+                            {
+                                this._pickedPoints.Add(_pickedPts[_iP] as Tekla.Structures.Geometry3d.Point);
+                                _setCS.AddPoints(new Tekla.Structures.Geometry3d.Point[] { (_pickedPts[_iP] as Tekla.Structures.Geometry3d.Point) });
+                            }
+                        }
+                    }
+                    else
+                    {
+                        this._pickedPoints.Add((Tekla.Structures.Geometry3d.Point)input[_objsCnt - 1].GetInput());
+                        _setCS.AddPoints(new Tekla.Structures.Geometry3d.Point[] { this._pickedPoints[0] });
+                    }
+                    #region FirstOrder
+                    // Sorting needs at least one tube. With an empty part list, indexing at 0
+                    // throws, and the outer catch ends the run.
+                    CoordinateSystem _pickedCS = _pickedPart[0].GetCoordinateSystem();
+                    Vector _v = _pickedCS.AxisX;
+                    _v.Normalize();
+                    // Turns the tube's X axis by 90 degrees in the horizontal plane, giving a
+                    // perpendicular used as the plane's second axis. Example: X (1,0,0) gives
+                    // (0,-1,0).
+                    _v = new Vector(_v.Y, -1 * _v.X, 0);
+                    _pickedCS.AxisX.Normalize();
+                    // Sort the tubes along the local X axis.
+                    _setCS.Begin(_pickedCS.Origin, _pickedCS.AxisX, -1 * _v);
+
+                    // The sort must happen while the plane is active, because the comparer
+                    // reads solid coordinates in the plane's local system.
+                    this._pickedPart.Sort(new Comparison<Part>(_comparePartX));
+
+                    _setCS.End();
+                    #endregion
+
+                    #region SecondOrder
+                    // The second plane sits at the first picked point. Its X axis is
+                    // horizontal and perpendicular to the tube, and its Z axis follows the
+                    // tube's local Y.
+                    _pickedCS = _pickedPart[0].GetCoordinateSystem();
+                    Tekla.Structures.Geometry3d.Point _firstP = new Tekla.Structures.Geometry3d.Point(_pickedPoints[0]);
+                    _setCS.AddPoints(new Tekla.Structures.Geometry3d.Point[] { _firstP });
+                    _pickedCS.AxisX.Normalize();
+                    Tekla.Structures.Geometry3d.Vector _axisX = new Tekla.Structures.Geometry3d.Vector(_pickedCS.AxisX);
+                    _axisX = new Tekla.Structures.Geometry3d.Vector(_axisX.Y, -1 * _axisX.X, 0);
+                    Tekla.Structures.Geometry3d.Vector _axisZ = new Tekla.Structures.Geometry3d.Vector(_pickedCS.AxisY);
+                    _setCS.Begin(_firstP, _axisX, _axisZ);
+
+                    _pickedPart[0].Select();
+                    _pickedPart[_pickedPart.Count - 1].Select();
+
+                    // Several tubes.
+                    double _minPt, _maxPt;
+                    // Compares the top Z of the first and last tube to find which end of the
+                    // ordered list is higher. The plane direction is flipped or the list is
+                    // reversed so that later cuts start from a consistent side.
+                    _minPt = _pickedPart[0].GetSolid().MaximumPoint.Z;
+                    if (_pickedPart.Count > 1)
+                    {
+                        _maxPt = _pickedPart[_pickedPart.Count - 1].GetSolid().MaximumPoint.Z;
+                        if (pelnovel.Compare.LT(_minPt, _maxPt))
+                        {
+                            if (pelnovel.Compare.LT(System.Math.Abs(_minPt), System.Math.Abs(_maxPt)))
+                            {
+                                _setCS.End();
+                                _axisX *= -1;
+                                _setCS.Begin(_firstP, _axisX, _axisZ);
+                            }
+                            else
+                            {
+                                _pickedPart.Reverse();
+                            }
+                        }
+                        if (pelnovel.Compare.GT(_minPt, _maxPt) && pelnovel.Compare.GT(System.Math.Abs(_minPt), System.Math.Abs(_maxPt)))
+                        {
+                            _setCS.End();
+                            _axisX *= -1;
+                            _setCS.Begin(_firstP, _axisX, _axisZ);
+                            _pickedPart.Reverse();
+                        }
+                    }
+                    else
+                    {
+                        // With a single tube, the plane is flipped when the tube's top lies
+                        // above the first point.
+                        if (pelnovel.Compare.GT(_minPt, _firstP.Z))
+                        {
+                            _setCS.End();
+                            _axisX *= -1;
+                            _setCS.Begin(_firstP, _axisX, _axisZ);
+                        }
+                    }
+                    // Offsets.
+                    _offsetListX = _getOffsetValues(true);
+                    _offsetListY = _getOffsetValues(false);
+                    // The first set.
+                    _setupCuts(0, _setCS);
+                    // Others.
+                    for (int _iP = 1; _iP < this._pickedPoints.Count; _iP++)
+                    {
+                        _setCS.End();
+                        _setCS.Begin(_pickedPoints[_iP], _axisX, _axisZ);
+                        _setupCuts(_iP, _setCS);
+                        _setCS.End();
+                    }
+                    // With one point the loop never runs, so the plane opened at the first
+                    // point is closed here.
+                    if (_pickedPoints.Count == 1)
+                    {
+                        _setCS.End();
+                    }
+                    #endregion
+                }
         }
 
         // Sort.

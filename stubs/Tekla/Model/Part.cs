@@ -88,7 +88,30 @@ namespace Tekla.Structures.Model
         {
             var plane = Store.Plane;
             var solid = StoredShape().ToSolid(plane);
+            if (Record != null) solid = CutByPlanes(solid);
             if (Record != null) solid.CutSource = () => CutSolids(plane);
+            return solid;
+        }
+
+        /// <summary>
+        /// The solid trimmed by the part's cut planes and fittings (a fitting only trims here; it does not lengthen the
+        /// part). Each plane takes away the side that does not hold the middle of the untrimmed solid; a plane through
+        /// that middle takes away the side its normal (AxisX x AxisY) points to.
+        /// </summary>
+        Solid CutByPlanes(Solid solid)
+        {
+            Point min = solid.MinimumPoint, max = solid.MaximumPoint;
+            var middle = new Point((min.X + max.X) / 2, (min.Y + max.Y) / 2, (min.Z + max.Z) / 2);
+            var e = GetBooleans();
+            while (e.MoveNext())
+            {
+                Plane p = e.Current is CutPlane ? ((CutPlane)e.Current).Plane : e.Current is Fitting ? ((Fitting)e.Current).Plane : null;
+                if (p == null || p.Origin == null || p.AxisX == null || p.AxisY == null) continue;
+                var normal = Vector.Cross(p.AxisX, p.AxisY);
+                if (normal.GetLength() < 1e-9) continue;
+                if (Vector.Dot(new Vector(middle - p.Origin), normal) > 1e-6) normal = -normal;
+                solid = solid.CutOff(p.Origin, normal);
+            }
             return solid;
         }
 

@@ -83,6 +83,53 @@ namespace Tekla.Structures.Model
             return solid;
         }
 
+        /// <summary>
+        /// The solid less what lies on the side of the plane (through origin) that removeSide points to: each face
+        /// clipped to the kept side (a hole loop the plane crosses is dropped), and the section closing the cut.
+        /// The solid itself when the plane takes nothing away.
+        /// </summary>
+        internal Solid CutOff(Point origin, Vector removeSide)
+        {
+            var n = removeSide.GetNormal();
+            Func<Point, double> side = p => Vector.Dot(new Vector(p - origin), n);
+            bool cuts = false;
+            foreach (var p in AllVertices()) if (side(p) > SolidGeometry.Eps) { cuts = true; break; }
+            if (!cuts) return this;
+            var solid = new Solid();
+            foreach (var face in faces)
+            {
+                var loops = new List<List<Point>>();
+                for (int i = 0; i < face.Loops.Count; i++)
+                {
+                    var pts = face.Loops[i].Vertices;
+                    var kept = new List<Point>();
+                    bool crossed = false;
+                    for (int j = 0; j < pts.Count; j++)
+                    {
+                        Point a = pts[j], b = pts[(j + 1) % pts.Count];
+                        double da = side(a), db = side(b);
+                        if (da <= SolidGeometry.Eps) kept.Add(new Point(a));
+                        else crossed = true;
+                        if ((da < -SolidGeometry.Eps && db > SolidGeometry.Eps) || (da > SolidGeometry.Eps && db < -SolidGeometry.Eps))
+                        {
+                            double t = da / (da - db);
+                            kept.Add(new Point(a.X + (b.X - a.X) * t, a.Y + (b.Y - a.Y) * t, a.Z + (b.Z - a.Z) * t));
+                        }
+                    }
+                    for (int j = kept.Count - 1; j > 0 && kept.Count > 1; j--)
+                        if (Distance.PointToPoint(kept[j], kept[j - 1]) < 1e-6) kept.RemoveAt(j);
+                    if (kept.Count > 1 && Distance.PointToPoint(kept[0], kept[kept.Count - 1]) < 1e-6) kept.RemoveAt(kept.Count - 1);
+                    if (i == 0 && kept.Count < 3) break;
+                    if (i > 0 && (crossed || kept.Count < 3)) continue;
+                    loops.Add(kept);
+                }
+                if (loops.Count > 0 && loops[0].Count >= 3) solid.AddFace(loops, face.Normal);
+            }
+            foreach (var region in SolidGeometry.Section(faces, origin, n))
+                if (region.Count > 0 && region[0].Count >= 3) solid.AddFace(region, n);
+            return solid;
+        }
+
         public Point MinimumPoint
         {
             get
