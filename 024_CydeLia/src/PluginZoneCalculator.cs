@@ -316,7 +316,8 @@ class PluginZoneCalculator
         {
             int j = (i + 1) % spL.Count;
 
-            if (i == l || j == l)
+            // i == j: a single outline would be united with itself and removed, leaving the row empty.
+            if (i == l || j == l || i == j)
             {
                 continue;
             }

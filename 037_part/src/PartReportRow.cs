@@ -13,9 +13,9 @@ internal class PartReportRow : IComparable<PartReportRow>
 {
     public enum SortOrder2
     {
-        Default,
-        Forward,
-        Reverse
+        None,
+        Current,
+        Previous
     }
 
     private double? computedVolume;
@@ -78,7 +78,7 @@ internal class PartReportRow : IComparable<PartReportRow>
         this.Volume = new double?();
         this.ComputedVolume = new double?();
         this.ExtraProperties = new ExtraPropertyList();
-        this.SortOrder = PartReportRow.SortOrder2.Default;
+        this.SortOrder = PartReportRow.SortOrder2.None;
     }
 
     /// <summary>

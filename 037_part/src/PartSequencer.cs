@@ -28,28 +28,28 @@ internal class PartSequencer
 
     public enum SortColumn
     {
-        Column0,
-        Column1,
-        Column2,
-        Column3,
-        Column4,
-        Column5,
-        Column6,
-        Column7,
-        Column8,
-        Column9,
-        Column10,
-        Column11,
-        Column12,
-        Column13,
-        Column14,
-        Column15,
-        Column16,
-        Column17,
-        Column18,
-        Column19,
-        Column20,
-        Column21
+        Sequence,
+        ModelId,
+        AssemblyPosition,
+        ObjectType,
+        Name,
+        Profile,
+        ClassNumber,
+        BottomLevel,
+        TopLevel,
+        COGX,
+        COGY,
+        COGZ,
+        Material,
+        Category,
+        Weight,
+        Length,
+        Height,
+        Width,
+        Volume,
+        ComputedVolume,
+        SequenceCode,
+        Quantity
     }
 
     public enum TruckSortColumn
@@ -602,6 +602,7 @@ internal class PartSequencer
                 if (!TryAddToTruck(ref truck, pd, FillMode.Checked))
                 {
                     bool isNewTruck = false;
+                    TruckLoad previousTruck = truck;
                     if (truckIndex < TruckLoads.Count)
                     {
                         truck = TruckLoads[truckIndex++];
@@ -625,9 +626,11 @@ internal class PartSequencer
                             TruckLoads.RemoveAt(TruckLoads.Count - 1);
 
                         // After a rejection, filling carries on with the previous truck, and the
-                        // rejected part loses its load number at the end.
+                        // rejected part loses its load number at the end. The previous truck is the
+                        // one filled so far: the list holds it as it was before its loads (they went
+                        // onto copies), and carrying on with that let it take more than its limits.
                         truckIndex--;
-                        truck = TruckLoads[truckIndex - 1];
+                        truck = previousTruck;
                     }
                     else
                     {

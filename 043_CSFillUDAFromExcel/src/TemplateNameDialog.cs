@@ -22,12 +22,11 @@ namespace CS_Fill_UDA_From_Excel
             this.privoRix = privoRix;
             this.privoRix.Localize(this);
             this.objectType = objectType;
-            this.templateNameTextbox.Text = name;
-            // The type is resolved here, but the label and OK button are not updated until the
-            // text changes. With an unchanged preset name, OK stays disabled unless the Load
-            // handler enables it.
-            this.dataType = UserFileReader.ContentAttributesReader.GetTargetType(this.templateNameTextbox.Text);
+            // Set before the preset name: setting the box's text raises TextChanged, which updates
+            // the label and OK button and falls back on the parser for a name not in the files.
             this.parserInp = parserInp;
+            this.templateNameTextbox.Text = name;
+            this.dataType = UserFileReader.ContentAttributesReader.GetTargetType(this.templateNameTextbox.Text);
         }
 
         public string GetTemplateName()

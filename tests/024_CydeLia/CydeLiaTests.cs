@@ -28,7 +28,7 @@ namespace CydeLia.Tests
         {
             ModelDir = Path.Combine(Path.GetTempPath(), "024_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ModelDir);
-            foreach (var f in new[] { model, "pattern.txt" }) File.Copy(Path.Combine(Dir, f), Path.Combine(ModelDir, f));
+            foreach (var f in new[] { model, "pattern.txt", "girders.txt" }) File.Copy(Path.Combine(Dir, f), Path.Combine(ModelDir, f));
             Runner.Open(Path.Combine(ModelDir, model));
             PluginAttributes.Values.Clear();
         }
@@ -45,6 +45,21 @@ namespace CydeLia.Tests
         static double[] Xs(HostRecord g) => g["Polygons"].Split('|', ';').Select(p => double.Parse(p.Split(',')[0], CultureInfo.InvariantCulture)).ToArray();
         static double[] Ys(HostRecord g) => g["Polygons"].Split('|', ';').Select(p => double.Parse(p.Split(',')[1], CultureInfo.InvariantCulture)).ToArray();
         static string Uda(string name) => ModelStore.Current[1]["UDA:" + name];
+        static double D(string v) => double.Parse(v, CultureInfo.InvariantCulture);
+
+        /// <summary>Each wire of the groups as (global Y, size): a group's first polygon, then one spacing further each.</summary>
+        static List<Tuple<double, double>> WiresAcrossY(IEnumerable<HostRecord> groups)
+        {
+            var wires = new List<Tuple<double, double>>();
+            foreach (var g in groups)
+            {
+                double y = Ys(g)[0], step = Math.Sign(Ys(g).Last() - y);
+                wires.Add(Tuple.Create(y, D(g["Size"])));
+                if (g["SpacingType"] == "SPACING_TYPE_EXACT_SPACINGS")
+                    foreach (var s in g["Spacings"].Split(';')) wires.Add(Tuple.Create(y += step * D(s), D(g["Size"])));
+            }
+            return wires.OrderBy(w => w.Item1).ToList();
+        }
 
         [Fact]
         public void MeshOnSlabMakesLongAndCrossGroupsAndDensities()
@@ -97,6 +112,60 @@ namespace CydeLia.Tests
             finally { Console.SetOut(old); }
             Assert.Contains("25060", log.ToString());
             Assert.DoesNotContain(groups, g => g["Class"] == "14");
+        }
+
+        [Fact]
+        public void NeighbourPlatesGiveTheZones()
+        {
+            // zones.model: plates over the slab's halves ask for 300/120 (y 0..1200) and 150/100 (y 1200..2400).
+            Open("zones.model");
+            var groups = Run("CreationMethod=1");
+            Assert.Equal("300.0", Uda("24902"));
+            Assert.Equal("120.0", Uda("25003"));
+            var wires = WiresAcrossY(groups.Where(g => g["Class"] == "14"));
+            // The 150 half keeps the file's pattern 8 at 150 from the cover (2350) down to its zone edge.
+            var upper = wires.Where(w => w.Item1 > 1200 + 1e-6).ToList();
+            Assert.Equal(new[] { 1300.0, 1450, 1600, 1750, 1900, 2050, 2200, 2350 }, upper.Select(w => Math.Round(w.Item1, 3)));
+            Assert.All(upper, w => Assert.Equal(8, w.Item2));
+            // The 300 half (1.2 m wide) gets at least 300 * 1.2 = 360 mm2 of long wires.
+            double lowerArea = wires.Where(w => w.Item1 <= 1200 + 1e-6).Sum(w => Math.PI * w.Item2 * w.Item2 / 4);
+            Assert.True(lowerArea >= 360, lowerArea.ToString(CultureInfo.InvariantCulture));
+            Assert.Contains(groups, g => g["Class"] == "2");
+        }
+
+        [Fact]
+        public void NeighbourPlatesWithEqualCrossValuesGiveOneCrossZone()
+        {
+            // One outline left in a row of the cross zones (it was once united with itself and dropped).
+            Open("zones.model");
+            File.WriteAllText(Path.Combine(ModelDir, "zones.model"), File.ReadAllText(Path.Combine(ModelDir, "zones.model")).Replace("CubeCrossbars=120", "CubeCrossbars=100"));
+            Runner.Open(Path.Combine(ModelDir, "zones.model"));
+            var groups = Run("CreationMethod=1");
+            Assert.Equal("300.0", Uda("24902"));
+            Assert.Equal("100.0", Uda("25003"));
+            Assert.Contains(groups, g => g["Class"] == "2");
+        }
+
+        [Fact]
+        public void BracedGirdersFromTheTableLowerTheRequiredDensity()
+        {
+            Open("slab.model");
+            Run("BracedGirderType=3", "BrGirderExcelLib=" + Path.Combine(ModelDir, "girders.txt"), "BrGirderGroup=KT",
+                "LongDiameters=8 10", "CrossDiameters=8 10", "CountWithBrGir=0", "Zone1AreaLong=1000");
+            var store = ModelStore.Current;
+            // Every girder component left in the model is one of this run (the trial girder is deleted again).
+            var girders = store.Objects.Where(r => r.Type == "Component").ToList();
+            Assert.All(girders, g => Assert.Contains(ModelStore.IdOf(g), store.Inserted));
+            Assert.Equal(6, girders.Count);
+            Assert.All(girders, g => Assert.Equal("150000089", g["Number"]));
+            // Height 250 - (30 + 12) top - (25 + 10) bottom = 173: the table's largest KT not above it is KT160.
+            Assert.All(girders, g => Assert.Equal("KT160", g["AttributeFile"]));
+            // Covers 200 at both sides, 2400 - 400 = 2000 split by spacing 500 into 5 steps of 400; ends at the side covers 25.
+            var inputs = girders.Select(g => g["Input"].Split('|').Skip(1).Select(p => p.Substring(6).Split(',').Select(D).ToArray()).ToArray()).ToList();
+            Assert.Equal(new[] { 200.0, 600, 1000, 1400, 1800, 2200 }, inputs.Select(i => Math.Round(i[0][1], 3)).OrderBy(v => v));
+            Assert.All(inputs, i => Assert.Equal(new[] { 25.0, 5975.0 }, new[] { Math.Round(i[0][0], 3), Math.Round(i[1][0], 3) }));
+            // Each girder's two chords (bar 6) take pi * 6 * 6 from the zone's 1000 * 2.4 required.
+            Assert.Equal(Math.Round(1000 - 6 * 2 * Math.PI * 36 / 2.4).ToString("0.0", CultureInfo.InvariantCulture), Uda("24902"));
         }
 
         [Fact]

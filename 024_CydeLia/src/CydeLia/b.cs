@@ -16,6 +16,7 @@ internal class BracedGirderPlanner
     private double girderBarSize;
     private double firstSide;
     private double secondSide;
+    private string attributeFile;
 
     internal BracedGirderPlanner(StructuresDataPlugin plugin)
     {
@@ -24,7 +25,7 @@ internal class BracedGirderPlanner
         double barSize = 6d;
         data = plugin;
         GeometryHelper.GetPartSideDimensions((Part)data.selectedObject, out firstSide, out secondSide);
-        string attributeFile = GetBracedGirderAttributeFile();
+        attributeFile = GetBracedGirderAttributeFile();
         ReadGirderDimensions((Part)data.selectedObject, ref width, ref barSize, attributeFile);
         girderWidth = width;
         girderBarSize = barSize;
@@ -325,7 +326,8 @@ internal class BracedGirderPlanner
         Component component = new Component();
         component.Name = EmbeddedStrings.LookupString(14689);
         component.Number = BracedGirderComponentNumber;
-        component.LoadAttributesFromFile(data.bracedGirderStandard);
+        // The girders take the file the trial girder was measured with (for type 3 the table's file for the height).
+        component.LoadAttributesFromFile(attributeFile);
         ComponentInput input = new ComponentInput();
         input.AddInputObject(part);
         input.AddOneInputPosition(start);

@@ -48,15 +48,14 @@ namespace CS_Roof_plates_Net_m024
             // empty. It is still passed to the settings and returned.
             try
             {
+                //Add the picked input to InputDefinition as each point is picked
                 Point PickPoint1 = picker.PickPoint(cS_Localization.GetText(EmbeddedStringLoader.GetString(17235)));
-                Point PickPoint2 = picker.PickPoint(cS_Localization.GetText(EmbeddedStringLoader.GetString(17272)));
-                Point PickPoint3 = picker.PickPoint(cS_Localization.GetText(EmbeddedStringLoader.GetString(17052)));
-                Point PickPoint4 = picker.PickPoint(cS_Localization.GetText(EmbeddedStringLoader.GetString(17057)));
-
-                //Add the picked input to InputDefinition
                 _PickedPoints.Add(new InputDefinition(PickPoint1));
+                Point PickPoint2 = picker.PickPoint(cS_Localization.GetText(EmbeddedStringLoader.GetString(17272)));
                 _PickedPoints.Add(new InputDefinition(PickPoint2));
+                Point PickPoint3 = picker.PickPoint(cS_Localization.GetText(EmbeddedStringLoader.GetString(17052)));
                 _PickedPoints.Add(new InputDefinition(PickPoint3));
+                Point PickPoint4 = picker.PickPoint(cS_Localization.GetText(EmbeddedStringLoader.GetString(17057)));
                 _PickedPoints.Add(new InputDefinition(PickPoint4));
             }
             catch
@@ -95,81 +94,7 @@ namespace CS_Roof_plates_Net_m024
 
                 if (isApprovedSecurity)
                 {
-                    // Inserts and then deletes a beam, so the model gains no object from this
-                    // call. Any exception it throws reaches the outer catch and makes the run
-                    // fail.
-                    checkBeam();
-
-                    //Set the Input from the Interface
-                    if (_PickedPoints == null)
-                    {
-                        _PickedPoints = input;
-                        CSRoofPlatesNetm024Form.LoadPropertiesFromAttributes(_PickedPoints);
-                    }
-                    
-                    // Without an approved plane nothing is built. The user gets the same prompt as
-                    // for a failed build.
-                    if (CSRoofPlatesNetm024Form.isApproveZ_Plane)
-                    {
-                        // The counter is reset before each build, so numbering inside
-                        // ContourCutter starts from 1 on every run.
-                        ContourCutter.InstanceCount = 1;
-                        SetPlane setPlaneC = new SetPlane(CSRoofPlatesNetm024Form.Model);
-
-                        SetPlane setPlane;
-
-                        setPlane = setPlaneC;
-
-                        // Needs all four apex points. A partial pick leaves this indexing without
-                        // its entries.
-                        setPlane.AddPoints(new Point[] { CSRoofPlatesNetm024Form._apexPoints[0], CSRoofPlatesNetm024Form._apexPoints[1], CSRoofPlatesNetm024Form._apexPoints[2], CSRoofPlatesNetm024Form._apexPoints[3] });
-
-                        // The plane has its origin at the first apex point and its x direction
-                        // along the segment between the first two points. The global Z vector is
-                        // passed as the third direction.
-                        setPlane.BeginZ(CSRoofPlatesNetm024Form._apexPoints[0], Geo.GetVectorLineSegment(CSRoofPlatesNetm024Form._apexPoints[1], CSRoofPlatesNetm024Form._apexPoints[0]), new Vector(0, 0, 1));
-
-
-                        try
-                        {
-                            // A fixed point 100 units along the plane's z axis from its origin, in
-                            // the coordinates set by BeginZ.
-                            CSRoofPlatesNetm024Form.Userpoint = new Point(0, 0, 100);
-
-                            PlateBuilder plateBuilder = new PlateBuilder(CSRoofPlatesNetm024Form);
-
-                            isRunSuccessful = plateBuilder.BuildPlates();
-
-                            // BuildPlates returning false means plates could not be created. The
-                            // user is told through the prompt line.
-                            if (!isRunSuccessful)
-                            {
-                               
-                                string displayPrompt = cS_Localization.GetText(EmbeddedStringLoader.GetString(16910));
-                                Operation.DisplayPrompt(displayPrompt);
-                            }
-                        }
-                        catch (Exception exceptionMacroEnd)
-                        {
-                            // The exception only turns the result into false. No message is shown
-                            // for it.
-                            exceptionMacroEnd.ToString();
-                            isRunSuccessful = false;
-                        }
-
-                        // Sits after the inner try/catch so the plane started by BeginZ is always
-                        // ended, even when the build throws.
-                        setPlane.End();
-                        
-                       
-                    }
-                    else
-                    {
-                        string displayPrompt = cS_Localization.GetText(EmbeddedStringLoader.GetString(16910));
-                        Operation.DisplayPrompt(displayPrompt);
-                        isRunSuccessful = false;
-                    }
-
+                    isRunSuccessful = RunPermitted(input);
                 }
 
             }
@@ -192,6 +117,94 @@ namespace CS_Roof_plates_Net_m024
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// The work Run does once the licence check has passed: the beam check, the plane at apex point 0 and the
+        /// build. Returns what Run returns.
+        /// </summary>
+        public bool RunPermitted(List<InputDefinition> input)
+        {
+            bool isRunSuccessful = true;
+
+            // Inserts and then deletes a beam, so the model gains no object from this
+            // call. Any exception it throws reaches the outer catch and makes the run
+            // fail.
+            checkBeam();
+
+            //Set the Input from the Interface
+            if (_PickedPoints == null)
+            {
+                _PickedPoints = input;
+                CSRoofPlatesNetm024Form.LoadPropertiesFromAttributes(_PickedPoints);
+            }
+            
+            // Without an approved plane nothing is built. The user gets the same prompt as
+            // for a failed build.
+            if (CSRoofPlatesNetm024Form.isApproveZ_Plane)
+            {
+                // The counter is reset before each build, so numbering inside
+                // ContourCutter starts from 1 on every run.
+                ContourCutter.InstanceCount = 1;
+                SetPlane setPlaneC = new SetPlane(CSRoofPlatesNetm024Form.Model);
+
+                SetPlane setPlane;
+
+                setPlane = setPlaneC;
+
+                // Needs all four apex points. A partial pick leaves this indexing without
+                // its entries.
+                setPlane.AddPoints(new Point[] { CSRoofPlatesNetm024Form._apexPoints[0], CSRoofPlatesNetm024Form._apexPoints[1], CSRoofPlatesNetm024Form._apexPoints[2], CSRoofPlatesNetm024Form._apexPoints[3] });
+
+                // The plane has its origin at the first apex point and its x direction
+                // along the segment between the first two points. The global Z vector is
+                // passed as the third direction.
+                setPlane.BeginZ(CSRoofPlatesNetm024Form._apexPoints[0], Geo.GetVectorLineSegment(CSRoofPlatesNetm024Form._apexPoints[1], CSRoofPlatesNetm024Form._apexPoints[0]), new Vector(0, 0, 1));
+
+
+                try
+                {
+                    // A fixed point 100 units along the plane's z axis from its origin, in
+                    // the coordinates set by BeginZ.
+                    CSRoofPlatesNetm024Form.Userpoint = new Point(0, 0, 100);
+
+                    PlateBuilder plateBuilder = new PlateBuilder(CSRoofPlatesNetm024Form);
+
+                    isRunSuccessful = plateBuilder.BuildPlates();
+
+                    // BuildPlates returning false means plates could not be created. The
+                    // user is told through the prompt line.
+                    if (!isRunSuccessful)
+                    {
+                       
+                        string displayPrompt = cS_Localization.GetText(EmbeddedStringLoader.GetString(16910));
+                        Operation.DisplayPrompt(displayPrompt);
+                    }
+                }
+                catch (Exception exceptionMacroEnd)
+                {
+                    // The exception only turns the result into false. No message is shown
+                    // for it.
+                    exceptionMacroEnd.ToString();
+                    isRunSuccessful = false;
+                }
+
+                // Sits after the inner try/catch so the plane started by BeginZ is always
+                // ended, even when the build throws.
+                setPlane.End();
+                
+               
+            }
+            else
+            {
+                string displayPrompt = cS_Localization.GetText(EmbeddedStringLoader.GetString(16910));
+                Operation.DisplayPrompt(displayPrompt);
+                isRunSuccessful = false;
+            }
+
+
+            return isRunSuccessful;
+        }
+
 
         /// <summary>
         /// Uses a class and profile from the string table. Start and end are 10 apart along global
