@@ -9,6 +9,8 @@ using cyrarel;
 using pelnovel;
 
 using Tekla.Structures.Model;
+using Object = System.Object;
+using Boolean = System.Boolean;
 
 /// <summary>
 /// Shared base for exported nodes: identity (Id), report fields, typed links to children, and user
