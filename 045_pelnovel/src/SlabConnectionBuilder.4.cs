@@ -353,7 +353,7 @@ internal partial class SlabConnectionBuilder
 
 				// The corner order is recomputed in this plane, because the stored corners came
 				// from the part plane.
-				OrderPointsByZ(ref P3lM, ref P3lP, ref P3lH, ref P3lK);
+				SortPointsByHeight(ref P3lM, ref P3lP, ref P3lH, ref P3lK);
 
 				prt.Select();
 				s2 = prt.GetSolid();
@@ -377,10 +377,10 @@ internal partial class SlabConnectionBuilder
 
 				ArrayList listPointLine1 = new ArrayList();
 
-				CollectSolidIntersections(ref listPointLine1, s2.MaximumPoint.Y, val_cut2_ht, s2);
+				CollectSectionPoints(ref listPointLine1, s2.MaximumPoint.Y, val_cut2_ht, s2);
 
 				Point p1 = null, p2 = null;
-				FindXBounds(listPointLine1, ref p1, ref p2);
+				FindExtremePointsX(listPointLine1, ref p1, ref p2);
 
 				if(p1 != null && p2 != null)
 				{
@@ -392,7 +392,7 @@ internal partial class SlabConnectionBuilder
 					if (vectorDX.Z > 0) vectorDX *= -1;
 
 					double offsettopDestLine = Xlength.GetAngleBetween(vectorDX);
-					double cathetusTopDestLine = ComputeSlantLength(offsettopDestLine);
+					double cathetusTopDestLine = CalculateSlopeLength(offsettopDestLine);
 
 					// Both ends are pushed out by a length that depends on the angle between the
 					// edge and the part X axis. This lets the plate cover a slanted edge.
@@ -402,7 +402,7 @@ internal partial class SlabConnectionBuilder
 					PolyLinePoints1.Add(p1);
 					PolyLinePoints1.Add(p2);
 					ArrayList PolyLinePoints2 = new ArrayList(); PolyLinePoints2.Add(p1); PolyLinePoints2.Add(p2);
-					int pt1IndPolyLine = FindFirstAboveZeroIndex(lisOut1);
+					int pt1IndPolyLine = FindLastNegativeIndex(lisOut1);
 
 					ArrayList rightPointLisTemp = new ArrayList();
 					for (int i = 0; i < lisOut1.Count; i++)
@@ -429,11 +429,11 @@ internal partial class SlabConnectionBuilder
 
 					if (Xlength1 > Xlength2)
 					{
-						CreateContourPlate(PolyLinePoints1, prt, val_cut2_ht, Adabus);
+						CutPolygon(PolyLinePoints1, prt, val_cut2_ht, Adabus);
 					}
 					else
 					{
-						CreateContourPlate(PolyLinePoints2, prt, val_cut2_ht, Adabus);
+						CutPolygon(PolyLinePoints2, prt, val_cut2_ht, Adabus);
 					}
 				}
 
@@ -444,7 +444,7 @@ internal partial class SlabConnectionBuilder
 			{
 				sp.Begin(PlateP2, Vectorin2, VectorOut2);
 
-				OrderPointsByZ(ref P3lM, ref P3lP, ref P3lH, ref P3lK);
+				SortPointsByHeight(ref P3lM, ref P3lP, ref P3lH, ref P3lK);
 
 				prt.Select();
 				s2 = prt.GetSolid();
@@ -470,9 +470,9 @@ internal partial class SlabConnectionBuilder
 				// The bottom trim measures from MinimumPoint.Y + hb, while the top trim uses
 				// MaximumPoint.Y directly. The mid-plane is hb above the bottom minus 5, halved,
 				// mirroring the top.
-				CollectSolidIntersections(ref listPointLine2, s2.MinimumPoint.Y + val_cut2_hb, val_cut2_hb, s2);
+				CollectSectionPoints(ref listPointLine2, s2.MinimumPoint.Y + val_cut2_hb, val_cut2_hb, s2);
 
-				FindXBounds(listPointLine2, ref p1, ref p2);
+				FindExtremePointsX(listPointLine2, ref p1, ref p2);
 
 				if(p1 != null && p2 != null)
 				{
@@ -484,7 +484,7 @@ internal partial class SlabConnectionBuilder
 					if (vectorDX.Z > 0) vectorDX *= -1;
 
 					double offsetbotDestLine = Xlength2.GetAngleBetween(vectorDX);
-					double cathetusbotDestLine = ComputeSlantLength(offsetbotDestLine);
+					double cathetusbotDestLine = CalculateSlopeLength(offsetbotDestLine);
 
 					p1.X -= cathetusbotDestLine;
 					p2.X += cathetusbotDestLine;
@@ -492,7 +492,7 @@ internal partial class SlabConnectionBuilder
 					PolyLinePoints1.Add(p1);
 					PolyLinePoints1.Add(p2);
 					ArrayList PolyLinePoints2 = new ArrayList(); PolyLinePoints2.Add(p1); PolyLinePoints2.Add(p2);
-					int pt1IndPolyLine = FindFirstAboveZeroIndex(lisOut2);
+					int pt1IndPolyLine = FindLastNegativeIndex(lisOut2);
 
 					ArrayList rightPointLisTemp = new ArrayList();
 					for (int i = 0; i < lisOut2.Count; i++)
@@ -515,11 +515,11 @@ internal partial class SlabConnectionBuilder
 
 					if (Xlength1 > Xlength2n)
 					{
-						CreateContourPlate(PolyLinePoints1, prt, val_cut2_hb, Adabus);
+						CutPolygon(PolyLinePoints1, prt, val_cut2_hb, Adabus);
 					}
 					else
 					{
-						CreateContourPlate(PolyLinePoints2, prt, val_cut2_hb, Adabus);
+						CutPolygon(PolyLinePoints2, prt, val_cut2_hb, Adabus);
 					}
 				}
 				// Only the bottom branch clears the points before End.

@@ -366,11 +366,11 @@ internal partial class SlabConnectionBuilder
         double firstCutOffset = 0;
         double secondCutOffset = 0;
 
-        ComputeOffset(ref firstCutOffset, lowerIntersection, upperIntersection, firstSide, firstOffset);
-        ComputeOffset(ref secondCutOffset, lowerIntersection, upperIntersection, secondSide, secondOffset);
+        CalculateLevel(ref firstCutOffset, lowerIntersection, upperIntersection, firstSide, firstOffset);
+        CalculateLevel(ref secondCutOffset, lowerIntersection, upperIntersection, secondSide, secondOffset);
 
         ArrayList points = new ArrayList();
-        CollectPoints(ref points, pointMode);
+        AddReferencePoints(ref points, pointMode);
         ArrayList contourPlates = new ArrayList();
 
         // The extra work plane is begun only for plate cuts and only when cutsCB3 is 0, because
@@ -396,8 +396,8 @@ internal partial class SlabConnectionBuilder
 
             if (cutType == 0)
             {
-                CutBeam(point, topZ, firstCutOffset, leftValue, rightValue, firstHeight, part, true, firstSide, intersections);
-                CutBeam(point, topZ, secondCutOffset, leftValue, rightValue, secondHeight, part, false, secondSide, intersections);
+                CutBeamRecess(point, topZ, firstCutOffset, leftValue, rightValue, firstHeight, part, true, firstSide, intersections);
+                CutBeamRecess(point, topZ, secondCutOffset, leftValue, rightValue, secondHeight, part, false, secondSide, intersections);
             }
             else if (cutType == 1)
             {
@@ -406,8 +406,8 @@ internal partial class SlabConnectionBuilder
             }
             else if (cutType == 2)
             {
-                CutContourPlate(point, topZ, firstCutOffset, widthValue, width2Value, leftValue, rightValue, firstHeight, part, true, firstSide, intersections);
-                CutContourPlate(point, topZ, secondCutOffset, widthValue, width2Value, leftValue, rightValue, secondHeight, part, false, secondSide, intersections);
+                CutContourRecess(point, topZ, firstCutOffset, widthValue, width2Value, leftValue, rightValue, firstHeight, part, true, firstSide, intersections);
+                CutContourRecess(point, topZ, secondCutOffset, widthValue, width2Value, leftValue, rightValue, secondHeight, part, false, secondSide, intersections);
             }
         }
         if (cutType == 1)
@@ -463,7 +463,7 @@ internal partial class SlabConnectionBuilder
         //Calculate cut points for contour
 
         T3D.Point startPoint = null;
-        FindIntersectionPoint(ref startPoint, lowerIntersection, upperIntersection, direction, part, point, sideMode);
+        CalculateLevelPoint(ref startPoint, lowerIntersection, upperIntersection, direction, part, point, sideMode);
         direction.Normalize(offset);
 
         T3D.Point endPoint = new T3D.Point(startPoint.X + direction.X, startPoint.Y + direction.Y, startPoint.Z + direction.Z);
@@ -514,7 +514,7 @@ internal partial class SlabConnectionBuilder
             intersections = partSolid.Intersect(backPoint, forwardPoint);
 
             T3D.Point lowestPoint = null;
-            FindLowestPoint(ref lowestPoint, intersections);
+            FindHighestPoint(ref lowestPoint, intersections);
             startPoint = new T3D.Point(lowestPoint);
         }
 
@@ -532,12 +532,12 @@ internal partial class SlabConnectionBuilder
         ArrayList firstIntersections = new ArrayList();
         firstIntersections = partSolid.Intersect(corner1, new T3D.Point(corner2.X + backVector.X, middleY, corner2.Z + backVector.Z));
         T3D.Point firstExtraPoint = null;
-        FindLowestPoint(ref firstExtraPoint, firstIntersections);
+        FindHighestPoint(ref firstExtraPoint, firstIntersections);
 
         ArrayList secondIntersections = new ArrayList();
         secondIntersections = partSolid.Intersect(corner4, new T3D.Point(corner3.X + backVector.X, middleY, corner3.Z + backVector.Z));
         T3D.Point secondExtraPoint = null;
-        FindLowestPoint(ref secondExtraPoint, secondIntersections);
+        FindHighestPoint(ref secondExtraPoint, secondIntersections);
 
         ArrayList contour = new ArrayList();
         contour.Add(corner1);

@@ -84,19 +84,19 @@ internal partial class SlabConnectionBuilder
         points.AddRange(this.all);
         break;
       case 2:
-        points.Add(this.alo);
+        points.Add(this.basePoint);
         break;
       case 3:
-        points.AddRange(this.alm);
+        points.AddRange(this.centerPoints);
         break;
       case 4:
-        points.AddRange(this.aln);
+        points.AddRange(this.cutPoints);
         break;
       case 5:
-        points.AddRange(this.alp);
+        points.AddRange(this.distanceMarks1);
         break;
       case 6:
-        points.AddRange(this.alq);
+        points.AddRange(this.bottomPoints);
         break;
     }
   }
@@ -455,8 +455,9 @@ internal partial class SlabConnectionBuilder
 
   public void DeleteBeams()
   {
-    this.alr.Delete();
-    this.als.Delete();
-    this.alt.Delete();
+    // The three helper beams (the fields were named alr, als and alt here, which exist nowhere).
+    this.firstBeam.Delete();
+    this.secondBeam.Delete();
+    this.endMarkerBeam.Delete();
   }
 }

@@ -44,6 +44,7 @@ partial class SlabConnectionBuilder
     private double[] vertexZ             = new double[3 * ComponentLimits.ow];
     private TSG.Point[] vertexPoints = new TSG.Point[ComponentLimits.ov];
     private List<TSG.Point> outlinePoints = new List<TSG.Point>();
+    private List<TSG.Point> all = new List<TSG.Point>();
     private List<TSG.Point> centerPoints = new List<TSG.Point>();
     private List<TSG.Point> cutPoints = new List<TSG.Point>();
     private List<TSG.Point> distanceMarks1 = new List<TSG.Point>();
@@ -460,15 +461,15 @@ partial class SlabConnectionBuilder
         yot.Add(xsac);
 
 
-        // If the Y = 0 section is empty, all three sets are replaced by a single cut at the mid Y
-        // of the solid. The loop below then walks that result directly.
+        // If the Y = 0 section is empty, all three sets are replaced by a single set: the cut at the
+        // mid Y of the solid (held as the one set, as the loop below reads sets of outlines).
         if (((ArrayList)yot[0]).Count == 0)
         {
-            yot = pelnovel.Intersect.IntersectAllFaces(
+            yot = new ArrayList { pelnovel.Intersect.IntersectAllFaces(
                 pSolid, new TSG.Point(0,
                     (pSolid.MinimumPoint.Y + pSolid.MaximumPoint.Y) / 2, 0),
                 new TSG.Point(1000, (pSolid.MinimumPoint.Y +
-                    pSolid.MaximumPoint.Y) / 2, 0), new TSG.Point(0, (pSolid.MinimumPoint.Y + pSolid.MaximumPoint.Y) / 2, 1000));
+                    pSolid.MaximumPoint.Y) / 2, 0), new TSG.Point(0, (pSolid.MinimumPoint.Y + pSolid.MaximumPoint.Y) / 2, 1000)) };
         }
 
 

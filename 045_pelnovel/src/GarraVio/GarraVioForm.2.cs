@@ -581,9 +581,9 @@ namespace GarraVio
         {
             // Components may be null when the designer created no components, so it is checked
             // before disposing.
-            if (disposing && Components != null)
+            if (disposing && components != null)
             {
-                Components.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
