@@ -1190,7 +1190,10 @@ internal class PrestressedCableBuilder
         if (text == null || text.Length == 0)
             return result;
 
-        CultureInfo culture = new CultureInfo(StringLookup.LookupString(10963));
+        // The culture's name is the hidden string 10963; where that is no culture name the invariant
+        // culture is used.
+        CultureInfo culture = CultureInfo.InvariantCulture;
+        try { culture = new CultureInfo(StringLookup.LookupString(10963)); } catch (CultureNotFoundException) { }
         string[] parts;
         // When the looked-up text is present the list is split on commas; otherwise it is split on
         // spaces.

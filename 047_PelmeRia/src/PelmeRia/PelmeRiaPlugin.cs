@@ -12,7 +12,7 @@ using Tekla.Structures.Datatype;
 using Point = Tekla.Structures.Geometry3d.Point;
 using Line = Tekla.Structures.Geometry3d.Line;
 using LineSegment = Tekla.Structures.Geometry3d.LineSegment;
-using Polygon = Tekla.Structures.Geometry3d.Polygon; 
+using Polygon = Tekla.Structures.Model.Polygon; 
 using Beam = Tekla.Structures.Model.Beam;
 using Task = System.Threading.Tasks.Task;
 
@@ -74,27 +74,34 @@ namespace PelmeRia
                 {
                     return false;
                 }
-                model = new Model();
-                // The input holds one identifier from DefineInput; if that object is not a Beam,
-                // beam is null and the builder receives null.
-                Beam beam = model.SelectModelObject(list[0].GetInput() as Tekla.Structures.Identifier) as Beam;
-                WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
-                TransformationPlane currentTransformationPlane = workPlaneHandler.GetCurrentTransformationPlane();
-                // Runs before the builder, so the profile and class values are looked up and
-                // applied in the model once before any strands are made.
-                PrepareProfile();
-                builder = new PrestressedCableBuilder(ref data, ref model);
-                ArrayList messages = builder.BuildStrands(beam);
-                // Strand building may move the work plane, so the plane saved before the build is
-                // put back here, before messages are shown.
-                workPlaneHandler.SetCurrentTransformationPlane(currentTransformationPlane);
-                DisplayMessages(messages);
+                RunPermitted(list);
             }
             catch (Exception exception)
             {
                 Operation.DisplayPrompt(exception.Message);
             }
             return true;
+        }
+        /// <summary>
+        /// The work Run does once the permission check has passed.
+        /// </summary>
+        public void RunPermitted(List<InputDefinition> list)
+        {
+            model = new Model();
+            // The input holds one identifier from DefineInput; if that object is not a Beam,
+            // beam is null and the builder receives null.
+            Beam beam = model.SelectModelObject(list[0].GetInput() as Tekla.Structures.Identifier) as Beam;
+            WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
+            TransformationPlane currentTransformationPlane = workPlaneHandler.GetCurrentTransformationPlane();
+            // Runs before the builder, so the profile and class values are looked up and
+            // applied in the model once before any strands are made.
+            PrepareProfile();
+            builder = new PrestressedCableBuilder(ref data, ref model);
+            ArrayList messages = builder.BuildStrands(beam);
+            // Strand building may move the work plane, so the plane saved before the build is
+            // put back here, before messages are shown.
+            workPlaneHandler.SetCurrentTransformationPlane(currentTransformationPlane);
+            DisplayMessages(messages);
         }
         private StructuresData data;
         private Model model;
