@@ -832,49 +832,58 @@ namespace CS_Create_part_start_view_ML064
 
 			if (permission == true)
 			{
+				this.RunPermitted();
+			}
+		}
+
+		/// <summary>
+		/// The work DoWork does on permission: progress, the view of the picked part (WrtMainPart) and stopping the
+		/// picker thread.
+		/// </summary>
+		private void RunPermitted()
+		{
+			try
+			{
+				this.UpdateLabel(this.pk.GetText(ResourceStrings.GetString(36893)));
+
+				// The first tenth of the bar, 100 of 1000, is shown before any model work
+				// starts.
+				this.pl = this.pl + (this.pm / 10);
+				this.bgWorker.ReportProgress((int)this.pl);
+
+				this.WrtMainPart();
+
+				// The picker thread is aborted once the view is built, so each pick produces a
+				// single view.
+				Thread tempThread = this.partsPickerThread;
+
 				try
 				{
-					this.UpdateLabel(this.pk.GetText(ResourceStrings.GetString(36893)));
-
-					// The first tenth of the bar, 100 of 1000, is shown before any model work
-					// starts.
-					this.pl = this.pl + (this.pm / 10);
-					this.bgWorker.ReportProgress((int)this.pl);
-
-					this.WrtMainPart();
-
-					// The picker thread is aborted once the view is built, so each pick produces a
-					// single view.
-					Thread tempThread = this.partsPickerThread;
-
-					try
+					if (tempThread.ThreadState != System.Threading.ThreadState.Aborted)
 					{
-						if (tempThread.ThreadState != System.Threading.ThreadState.Aborted)
+						tempThread.Abort();
+
+						if (tempThread.IsAlive == true)
 						{
-							tempThread.Abort();
-
-							if (tempThread.IsAlive == true)
-							{
-								tempThread.Interrupt();
-							}
+							tempThread.Interrupt();
 						}
-						this.partsPickerThread = null;
 					}
-					catch
-					{
-					}
+					this.partsPickerThread = null;
+				}
+				catch
+				{
+				}
 
-				}
-				catch (Exception exc)
-				{
-					MessageBox.Show(exc.ToString());
-					this.bgWorker.ReportProgress(this.pbProg.Maximum);
-				}
-				finally
-				{
-					this.bgWorker.ReportProgress(this.pbProg.Maximum);
-					this.UpdateLabel(this.pk.GetText("Ready..."));
-				}
+			}
+			catch (Exception exc)
+			{
+				MessageBox.Show(exc.ToString());
+				this.bgWorker.ReportProgress(this.pbProg.Maximum);
+			}
+			finally
+			{
+				this.bgWorker.ReportProgress(this.pbProg.Maximum);
+				this.UpdateLabel(this.pk.GetText("Ready..."));
 			}
 		}
 
