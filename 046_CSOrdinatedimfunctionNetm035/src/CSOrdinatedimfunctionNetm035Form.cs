@@ -465,11 +465,17 @@ ES:kr4anbulk_mark";
             bool permissionGranted = security.ObtainPermission();
             if (permissionGranted)
             {
-                Tekla.Structures.Model.Operations.Operation.RunMacro(localLanguageFilePath);
-                _pickedCoordSystemPoints.Clear();
-                coordSystemPointsPickerThreads.Add(new System.Threading.Thread(new System.Threading.ThreadStart(pickCoordSystemPoints)));
-                coordSystemPointsPickerThreads[coordSystemPointsPickerThreads.Count - 1].Start();
+                PickAngleFromView();
             }
+        }
+
+        /// <summary>The work the "get angle from view" button does on permission.</summary>
+        private void PickAngleFromView()
+        {
+            Tekla.Structures.Model.Operations.Operation.RunMacro(localLanguageFilePath);
+            _pickedCoordSystemPoints.Clear();
+            coordSystemPointsPickerThreads.Add(new System.Threading.Thread(new System.Threading.ThreadStart(pickCoordSystemPoints)));
+            coordSystemPointsPickerThreads[coordSystemPointsPickerThreads.Count - 1].Start();
         }
 
         protected override void Dispose(bool disposing)

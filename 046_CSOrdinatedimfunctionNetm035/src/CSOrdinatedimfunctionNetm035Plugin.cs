@@ -257,47 +257,7 @@ namespace CS_Ordinate_dim_function_Net_m035
                 permitted = security.ObtainPermission();
                 if (permitted)
                 {
-                    // The input is stored only on the first run, and later runs reuse it.
-                    if (m_PluginInputDefinitionList == null)
-                    {
-                        m_PluginInputDefinitionList = input;
-                        data.SetInput(m_PluginInputDefinitionList);
-                    }
-                    if (data.IsValid)
-                    {
-                        View note_view = InputDefinitionFactory.GetView(m_PluginInputDefinitionList[0]) as View;
-                        Point start_point = InputDefinitionFactory.GetPoint(m_PluginInputDefinitionList[0]);
-                        Point end_point = InputDefinitionFactory.GetPoint(m_PluginInputDefinitionList[1]);
-                        OrdinateDimensionNoteType note_type = OrdinateDimensionNoteType.SLOPPED_DISTANCE;
-                        // NoteType 0 selects an angle note, and any other value selects a sloped
-                        // distance.
-                        if (data.NoteType == 0)
-                        {
-                            note_type = OrdinateDimensionNoteType.ANGLE;
-                        }
-                        else
-                        {
-                            note_type = OrdinateDimensionNoteType.SLOPPED_DISTANCE;
-                        }
-                        OrdinateDimensionLabelPosition label_position = OrdinateDimensionLabelPosition.TOP;
-                        // LabelPosition 0 is top and 1 is bottom. Any other value falls back to
-                        // middle.
-                        if (data.LabelPosition == 0)
-                        {
-                            label_position = OrdinateDimensionLabelPosition.TOP;
-                        }
-                        else if (data.LabelPosition == 1)
-                        {
-                            label_position = OrdinateDimensionLabelPosition.BOTTOM;
-                        }
-                        else
-                        {
-                            label_position = OrdinateDimensionLabelPosition.MIDDLE;
-                        }
-                        OrdinateDimensionNote note = new OrdinateDimensionNote(data.Setting2, data.Setting3, data.Setting1, start_point, end_point, data.Setting6, data.Setting7, data.Setting5, data.Setting4, note_type, label_position, data.Setting8);
-                        note.View = note_view;
-                        note.DrawNote();
-                    }
+                    RunPermitted(input);
                 }
             }
             catch (Exception)
@@ -305,6 +265,52 @@ namespace CS_Ordinate_dim_function_Net_m035
             }
             // Always reports success, even when permission is refused or drawing throws.
             return true;
+        }
+
+        /// <summary>The work Run does on permission: the note between the two picked points.</summary>
+        private void RunPermitted(List<InputDefinition> input)
+        {
+            // The input is stored only on the first run, and later runs reuse it.
+            if (m_PluginInputDefinitionList == null)
+            {
+                m_PluginInputDefinitionList = input;
+                data.SetInput(m_PluginInputDefinitionList);
+            }
+            if (data.IsValid)
+            {
+                View note_view = InputDefinitionFactory.GetView(m_PluginInputDefinitionList[0]) as View;
+                Point start_point = InputDefinitionFactory.GetPoint(m_PluginInputDefinitionList[0]);
+                Point end_point = InputDefinitionFactory.GetPoint(m_PluginInputDefinitionList[1]);
+                OrdinateDimensionNoteType note_type = OrdinateDimensionNoteType.SLOPPED_DISTANCE;
+                // NoteType 0 selects an angle note, and any other value selects a sloped
+                // distance.
+                if (data.NoteType == 0)
+                {
+                    note_type = OrdinateDimensionNoteType.ANGLE;
+                }
+                else
+                {
+                    note_type = OrdinateDimensionNoteType.SLOPPED_DISTANCE;
+                }
+                OrdinateDimensionLabelPosition label_position = OrdinateDimensionLabelPosition.TOP;
+                // LabelPosition 0 is top and 1 is bottom. Any other value falls back to
+                // middle.
+                if (data.LabelPosition == 0)
+                {
+                    label_position = OrdinateDimensionLabelPosition.TOP;
+                }
+                else if (data.LabelPosition == 1)
+                {
+                    label_position = OrdinateDimensionLabelPosition.BOTTOM;
+                }
+                else
+                {
+                    label_position = OrdinateDimensionLabelPosition.MIDDLE;
+                }
+                OrdinateDimensionNote note = new OrdinateDimensionNote(data.Setting2, data.Setting3, data.Setting1, start_point, end_point, data.Setting6, data.Setting7, data.Setting5, data.Setting4, note_type, label_position, data.Setting8);
+                note.View = note_view;
+                note.DrawNote();
+            }
         }
     }
 }

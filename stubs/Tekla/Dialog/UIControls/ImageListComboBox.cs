@@ -23,6 +23,7 @@ namespace Tekla.Structures.Dialog.UIControls
             Controls.Add(combo);
             combo.SelectedIndexChanged += (s, e) => { if (ImageListComboBoxSelectedIndexChanged != null) ImageListComboBoxSelectedIndexChanged(combo, e); };
             combo.DrawItem += DrawPicture;
+            combo.DropDown += (s, e) => Fill();
         }
 
         public ImageList ImageList
@@ -38,20 +39,26 @@ namespace Tekla.Structures.Dialog.UIControls
             }
         }
 
+        /// <summary>Adds the pictures the list got after it was given (a designer loads the list's stream afterwards).</summary>
+        private void Fill()
+        {
+            if (imageList != null) for (int i = combo.Items.Count; i < imageList.Images.Count; i++) combo.Items.Add(imageList.Images[i]);
+        }
+
         /// <summary>The number of pictures to choose from.</summary>
-        public int Count { get { return combo.Items.Count; } }
+        public int Count { get { Fill(); return combo.Items.Count; } }
 
         public int SelectedIndex
         {
             get { return combo.SelectedIndex; }
-            set { if (value >= -1 && value < combo.Items.Count) combo.SelectedIndex = value; }
+            set { Fill(); if (value >= -1 && value < combo.Items.Count) combo.SelectedIndex = value; }
         }
 
         /// <summary>The selected picture; setting one that is not an item leaves the selection.</summary>
         public object SelectedItem
         {
             get { return combo.SelectedItem; }
-            set { if (value != null && combo.Items.Contains(value)) combo.SelectedItem = value; }
+            set { Fill(); if (value != null && combo.Items.Contains(value)) combo.SelectedItem = value; }
         }
 
         public string DefaultValue { get; set; }
