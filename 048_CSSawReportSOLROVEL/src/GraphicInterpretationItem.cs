@@ -140,7 +140,9 @@ namespace CS_Saw_Report_SOLROVEL
             // Edges are scaled first and the size is taken from their difference, so rounding
             // happens once per value.
             int tmpWidth = Tools.ConvertDoubleToAccurateInteger(tmpR - tmpL);
-            int tmpHeight = Tools.ConvertDoubleToAccurateInteger(tmpT - tmpB);
+            // Bottom - Top: a Rectangle's Bottom lies at Y + Height (Top - Bottom gave a negative height, which moved
+            // the arc down by its height).
+            int tmpHeight = Tools.ConvertDoubleToAccurateInteger(tmpB - tmpT);
             int tmpX = Tools.ConvertDoubleToAccurateInteger(tmpL);
             // The scaled Top becomes the new Y.
             int tmpY = Tools.ConvertDoubleToAccurateInteger(tmpT);

@@ -320,7 +320,9 @@ namespace CS_Saw_Report_SOLROVEL
         /// </summary>
         private void countUsedArea(PictureContentPurposeType purpose)
         {
-            _usedGraphicArea = new AABB(new Point(double.MaxValue, double.MaxValue, 0.0), new Point(double.MinValue, double.MinValue, 0.0));
+            // Corners set as fields: the host stand-in's AABB constructor orders the corners, which would turn the
+            // inverted start box into one covering everything.
+            _usedGraphicArea = new AABB { MinPoint = new Point(double.MaxValue, double.MaxValue, 0.0), MaxPoint = new Point(double.MinValue, double.MinValue, 0.0) };
 
             foreach (GraphicInterpretationItem item in itemList)
             {

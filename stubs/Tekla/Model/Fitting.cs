@@ -7,6 +7,12 @@ namespace Tekla.Structures.Model
     {
         public Plane Plane { get; set; } = new Plane();
 
-        public override CoordinateSystem GetCoordinateSystem() { return new CoordinateSystem(Plane.Origin, Plane.AxisX, Plane.AxisY); }
+        /// <summary>As the host: the stored plane read in the current work plane (this object's plane while it is not stored).</summary>
+        public override CoordinateSystem GetCoordinateSystem()
+        {
+            var r = Record;
+            var p = r == null ? Plane : ((Fitting)Store.Load(r)).Plane;
+            return new CoordinateSystem(p.Origin, p.AxisX, p.AxisY);
+        }
     }
 }

@@ -88,9 +88,19 @@ namespace Tekla.Structures.Model
         {
             var plane = Store.Plane;
             var solid = StoredShape().ToSolid(plane);
-            if (Record != null) solid = CutByPlanes(solid);
+            if (Record != null && PlaneCutsOn()) solid = CutByPlanes(solid);
             if (Record != null) solid.CutSource = () => CutSolids(plane);
             return solid;
+        }
+
+        /// <summary>
+        /// Whether the model file has the line `Solids cutplanes=1`: then a part's solid is trimmed by its cut planes and
+        /// fittings. Without it (the default) solids are the untrimmed boxes and prisms, as before.
+        /// </summary>
+        static bool PlaneCutsOn()
+        {
+            return ModelFile.Current.Records.Any(r => string.Equals(r.Type, "Solids", StringComparison.OrdinalIgnoreCase)
+                                                      && r.Values.Any(kv => string.Equals(kv.Key, "cutplanes", StringComparison.OrdinalIgnoreCase) && kv.Value == "1"));
         }
 
         /// <summary>
