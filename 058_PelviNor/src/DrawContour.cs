@@ -33,6 +33,15 @@ namespace PelviNor
             DrawContour.mainForm = mainForm;
         }
 
+        /// <summary>
+        /// True while a dialog made this class's form: with none made (a run without the dialog) or after it was
+        /// closed, the form calls are skipped and only the bitmaps are drawn.
+        /// </summary>
+        static bool HasForm()
+        {
+            return mainForm != null && !mainForm.IsDisposed;
+        }
+
         public static void DrawImage(List<Tekla.Structures.Geometry3d.Point> roofContour, bool secondLayer)
         {
             // Bounds, rotation flag and coordinate lists are reset only for the first layer; a
@@ -172,7 +181,7 @@ namespace PelviNor
                 scaleX = 500d / contourHeight;
             }
 
-            mainForm.FillLists(true);
+            if (HasForm()) mainForm.FillLists(true);
 
             for (int i = 0; i < roofContour.Count; i++)
             {
@@ -208,7 +217,7 @@ namespace PelviNor
             fieldXs.Add(999);
             fieldYs.Add(999);
 
-            mainForm.SetCornerTypePositions(placeToPlacePoints);
+            if (HasForm()) mainForm.SetCornerTypePositions(placeToPlacePoints);
         }
 
         public static void PlaceFieldsForSecondLayer(Tekla.Structures.Geometry3d.Point first, Tekla.Structures.Geometry3d.Point second, string indexes)
@@ -276,17 +285,17 @@ namespace PelviNor
                 // The label is shifted 20 pixels right of the peak, and the form receives the
                 // unshifted position.
                 firstGraphics.DrawString(StringResources.GetString(15143) + (peakIndex + 1), drawFont, blackPen.Brush, new PointF(p1Y + 20, p1X));
-                mainForm.PlacePeakMark(p1Y, p1X, peakIndex, sides);
+                if (HasForm()) mainForm.PlacePeakMark(p1Y, p1X, peakIndex, sides);
                 return;
             }
 
             firstGraphics.DrawString(StringResources.GetString(15143) + (peakIndex + 1), drawFont, blackPen.Brush, new PointF(p1X + 20, p1Y));
-            mainForm.PlacePeakMark(p1X, p1Y, peakIndex, sides);
+            if (HasForm()) mainForm.PlacePeakMark(p1X, p1Y, peakIndex, sides);
         }
 
         public static void ClearSides()
         {
-            mainForm.ClearSides();
+            if (HasForm()) mainForm.ClearSides();
         }
 
         public static void DrawContourToGUI()
@@ -295,6 +304,9 @@ namespace PelviNor
             {
                 secondLayerIndexes = string.Empty;
             }
+
+            if (!HasForm())
+                return;
 
             // Judging by the loop below, list 0 goes to the first image and every later list to
             // the second; the third image gets only the contour.

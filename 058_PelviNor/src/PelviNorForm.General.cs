@@ -629,6 +629,42 @@ namespace PelviNor
         }
 
         /// <summary>
+        /// Picks the corner-type pictures for a preview corner (written for this build from its caller) and the
+        /// offsets from the corner to the picker's top-left. Only a corner that turns the way the outline runs on
+        /// screen (convex; the plugin orders the outline so that the preview runs clockwise, y down) gets pictures,
+        /// the others null, as ChangeRoofDirection gives a corner type only to corners whose triangle lies inside.
+        /// The list follows the way the corner points out: A up-left, B up-right, C down-right, D down-left; the
+        /// picker is put outside the corner on that side.
+        /// </summary>
+        private ImageList SelectPreviewImage(Point corner, Point next, Point previous, ref int dx, ref int dy)
+        {
+            long cross = (long)(corner.X - previous.X) * (next.Y - corner.Y) - (long)(corner.Y - previous.Y) * (next.X - corner.X);
+            if (cross <= 0)
+                return null;
+
+            // Sum of the two unit vectors from the neighbours to the corner: points away from the inside.
+            T3D.Vector fromPrevious = new T3D.Vector(corner.X - previous.X, corner.Y - previous.Y, 0);
+            T3D.Vector fromNext = new T3D.Vector(corner.X - next.X, corner.Y - next.Y, 0);
+            fromPrevious.Normalize();
+            fromNext.Normalize();
+            double outX = fromPrevious.X + fromNext.X;
+            double outY = fromPrevious.Y + fromNext.Y;
+
+            int width = cornerImages[0].Width;
+            int height = cornerImages[0].Height;
+            if (outY < 0)
+            {
+                dy = height;
+                dx = outX < 0 ? width : 0;
+                return outX < 0 ? cornerImageA : cornerImageB;
+            }
+
+            dy = 0;
+            dx = outX < 0 ? width : 0;
+            return outX < 0 ? cornerImageD : cornerImageC;
+        }
+
+        /// <summary>
         /// Moves the 90 x 60 box at (x1, y1) away from the box at (x2, y2) when they overlap. The
         /// new position is the other box's top-left corner plus a vector that points from its
         /// centre to this box's centre. That vector's length is half the box diagonal plus 20.

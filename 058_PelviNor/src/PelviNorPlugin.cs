@@ -70,43 +70,7 @@ namespace PelviNor
 				bool canRun = secret.ObtainPermission();
 				if (canRun)
 				{
-					Beam beam = new Beam();
-					beam.Class = StringResources.GetString(4702);
-					beam.StartPoint = new Point(0, 0, 0);
-					beam.EndPoint = new Point(10, 0, 0);
-					beam.Profile.ProfileString = StringResources.GetString(4693);
-					beam.Insert();
-					beam.Delete();
-
-					// When Run is called without a fresh pick, DefineInput has not run, so the
-					// stored input is read here instead.
-					if (input1 == null)
-					{
-						input1 = input;
-						builder.ReadInputPoints(input1, loc);
-					}
-
-					// At least three points are needed to enclose a roof outline.
-					if (builder.IsValid && builder.Points.Count > 2)
-					{
-						SetPlane sp = new SetPlane(new Model());
-						sp.AddList(builder.Points);
-						// The outline points are registered with the plane so they are transformed
-						// into the outline's local system and back again at End.
-						sp.Begin(Tools.GetCoordFromPointListPlus(builder.Points));
-
-						// Points are brought to counter-clockwise order before drawing and roof
-						// building.
-						if (Tools.IsClockwise(builder.Points))
-							builder.Points.Reverse();
-						DrawContour.DrawImage(builder.Points, false);
-
-						DrawContour.PlaceFields(builder.Points);
-
-						GenerateRoof();
-
-						sp.End();
-					}
+					RunPermitted(input);
 				}
 			}
 			catch (Exception ex)
@@ -115,6 +79,51 @@ namespace PelviNor
 			}
 
 			return true;
+		}
+
+
+		/// <summary>
+		/// The work Run does on permission (moved here from Run as it stood, nothing else changed).
+		/// </summary>
+		private void RunPermitted(List<InputDefinition> input)
+		{
+			Beam beam = new Beam();
+			beam.Class = StringResources.GetString(4702);
+			beam.StartPoint = new Point(0, 0, 0);
+			beam.EndPoint = new Point(10, 0, 0);
+			beam.Profile.ProfileString = StringResources.GetString(4693);
+			beam.Insert();
+			beam.Delete();
+
+			// When Run is called without a fresh pick, DefineInput has not run, so the
+			// stored input is read here instead.
+			if (input1 == null)
+			{
+				input1 = input;
+				builder.ReadInputPoints(input1, loc);
+			}
+
+			// At least three points are needed to enclose a roof outline.
+			if (builder.IsValid && builder.Points.Count > 2)
+			{
+				SetPlane sp = new SetPlane(new Model());
+				sp.AddList(builder.Points);
+				// The outline points are registered with the plane so they are transformed
+				// into the outline's local system and back again at End.
+				sp.Begin(Tools.GetCoordFromPointListPlus(builder.Points));
+
+				// Points are brought to counter-clockwise order before drawing and roof
+				// building.
+				if (Tools.IsClockwise(builder.Points))
+					builder.Points.Reverse();
+				DrawContour.DrawImage(builder.Points, false);
+
+				DrawContour.PlaceFields(builder.Points);
+
+				GenerateRoof();
+
+				sp.End();
+			}
 		}
 
 
