@@ -146,7 +146,8 @@ namespace CS_Steel_Frame_Export_ZALSATRO
             data.MainMemberId = assembly.GetMainPart().Identifier.ID;
             var assemblyMark = "";
 
-            assembly.GetReportProperty("strAssemblyMark", ref assemblyMark);
+            // The assembly position mark (this read "strAssemblyMark", no report property: every mark was empty).
+            assembly.GetReportProperty("ASSEMBLY_POS", ref assemblyMark);
 
             data.AssemblyMark = assemblyMark;
 
@@ -272,6 +273,9 @@ namespace CS_Steel_Frame_Export_ZALSATRO
 
         private void AddMachineCommands(Beam beam, AlbenorBeam albenorBeam, int count)
         {
+            // The beam is read in the global plane (the previous line left its own plane current).
+            ResetWorkplaneToModelOrigin();
+            beam.Select();
             var maximumMemberDimension = GetMaximumMemberDimension(beam);
             var beamSolid = beam.GetSolid();
 
@@ -280,7 +284,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO
             SetWorkplaneAtBeamPoint1(beam, beamSolid);
 
             // The beam is selected again so that the next GetSolid is taken in the new workplane.
-            // The solid from line 246 was only used to find the minimum X.
+            // (SetWorkplaneAtBeamPoint1 reads the minimum X from the solid in the beam's own plane.)
             beam.Select();
             var solidAfterCutPlanes = beam.GetSolid();
 
@@ -553,11 +557,15 @@ namespace CS_Steel_Frame_Export_ZALSATRO
             var tp1 = new TransformationPlane(startPoint, coordinateSystem.AxisX, coordinateSystem.AxisY);
 
             _model.GetWorkPlaneHandler().SetCurrentTransformationPlane(tp1);
+            b.Select();
+            beamSolid = b.GetSolid();
 
-            // This plane is given in the coordinates of the beam plane set just above, so only the
-            // origin moves, along local X to the solid's minimum. The axes stay those of the beam.
-            var tp = new TransformationPlane(new Point(beamSolid.MinimumPoint.X, 0, 0), new Vector(1, 0, 0),
-                new Vector(0, 1, 0));
+            // A plane is given in global coordinates: the beam's plane with only the origin moved,
+            // along the beam's X to the solid's minimum read in the beam's plane just above. (This
+            // gave the moved origin and global axes as if relative to the beam's plane, so members
+            // not along global X got other lengths and tool positions.)
+            var tp = new TransformationPlane(startPoint + beamSolid.MinimumPoint.X * coordinateSystem.AxisX.GetNormal(),
+                coordinateSystem.AxisX, coordinateSystem.AxisY);
             _model.GetWorkPlaneHandler().SetCurrentTransformationPlane(tp);
         }
 
@@ -646,10 +654,11 @@ namespace CS_Steel_Frame_Export_ZALSATRO
                 var beamMark = "";
 
                 beam.GetReportProperty("ASSEMBLY.ID", ref assemblyId);
-                beam.GetReportProperty("PART_POS", ref beamMark);
+                beam.GetReportProperty("TYPE", ref beamMark);
 
-                // Only parts whose PART_POS report value is BEAM or POLYBEAM, compared
-                // case-insensitively, are exported. All other selected parts are skipped.
+                // Only parts whose TYPE report value is BEAM or POLYBEAM, compared
+                // case-insensitively, are exported (this read PART_POS, a part's position mark, which is never
+                // BEAM: nothing was exported). All other selected parts are skipped.
                 if (string.Compare(beamMark, "BEAM", true) != 0 && string.Compare(beamMark, "POLYBEAM", true) != 0) continue;
 
                 GetBeamMembers(beam, assemblyId);

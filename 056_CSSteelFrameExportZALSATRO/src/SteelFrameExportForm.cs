@@ -14,6 +14,7 @@ using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
 using Color = System.Drawing.Color;
 using Filter = pelnovel.Filter;
+using ModelObjectSelector = Tekla.Structures.Model.UI.ModelObjectSelector;
 using Operation = Tekla.Structures.Model.Operations.Operation;
 
 namespace CS_Steel_Frame_Export_ZALSATRO

@@ -16,7 +16,7 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Add(object Template)
         {
             Workbook book = new Workbook();
-            book.Sheets.Add(new _Worksheet(book));
+            book.Sheets.Add(new _Worksheet(book) { Name = "Sheet1" });
             open.Add(book);
             return book;
         }
@@ -27,7 +27,7 @@ namespace Microsoft.Office.Interop.Excel
             using (ExcelPackage package = new ExcelPackage(new FileInfo(Filename)))
                 foreach (ExcelWorksheet worksheet in package.Workbook.Worksheets)
                 {
-                    _Worksheet sheet = new _Worksheet(book);
+                    _Worksheet sheet = new _Worksheet(book) { Name = worksheet.Name };
                     if (worksheet.Dimension != null)
                         for (int r = worksheet.Dimension.Start.Row; r <= worksheet.Dimension.End.Row; r++)
                             for (int c = worksheet.Dimension.Start.Column; c <= worksheet.Dimension.End.Column; c++)

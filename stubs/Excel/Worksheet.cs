@@ -26,6 +26,8 @@ namespace Microsoft.Office.Interop.Excel
         public Range Cells { get { return new Range(this, 1, 1, MaxRows, MaxColumns, RangeView.Cells); } }
         public Range Columns { get { return new Range(this, 1, 1, MaxRows, MaxColumns, RangeView.Columns); } }
         public WorksheetRange Range { get; private set; }
+        /// <summary>The sheet's tab name (a new sheet: "Sheet1"; a read workbook: the name it was saved with).</summary>
+        public string Name { get; set; }
 
         public Range UsedRange
         {

@@ -10,7 +10,7 @@ namespace Tekla.Structures.Model
     /// <summary>
     /// Computed: ID, GUID, NAME, PROFILE, MATERIAL, CLASS, FINISH, LENGTH, WIDTH, HEIGHT, START_X..END_Z, VOLUME,
     /// WEIGHT (volume x the catalog density, kg/m3), COG_X..Z, BOUNDING_BOX_MIN_X..BOUNDING_BOX_MAX_Z (global mm),
-    /// PART_POS / ASSEMBLY_POS (prefix and start number), and through prefixes ASSEMBLY., CAST_UNIT., MAINPART.,
+    /// PART_POS / ASSEMBLY_POS (prefix and start number), TYPE (a part's API class in capitals: BEAM, POLYBEAM), and through prefixes ASSEMBLY., CAST_UNIT., MAINPART.,
     /// PART., PROFILE. (catalog values, HEIGHT, WIDTH, TYPE), MATERIAL. (catalog values), USERDEFINED. (user
     /// properties), PROJECT. (project info). A `REPORT:NAME=value` in the object's record gives any other name, and
     /// wins over a computed position mark.
@@ -107,6 +107,7 @@ namespace Tekla.Structures.Model
                     case "FINISH": return part.Finish;
                     case "PART_POS": return part.PartNumber.Prefix + part.PartNumber.StartNumber;
                     case "PART_PREFIX": return part.PartNumber.Prefix;
+                    case "TYPE": return part.GetType().Name.ToUpperInvariant();
                     case "ASSEMBLY_POS": case "ASSEMBLY_PREFIX": case "CAST_UNIT_POS":
                         { var a = part.GetAssembly(); return a == null ? null : Computed(a, a.Record, upper == "CAST_UNIT_POS" ? "ASSEMBLY_POS" : upper); }
                 }
