@@ -9,6 +9,8 @@ using Tekla.Structures.Model;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
+using Constants = CS_GARVEFEN_Export_GALSANEX.Constants; // pelnovel has a Constants too: the exporter's is meant
+using Boolean = System.Boolean; // the host API has a Boolean class too
 
 class ModelFileExporter
 {
@@ -73,7 +75,7 @@ class ModelFileExporter
 
   public void ExportPart(Tekla.Structures.Model.Part p, String planName, int matchIDUsed)
   {
-    FileNameGenerator fng = new FileNameGenerator(p, planName, matchIDUsed);
+    CS_Advanced_Model_Labels.FileNameGenerator fng = new CS_Advanced_Model_Labels.FileNameGenerator(p, planName, matchIDUsed);
 
     String exportFN = fng.GetExportFileName();
 

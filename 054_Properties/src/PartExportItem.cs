@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using pelnovel;
 using static pelnovel.Intersect;
+using Constants = CS_GARVEFEN_Export_GALSANEX.Constants; // pelnovel has a Constants too: the exporter's is meant
 
 
 internal class PartExportItem
@@ -644,8 +645,9 @@ internal class PartExportItem
 
                         // zVal starts as the origin of the current plane, raised to the minimum Z
                         // of the solid. The Z is read again after each change of plane, because
-                        // the value depends on the current plane.
-                        TSG.Vector zVal = new TSG.Vector(0, 0, assemblyPart.GetSolid().MinimumPoint.Z);
+                        // the value depends on the current plane. It is a point (it was a Vector, which
+                        // SetPlane carries as a direction, so the origin lost the plane's offset).
+                        TSG.Point zVal = new TSG.Point(0, 0, assemblyPart.GetSolid().MinimumPoint.Z);
                         finalPlane.AddPoints(zVal);
 
                         assemblyPart.Select();
