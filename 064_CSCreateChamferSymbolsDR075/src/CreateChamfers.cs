@@ -194,6 +194,8 @@ namespace CS_Create_Chamfer_Symbols_DR075
             if (drawings.Count == 0)
             {
                 warnings.Add(localization.GetText("CHASE_WARNING_NODRAWINGS"));
+                // Mended: this path too must end in RestoreSymbolFile (it left the temporary file behind).
+                RestoreSymbolFile();
                 return false;
             }
 
@@ -538,6 +540,8 @@ namespace CS_Create_Chamfer_Symbols_DR075
                     Symbol current = partSymbols.Current as Symbol;
                     if (current == null)
                         continue;
+                    // Mended: reset per symbol, or an untagged symbol took the previous symbol's values and was deleted.
+                    defaultMode = ""; userID = 0;
                     current.Select();
                     current.GetUserProperty("DEFAULT_MODE", ref defaultMode);
                     if (!"PART_SYMBOL".Equals(defaultMode))
