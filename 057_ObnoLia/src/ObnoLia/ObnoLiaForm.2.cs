@@ -268,12 +268,12 @@ namespace ObnoLia
 			this.okApplyModifyGetOnOffCancel1.Name = ResourceStrings.LookupString(18457);
 			this.okApplyModifyGetOnOffCancel1.Size = new System.Drawing.Size(960, 29);
 			this.okApplyModifyGetOnOffCancel1.TabIndex = 19;
-			this.okApplyModifyGetOnOffCancel1.OkClicked += new System.EventHandler(this.OkClick);
-			this.okApplyModifyGetOnOffCancel1.ApplyClicked += new System.EventHandler(this.ApplyClick);
-			this.okApplyModifyGetOnOffCancel1.ModifyClicked += new System.EventHandler(this.ModifyClick);
-			this.okApplyModifyGetOnOffCancel1.GetClicked += new System.EventHandler(this.GetClick);
-			this.okApplyModifyGetOnOffCancel1.OnOffClicked += new System.EventHandler(this.OnOffClick);
-			this.okApplyModifyGetOnOffCancel1.CancelClicked += new System.EventHandler(this.CancelClick);
+			this.okApplyModifyGetOnOffCancel1.OkClicked += new System.EventHandler(this.OkClicked);
+			this.okApplyModifyGetOnOffCancel1.ApplyClicked += new System.EventHandler(this.ApplyClicked);
+			this.okApplyModifyGetOnOffCancel1.ModifyClicked += new System.EventHandler(this.ModifyClicked);
+			this.okApplyModifyGetOnOffCancel1.GetClicked += new System.EventHandler(this.GetClicked);
+			this.okApplyModifyGetOnOffCancel1.OnOffClicked += new System.EventHandler(this.OnOffClicked);
+			this.okApplyModifyGetOnOffCancel1.CancelClicked += new System.EventHandler(this.CancelClicked);
 			// 
 			// tabControl1
 			// 
@@ -1219,7 +1219,7 @@ namespace ObnoLia
 			this.imageListComboBox1.Size = new System.Drawing.Size(220, 71);
 			this.imageListComboBox1.TabIndex = 3;
 			this.imageListComboBox1.ToolTipText = "";
-			this.imageListComboBox1.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox1_ImageListComboBoxSelectedIndexChanged);
+			this.imageListComboBox1.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox1_SelectedIndexChanged);
 			// 
 			// imageList2
 			// 
@@ -1248,7 +1248,7 @@ namespace ObnoLia
 			this.imageListComboBox2.Size = new System.Drawing.Size(220, 71);
 			this.imageListComboBox2.TabIndex = 4;
 			this.imageListComboBox2.ToolTipText = "";
-			this.imageListComboBox2.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox2_ImageListComboBoxSelectedIndexChanged);
+			this.imageListComboBox2.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox2_SelectedIndexChanged);
 			// 
 			// imageList3
 			// 
@@ -1469,7 +1469,7 @@ namespace ObnoLia
 			this.diaphragm_cbb.Size = new System.Drawing.Size(275, 61);
 			this.diaphragm_cbb.TabIndex = 149;
 			this.diaphragm_cbb.ToolTipText = "";
-			this.diaphragm_cbb.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.diaphragm_cbb_ImageListComboBoxSelectedIndexChanged);
+			// This build: its selection handler (diaphragm_cbb_ImageListComboBoxSelectedIndexChanged) is in no version of the code: not wired.
 			// 
 			// imageList1
 			// 
@@ -1783,7 +1783,7 @@ namespace ObnoLia
 			this.materialCatalog1.SelectedMaterial = "";
 			this.materialCatalog1.Size = new System.Drawing.Size(35, 27);
 			this.materialCatalog1.TabIndex = 124;
-			this.materialCatalog1.SelectionDone += new System.EventHandler(this.materialCatalog1_SelectionDone);
+			this.materialCatalog1.SelectionDone += new System.EventHandler(this.materialCatalog1_SelectClicked);
 			// 
 			// textBox9
 			// 
@@ -2438,7 +2438,7 @@ namespace ObnoLia
 			this.profileCatalog1.SelectedProfile = "";
 			this.profileCatalog1.Size = new System.Drawing.Size(40, 27);
 			this.profileCatalog1.TabIndex = 119;
-			this.profileCatalog1.SelectionDone += new System.EventHandler(this.profileCatalog1_SelectionDone);
+			this.profileCatalog1.SelectionDone += new System.EventHandler(this.profileCatalog1_SelectClicked);
 			// 
 			// label158
 			// 
@@ -2792,7 +2792,7 @@ namespace ObnoLia
 			this.profileCatalog2.SelectedProfile = "";
 			this.profileCatalog2.Size = new System.Drawing.Size(40, 27);
 			this.profileCatalog2.TabIndex = 73;
-			this.profileCatalog2.SelectionDone += new System.EventHandler(this.profileCatalog2_SelectionDone);
+			this.profileCatalog2.SelectionDone += new System.EventHandler(this.profileCatalog2_SelectClicked);
 			// 
 			// label165
 			// 
@@ -2993,7 +2993,7 @@ namespace ObnoLia
 			this.imageListComboBox3.Size = new System.Drawing.Size(84, 70);
 			this.imageListComboBox3.TabIndex = 2;
 			this.imageListComboBox3.ToolTipText = "";
-			this.imageListComboBox3.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox3_ImageListComboBoxSelectedIndexChanged);
+			this.imageListComboBox3.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox3_SelectedIndexChanged);
 			// 
 			// imageList4
 			// 
@@ -3022,7 +3022,7 @@ namespace ObnoLia
 			this.imageListComboBox4.Size = new System.Drawing.Size(84, 70);
 			this.imageListComboBox4.TabIndex = 1;
 			this.imageListComboBox4.ToolTipText = "";
-			this.imageListComboBox4.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox4_ImageListComboBoxSelectedIndexChanged);
+			this.imageListComboBox4.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.imageListComboBox4_SelectedIndexChanged);
 			// 
 			// imageList5
 			// 
@@ -3163,7 +3163,7 @@ namespace ObnoLia
 			this.KeyPreview = true;
 			this.Name = ResourceStrings.LookupString(21301);
 			this.Text = ResourceStrings.LookupString(21271);
-			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ObnoLiaForm_KeyPress);
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TabKeyPress);
 			this.tableLayoutPanel1.ResumeLayout(false);
 			this.tabControl1.ResumeLayout(false);
 			this.tabPage1.ResumeLayout(false);

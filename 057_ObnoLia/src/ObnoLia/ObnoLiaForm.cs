@@ -25,7 +25,9 @@ namespace ObnoLia
 		private TabPage tabPage1;
 		private TextBox textBox1;
 		private TabPage tabPage2;
-		private Label versionLabel;
+		// This build: versionLabel, label8-15, comboBox10, textBox43/47/48, checkBox64/65 and imageListComboBox5 are read
+		// by the code but not created by the designer's version (ObnoLiaForm.2.cs): they are created here, unplaced.
+		private Label versionLabel = new Label();
 		private Label label1;
 		private Label label2;
 		private PictureBox pictureBox1;
@@ -62,8 +64,8 @@ namespace ObnoLia
 		private CheckBox checkBox11;
 		private CheckBox checkBox12;
 		private CheckBox checkBox13;
-		private Label label8;
-		private Label label9;
+		private Label label8 = new Label();
+		private Label label9 = new Label();
 		private TextBox textBox7;
 		private CheckBox checkBox14;
 		private TextBox textBox8;
@@ -71,20 +73,20 @@ namespace ObnoLia
 		private CheckBox checkBox15;
 		private TextBox textBox10;
 		private CheckBox checkBox16;
-		private Label label10;
-		private Label label11;
+		private Label label10 = new Label();
+		private Label label11 = new Label();
 		private TextBox textBox11;
 		private CheckBox checkBox17;
 		private TextBox textBox12;
 		private CheckBox checkBox18;
-		private Label label12;
-		private Label label13;
+		private Label label12 = new Label();
+		private Label label13 = new Label();
 		private TextBox textBox13;
 		private CheckBox checkBox19;
 		private TextBox textBox14;
 		private CheckBox checkBox20;
-		private Label label14;
-		private Label label15;
+		private Label label14 = new Label();
+		private Label label15 = new Label();
 		private Label label16;
 		private Label label17;
 		private Label label18;
@@ -159,7 +161,7 @@ namespace ObnoLia
 		private CheckBox checkBox44;
 		private ComboBox comboBox9;
 		private CheckBox checkBox45;
-		private ComboBox comboBox10;
+		private ComboBox comboBox10 = new ComboBox();
 		private CheckBox checkBox46;
 		private TabPage tabPage4;
 		private CheckBox checkBox47;
@@ -202,7 +204,7 @@ namespace ObnoLia
 		private Label label46;
 		private Label label47;
 		private Label label48;
-		private TextBox textBox43;
+		private TextBox textBox43 = new TextBox();
 		private CheckBox checkBox60;
 		private Label label49;
 		private TextBox textBox44;
@@ -212,14 +214,14 @@ namespace ObnoLia
 		private CheckBox checkBox63;
 		private TextBox textBox46;
 		private Label label50;
-		private ImageListComboBox imageListComboBox5;
+		private ImageListComboBox imageListComboBox5 = new ImageListComboBox();
 		private ImageList imageList5;
 		private PictureBox pictureBox4;
-		private TextBox textBox47;
-		private CheckBox checkBox64;
+		private TextBox textBox47 = new TextBox();
+		private CheckBox checkBox64 = new CheckBox();
 		private Label label51;
-		private TextBox textBox48;
-		private CheckBox checkBox65;
+		private TextBox textBox48 = new TextBox();
+		private CheckBox checkBox65 = new CheckBox();
 		private Label label52;
 		private Label label53;
 		private PictureBox pictureBox5;
@@ -743,7 +745,7 @@ namespace ObnoLia
 			new UIHelp(this, this.helpProvider1, this.saveLoad1, ResourceStrings.LookupString(18839));
 			this.localization = new PrivoRix(ResourceStrings.LookupString(18834));
 			this.localization.Localize(this);
-			this.versionLabel.Text = Constants.GetProtectedVersion();
+			this.versionLabel.Text = pelnovel.Constants.GetProtectedVersion();
 			// The model must be created before LoadAttributeFiles, which reads its path through
 			// GetInfo.
 			this.model = new TSM.Model();

@@ -116,7 +116,7 @@ namespace ObnoLia
                     // end from coinciding with it.
                     if (Compare.LT(jList[0].X, MPl.X))
                     {
-                        if (Object.Equals(jList[1], MPl))
+                        if (object.Equals(jList[1], MPl))
                         {
                             // Example: with [0]=(0,0) and [1]=(10,0) equal to MPl, [1] moves to
                             // (20,0) and [0] becomes (10,0).
@@ -130,7 +130,7 @@ namespace ObnoLia
                     if (jList.Count > 7)
                         if (Compare.LT(jList[2].X, MPlSec.X))
                         {
-                            if (Object.Equals(jList[3], MPlSec))
+                            if (object.Equals(jList[3], MPlSec))
                             {
                                 Vector toMove2 = new Vector(jList[3] - jList[2]);
                                 jList[3] += toMove2;
@@ -172,7 +172,7 @@ namespace ObnoLia
                     {
                         // Here the penultimate point is pushed back away from the end by one
                         // segment length when it already equals MPr.
-                        if (Object.Equals(jList[jList.Count - 2], MPr))
+                        if (object.Equals(jList[jList.Count - 2], MPr))
                         {
                             Vector toMove = new Vector(jList[jList.Count - 2] - jList[jList.Count - 1]);
                             jList[jList.Count - 2] += toMove;
@@ -182,7 +182,7 @@ namespace ObnoLia
                     if (jList.Count > 7)
                         if (Compare.GT(jList[jList.Count - 3].X, MPrSec.X))
                         {
-                            if (Object.Equals(jList[jList.Count - 4], MPrSec))
+                            if (object.Equals(jList[jList.Count - 4], MPrSec))
                             {
                                 Vector toMove = new Vector(jList[jList.Count - 4] - jList[jList.Count - 3]);
                                 jList[jList.Count - 4] += toMove;

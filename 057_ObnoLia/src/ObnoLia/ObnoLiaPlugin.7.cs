@@ -14,8 +14,7 @@ using TS = Tekla.Structures;
 using Tekla.Structures.Model.UI;
 using Tekla.Structures.Solid;
 using Tekla.Structures.Geometry3d;
-using Constants = Tekla.Structures.Geometry3d.Constants;
-using p079_GeneralFunctions;
+using Constants = ObnoLia.Constants;
 
 
 namespace ObnoLia

@@ -11,7 +11,7 @@ using PART = Tekla.Structures.Model.Part;
 using BEAM = Tekla.Structures.Model.Beam;
 using CPlate = Tekla.Structures.Model.ContourPlate;
 using TSMUI = Tekla.Structures.Model.UI;
-using Cnst = Constants;
+using Cnst = ObnoLia.Constants;
 using pelnovel;
 
 namespace ObnoLia
@@ -618,12 +618,12 @@ namespace ObnoLia
 			if (settings.LeftMainObjects != 6)
 				mainObjFirstDimension = LeftMainObjList;
 			else
-				mainObjFirstDimension = GetContourPoints((ModelObject)LeftMainFillerObject);
+				mainObjFirstDimension = GetContourPoints(LeftMainFillerObject);
 
 			if (settings.RightMainObjects != 6)
 				mainObjSecondDimension = RightMainObjList;
 			else
-				mainObjSecondDimension = GetContourPoints((ModelObject)RightMainFillerObject);
+				mainObjSecondDimension = GetContourPoints(RightMainFillerObject);
 
 			SetPlane csPlane = new SetPlane(model);
 

@@ -727,7 +727,7 @@ namespace MelmeNo
 		{
 			string currOpName = String.Empty;
 
-			if (this.dialogData.SourceType == ElrenoConstants.SourceOfOperationName.PART_NAME)
+			if (this.dialogData.SourceType == ElrenoConstants.SourceOfOperationName.BOOLEAN_PART_NAME)
 			{
 				currOpName = operativePart.Name.ToUpper();
 			}
