@@ -670,7 +670,7 @@ namespace ZendaTix
                 }
 
                 //CS_Drawing_Toolbars_yyyy.xml toolbar file
-                destinationFullName = Path.Combine(path, string.Format("reg\\{0}", string.Format("CS_All_Toolbars_TS{0}.reg", tsSetup.VersionZipName.Replace(".", ""))));
+                destinationFullName = Path.Combine(path, "reg", string.Format("{0}", string.Format("CS_All_Toolbars_TS{0}.reg", tsSetup.VersionZipName.Replace(".", ""))));
                 if (!Directory.Exists(Path.GetDirectoryName(destinationFullName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(destinationFullName));
@@ -687,7 +687,7 @@ namespace ZendaTix
                     resource.CopyTo(stream);
                 }
                 //CS_Model_Toolbars_yyyy.xml toolbar file
-                destinationFullName = Path.Combine(path, string.Format("reg\\{0}", string.Format("CS_Remove_Toolbars_TS{0}.reg", tsSetup.VersionZipName.Replace(".", ""))));
+                destinationFullName = Path.Combine(path, "reg", string.Format("{0}", string.Format("CS_Remove_Toolbars_TS{0}.reg", tsSetup.VersionZipName.Replace(".", ""))));
                 if (!Directory.Exists(Path.GetDirectoryName(destinationFullName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(destinationFullName));
@@ -705,14 +705,14 @@ namespace ZendaTix
 
 
                 //Ionic.Zip DLL file
-                destinationFullName = Path.Combine(path, "Ionic.Zip.dll");
+                destinationFullName = Path.Combine(path, "DotNetZip.dll");
                 if (!Directory.Exists(Path.GetDirectoryName(destinationFullName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(destinationFullName));
                 }
 
                 resourceFileName = string.Empty;
-                resourceFileName = GetCaseSensitiveResourceFileName("Ionic.Zip.dll", clsEnums.EResourceType.DLL);
+                resourceFileName = GetCaseSensitiveResourceFileName("DotNetZip.dll", clsEnums.EResourceType.DLL); // Ionic.Zip is the package DotNetZip, whose assembly is DotNetZip.dll
                 resource = assembly.GetManifestResourceStream(string.Format("ZendaTix.Resources.dll.{0}", resourceFileName));
                 // The zip library DLL is written next to the copied exe, so the relaunched copy in
                 // the installer folder can load it.

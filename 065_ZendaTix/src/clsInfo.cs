@@ -119,7 +119,7 @@ namespace ZendaTix
 		/// </summary>
 		public static void ReadAIL(string path)
 		{
-			string strFileAIL = Path.Combine(path, @"trans\ZendaTix.ail");
+			string strFileAIL = Path.Combine(path, "trans", "ZendaTix.ail"); // "\" is no folder separator under Mono
 			FileInfo fi = new FileInfo(strFileAIL);
 			if (fi.Exists)
 			{

@@ -36,11 +36,11 @@ namespace ZendaTix
 
         #region " DLL IMPORT "
 
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        // kernel32 is not there under Mono: the stand-in Kernel32Ini reads the INI text.
+        private static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath) { return Kernel32Ini.Kernel32.GetPrivateProfileString(section, key, def, retVal, size, filePath); }
 
-        [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string Section, string Key, string Value, string FilePath);
+        // kernel32 is not there under Mono: the stand-in Kernel32Ini writes the INI text.
+        private static long WritePrivateProfileString(string Section, string Key, string Value, string FilePath) { return Kernel32Ini.Kernel32.WritePrivateProfileString(Section, Key, Value, FilePath); }
 
         #endregion
 
@@ -639,7 +639,7 @@ namespace ZendaTix
             {
                 _parent.LogWriter.WriteLineLog(string.Format("Installation process started - Action: {0}, Date: {1}, Time: {2}", action.ToString(), DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString()));
 
-                string iniInstallPath = Path.Combine(_parent.WindowsInstallerPath, "backupData\\InstallPath.ini");
+                string iniInstallPath = Path.Combine(_parent.WindowsInstallerPath, "backupData", "InstallPath.ini");
                 
                 _parent.LogWriter.WriteLineLog(string.Format("iniInstallPath: {0}", iniInstallPath));
 
@@ -664,7 +664,7 @@ namespace ZendaTix
 
                 // Same file as iniInstallPath; it is read again here to get the saved paths
                 // independently of the action.
-                string iniInstallPathFullTekla = Path.Combine(_parent.WindowsInstallerPath, "backupData\\InstallPath.ini");
+                string iniInstallPathFullTekla = Path.Combine(_parent.WindowsInstallerPath, "backupData", "InstallPath.ini");
                 _parent.LogWriter.WriteLineLog(string.Format("Full path INI: {0}", iniInstallPathFullTekla));
 
                 string installPathIni = ReadFromIniFile(_tsSetup.RegisterVersion, "InstallationPath", iniInstallPathFullTekla);
@@ -1124,7 +1124,7 @@ namespace ZendaTix
                     {
                         //Copy to backup process
 
-                        string newFilefullName = file.FullName.ToLower().Replace(backupInfoDirPath.ToLower(), newFiles.FullName.ToLower());
+                        string newFilefullName = file.FullName.ToLower().Replace(backupInfoDirPath.ToLower(), newFiles.FullName); // newFiles keeps its case: Linux tells cases apart
 
                         string dirNameFileDestination = Path.GetDirectoryName(newFilefullName);
 
@@ -1205,7 +1205,7 @@ namespace ZendaTix
         {
             bool status = true;
 
-            string iniInstallPath = Path.Combine(_parent.WindowsInstallerPath, "backupData\\InstallPath.ini");
+            string iniInstallPath = Path.Combine(_parent.WindowsInstallerPath, "backupData", "InstallPath.ini");
 
             if (action == clsEnums.EAction.Install || action == clsEnums.EAction.Repair)
             {
@@ -1266,7 +1266,7 @@ namespace ZendaTix
         {
             bool status = true;
 
-            string iniInstallPath = Path.Combine(_parent.WindowsInstallerPath, "backupData\\InstallPath.ini");
+            string iniInstallPath = Path.Combine(_parent.WindowsInstallerPath, "backupData", "InstallPath.ini");
 
             if (action == clsEnums.EAction.Install || (action == clsEnums.EAction.Repair && !campusBackupDirExists && campusExeExists))
             {
@@ -1485,11 +1485,11 @@ namespace ZendaTix
                                 string nameWithoutExtension = Path.GetFileNameWithoutExtension(fi.Name);
                                 // Dots are dropped from the version for the file name. For
                                 // example, "21.1" gives reg\CS_Model_Toolbars_TS211.xml.
-                                string toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, string.Format(@"reg\CS_Model_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
+                                string toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, "reg", string.Format(@"CS_Model_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
 
                                 RemoveNotInstalledToolFromToolbars(toolbarFilePath, nameWithoutExtension);
 
-                                toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, string.Format(@"reg\CS_Drawing_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
+                                toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, "reg", string.Format(@"CS_Drawing_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
 
                                 RemoveNotInstalledToolFromToolbars(toolbarFilePath, nameWithoutExtension);
                             }
@@ -1764,7 +1764,7 @@ namespace ZendaTix
                     FileInfo teklaMainMenuToolbarModel = new FileInfo(Path.Combine(teklaRibbonDir.FullName, "albl_up_Full--main_menu.xml"));
                     FileInfo teklaDrawingToolbarModel = new FileInfo(Path.Combine(teklaRibbonDir.FullName, "albl_up_Full--edit_draw_menu.xml"));
 
-                    string toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, string.Format(@"reg\CS_Model_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
+                    string toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, "reg", string.Format(@"CS_Model_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
                     // EnvDir and version are joined with no separator, so icon paths are valid
                     // only when EnvDir ends with a backslash.
                     string toolbarsModelsPathPattern = (dicTeklaEnvironments[_tsSetup.RegisterVersion]) + _tsSetup.RegisterVersion;
@@ -1772,7 +1772,7 @@ namespace ZendaTix
 
                     UpdateTeklasToolbars(teklaMainMenuToolbarModel, toolbarFilePath, regDefaultFilePath, toolbarsModelsPathPattern);
 
-                    toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, string.Format(@"reg\CS_Drawing_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
+                    toolbarFilePath = Path.Combine(_parent.WindowsInstallerPath, "reg", string.Format(@"CS_Drawing_Toolbars_TS{0}.xml", _tsSetup.RegisterVersion.Replace(".", "")));
                     regDefaultFilePath = Path.Combine(_parent.WindowsInstallerPath, @"reg\albl_up_Full--edit_draw_menu.xml");
 
                     UpdateTeklasToolbars(teklaDrawingToolbarModel, toolbarFilePath, regDefaultFilePath, toolbarsModelsPathPattern);

@@ -17,8 +17,8 @@ namespace ZendaTix
         /// <summary>
         /// GetPrivateProfileSections API method to read .ini file.
         /// </summary>
-        [DllImport("kernel32.dll", CharSet = CharSet.Ansi)]
-        private static extern int GetPrivateProfileSection(string lpAppName, Byte[] lpszReturnBuffer, int nSize, string lpFileName);
+        // kernel32 is not there under Mono: the stand-in Kernel32Ini reads the section.
+        private static int GetPrivateProfileSection(string lpAppName, Byte[] lpszReturnBuffer, int nSize, string lpFileName) { return Kernel32Ini.Kernel32.GetPrivateProfileSection(lpAppName, lpszReturnBuffer, nSize, lpFileName); }
         /// <summary>
         /// The main parent form.
         /// </summary>

@@ -17,11 +17,11 @@ namespace ZendaTix
         private int _language;
 
 
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        // kernel32 is not there under Mono: the stand-in Kernel32Ini reads the INI text.
+        private static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath) { return Kernel32Ini.Kernel32.GetPrivateProfileString(section, key, def, retVal, size, filePath); }
 
-        [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string Section, string Key, string Value, string FilePath);
+        // kernel32 is not there under Mono: the stand-in Kernel32Ini writes the INI text.
+        private static long WritePrivateProfileString(string Section, string Key, string Value, string FilePath) { return Kernel32Ini.Kernel32.WritePrivateProfileString(Section, Key, Value, FilePath); }
 
 
         /// <summary>

@@ -796,10 +796,10 @@ namespace ZendaTix
 
                     // Each ribbon file is cleaned against its own list of the add-on's entries
                     // from the installer's reg folder. That folder must still exist at this point.
-                    string regMenuFullPath = Path.Combine(_parent.WindowsInstallerPath, string.Format("reg\\CS_Model_Toolbars_TS{0}.xml", this._tsSetup.RegisterVersion.Replace(".", "")));
+                    string regMenuFullPath = Path.Combine(_parent.WindowsInstallerPath, "reg", string.Format("CS_Model_Toolbars_TS{0}.xml", this._tsSetup.RegisterVersion.Replace(".", "")));
                     UpdateTeklasToolbars(menuFileInfo, regMenuFullPath);
 
-                    regMenuFullPath = Path.Combine(_parent.WindowsInstallerPath, string.Format("reg\\CS_Drawing_Toolbars_TS{0}.xml", this._tsSetup.RegisterVersion.Replace(".", "")));
+                    regMenuFullPath = Path.Combine(_parent.WindowsInstallerPath, "reg", string.Format("CS_Drawing_Toolbars_TS{0}.xml", this._tsSetup.RegisterVersion.Replace(".", "")));
                     UpdateTeklasToolbars(drawMenuFileInfo, regMenuFullPath);
                 }
             }

@@ -464,7 +464,7 @@ namespace ZendaTix
                 // The manual is looked up as doc\Installation_<language>.pdf under the installer
                 // folder; a Win32Exception from Process.Start is shown as the message asking to
                 // install a PDF reader.
-                string sPdfFile = Path.Combine(WindowsInstallerPath, string.Format("doc\\Installation_{0}.pdf", clsConstants.installLanguage.ToString()));
+                string sPdfFile = Path.Combine(WindowsInstallerPath, "doc", string.Format("Installation_{0}.pdf", clsConstants.installLanguage.ToString()));
                 FileInfo fiDocu = new FileInfo(sPdfFile);
                 if (fiDocu.Exists)
                 {
