@@ -33,7 +33,7 @@ partial class SlabConnectionBuilder
                 // later points are measured from the other side.
                 if (!IsSolidOnLowerSide(parent))
                 {
-                    workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(new Point(0, 0, 0), new Vector(-1000, 0, 0), new Vector(0, 1000, 0)));
+                    workPlaneHandler.SetCurrentTransformationPlane(InCurrentPlane(new CoordinateSystem(new Point(0, 0, 0), new Vector(-1000, 0, 0), new Vector(0, 1000, 0))));
                 }
                 Point mPoint = new Point();
                 FindIntersectionPoint(mybeam, parent, ref mPoint);
@@ -56,7 +56,7 @@ partial class SlabConnectionBuilder
         workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(temporaryCoordinates));
         if (!IsSolidOnLowerSide(parent))
         {
-            workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(new Point(0, 0, 0), new Vector(-1000, 0, 0), new Vector(0, 1000, 0)));
+            workPlaneHandler.SetCurrentTransformationPlane(InCurrentPlane(new CoordinateSystem(new Point(0, 0, 0), new Vector(-1000, 0, 0), new Vector(0, 1000, 0))));
         }
         CreateBorderBeam(mybeam, parent);
         CoordinateSystem curCoordinates = new CoordinateSystem(new Point(0, 0, 0), new Vector(1000, 0, 0), new Vector(0, 1000, 0));
@@ -76,10 +76,20 @@ partial class SlabConnectionBuilder
         }
         // The origin plane is applied before ApplyTopOffset so its offsets are measured in that
         // plane; the coordinates are then reset and reused for the final plane.
-        workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(curCoordinates));
+        workPlaneHandler.SetCurrentTransformationPlane(InCurrentPlane(curCoordinates));
         curCoordinates = new CoordinateSystem(new Point(0, 0, 0), new Vector(1000, 0, 0), new Vector(0, 1000, 0));
         ApplyTopOffset(mybeam, parent, curCoordinates);
-        workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(curCoordinates));
+        workPlaneHandler.SetCurrentTransformationPlane(InCurrentPlane(curCoordinates));
+    }
+    // The builder gives each new work plane in the coordinates of the plane current at the time (the wall's frame,
+    // as pelnovel.SetPlane.Begin and 031 do), while a TransformationPlane reads global coordinates; this carries the
+    // frame to global first, so the layout keeps the wall's axes (X along, Y up the wall, Z across).
+    private TransformationPlane InCurrentPlane(CoordinateSystem frame)
+    {
+        Matrix toGlobal = model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal;
+        Point origin = toGlobal.Transform(frame.Origin);
+        return new TransformationPlane(origin, new Vector(toGlobal.Transform(frame.Origin + frame.AxisX) - origin),
+                                       new Vector(toGlobal.Transform(frame.Origin + frame.AxisY) - origin));
     }
     // Calculate the positions along the X axis of the work plane
     public void CalculateLayout(Beam mybeam, Part parent)
@@ -497,7 +507,7 @@ partial class SlabConnectionBuilder
                 break;
 
         }
-        TransformationPlane gussetPlane = new TransformationPlane(new Point(x, 0, z), new Vector(1000, 0, 0), new Vector(0, 1000, 0));
+        TransformationPlane gussetPlane = InCurrentPlane(new CoordinateSystem(new Point(x, 0, z), new Vector(1000, 0, 0), new Vector(0, 1000, 0)));
         model.GetWorkPlaneHandler().SetCurrentTransformationPlane(gussetPlane);
         if (dataPlugin.distriSwitch != 1)
         {

@@ -89,9 +89,9 @@ internal partial class SlabConnectionBuilder
                         CoordinateSystem cs = wall.GetCoordinateSystem();
                         // For wall connections, the origin is placed at the vertex X, centred on
                         // the wall solid's Y and Z extent.
-                        handler.SetCurrentTransformationPlane(new TransformationPlane(
+                        handler.SetCurrentTransformationPlane(InCurrentPlane(new CoordinateSystem(
                         new Point(verticesPoints[j].X, (wallSolid.MaximumPoint.Y + wallSolid.MinimumPoint.Y) / 2, (wallSolid.MaximumPoint.Z + wallSolid.MinimumPoint.Z) / 2),
-                        new Vector(1000, 0, 0), new Vector(0, 1000, 0)));
+                        new Vector(1000, 0, 0), new Vector(0, 1000, 0))));
                     }
 
                     // Y is the default up vector. Orientation 5 gives the same vector, and values

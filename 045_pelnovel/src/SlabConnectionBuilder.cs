@@ -431,7 +431,7 @@ partial class SlabConnectionBuilder
 
         // Every later coordinate is local to this plane. The cut planes below are fixed Y values,
         // and the outline is flattened to Y = 0 in it.
-        talsa.SetCurrentTransformationPlane(new TSM.TransformationPlane(WPFrame));
+        talsa.SetCurrentTransformationPlane(InCurrentPlane(WPFrame));
 
         part.Select();
         TSM.Solid pSolid = part.GetSolid();

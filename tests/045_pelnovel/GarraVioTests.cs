@@ -76,6 +76,32 @@ namespace GarraVio.Tests
         }
 
         [Fact]
+        public void FittingOnTheWallFaceAndCutsAtBothEndsAndNoHelperBeamStays()
+        {
+            // cutsCB1 1 (cutsCB3 0): the slab is fitted to the wall's face at Y +100, a plane along the wall and up it.
+            // cutsCB9 1 (cutsCB7 0): cut beams across the wall's 200 at each end of the distribution (100 inside),
+            // one at the slab's top (3200) and one at its bottom (3000), each 0.13 outside.
+            Open(1, 2);
+            var made = Run("cutsCB1=1", "cutsCB9=1");
+            var fitting = Assert.Single(made, r => r.Type == "Fitting");
+            Assert.Equal("2", fitting["Father"]);
+            Assert.Equal(100, fitting.GetPoint("Plane.Origin").Y, 3);
+            Assert.Equal(new[] { "100,0,0", "0,0,1000" }, new[] { fitting["Plane.AxisX"], fitting["Plane.AxisY"] });
+            var cuts = made.Where(r => r.Type == "BooleanPart").ToList();
+            Assert.All(cuts, c => Assert.Equal(new[] { "2", "Beam" }, new[] { c["Father"], c["OperativePart"] }));
+            Assert.Equal(new[] { (100.0, 3200.13), (100.0, 2999.87), (2900.0, 3200.13), (2900.0, 2999.87) },
+                cuts.Select(c => c.GetPoint("OperativePart.StartPoint")).Select(p => (Math.Round(p.X, 2), Math.Round(p.Z, 2))));
+            Assert.All(cuts, c => Assert.Equal(100, c.GetPoint("OperativePart.EndPoint").Y, 3));
+            Assert.DoesNotContain(made, r => r.Type == "Beam");
+
+            // The cut plates (cutsCB4) format their profile with a hidden culture name and stop: the helper beams go all
+            // the same.
+            Open(1, 2);
+            Assert.Empty(Run("cutsCB4=1"));
+            Assert.Equal(new[] { 1 }, ModelStore.Current.OfType<Tekla.Structures.Model.Beam>().Select(ModelStore.IdOf));
+        }
+
+        [Fact]
         public void UnsetDistancesAreHundredFromBothEnds()
         {
             // Position 3 places a detail at each end of the joint line, distStart and distEnd inside it.

@@ -61,9 +61,10 @@ namespace GarraVio
 
             WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
             TransformationPlane currentTransformationPlane = workPlaneHandler.GetCurrentTransformationPlane();
+            SlabConnectionBuilder builder = null;
             try
             {
-                SlabConnectionBuilder builder = new SlabConnectionBuilder(ref dataPlugin, ref model, privoRix);
+                builder = new SlabConnectionBuilder(ref dataPlugin, ref model, privoRix);
                 Beam wall = dataPlugin.wall;
                 Part slab = dataPlugin.slab;
                 builder.CreateMarkerBeams(wall, slab);
@@ -77,12 +78,14 @@ namespace GarraVio
                 builder.CreateFitting(wall, slab);
                 builder.ApplyCuts(wall, slab);
                 builder.CreateCutsAndPlanes(wall, slab);
-                builder.DeleteBeams();
             }
             catch (Exception ex) { ex.ToString(); }
             finally
             {
-                // The work plane active before the run is put back, even after an error.
+                // The helper beams go and the work plane active before the run is put back, even after an error
+                // (as 031's Run does).
+                try { if (builder != null) builder.DeleteBeams(); }
+                catch (Exception ex) { ex.ToString(); }
                 workPlaneHandler.SetCurrentTransformationPlane(currentTransformationPlane);
             }
 
