@@ -310,10 +310,11 @@ namespace pelnovel
         private static double Clamp01(double v) { return Math.Max(0.0, Math.Min(1.0, v)); }
 
         /// <summary>
-        /// Replaces the points by their convex hull in XY (Andrew's monotone chain), clockwise when clockwise is set,
-        /// counter-clockwise otherwise.
+        /// Replaces the points by their convex hull in XY (Andrew's monotone chain), counter-clockwise when
+        /// counterClockwise is set, clockwise otherwise (062's outline walk, which calls it with false, follows the
+        /// outside only clockwise).
         /// </summary>
-        public static void ConvexHull(ref List<Point> points, bool clockwise)
+        public static void ConvexHull(ref List<Point> points, bool counterClockwise)
         {
             List<Point> sorted = points.OrderBy(p => p.X).ThenBy(p => p.Y).ToList();
             if (sorted.Count < 3) return;
@@ -330,7 +331,7 @@ namespace pelnovel
                 hull.RemoveAt(hull.Count - 1);
                 sorted.Reverse();
             }
-            if (clockwise) hull.Reverse();
+            if (!counterClockwise) hull.Reverse();
             points = hull;
         }
 
@@ -390,6 +391,6 @@ namespace pelnovel
         public static double GetDistanceBeetveenTwoPoints2D(Point a, Point b) { return Geo.GetDistanceBeetveenTwoPoints2D(a, b); }
         public static bool IsPointInsidePolygon2D(List<Point> polygon, Point point, bool considerBorders = false) { return Geo.IsPointInsidePolygon2D(polygon, point, considerBorders); }
         public static bool IsPointInsidePolygon2D(Polygon polygon, Point point, bool considerBorders = false) { return Geo.IsPointInsidePolygon2D(polygon, point, considerBorders); }
-        public static void ConvexHull(ref List<Point> points, bool clockwise) { Geo.ConvexHull(ref points, clockwise); }
+        public static void ConvexHull(ref List<Point> points, bool counterClockwise) { Geo.ConvexHull(ref points, counterClockwise); }
     }
 }

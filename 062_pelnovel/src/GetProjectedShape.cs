@@ -423,9 +423,11 @@ namespace pelnovel {
           if (takeSegmentAtPoint(startEdges, currentPoint, ref currentEdge)) {
             double turnAngle = GetTurnAngle(contour[contour.Count - 1], currentPoint, currentEdge);
             // A turn of -180 means the next start edge doubles back along the last contour edge,
-            // so it is not added and the last edge stays current.
+            // so it is not added and the last edge stays current; like the overlap bridge below,
+            // this step does not advance the walk and is not counted.
             if (Compare.EQ(-180.0, turnAngle)) {
               currentEdge = contour[contour.Count - 1];
+              iterations--;
             } else {
               contour.Add(currentEdge);
               currentPoint = GetOtherEndpoint(currentEdge, currentPoint);
