@@ -76,8 +76,14 @@ namespace CS_Hollow_Core_Lifting_Tool_Net_m020
         /// </summary>
         public Vector GetUpDirection(Vector XAxis, Vector YAxis, Vector ZAxis)
         {
+            return GetUpDirection(this.myTransformation, XAxis, YAxis, ZAxis);
+        }
+
+        /// <summary>The same choice by a given selector (the lifting device's upDirection uses it too).</summary>
+        public static Vector GetUpDirection(int direction, Vector XAxis, Vector YAxis, Vector ZAxis)
+        {
             Vector vector = new Vector();
-            switch (this.myTransformation)
+            switch (direction)
             {
                 case 1:
                     vector = new Vector(YAxis);

@@ -28,42 +28,12 @@ namespace CS_Hollow_Core_Lifting_Tool_Net_m020
         }
 
         /// <summary>
-        /// A 1000-unit vector along one signed axis chosen by upDirection (as the plugin's own GetUpDirection does
-        /// by its transformation): 1 -Y, 2 +Z, 3 -Z, 4 +X, 5 -X, any other value +Y.
+        /// A 1000-unit vector along one signed axis chosen by upDirection, the plugin's own choice: 1 -Y, 2 +Z, 3 -Z,
+        /// 4 +X, 5 -X, any other value +Y.
         /// </summary>
         public Vector GetUpDirection(Vector XAxis, Vector YAxis, Vector ZAxis)
         {
-            Vector vector = new Vector();
-            switch (this.upDirection)
-            {
-                case 1:
-                    vector = new Vector(YAxis);
-                    vector.Normalize(-1000.0);
-                    return vector;
-
-                case 2:
-                    vector = new Vector(ZAxis);
-                    vector.Normalize(1000.0);
-                    return vector;
-
-                case 3:
-                    vector = new Vector(ZAxis);
-                    vector.Normalize(-1000.0);
-                    return vector;
-
-                case 4:
-                    vector = new Vector(XAxis);
-                    vector.Normalize(1000.0);
-                    return vector;
-
-                case 5:
-                    vector = new Vector(XAxis);
-                    vector.Normalize(-1000.0);
-                    return vector;
-            }
-            vector = new Vector(YAxis);
-            vector.Normalize(1000.0);
-            return vector;
+            return HollowCoreLiftingTool.GetUpDirection(this.upDirection, XAxis, YAxis, ZAxis);
         }
     }
 }

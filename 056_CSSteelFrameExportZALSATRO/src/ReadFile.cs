@@ -62,29 +62,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO
                 var book = excelApp.Workbooks.Open(path);
                 for (var s = 1; s <= book.Worksheets.Count && !worker.CancellationPending; s++)
                 {
-                    var sheet = (_Worksheet)book.Worksheets[s];
-                    var used = sheet.UsedRange;
-                    var lastRow = used.Row + used.Rows.Count - 1;
-                    var lastColumn = used.Column + used.Columns.Count - 1;
-                    var rows = new List<List<string>>();
-                    for (var r = 1; r <= lastRow; r++)
-                    {
-                        var row = new List<string>();
-                        for (var c = 1; c <= lastColumn; c++)
-                        {
-                            object value = ((Range)sheet.Cells[r, c]).Value2;
-                            row.Add(value == null ? string.Empty : Convert.ToString(value, CultureInfo.InvariantCulture));
-                        }
-                        while (row.Count > 0 && row[row.Count - 1].Length == 0)
-                        {
-                            row.RemoveAt(row.Count - 1);
-                        }
-                        if (row.Count > 0)
-                        {
-                            rows.Add(row);
-                        }
-                    }
-                    sheets.Add(rows);
+                    sheets.Add(WeldeVex.ReadExcelFile.SheetRows((_Worksheet)book.Worksheets[s]));
                 }
             }
             catch (Exception)

@@ -73,7 +73,7 @@ namespace CS_Slab_dimensioning_DR060.Tests
             var timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.GetType() == typeof(T));
                 if (dialog == null) return;
                 timer.Stop();
                 Field<TextBox>(dialog, "textBox").Text = text;

@@ -8,7 +8,14 @@ using System.Windows.Forms;
 static class Ui
 {
     /// <summary>A field of the object (a form's control, a worker, a flag), public or not.</summary>
-    public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+    public static T Field<T>(object o, string name)
+    {
+        for (var type = o.GetType(); ; type = type.BaseType)
+        {
+            var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (field != null || type.BaseType == null) return (T)field.GetValue(o);
+        }
+    }
 
     /// <summary>Pumps the window's messages until done (at most 10 s).</summary>
     public static bool Until(Func<bool> done)

@@ -40,49 +40,24 @@ namespace CS_Saw_And_Bevel_Angles_To_UDA
         /// <summary>Length of the bottom after the cuts: from the near end's bottom corner to the far end's, along X.</summary>
         public double BottomZCut { get; private set; }
 
-        /// <summary>The outer loop of every face, as a polygon.</summary>
+        /// <summary>The outer loop of every face, as a polygon (063's Poly finds them).</summary>
         public List<Polygon> CollectFacePolygons(FaceEnumerator faces)
         {
-            List<Polygon> polygons = new List<Polygon>();
-            while (faces.MoveNext())
-            {
-                LoopEnumerator loops = faces.Current.GetLoopEnumerator();
-                if (!loops.MoveNext()) continue;
-                Polygon polygon = new Polygon();
-                VertexEnumerator vertices = loops.Current.GetVertexEnumerator();
-                while (vertices.MoveNext()) polygon.Points.Add(new Point(vertices.Current));
-                if (polygon.Points.Count > 2) polygons.Add(polygon);
-            }
-            return polygons;
+            return new CustomTeklaVariables.Poly().GetP(faces);
         }
 
         /// <summary>
-        /// The polygons that are square to none of the part's axes: the faces a boolean cut makes. The side and end
-        /// faces of the uncut profile are left out.
+        /// The polygons that are square to none of the part's axes: the faces a boolean cut makes (063's Poly).
         /// </summary>
         public List<Polygon> FilterExposedPolygons(List<Polygon> polygons, Part part)
         {
-            CoordinateSystem cs = part.GetCoordinateSystem();
-            Vector[] axes = { cs.AxisX, cs.AxisY, cs.AxisX.Cross(cs.AxisY) };
-            List<Polygon> found = new List<Polygon>();
-            foreach (Polygon polygon in polygons)
-            {
-                Vector normal = Normal(polygon);
-                if (normal.GetLength() == 0) continue;
-                bool square = false;
-                foreach (Vector axis in axes) square |= normal.Cross(axis.GetNormal()).GetLength() < 1e-6;
-                if (!square) found.Add(polygon);
-            }
-            return found;
+            return new CustomTeklaVariables.Poly().CheckPoly(polygons, part);
         }
 
         /// <summary>The polygon's plane: origin at its first point, X along its first edge, X x Y the face normal.</summary>
         public CoordinateSystem BuildCoordinateSystem(Polygon polygon)
         {
-            Point origin = polygon.Points[0] as Point;
-            Vector axisX = new Vector((polygon.Points[1] as Point) - origin);
-            Vector axisY = Normal(polygon).Cross(axisX);
-            return new CoordinateSystem(origin, axisX, axisY);
+            return new CustomTeklaVariables.Poly().PolygonCordSysY(polygon);
         }
 
         /// <summary>Measures the beam's solid in the beam's own system (the work plane is put back after).</summary>
@@ -116,21 +91,6 @@ namespace CS_Saw_And_Bevel_Angles_To_UDA
             TopXFar = topFar.X; TopYFar = topFar.Y; TopZFar = topFar.Z;
             BottomX = bottomNear.X; BottomY = bottomNear.Y; BottomZ = bottomNear.Z;
             BottomZCut = bottomFar.X - bottomNear.X;
-        }
-
-        // Newell's normal of the polygon (its sense follows the point order).
-        private static Vector Normal(Polygon polygon)
-        {
-            Vector n = new Vector();
-            for (int i = 0; i < polygon.Points.Count; i++)
-            {
-                Point a = polygon.Points[i] as Point, b = polygon.Points[(i + 1) % polygon.Points.Count] as Point;
-                n.X += (a.Y - b.Y) * (a.Z + b.Z);
-                n.Y += (a.Z - b.Z) * (a.X + b.X);
-                n.Z += (a.X - b.X) * (a.Y + b.Y);
-            }
-            if (n.GetLength() > 0) n.Normalize();
-            return n;
         }
     }
 }
