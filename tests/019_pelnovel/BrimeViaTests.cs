@@ -62,13 +62,12 @@ namespace BrimeVia.Tests
             return ModelStore.Current;
         }
 
-        /// <summary>The plugin with its primary part and position from the picks, and the messages Run sets up before the licence check.</summary>
+        /// <summary>The plugin with its primary part and position from the picks.</summary>
         static ConnectionBase Picked(string[] attrs)
         {
             var plugin = (ConnectionBase)Runner.CreatePlugin(Runner.FindPlugin(Runner.Load(Dll), "BrimeVia"), Runner.Pairs(Pile.Concat(attrs)));
             plugin.Primary = new Identifier(Picks.Next("primary").GetInt("object", 0));
             plugin.Positions.Add(Picks.Next("position").GetPoint("point"));
-            plugin.GetType().GetField("privoRix", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(plugin, new pelnovel.PrivoRix("15383"));
             return plugin;
         }
 
@@ -89,8 +88,7 @@ namespace BrimeVia.Tests
         {
             Open();
             HostLog.Lines.Clear();
-            Call(Picked(new string[0]), "RunPermitted");
-            Runner.Commit();
+            Runner.RunGuarded(Dll, "BrimeVia", "RunPermitted", Pile);
             Assert.Contains("[prompt] 5046", HostLog.Lines);
             Assert.Empty(ModelStore.Current.Inserted);
         }

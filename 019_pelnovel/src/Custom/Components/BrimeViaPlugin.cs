@@ -51,13 +51,12 @@ namespace Custom.Components
         private T3D.Point mLowerPoint;
         private T3D.Point mUpperPoint;
         public double takenLevel;
-        private PrivoRix privoRix;
+        private PrivoRix privoRix = new PrivoRix(StringTable.Lookup(15383));
         public int castUnitToPrim = 1;
         public int castUnitLoosePart = 1;
 
         public override bool Run()
         {
-            privoRix = new PrivoRix(StringTable.Lookup(15383));
             try
             {
                 WriteCode();
