@@ -319,6 +319,27 @@ namespace CS_Sequence_Tool.Tests
         }
 
         [Fact]
+        public void SortTruckLoadsOrdersTheTrucksByTheColumnInEitherOrder()
+        {
+            MainDialog.ToolType = MainDialog.TypeOfTool.TruckLoadTool;
+            TruckLoad.DefaultMaxWeight = 400;
+            var s = Collect("trucks.model", false, 3, 1, 2, 4, 5);
+            s.RebuildTruckLoads(PartSequencer.FillMode.Sequential);
+            s.CalculateTruckTotals();
+            Assert.Equal(new[] { 314, 392.5, 235.5 }, Weights(s));
+
+            s.SortTruckLoads(PartSequencer.TruckSortColumn.TruckColumn0, SortOrder.Descending);
+            Assert.Equal(new[] { 3, 2, 1 }, s.TruckLoads.Select(t => t.Number));
+            s.SortTruckLoads(PartSequencer.TruckSortColumn.TruckColumn0, SortOrder.Ascending);
+            Assert.Equal(new[] { 1, 2, 3 }, s.TruckLoads.Select(t => t.Number));
+            // Column 10 is the carried weight.
+            s.SortTruckLoads(PartSequencer.TruckSortColumn.TruckColumn10, SortOrder.Ascending);
+            Assert.Equal(new[] { 3, 1, 2 }, s.TruckLoads.Select(t => t.Number));
+            s.SortTruckLoads(PartSequencer.TruckSortColumn.TruckColumn10, SortOrder.Descending);
+            Assert.Equal(new[] { 2, 1, 3 }, s.TruckLoads.Select(t => t.Number));
+        }
+
+        [Fact]
         public void MarkProcessedPartsSetsTheStatusUdasAlsoOnTheAssemblysParts()
         {
             var s = Collect("sequence.model", false, 1, 10);

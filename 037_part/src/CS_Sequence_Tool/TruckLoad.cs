@@ -6,9 +6,10 @@ namespace CS_Sequence_Tool
     /// One truck of the truck-load plan: its number and delivery data, its limits, and the totals of the parts loaded
     /// on it with a flag per limit (true while the limit holds). A part is on the truck when its row's Category is the
     /// truck's Number; AddLoad sets it. Weights are the rows' (kg), volumes m3, lengths and widths metres (the rows'
-    /// millimetres / 1000).
+    /// millimetres / 1000). Trucks sort by whichever column PartSequencer.CurrentTruckSortColumn names at the time of
+    /// the comparison.
     /// </summary>
-    internal class TruckLoad
+    internal class TruckLoad : IComparable<TruckLoad>
     {
         /// <summary>The number of a plan's first truck.</summary>
         public static int FirstNumber = 1;
@@ -120,6 +121,79 @@ namespace CS_Sequence_Tool
             NumberOfLoadsFlag &= NumberOfLoadsPerTruck <= MaxNumberOfLoads;
             MaxLoadLengthFlag &= part.Length.GetValueOrDefault() / 1000.0 <= MaxLoadLength;
             MaxLoadWidthFlag &= part.Height.GetValueOrDefault() / 1000.0 <= MaxLoadWidth;
+        }
+
+        /// <summary>
+        /// TruckColumn0 upward take the properties in the order declared above (Number first); a column past them
+        /// compares by Number. Only the sign of the result carries meaning.
+        /// </summary>
+        public int CompareTo(TruckLoad other)
+        {
+            int num;
+            switch (PartSequencer.CurrentTruckSortColumn)
+            {
+                case PartSequencer.TruckSortColumn.TruckColumn1:
+                    num = Quantity.CompareTo(other.Quantity);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn2:
+                    num = LatestDepartTime.CompareTo(other.LatestDepartTime);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn3:
+                    num = string.Compare(TimeTruckArrives, other.TimeTruckArrives);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn4:
+                    num = string.Compare(SafeZone, other.SafeZone);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn5:
+                    num = MaxWeight.CompareTo(other.MaxWeight);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn6:
+                    num = MaxVolume.CompareTo(other.MaxVolume);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn7:
+                    num = MaxLoadLength.CompareTo(other.MaxLoadLength);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn8:
+                    num = MaxLoadWidth.CompareTo(other.MaxLoadWidth);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn9:
+                    num = MaxNumberOfLoads.CompareTo(other.MaxNumberOfLoads);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn10:
+                    num = CarriedWeight.CompareTo(other.CarriedWeight);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn11:
+                    num = CarriedVolume.CompareTo(other.CarriedVolume);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn12:
+                    num = NumberOfLoadsPerTruck.CompareTo(other.NumberOfLoadsPerTruck);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn13:
+                    num = WeightFlag.CompareTo(other.WeightFlag);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn14:
+                    num = VolumeFlag.CompareTo(other.VolumeFlag);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn15:
+                    num = AxleWeightFlag.CompareTo(other.AxleWeightFlag);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn16:
+                    num = MaxLoadLengthFlag.CompareTo(other.MaxLoadLengthFlag);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn17:
+                    num = MaxLoadWidthFlag.CompareTo(other.MaxLoadWidthFlag);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn18:
+                    num = NumberOfLoadsFlag.CompareTo(other.NumberOfLoadsFlag);
+                    break;
+                case PartSequencer.TruckSortColumn.TruckColumn19:
+                    num = AllLimitsOk.CompareTo(other.AllLimitsOk);
+                    break;
+                default:
+                    num = Number.CompareTo(other.Number);
+                    break;
+            }
+            return num;
         }
 
         /// <summary>Empty again: totals 0, every flag true. The number, delivery data and limits stay.</summary>
