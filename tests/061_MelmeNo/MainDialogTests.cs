@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MelmeNo;
 using Tekla.Structures.Host;
@@ -158,11 +157,8 @@ namespace MelmeNo.Tests
                 Assert.DoesNotContain(events, e => e.GUID == Guid(5));   // the stud's cut SWAGE is no operation: no swage name typed
                 Assert.Equal(2, events.Count(e => e.Message == "Info_MainStartMessage"));   // one per exported beam
 
-                // The run ended in WriteLogFile: Mono's Type.GetTypeFromProgID throws instead of returning null for the
-                // unregistered spreadsheet program, so the code's own CSV fallback is called here as it would be.
-                Assert.IsType<NotImplementedException>(run.Error);
-                Assert.Contains("WriteLogFile", run.Error.StackTrace);
-                typeof(pelnovel.Log).GetMethod("SaveLogAsCSV", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, null);
+                // No spreadsheet program here: the run itself writes the log as CSV and ends without an error.
+                Assert.Null(run.Error);
                 var csv = File.ReadAllLines(Path.Combine(Export, "1484.csv"));   // FileName is the designer's hidden string 1484
                 Assert.Equal("albl_Message_Type;albl_Process_GUID;albl_Event;albl_Part_GUID;albl_Part_Name;albl_Part_Profile;albl_Summary", csv[0]);
                 Assert.Equal(events.Select(e => string.Join(";", e.TypeString, e.GUID, e.Message, e.ParentGUID, e.ParentName, e.ParentProfile, e.Summary) + ";"),

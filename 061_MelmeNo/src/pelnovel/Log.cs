@@ -368,8 +368,16 @@ namespace pelnovel
         public void WriteLogFile()
         {
             // The lookup returns null when the spreadsheet program is not registered on the
-            // machine, and the log is then written as CSV.
-            Type officeExcelAppType = Type.GetTypeFromProgID("Excel.Application");
+            // machine, and the log is then written as CSV. Where the platform cannot make the
+            // lookup (Mono throws NotImplementedException), it is taken as not registered.
+            Type officeExcelAppType = null;
+            try
+            {
+                officeExcelAppType = Type.GetTypeFromProgID("Excel.Application");
+            }
+            catch (NotImplementedException)
+            {
+            }
 
             if (officeExcelAppType == null)
                 SaveLogAsCSV();
