@@ -232,21 +232,9 @@ class PlateBeamConverter
                         // In PART mode, one beam is placed on each fold line with the configured
                         // header height as its profile.
                         b3 = Make_part(sector1.Point1, sector1.Point2, info.CutHeaderpartFollowTwoPlane_Height);
-                        switch (info.A_or_E)
-                        {
-                            case ConversionSettings.OutputMode.A: PartModifier.AllCut(fromplate, b3, false, info, 0); break;
-                            case ConversionSettings.OutputMode.E: PartModifier.ExtendedPointUtilization(fromplate, b3); break;
-                            default: break;
-                        }
                         this.Lst_header_parts.Add(b3);
 
                         b3 = Make_part(sector2.Point1, sector2.Point2, info.CutHeaderpartFollowTwoPlane_Height);
-                        switch (info.A_or_E)
-                        {
-                            case ConversionSettings.OutputMode.A: PartModifier.AllCut(fromplate, b3, false, info, 0); break;
-                            case ConversionSettings.OutputMode.E: PartModifier.ExtendedPointUtilization(fromplate, b3); break;
-                            default: break;
-                        }
                         this.Lst_header_parts.Add(b3);
                     }
                     //Tao part
@@ -262,12 +250,6 @@ class PlateBeamConverter
                         b3 = Make_part(Geo.GetCenterPoint3D(sector1.Point1, sector2.Point1),
                             Geo.GetCenterPoint3D(sector1.Point2, sector2.Point2),
                             info.ProfilestringCenterpart + ResourceStrings.GetString(2506) + height_CenterPart.ToString());
-                        switch (info.A_or_E)
-                        {
-                            case ConversionSettings.OutputMode.A: PartModifier.AllCut(fromplate, b3, false, info, 0); break;
-                            case ConversionSettings.OutputMode.E: PartModifier.ExtendedPointUtilization(fromplate, b3); break;
-                            default: break;
-                        }
                         this.Lst_header_parts.Add(b3);
                     }
                 }
@@ -303,7 +285,6 @@ class PlateBeamConverter
         if (foot_plate == null) foot_plate = head_plate;
         foreach (Part p in Lst_header_parts)
         {
-            p.Insert();
             // An empty property name in the settings skips that attribute.
             if (info.CP_PropertyName0 != string.Empty) p.SetUserProperty(info.CP_PropertyName0, AssemblyNumber);
             if (info.CP_PropertyName1 != string.Empty) p.SetUserProperty(info.CP_PropertyName1, Class);

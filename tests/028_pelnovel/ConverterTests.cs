@@ -44,7 +44,7 @@ public class ConverterTests
 
     static HostRecord[] Beams(HostRecord[] made) => made.Where(r => r.Type == "Beam").ToArray();
 
-    static string[] Lines(HostRecord[] beams) => beams.Select(b => b["StartPoint"] + " " + b["EndPoint"]).Distinct().OrderBy(s => s).ToArray();
+    static string[] Lines(HostRecord[] beams) => beams.Select(b => b["StartPoint"] + " " + b["EndPoint"]).OrderBy(s => s).ToArray();
 
     [Fact]
     public void PartModeMakesABeamOnEachFoldLineWithTheWallsValuesAndCuts()
@@ -101,8 +101,7 @@ public class ConverterTests
         // Plate 3 reaches 200 beyond the slab on both sides along the fold lines.
         var beams = Beams(Convert(Settings(ConversionSettings.ConversionMode.PART, ConversionSettings.OutputMode.E), 3));
 
-        var committed = beams.Where(b => b["StartPoint"].Contains(",-200,")).ToArray();
-        Assert.Equal(new[] { "390,-200,20 390,800,20", "410,-200,20 410,800,20" }, Lines(committed));
+        Assert.Equal(new[] { "390,-200,20 390,800,20", "410,-200,20 410,800,20" }, Lines(beams));
         // Output E makes no cuts on the beams.
         Assert.DoesNotContain(ModelStore.Current.Objects, r => r.Type == "BooleanPart" && beams.Any(b => ModelStore.IdOf(b) == r.GetInt("Father", 0)));
     }
