@@ -19,7 +19,7 @@ namespace TorroZo.Tests
     /// <summary>
     /// The export window opened over a model file the way the runner's `form` step opens it; its controls are set and
     /// the export that Export's worker runs behind the licence check (MainDialog.RunExport) is called on the form.
-    /// A bare export file name goes to the model's reports folder as .txt; a path with backslashes is kept.
+    /// A bare export file name goes to the model's reports folder as .txt; a rooted path or one with backslashes is kept.
     /// </summary>
     public class MainDialogTests : IDisposable
     {
@@ -27,6 +27,7 @@ namespace TorroZo.Tests
         static string Reports => Path.Combine(Dir, "reports");
         static string ExportFolder => Path.Combine(Dir, "GT-Framing-Machine-Export");
         static string Log => Path.Combine(ExportFolder, LogFile.fileName);
+        static string Dotted => Path.Combine(Dir, "site.v2");
 
         readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
         Form form;
@@ -34,7 +35,7 @@ namespace TorroZo.Tests
         public MainDialogTests()
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-            foreach (var d in new[] { Reports, ExportFolder, Path.Combine(Dir, "attributes") })
+            foreach (var d in new[] { Reports, ExportFolder, Path.Combine(Dir, "attributes"), Dotted })
                 if (Directory.Exists(d)) Directory.Delete(d, true);
         }
 
@@ -246,6 +247,25 @@ namespace TorroZo.Tests
             var outer = File.ReadAllLines(Path.Combine(ExportFolder, "mill_W3-OL.csv"));
             Assert.Equal(new[] { "RH-NC3S,1000,1000,,7,,,", ",100,50,,,,," }, new[] { outer.First(), outer.Last() });
             Assert.Equal(6, outer.Length);
+        }
+
+        // The paths the window fills are full paths (rooted, with '/'): they are kept, and in a model folder whose name
+        // holds a dot the assembly and side still go into the file's name.
+        [Fact]
+        public void DefaultPathsWriteThePositionAndMillFilesInTheExportFolder()
+        {
+            Directory.CreateDirectory(Dotted);
+            File.Copy(Path.Combine(Dir, "mill.model"), Path.Combine(Dotted, "mill.model"));
+            var dialog = Open(Path.Combine(Dotted, "mill.model"));
+            Pick(dialog, "comboBox_selectAssmIndex", 1);
+            Type(dialog, "attributefileNameTextBox1", "HOLE");
+            Type(dialog, "attributefileNameTextBox4", "NAILS");
+            dialog.RunExport();
+
+            string folder = Path.Combine(Dotted, "GT-Framing-Machine-Export");
+            Assert.Equal("W3,1,1,LH-NC3S,0,LH-NC3S,2955,", File.ReadAllLines(Path.Combine(folder, "Framing_Machine_Position_Data"))[1]);
+            Assert.Equal(5, File.ReadAllLines(Path.Combine(folder, "Framing_Machine_Position_Data_Mill_W3-IL")).Length);
+            Assert.Equal(6, File.ReadAllLines(Path.Combine(folder, "Framing_Machine_Position_Data_Mill_W3-OL")).Length);
         }
 
         [Fact]

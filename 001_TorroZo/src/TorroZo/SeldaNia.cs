@@ -1236,7 +1236,7 @@ namespace TorroZo
             StreamWriter file = null;
             // A bare file name goes to the model's reports folder, created if missing, with its
             // extension replaced by ".txt". For example, "walls.csv" becomes "walls.txt" there.
-            if (!pathToFile.Contains("\\"))
+            if (!pathToFile.Contains("\\") && !Path.IsPathRooted(pathToFile))
             {
                 string namePart = pathToFile.Split(new char[] { '.' })[0] + ".txt";
                 pathToFile = model.GetInfo().ModelPath + "\\reports\\";
@@ -1328,7 +1328,7 @@ namespace TorroZo
         {
             StreamWriter file = null;
             string newPathToFile = "";
-            if (!pathToFile.Contains("\\"))
+            if (!pathToFile.Contains("\\") && !Path.IsPathRooted(pathToFile))
             {
                 newPathToFile = pathToFile.Split(new char[] { '.' })[0] + ".txt";
                 pathToFile = model.GetInfo().ModelPath + "\\reports\\";
@@ -1440,7 +1440,7 @@ namespace TorroZo
         {
             StreamWriter file = null;
             string newPathToFile = "";
-            if (!pathToFile.Contains("\\"))
+            if (!pathToFile.Contains("\\") && !Path.IsPathRooted(pathToFile))
             {
                 // This has the same path rules as ExportMillDataIntoCSVFile: a bare name goes to
                 // the model's reports folder as ".txt".
@@ -1596,7 +1596,7 @@ namespace TorroZo
         {
             bool mustAppend = true;
 
-            string[] folderSplit = pathToFile.Split(new char[] { '\\' });
+            string[] folderSplit = pathToFile.Split(new char[] { '\\', Path.DirectorySeparatorChar });
 
             string lastElem = folderSplit[folderSplit.Length - 1];
 
@@ -1613,9 +1613,7 @@ namespace TorroZo
             pathToFile2 = String.Join(".", reviewElems);
 
 
-            folderSplit[folderSplit.Length - 1] = pathToFile2;
-
-            pathToFile = String.Join("\\", folderSplit);
+            pathToFile = pathToFile.Substring(0, pathToFile.Length - lastElem.Length) + pathToFile2;
 
             return mustAppend;
         }
