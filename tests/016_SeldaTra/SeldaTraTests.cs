@@ -17,7 +17,7 @@ using static Ui;
 namespace SeldaTra.Tests
 {
     /// <summary>
-    /// frame.model: track 1 along X (C150-1.5: depth 150, flange 50, thickness 1.5, lip 15), studs 2 (X=600) and 3 (X=1800)
+    /// frame.model: track 1 along X from X=300 (C150-1.5: depth 150, flange 50, thickness 1.5, lip 15), studs 2 (X=600) and 3 (X=1800)
     /// across it in its plane. detail.model: track 1 and a point picked on it at X=1200. Hidden strings are numbers:
     /// 12631 is the user property set on the cuts, 12934 lip cut, 12940 notch, 12980 swage, 12987 dimple.
     /// </summary>
@@ -53,7 +53,7 @@ namespace SeldaTra.Tests
         static double[] Ends(HostRecord cut) => Xs(cut["OperativePart.StartPoint"] + ";" + cut["OperativePart.EndPoint"]);
 
         [Fact]
-        public void FrameConnectionCutsEachStudAndDimplesTheFirst()
+        public void FrameConnectionCutsAndDimplesEachStud()
         {
             Open("frame.model");
             bool ok;
@@ -62,23 +62,25 @@ namespace SeldaTra.Tests
             // Lip cuts in the track: the stud's flange (50) widened by the lip (15) each side.
             var lips = Cuts(made, "12934");
             Assert.Equal(new[] { new[] { 560.0, 640 }, new[] { 1760.0, 1840 } }, lips.Select(c => Xs(c["OperativePart.Contour"])));
+            Assert.All(lips, c => Assert.Equal(-25, HostRecord.ParsePoint(c["OperativePart.Contour"].Split('@')[0]).Y));
             Assert.All(lips, c => Assert.Equal("1", c["Father"]));
             // Notches in the track over the stud's flange (50 is above the 46 minimum).
             var notches = Cuts(made, "12940");
             Assert.Equal(new[] { new[] { 575.0, 625 }, new[] { 1775.0, 1825 } }, notches.Select(Ends));
+            Assert.All(notches, c => Assert.Equal(25, HostRecord.ParsePoint(c["OperativePart.StartPoint"]).Y));
             Assert.All(notches, c => Assert.Equal("1", c["Father"]));
             // Swages in each stud: 46 long, centred on the dimple line (the track's centre line, Y=0).
             var swages = Cuts(made, "12980");
             Assert.Equal(new[] { "2", "3" }, swages.Select(c => c["Father"]));
             Assert.All(swages, c => Assert.Equal(new[] { -23.0, 23 }, new[] { c["OperativePart.StartPoint"], c["OperativePart.EndPoint"] }.Select(p => HostRecord.ParsePoint(p).Y)));
 
-            // Dimples: a hole on each web face (Z = +-75) where stud 2 crosses the track's centre line; the library's
-            // in-member check fails for stud 2 (see README), so it stops there and the run reports false.
+            // Dimples: a hole on each web face (Z = +-75) where each stud crosses the track's centre line.
             var dimples = made.Where(r => r.Type == "BoltArray").ToList();
-            Assert.Equal(new[] { "600,0,75", "600,0,-75" }, dimples.Select(b => b["FirstPosition"]));
-            Assert.All(dimples, b => { Assert.Equal("2", b["PartToBoltTo"]); Assert.Equal("1", b["PartToBeBolted"]); Assert.Equal("true", b["Hole1"]); });
+            Assert.Equal(new[] { "600,0,75", "600,0,-75", "1800,0,75", "1800,0,-75" }, dimples.Select(b => b["FirstPosition"]));
+            Assert.Equal(new[] { "2", "2", "3", "3" }, dimples.Select(b => b["PartToBoltTo"]));
+            Assert.All(dimples, b => { Assert.Equal("1", b["PartToBeBolted"]); Assert.Equal("true", b["Hole1"]); });
             Assert.Equal("12987", dimples.Last()["UDA:12631"]);
-            Assert.False(ok);
+            Assert.True(ok);
 
             // Only cuts and bolt groups stay: the dummy beam (031014x0043) and the cutting parts are gone.
             Assert.All(made, r => Assert.Contains(r.Type, new[] { "BooleanPart", "BoltArray" }));
@@ -212,7 +214,10 @@ namespace SeldaTra.Tests
             form.Show();
             try
             {
-                Field<Control>(form, "m_TableLayoutPanel").Controls["m_NotchSize"].Text = "60";
+                // All 12 fields (and their captions) show in the panel between the top and bottom bars.
+                var table = Field<Control>(form, "m_TableLayoutPanel");
+                Assert.All(table.Controls.Cast<Control>(), c => Assert.InRange(c.Bottom, 0, table.Height));
+                table.Controls["m_NotchSize"].Text = "60";
                 ((ComboBox)form.Controls.Find("m_Swage", true)[0]).SelectedIndex = 1;
                 Press(form, "applyButton");
                 var plugin = Runner.CreatePlugin(Runner.FindPlugin(Runner.Load(Dll), Detail), null);

@@ -370,6 +370,9 @@ namespace SeldaTra
                         this.dimpleBackmark = this.primaryMember.MaxWidth / 2.0;
                     }
 
+                    // The solids are read in the primary's plane, the one CreateConnection uses them in.
+                    Tekla.Structures.Model.TransformationPlane wp =
+                      this.SetMemberWorkPlane(this.primaryMember.Member);
                     this.primaryMember.SetSolid();
                     foreach (Identifier secondaryid in SecondariesIds)
                     {
@@ -402,6 +405,7 @@ namespace SeldaTra
                         }
                     }
 
+                    model.GetWorkPlaneHandler().SetCurrentTransformationPlane(wp);
                     if (success)
                     {
                         success = this.CreateConnection();
@@ -1290,10 +1294,11 @@ namespace SeldaTra
               model.GetWorkPlaneHandler().
               GetCurrentTransformationPlane();
 
-            // The member's own work plane is set here because Solid extents are read in the
-            // current plane. The saved plane is then restored and the member is reselected so that
-            // its later geometry is back in the caller's plane.
+            // The member's own work plane is set here and its solid read again in it, because Solid
+            // extents are those of the plane current when the solid was read. The saved plane is then
+            // restored and the member is reselected so that its later geometry is back in the caller's plane.
             this.SetMemberWorkPlane(mbr.Member);
+            mbr.SetSolid();
 
             Point p1 = mbr.ToSecCoords.Transform(pnt);
 

@@ -52,7 +52,7 @@ namespace SeldaTra
             this.m_OkApplyModifyGetOnOffCancelCmpnt.GetClicked += delegate { this.Get(); };
             this.m_OkApplyModifyGetOnOffCancelCmpnt.OnOffClicked += delegate { this.ToggleSelection(); };
             this.m_OkApplyModifyGetOnOffCancelCmpnt.CancelClicked += delegate { this.Close(); };
-            this.ClientSize = new System.Drawing.Size(360, 420);
+            this.ClientSize = new System.Drawing.Size(360, 640);
             this.Controls.Add(this.m_TableLayoutPanel);
             this.Controls.Add(this.m_SaveLoad);
             this.Controls.Add(this.m_OkApplyModifyGetOnOffCancelCmpnt);
