@@ -318,7 +318,8 @@ namespace CS_Part_to_part_fitting
                 {
                     // The offset direction depends on the layout: Types 2 and 4 (turn true) or 2
                     // and 7 (turn false) move along task_direction when EdgeCut has set it,
-                    // falling back to a plain axis; other types move along the plain local X or Y.
+                    // falling back to a plain axis; other types move along the plain local X, or
+                    // along local Y toward p1's side.
                     if (turn)
                     {
                         if (fittingData.Type == 2 || fittingData.Type == 4)
@@ -338,6 +339,10 @@ namespace CS_Part_to_part_fitting
                         }
                         else
                         {
+                            if (pelnovel.Compare.LT(p1.Y, 0))
+                            {
+                                offset *= -1;
+                            }
                             ls.Point1.Y += offset;
                             ls.Point2.Y += offset;
                             pointa.Y += offset;
@@ -554,12 +559,19 @@ namespace CS_Part_to_part_fitting
         /// </summary>
         void TestClash(Beam be1, Beam be2, bool choose1 = true)
         {
+            pelnovel.SetPlane turned = new pelnovel.SetPlane(fittingData.Model);
             try
             {
+                int direction;
+                LineSegment ls0 = nls(be2, be1, out direction);
+                // The picks below take be1 to run on toward +X from the crossing; when it runs toward
+                // -X the plane is turned half round Z for this cut.
+                if (direction == 0 && pelnovel.Compare.LT(ls0.Point1.X, ls0.Point2.X))
+                {
+                    turned.Begin(new Point(0, 0, 0), new Vector(-1, 0, 0), new Vector(0, -1, 0));
+                }
                 int flag;
                 LineSegment ls1 = nls(be1, be2, out flag);
-                int direction;
-                nls(be2, be1, out direction);
                 List<LineSegment> lines1 = GetLines(be1);
                 List<LineSegment> lines2 = GetLines(be2);
 
@@ -674,7 +686,7 @@ namespace CS_Part_to_part_fitting
                     vector.Normalize();
                     Vector vector1 = new Vector(0, 0, 0);
                     // vector1 is half the gap along the horizontal normal of the cut line, pointed
-                    // toward +X; be1's plane is pushed one way and be2's the other, so with Gap 20
+                    // toward +X, be1's side; be1's plane is pushed one way and be2's the other, so with Gap 20
                     // each side moves 10.
                     if (fittingData.Gap > 0)
                     {
@@ -743,6 +755,10 @@ namespace CS_Part_to_part_fitting
             catch (System.Exception Exception_obj)
             {
                 Exception_obj.ToString();
+            }
+            finally
+            {
+                turned.End();
             }
         }
 
@@ -1084,7 +1100,7 @@ namespace CS_Part_to_part_fitting
 
         /// <summary>
         /// Cuts be2 along the intersection of be1's near face (shifted sideways by distance in the
-        /// local Y) and a face of be2 chosen by which side the crossing falls on.
+        /// local Y, toward be2's side) and a face of be2 chosen by which side the crossing falls on.
         /// </summary>
         void CutWithOffset(Beam be1, Beam be2, double distance = 0)
         {
@@ -1114,6 +1130,10 @@ namespace CS_Part_to_part_fitting
                 // converts the moved copies back as well.
                 pelnovel.SetPlane setPlane3 = new pelnovel.SetPlane(fittingData.Model);
                 setPlane3.AddPoints(new Point[] { edge1.Item1.Point1, edge1.Item1.Point2, top1, l2.Point1 });
+                if (pelnovel.Compare.LT(l2.Point1.Y, 0))
+                {
+                    distance *= -1;
+                }
                 Point fin_point = new Point(0, distance, 0);
                 setPlane3.AddPoints(new Point[] { fin_point });
                 Vector shift = new Vector(fin_point);
@@ -1492,7 +1512,7 @@ namespace CS_Part_to_part_fitting
 
         /// <summary>
         /// As CutWithShift, but computes task_direction itself when EdgeCut has not run first, so
-        /// Types 2 and 4 still get a direction.
+        /// Types 2 and 4 still get a direction, and shifts Type 3 along local Y toward be2's side.
         /// </summary>
         void CutWithDirection(Beam be1, Beam be2, double distance = 0)
         {
@@ -1544,7 +1564,7 @@ namespace CS_Part_to_part_fitting
                 }
                 else if (fittingData.Type == 3)
                 {
-                    fin_point = new Point(0, distance, 0);
+                    fin_point = new Point(0, pelnovel.Compare.LT(l2.Point1.Y, 0) ? -distance : distance, 0);
                 }
                 else if (fittingData.Type == 4)
                 {

@@ -16,7 +16,8 @@ namespace CS_Part_to_part_fitting.Tests
     /// The connection run by the runner's `plugin` step (main beam, then secondary beam from the Pick lines), behind the
     /// licence check: RunPermitted is the work Run does on permission.
     /// corner.model: main beam 1 along X (0..3000, y -150..150, z -145..145, HEA300) and secondary beam 2 coming in square
-    /// from +Y to 3000,0,0 (x 2850..3150): an L corner whose centre lines meet at 3000,0,0.
+    /// from +Y to 3000,0,0 (x 2850..3150): an L corner whose centre lines meet at 3000,0,0. cornerbelow.model: the same
+    /// with the secondary coming in from -Y.
     /// </summary>
     public class PartToPartFittingTests
     {
@@ -36,7 +37,12 @@ namespace CS_Part_to_part_fitting.Tests
 
         static List<HostRecord> Cuts(params string[] attrs)
         {
-            return Run("corner.model", attrs).Where(r => r.Type == "Fitting" || r.Type == "CutPlane").ToList();
+            return CutsIn("corner.model", attrs);
+        }
+
+        static List<HostRecord> CutsIn(string model, params string[] attrs)
+        {
+            return Run(model, attrs).Where(r => r.Type == "Fitting" || r.Type == "CutPlane").ToList();
         }
 
         static Vector V(HostRecord r, string key) { var p = r.GetPoint(key); return new Vector(p.X, p.Y, p.Z); }
@@ -55,25 +61,27 @@ namespace CS_Part_to_part_fitting.Tests
 
         static readonly Vector AlongX = new Vector(1, 0, 0), AlongY = new Vector(0, 1, 0);
 
-        [Fact]
-        public void Type0MitresBothBeamsOnTheDiagonalWithTheGapSplit()
+        [Theory]
+        [InlineData("corner.model", 1)]        // secondary from +Y: mitre from 2850,150 to 3150,-150
+        [InlineData("cornerbelow.model", -1)]  // secondary from -Y: mitre from 2850,-150 to 3150,150
+        public void Type0MitresBothBeamsFromTheInnerToTheOuterCornerWithTheGapSplit(string model, int side)
         {
-            var cuts = Cuts("Type=0", "Variant=0", "Gap=20");
-            // The vertical plane through the centre-line crossing 3000,0 and the corner 3150,150; each beam's fitting
-            // moved Gap/2 off it, the main toward +X-Y, the secondary the other way.
-            var n = new Vector(1, -1, 0);
+            var cuts = CutsIn(model, "Type=0", "Variant=0", "Gap=20");
+            // The vertical plane through the crossing 3000,0 and both corners; each beam's fitting moved Gap/2 off it
+            // onto its own beam's side, the main toward -X.
+            var n = new Vector(1, side, 0);
             double crossing = 3000 / Math.Sqrt(2);
             Assert.Equal(2, cuts.Count);
-            IsPlane(cuts[0], "Fitting", Main, n, crossing + Gap / 2);
-            IsPlane(cuts[1], "Fitting", Second, n, crossing - Gap / 2);
+            IsPlane(cuts[0], "Fitting", Main, n, crossing - Gap / 2);
+            IsPlane(cuts[1], "Fitting", Second, n, crossing + Gap / 2);
         }
 
         [Fact]
-        public void Type1FitsTheSecondaryToTheMainsFaceLessTheGapAndCutsTheMainAtTheSecondarysFarFace()
+        public void Type1FitsTheSecondaryTheGapOffTheMainsFaceAndCutsTheMainAtTheSecondarysFarFace()
         {
             var cuts = Cuts("Type=1", "Variant=0", "Gap=20");
             Assert.Equal(2, cuts.Count);
-            IsPlane(cuts[0], "Fitting", Second, AlongY, Half - Gap);
+            IsPlane(cuts[0], "Fitting", Second, AlongY, Half + Gap);
             IsPlane(cuts[1], "CutPlane", Main, AlongX, 3000 + Half);
         }
 
@@ -86,11 +94,13 @@ namespace CS_Part_to_part_fitting.Tests
             IsPlane(cuts[1], "Fitting", Second, AlongY, -Half);
         }
 
-        [Fact]
-        public void Type3FitsOnlyTheSecondaryToTheMainsFaceLessTheGap()
+        [Theory]
+        [InlineData("corner.model", 1)]
+        [InlineData("cornerbelow.model", -1)]
+        public void Type3FitsOnlyTheSecondaryTheGapOffTheMainsFaceOnItsOwnSide(string model, int side)
         {
-            var cuts = Cuts("Type=3", "Variant=0", "Gap=20");
-            IsPlane(Assert.Single(cuts), "Fitting", Second, AlongY, Half - Gap);
+            var cuts = CutsIn(model, "Type=3", "Variant=0", "Gap=20");
+            IsPlane(Assert.Single(cuts), "Fitting", Second, AlongY, side * (Half + Gap));
         }
 
         [Fact]
@@ -124,12 +134,12 @@ namespace CS_Part_to_part_fitting.Tests
         }
 
         [Theory]
-        [InlineData("Type=3", "Variant=1")]   // CutWithDirection in place of EdgeCut: the same face less the gap
+        [InlineData("Type=3", "Variant=1")]   // CutWithDirection in place of EdgeCut: the gap off the same face
         [InlineData("Type=1", "Variant=3")]   // the secondary's cut shifted by the gap, the main cut between the faces
-        public void VariantsReachTheSameFaceLessTheGapByAnotherPath(string type, string variant)
+        public void VariantsLeaveTheSameGapOffTheMainsFaceByAnotherPath(string type, string variant)
         {
             var fit = Cuts(type, variant, "Gap=20").Single(r => r.GetInt("Father", 0) == Second);
-            IsPlane(fit, "Fitting", Second, AlongY, Half - Gap);
+            IsPlane(fit, "Fitting", Second, AlongY, Half + Gap);
         }
 
         [Fact]
@@ -141,7 +151,7 @@ namespace CS_Part_to_part_fitting.Tests
             IsPlane(cuts[0], "CutPlane", Second, AlongY, -Half);
             IsPlane(cuts[1], "CutPlane", Main, AlongX, 3000 + Half);
             var fitted = Cuts("Type=1", "Variant=0", "Gap=20", "SecondaryCutType=1").Single(r => r.GetInt("Father", 0) == Second);
-            IsPlane(fitted, "CutPlane", Second, AlongY, Half - Gap);
+            IsPlane(fitted, "CutPlane", Second, AlongY, Half + Gap);
         }
 
         [Theory]
