@@ -107,13 +107,7 @@ namespace pelnovel
         private static void Carry(object o, Matrix toGlobal, Matrix toLocal, HashSet<object> carried)
         {
             if (o == null || o is string || !carried.Add(o)) return;
-            if (o is Vector v)
-            {
-                Point origin = toLocal.Transform(toGlobal.Transform(new Point()));
-                Point end = toLocal.Transform(toGlobal.Transform(v));
-                v.X = end.X - origin.X; v.Y = end.Y - origin.Y; v.Z = end.Z - origin.Z;
-            }
-            else if (o is Point p)
+            if (o is Point p)
             {
                 Point q = toLocal.Transform(toGlobal.Transform(p));
                 p.X = q.X; p.Y = q.Y; p.Z = q.Z;

@@ -16,13 +16,14 @@ namespace ObnoLia.Tests
     /// <summary>
     /// slabs.model: main beams HEA300 (height 290) along X at y=3000 (left) and y=0 (right), top at z=145; secondaries at
     /// y=6000 and y=-3000; border beams across at x=0 and x=4800; the slab (reference) beam along X between the mains.
-    /// Picked in that order. The default slab is 1200 wide and 200 thick.
+    /// Picked in that order. The default slab is 1200 wide and 200 thick. edge.model: the same with the mains 2400 apart,
+    /// so one slab starts at the span's X.
     /// </summary>
     public class ObnoLiaTests
     {
         static string Dir => Path.GetDirectoryName(typeof(ObnoLiaTests).Assembly.Location);
         static string Dll => typeof(ObnoLiaPlugin).Assembly.Location;
-        const double Top = 290 / 2.0, Width = 1200, Span = 4800, Left = 3000;
+        const double Top = 290 / 2.0, Width = 1200, Span = 4800;
 
         static string Open(string model)
         {
@@ -48,10 +49,12 @@ namespace ObnoLia.Tests
             return new[] { p.X, p.Y, p.Z }.Select(v => Math.Round(v, 3)).ToArray();
         }
 
-        [Fact]
-        public void SlabBeamsFillTheSpanBetweenTheMainBeams()
+        [Theory]
+        [InlineData("slabs.model", 3000)]
+        [InlineData("edge.model", 2400)]
+        public void SlabBeamsFillTheSpanBetweenTheMainBeams(string model, double Left)
         {
-            var slabs = Run("slabs.model").Where(r => r.Type == "Beam").ToList();
+            var slabs = Run(model).Where(r => r.Type == "Beam").ToList();
 
             // One slab per width from the start border to the end border, each on the mains' top, running from the left
             // main to the right one along its middle line; profile thickness + hidden joiner 21527 + width.
@@ -74,10 +77,12 @@ namespace ObnoLia.Tests
             Assert.Empty(ModelStore.Current.Inserted);
         }
 
-        [Fact]
-        public void PlateSlabsOfUnifiedShapesTakeTheirOutline()
+        [Theory]
+        [InlineData("slabs.model", 3000)]
+        [InlineData("edge.model", 2400)]
+        public void PlateSlabsOfUnifiedShapesTakeTheirOutline(string model, double Left)
         {
-            var plates = Run("slabs.model", "slabType=1", "unifySlabs=1", "slabProfileThick=250").Where(r => r.Type == "ContourPlate").ToList();
+            var plates = Run(model, "slabType=1", "unifySlabs=1", "slabProfileThick=250").Where(r => r.Type == "ContourPlate").ToList();
 
             Assert.Equal(Span / Width, plates.Count);
             Assert.All(plates, p => Assert.Equal("21737250", p["Profile"]));
@@ -92,15 +97,18 @@ namespace ObnoLia.Tests
             }
         }
 
-        [Fact]
-        public void BorderBeamsAreFittedAndJoinedToTheirSlabAsACastUnit()
+        [Theory]
+        [InlineData("slabs.model", 3000)]
+        [InlineData("edge.model", 2400)]
+        public void BorderBeamsAreFittedAndJoinedToTheirSlabAsACastUnit(string model, double Left)
         {
-            var added = Run("slabs.model", "leftBorder=1", "rightBorder=1", "slabJoin=1", "leftBorderProf=HEA300", "rightBorderProf=HEA300");
+            var added = Run(model, "leftBorder=1", "rightBorder=1", "slabJoin=1", "leftBorderProf=HEA300", "rightBorderProf=HEA300");
             var store = ModelStore.Current;
             var slabs = added.Where(r => r.Type == "Beam" && r["Profile"] == "200215271200").ToList();
             var borders = added.Where(r => r.Type == "Beam" && r["Profile"] == "HEA300").ToList();
 
             // One border beam per slab on each main beam, one slab width long, each cut by two fittings.
+            Assert.Equal(Span / Width, slabs.Count);
             Assert.Equal(2 * slabs.Count, borders.Count);
             Assert.Equal(new[] { 0.0, Left }, borders.Select(b => P(b, "StartPoint")[1]).Distinct().OrderBy(y => y));
             Assert.All(borders, b => Assert.Equal(Width, Math.Abs(P(b, "EndPoint")[0] - P(b, "StartPoint")[0])));
