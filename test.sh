@@ -1,5 +1,7 @@
 #!/usr/bin/env bash
 # Builds the solution, then runs every test assembly under Mono and Xvfb with xunit's console runner.
+# Xvfb runs with -noreset: a test whose last X client was a child process (065's setups) would otherwise open its
+# window while the server resets, and fail to reach the display.
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -12,7 +14,7 @@ for dll in tests/*/bin/*/*.Tests.dll; do
   [ -f "$dll" ] || continue
   ran=$((ran + 1))
   log=$(mktemp)
-  timeout -k 10 1200 xvfb-run -a mono "$runner" "$dll" -noappdomain 2>&1 | tee "$log"; rc=${PIPESTATUS[0]}
+  timeout -k 10 1200 xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono "$runner" "$dll" -noappdomain 2>&1 | tee "$log"; rc=${PIPESTATUS[0]}
   out=$(cat "$log"); rm -f "$log"
   [ $rc -eq 0 ] || status=1
   total=$(echo "$out" | sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' | tail -1)
