@@ -193,6 +193,24 @@ namespace TorroZo.Tests
             }, File.ReadAllLines(Path.Combine(Reports, "walls.txt")).Skip(1));
         }
 
+        // A shorter row is padded to the widest one with two cells per missing stanchion: the W1 walls without their
+        // middle studs have two stanchions to W2's four.
+        [Fact]
+        public void ShortRowsArePaddedWithTwoCellsPerMissingStanchion()
+        {
+            var dialog = OpenWalls();
+            var model = new Model();
+            foreach (int id in new[] { 4, 14 })
+            {
+                var stud = (Beam)model.SelectModelObject(new Tekla.Structures.Identifier(id));
+                stud.Class = "73";
+                stud.Modify();
+            }
+            dialog.RunExport();
+
+            Assert.Equal("W1,2,2,LH-NC3S,0,LH-NC3S,2955,,,,,", File.ReadAllLines(Path.Combine(Reports, "walls.txt"))[2]);
+        }
+
         // Job 2: mill and nail export. The board's cut named HOLE (1000..2000 x 1000..2000) is a free contour (process
         // 7) from its lowest left corner round and back to it, on the board's side (-OL, RH-NC3S); the nail line NAILS
         // (Z 100 to 1000, hidden pitch 14010=300) gives nails (process 1) every 300 and one at its end, on the other

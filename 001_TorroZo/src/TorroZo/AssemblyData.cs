@@ -136,16 +136,16 @@ namespace TorroZo
     /// <summary>
     /// Call this after BuildExcelRows. It pads short rows so every row has the same number of
     /// columns, then puts the assembly number and count in front. With 2 stanchions and beamMax 4,
-    /// the loop runs j = 1..3 and adds three separators.
+    /// the loop runs j = 2..3 and adds four separators.
     /// </summary>
     internal void AppendRows(int beamMax, char separator)
     {
       if (beamMax > this.list.Count)
       {
         string padding = "";
-        for (int j = this.list.Count - 1; j < beamMax; j++)
+        for (int j = this.list.Count; j < beamMax; j++)
         {
-          padding = padding + separator.ToString();
+          padding = padding + separator.ToString() + separator.ToString();
         }
         this.excelRow = this.excelRow + padding;
       }
