@@ -150,7 +150,7 @@ namespace TorroZo
                                 SetPlane plane = new SetPlane(model);
                                 plane.AddModelObjects(new ModelObject[] { assm });
 
-                                Point tmpPt = new Point(coord.Origin);
+                                Point tmpPt = new Point(elementCoordS.Origin);
                                 CoordinateSystem coordAux = new CoordinateSystem(orgAssm, coord.AxisX, coord.AxisY);
                                 plane.AddPoints(new Point[] { minPoint, maxPoint });
                                 // This second system uses the lowered origin from
