@@ -71,9 +71,9 @@ internal class BrickWallBuilder2
             }
 
             // details
-            try
+            foreach (BrickLayerData layer in BricksLayersData)
             {
-                foreach (BrickLayerData layer in BricksLayersData)
+                try
                 {
                     bricks = layer.Bricks;
 
@@ -92,10 +92,10 @@ internal class BrickWallBuilder2
 
                     this.AddBrickNames(layer, Wall);
                 }
-            }
-            catch (Exception e)
-            {
-                e.ToString();
+                catch (Exception e)
+                {
+                    e.ToString();
+                }
             }
 
             // The simpler version makes surfaces on the wall instead of separate plates, and it
@@ -661,9 +661,8 @@ internal class BrickWallBuilder2
 
                 polygonPoints = new List<TSG.Point>();
                 pointBrick = new TSG.Point(pointBrick.X, pointBrick.Y, pointBrick.Z + layerData.Heigth + layerData.MortarHeight);
-                // The shifted point rises by the mortar height only, while the brick start rises a
-                // full course.
-                rightPoint = new TSG.Point(rightPoint.X, rightPoint.Y, rightPoint.Z + layerData.MortarHeight);
+                // The shifted point rises a full course, as the brick start does.
+                rightPoint = new TSG.Point(rightPoint.X, rightPoint.Y, rightPoint.Z + layerData.Heigth + layerData.MortarHeight);
                 #endregion
                 if (layerData.BrickType == Layout.BrickBond.EVEN || layerData.BrickType == Layout.BrickBond.NEPARNI)
                 {
@@ -1125,7 +1124,7 @@ internal class BrickWallBuilder2
                 edgePoints[0].X = minX;
                 edgePoints[1].X = minX;
                 ReturnPoints = CopyListPoints(points);
-                this.InsertCornerPoints(points, secondIndex, firstIndex, -layout.LeftWidth);
+                this.InsertCornerPoints(points, secondIndex, firstIndex, -layout.RightWidth);
                 bIsLeftFlag = true;
             }
         }
@@ -1403,7 +1402,7 @@ internal class BrickWallBuilder2
         }
         else
         {
-            origin.Position.DepthOffset = -layer.Width;
+            origin.Position.DepthOffset = layer.Width;
             origin.Position.Depth = TSM.Position.DepthEnum.BEHIND;
         }
 
@@ -1652,8 +1651,8 @@ internal class BrickWallBuilder2
             mdObject.SetUserProperty(ResourceStringLoader.LookUpString(27516), newPoint.X);
             mdObject.SetUserProperty(ResourceStringLoader.LookUpString(27499), newPoint.Y);
         }
-        mdObject.SetUserProperty(ResourceStringLoader.LookUpString(26774), newPoint.Z);
         setPl.End();
+        mdObject.SetUserProperty(ResourceStringLoader.LookUpString(26774), newPoint.Z);
     }
 
     /// <summary>
