@@ -630,11 +630,11 @@ namespace TelbeTec
             }
             for (int index = 0; index < _p.Points.Count; ++index)
             {
-                // Polygon Y becomes Z so that each edge spans a vertical plane, since a line
-                // segment needs a plane to intersect and not a line.
-                Point point2 = new Point((_p.Points[index] as Point).X, 0.0, (_p.Points[index] as Point).Y);
-                Point point3 = new Point((_p.Points[(index + 1) % _p.Points.Count] as Point).X, 0.0, (_p.Points[(index + 1) % _p.Points.Count] as Point).Y);
-                Point point4 = Intersection.LineSegmentToPlane(lineSegment, new GeometricPlane(point2, new Vector(point3 - point2), new Vector(0.0, 1.0, 0.0)));
+                // Each edge is extended along Z into a plane, since a line segment needs a plane
+                // to intersect and not a line.
+                Point point2 = new Point((_p.Points[index] as Point).X, (_p.Points[index] as Point).Y, 0.0);
+                Point point3 = new Point((_p.Points[(index + 1) % _p.Points.Count] as Point).X, (_p.Points[(index + 1) % _p.Points.Count] as Point).Y, 0.0);
+                Point point4 = Intersection.LineSegmentToPlane(lineSegment, new GeometricPlane(point2, new Vector(point3 - point2), new Vector(0.0, 0.0, 1.0)));
                 // Only the first edge that the segment crosses is used.
                 if (point4 != null)
                 {
