@@ -295,7 +295,7 @@ namespace TelbeTec
                 // solely to spot a value sitting just below a whole number (a leading 9 followed
                 // by more than five digits), which is then rounded before the course is
                 // recomputed.
-                string digits = fraction.ToString().TrimStart(new char[] { '0', ',', '+', '-' });
+                string digits = fraction.ToString().TrimStart(new char[] { '0', ',', '.', '+', '-' });
                 int firstDigit = digits.IndexOfAny(new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8' });
                 int firstNine = digits.IndexOf('9');
                 // (int) truncates toward zero, so this is a remainder that keeps the sign of
