@@ -63,9 +63,9 @@ namespace TelbeTec
                     newPos += BMBottomLength + BMWidth / 2;
                 }
             }
-            // The course index comes from a remainder (%), not a division. Example: maximumX 1000,
-            // length 240 and width 10 give 1000 % 250 = 0, so the joint band starts at newPos.
-            var pose = (int)maximumX % (BMBottomLength + BMWidth);
+            // The course index comes from an integer division. Example: maximumX 1000, length 240
+            // and width 10 give 1000 / 250 = 4, so the joint band starts at 4 * 250 + newPos.
+            var pose = (int)(maximumX / (BMBottomLength + BMWidth));
             var azOff = pose * (BMBottomLength + BMWidth);
             azOff += newPos;
             var azWidth = azOff + BMWidth;
