@@ -574,9 +574,9 @@ namespace TelbeTec
 
                 if (index == lineSegmentsList[rowIndex].Count - 1)
                 {
-                    // Here the point's absolute X is compared with sensitivity, not its distance
-                    // to an edge.
-                    if (Compare.LE(point.X, sensitivity))
+                    // Here the point's distance to the last segment's Point2 is compared with
+                    // sensitivity.
+                    if (Compare.LE(Math.Abs(point.X - lineSegment.Point2.X), sensitivity))
                     {
                         lineSegment = lineSegmentsList[rowIndex][index];
                         startPoint.X = lineSegment.Point2.X;
