@@ -131,7 +131,7 @@ namespace TelbeTec
                 return;
             }
             System.Double cornerX = GetLengthOrDefault(length);
-            System.Double brickLength = structuresData.BottomLength;
+            System.Double brickLength = isUpper ? structuresData.UpperLength : structuresData.BottomLength;
             System.Double sideLength = structuresData.CoTopLSeBrickLen;
             System.Double courseWidth = structuresData.UpperWidth;
 
