@@ -541,6 +541,13 @@ namespace TelbeTec
                         {
                             item.Delete();
                             bricks.Remove(item);
+                            SecondBrickListType1.Remove(item);
+                            SecondBrickListType2.Remove(item);
+                            this.Bricks2.Remove(item);
+                            foreach (List<Beam> groupBeams in this.beamsByPoint.Values)
+                            {
+                                if (groupBeams != null) { groupBeams.Remove(item); }
+                            }
 
                             if (isUpper)
                             {
