@@ -362,7 +362,10 @@ namespace TelbeTec
                 if (!IsConcavePolygon(contourPoints))
                 {
                     Polygon flatPolygon = new Polygon();
-                    flatPolygon.Points.AddRange(polygon.Points);
+                    foreach (Point contourPoint in polygon.Points)
+                    {
+                        flatPolygon.Points.Add(new Point(contourPoint.X, contourPoint.Y, contourPoint.Z));
+                    }
                     this.FlattenPolygon(ref flatPolygon);
                     PolygonOperation operation = new PolygonOperation();
                     PolygonOperation.ComparePolygonTypeEnum compareResult = 
