@@ -143,7 +143,7 @@ namespace TelbeTec
         {
             string InputVal = csVal;
             string[] InValArray = InputVal.Split(new char[] { ';' });
-            bool YesNo = true;
+            bool YesNo = InValArray.Length == 3;
             if (InValArray.Length == 3)
             {
                 double ConvertRes = 0.0;
