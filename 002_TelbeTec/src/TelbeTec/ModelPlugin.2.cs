@@ -495,7 +495,7 @@ namespace TelbeTec
                 {
                     arrayList.Add(new Tekla.Structures.Geometry3d.Point(point.X + GetListItemOrLast(XPositiveOffsets, index), point.Y, point.Z + GetListItemOrLast(ZPositiveOffsets, index)));
                 }
-                else if (Compare.GE(previous.Z, point.Z) && Compare.EQ(point.X, previous.X) && Compare.LE(point.X, next.X))
+                else if (Compare.GE(previous.Z, point.Z) && Compare.EQ(point.X, previous.X) && Compare.GE(point.X, next.X))
                 {
                     arrayList.Add(new Tekla.Structures.Geometry3d.Point(point.X - GetListItemOrLast(XNegativeOffsets, index), point.Y, point.Z + GetListItemOrLast(ZPositiveOffsets, index)));
                 }
