@@ -188,7 +188,7 @@ namespace TelbeTec
 				arrayList.Add(new Point(solid.MinimumPoint.X, (points2[0] as Point).Y, solid.MinimumPoint.Z));
 				if (arrayList.Count > 1)
 				{
-					int count = arrayList.Count - 1;
+					int count = arrayList.Count;
 					for (int i = arrayList.Count - 1; i >= 0; i--)
 					{
 						arrayList.Add(arrayList[i]);
