@@ -320,6 +320,12 @@ namespace TelbeTec
                 }
                 if (pelnovel.Compare.EQ(((Point)pointsListPrChecheniu[i]).Z, part.MaximumPoint.Z) && pelnovel.Compare.NE(((Point)pointsListPrChecheniu[i - 1]).Z, part.MaximumPoint.Z))
                 {
+                    if (boolean)
+                    {
+                        arrayList1.Insert(0, new Point((Point)pointsListPrChecheniu[i]));
+                        CreateContourPlate(arrayList1, part);
+                        arrayList1.Clear();
+                    }
                     boolean = true;
                     arrayList1.Insert(0, pointsListPrChecheniu[i]);
                 }
