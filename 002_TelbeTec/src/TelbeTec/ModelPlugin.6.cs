@@ -372,6 +372,9 @@ namespace TelbeTec
                     if (Compare.NZ(offsetPoint))
                         brickEnd.X = brickStart.X + brickLength;
                     else
+                        if (Compare.ZR(remainder))
+                        brickEnd.X = brickStart.X + brickLength;
+                    else
                         brickEnd.X = brickStart.X + remainder - mortarWidth;
                     if (Compare.GT(point.Z, wallLimits.MinimumHeight))
                     {
