@@ -448,7 +448,7 @@ namespace TelbeTec
                 {
                     TSG.Point pointNew = new TSG.Point();
                     CopyPoint(cutPoint, ref pointNew);
-                    PlaceBrickCourse(pointNew, part, topBottom, leftRight, possiblePointSecondary, connecterPointList, originBeforeOrder.X - temp3.X);
+                    PlaceBrickCourse(pointNew, part, topBottom, leftRight, possiblePointSecondary, connecterPointList, cutPoint.X - temp3.X);
                 }
             }
             else
