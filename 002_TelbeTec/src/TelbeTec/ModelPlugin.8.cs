@@ -269,6 +269,8 @@ namespace TelbeTec
 				if (_emptySlabUnitary == null) { return null; }
 			}
 
+			if (_emptySlabUnitary == null) { return null; }
+
 			// Set on every treatment returned, simple or reshaped.
 			_emptySlabUnitary.SetUserProperty(AppLanguage.LMaddProperty(5), AppLanguage.LMlTrue);
 
