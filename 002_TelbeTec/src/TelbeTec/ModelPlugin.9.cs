@@ -111,7 +111,7 @@ namespace TelbeTec
                         if (Compare.EQ((int)Math.Round(point.X, 0), (int)Math.Round(p.X, 0)) && Compare.EQ((int)Math.Round(point.Z, 0), (int)Math.Round(p.Z, 0)))
                         {
                             realline = poinems.IndexOf(point);
-                            lineable = omcontourpoints2.IndexOf(point);
+                            lineable = omcontourpoints2.IndexOf(p);
                             break;
                         }
                     }
