@@ -130,6 +130,18 @@ namespace TelbeTec.Tests
         }
 
         [Fact]
+        public void ABuildReportsSuccessAndEachLayerBrickStoresItsTopHeight()
+        {
+            Open("wall.model");
+            Assert.True(Run("KindOfSurface=3"));
+
+            // Hidden string 26774 names the height property; a plain brick stores its top Z in the wall's system.
+            var plain = Inserted("ContourPlate").Where(b => b["UDA:27621"] == "27481").ToList();
+            Assert.NotEmpty(plain);
+            Assert.All(plain, b => Assert.Equal(Contour(b).Max(q => q.Z), b.GetDouble("UDA:26774", 0), 6));
+        }
+
+        [Fact]
         public void CourseEndingInAnOverhangingBrickDoesNotRepeatForever()
         {
             // The default bricks (100 long, 10 joints) end each course at the wall's left edge in a brick

@@ -429,6 +429,7 @@ namespace TelbeTec
                     // Planes are restored in the reverse order of creation.
                     EndPlane(beforePlane2);
                     EndPlane(beforePlane);
+                    return true;
                 }
             }
             catch (Exception e)
@@ -436,8 +437,8 @@ namespace TelbeTec
                 Operation.DisplayPrompt(e.ToString());
             }
 
-            // Success and a caught exception both return false. Only the empty-settings case
-            // returns true.
+            // A caught exception returns false. Success and the empty-settings case
+            // return true.
             return false;
         }
 
