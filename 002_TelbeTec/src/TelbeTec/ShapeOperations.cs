@@ -711,10 +711,11 @@ namespace TelbeTec
                 }
 
                 // Use the last setting for further holes
-                if (holeIndex > posOffs.Count - 1)
-                    holeIndex = posOffs.Count - 1;
+                int settingIndex = holeIndex;
+                if (settingIndex > posOffs.Count - 1)
+                    settingIndex = posOffs.Count - 1;
 
-                offsets.Add(posOffs[holeIndex]);
+                offsets.Add(posOffs[settingIndex]);
             }
             return offsets;
         }
