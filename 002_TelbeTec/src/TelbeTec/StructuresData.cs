@@ -303,10 +303,10 @@ namespace TelbeTec
         [StructuresField("CoTopRWidth"), DefaultValue("60.0")]
         public double CoTopRWidth;
         /// <summary>
-        /// An int field given the default "70.0"; the text has a decimal part, so converting it to
-        /// an int is not the same plain conversion the whole-number defaults use.
+        /// An int field given the default "0", the first combo entry, written as a whole number
+        /// like the other int defaults.
         /// </summary>
-        [StructuresField("RiTopCoComBox"), DefaultValue("70.0")]
+        [StructuresField("RiTopCoComBox"), DefaultValue("0")]
         public int RiTopCoComBox;
         [StructuresField("CoBotRTotalLen"), DefaultValue("300.0")]
         public double CoBotRTotalLen;
