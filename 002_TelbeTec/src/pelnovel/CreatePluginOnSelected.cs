@@ -581,7 +581,9 @@ public partial class CreatePluginOnSelected : UserControl {
 				this.SelectFilter("standard");
 				return;
 			}
-			this.FilterName = this.filterComboBox.SelectedItem.ToString();
+			if (this.filterComboBox.SelectedItem != null) {
+				this.FilterName = this.filterComboBox.SelectedItem.ToString();
+			}
 			this.filterComboBox.Items.Clear();
 			this.filterComboBox.Items.AddRange(this.GetFilterNames(this.searchDirectories).ToArray());
 			this.SelectFilter(this.FilterName);
@@ -617,10 +619,16 @@ public partial class CreatePluginOnSelected : UserControl {
 	/// </summary>
 	private void SelectFilter(string name) {
 		try {
+			if (!this.filterComboBox.Items.Contains(name)) {
+				throw new ArgumentException(name);
+			}
 			this.filterComboBox.SelectedItem = name;
 			this.filterName = name;
 		} catch {
 			try {
+				if (!this.filterComboBox.Items.Contains("standard")) {
+					throw new ArgumentException("standard");
+				}
 				this.filterComboBox.SelectedItem = "standard";
 				this.filterName = "standard";
 			} catch {
