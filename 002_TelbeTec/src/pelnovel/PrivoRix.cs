@@ -26,7 +26,7 @@ namespace pelnovel
         private FileInfo _localizationFileForInput;
         /// <summary>
         /// Holds XS_LANGUAGE, or ENGLISH if the setting could not be read. GetText uses it as the
-        /// inner key.
+        /// outer key.
         /// </summary>
         private string _localizationLanguage;
         private LocalizationFile _localizationSpecificLocalization;
@@ -47,7 +47,7 @@ namespace pelnovel
             {
                 Dialogs.SetSettings(String.Empty);
                 _localizationLanguage =
-                    (String)Tekla.Structures.Datatype.Settings.GetValue("XS_LANGUAGE");
+                    (String)Tekla.Structures.Datatype.Settings.GetValue("XS_LANGUAGE") ?? "ENGLISH";
             }
             catch
             {
@@ -115,23 +115,23 @@ namespace pelnovel
             if (text != String.Empty)
             {
                 // Lookup order is the plugin-specific file, then common strings, then dialog input
-                // strings, then the platform localizer. Each file maps text to a
-                // language-to-translation table. A text that is present but lacks the current
+                // strings, then the platform localizer. Each file maps a language to a
+                // text-to-translation table. A text that has no entry for the current
                 // language falls through to the next source.
-                if (_localizationSpecificLocalization.ContainsKey(text) &&
-                    _localizationSpecificLocalization[text].ContainsKey(_localizationLanguage))
+                if (_localizationSpecificLocalization.ContainsKey(_localizationLanguage) &&
+                    _localizationSpecificLocalization[_localizationLanguage].ContainsKey(text))
                 {
-                    translated = _localizationSpecificLocalization[text][_localizationLanguage];
+                    translated = _localizationSpecificLocalization[_localizationLanguage][text];
                 }
-                else if (_localizationCommonStrings.ContainsKey(text) &&
-                         _localizationCommonStrings[text].ContainsKey(_localizationLanguage))
+                else if (_localizationCommonStrings.ContainsKey(_localizationLanguage) &&
+                         _localizationCommonStrings[_localizationLanguage].ContainsKey(text))
                 {
-                    translated = _localizationCommonStrings[text][_localizationLanguage];
+                    translated = _localizationCommonStrings[_localizationLanguage][text];
                 }
-                else if (_localizationCommonInputStatements.ContainsKey(text) &&
-                         _localizationCommonInputStatements[text].ContainsKey(_localizationLanguage))
+                else if (_localizationCommonInputStatements.ContainsKey(_localizationLanguage) &&
+                         _localizationCommonInputStatements[_localizationLanguage].ContainsKey(text))
                 {
-                    translated = _localizationCommonInputStatements[text][_localizationLanguage];
+                    translated = _localizationCommonInputStatements[_localizationLanguage][text];
                 }
                 else
                 {
@@ -241,9 +241,9 @@ namespace pelnovel
                 return text;
             }
 
-            // Only texts that begin with DELETED_STRING are looked up. Any other text is returned
+            // Only texts that begin with the label prefix are looked up. Any other text is returned
             // unchanged, so a handler writes it back as it was.
-            if (!text.StartsWith("DELETED_STRING"))
+            if (!text.StartsWith(LabelPrefix))
             {
                 return text;
             }
@@ -446,9 +446,9 @@ namespace pelnovel
             {
                 _fileInfo = null;
                 _regexTranslatesFileFirstClause = 
-                        new Regex("(?<=~=).*?(?=\n)");
+                        new Regex("(?<=~=).*");
                 _regexTranslatesFileSecondClause = 
-                        new Regex("(?<=albl_)[_0-9a-zA-Z]+(?=\n)");
+                        new Regex("(?<=albl_)[_0-9a-zA-Z]+");
                 _regexTranslatesLangName = 
                         new Regex("[_a-zA-Z0-9]+(?==)");
             }
@@ -463,7 +463,7 @@ namespace pelnovel
                 {
                     _regexMatchEvaluator = new MatchEvaluator(DecorateString);
                 }
-                return System.Text.RegularExpressions.Regex.Replace(value, "\\$\\(.*?\\)", _regexMatchEvaluator);
+                return System.Text.RegularExpressions.Regex.Replace(value, "\\$\\((?<decoration>.*?)\\)", _regexMatchEvaluator);
             }
 
             private string TranslatesLangName(string title)
@@ -497,7 +497,7 @@ namespace pelnovel
                         // remove ~=
                         firstClause = res.Groups[0].Value.Replace("~=", String.Empty);
 
-                        value = innerres.Groups[1].Value;
+                        value = innerres.Groups[0].Value;
                     }
                     catch
                     {                            
