@@ -456,7 +456,12 @@ class ChamferPlanner
         }
         else
         {
-            if (min == contourPlatesCount - 1) // if min is last point of list, then
+            if (min == contourPlatesCount - 1 && max == 0) // closing edge from last point to first
+            {
+                pointA = step.Plate.Contour.ContourPoints[min - 1] as ContourPoint;
+                pointB = step.Plate.Contour.ContourPoints[max + 1] as ContourPoint;
+            }
+            else if (min == contourPlatesCount - 1) // if min is last point of list, then
             {
                 // A,B are first points
                 pointA = step.Plate.Contour.ContourPoints[0] as ContourPoint;
