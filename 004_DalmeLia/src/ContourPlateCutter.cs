@@ -61,7 +61,7 @@ class ContourPlateCutter
                 {
                     // The chamfer DZ2 gives how far a point reaches below the contour plane, so a
                     // plate is hit when any point reaches under the cut level.
-                    if (pelnovel.Compare.LT((firstContrPtZ - Math.Abs(currPt.Chamfer.DZ2)), cutlevel))
+                    if (pelnovel.Compare.LT((currPt.Z - Math.Abs(currPt.Chamfer.DZ2)), cutlevel))
                     {
                         hit = true;
                     }
