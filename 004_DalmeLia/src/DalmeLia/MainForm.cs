@@ -603,9 +603,9 @@ namespace DalmeLia
 			// makes each page and its controls get touched once, and the dialog ends with the
 			// first tab shown.
 			for(int i =1;i <  MainTabs.TabCount; i++){
-				MainTabs.TabPages[i].Select();
+				MainTabs.SelectedIndex = i;
 			}
-			MainTabs.TabPages[0].Select();
+			MainTabs.SelectedIndex = 0;
 			
 		}
 		
