@@ -199,6 +199,8 @@ namespace CS_Parts_marking_Net_m049
 
             // The marks must be built before their widths are read, because the second segment is
             // sized to the wider mark.
+            try
+            {
             GetPartMarks();
 
             double maxMarkWidth = partUpMark.GetSize().Width;
@@ -302,9 +304,12 @@ namespace CS_Parts_marking_Net_m049
             // DrawMark runs after the lines are inserted. The work plane and section file are
             // restored only after the marks are drawn.
             DrawMark(view, lineB, lineB.StartPoint);
-
+            }
+            finally
+            {
             workPlanehandler.SetCurrentTransformationPlane(curTransPln);
             RevertSectionFile();
+            }
             
         }
         /// <summary>
