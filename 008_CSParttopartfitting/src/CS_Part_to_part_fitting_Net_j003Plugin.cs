@@ -656,7 +656,7 @@ namespace CS_Part_to_part_fitting
                         {
                             p1_int2 = p2_int3;
                         }
-                        else if (p2_int3.Y > 0 && pelnovel.Compare.LT(p1_int.X, Math.Abs(p2_int3.X)) && pelnovel.Compare.LT(point1.X, p1_int2.X))
+                        else if (p2_int3.Y > 0 && pelnovel.Compare.LT(p1_int.X, p2_int3.X) && pelnovel.Compare.LT(point1.X, p1_int2.X))
                         {
                             p1_int2 = p2_int3;
                         }
