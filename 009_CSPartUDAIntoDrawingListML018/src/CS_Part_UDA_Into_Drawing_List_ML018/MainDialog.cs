@@ -319,7 +319,7 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
 
             // The same button starts a run when idle and cancels it while running. isOperating
             // tells the two cases apart.
-            if (status && !isOperating)
+            if (status && !isOperating && !drawingWorker.IsBusy)
             {
                 isOperating = true;
                 // While running, the button shows the stop text. drawingWorker_RunWorkerCompleted
@@ -348,7 +348,7 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
                     {
                         drawingWorker.CancelAsync();
                         // isOperating is cleared at once, so a further click is treated as a new
-                        // start request.
+                        // start request once the worker has finished.
                         isOperating = false;
                     }
                 }
