@@ -21,7 +21,7 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
         {
             string str = String.Empty;
             // Delete comments and empty lines
-            str = Regex.Replace(text, @"/""(.*?)""""/|("".*?"")|(//.*?$)|(/\*.*?\*/)", 
+            str = Regex.Replace(text, @"/""(.*?)""""/|("".*?"")|(//[^\r\n]*)|(/\*.*?\*/)", 
                 delegate(Match match)
                 {
                     // Block comments are removed entirely. Line comments are replaced by a newline
@@ -36,7 +36,7 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
             
             // Delete empty lines
             if(withoutEmptyLines)
-                str = Regex.Replace(str, @"^\s*$\n|\r", "", RegexOptions.Multiline);
+                str = Regex.Replace(str, @"^\s*$\n", "", RegexOptions.Multiline);
 
             return str;
         }
@@ -101,7 +101,7 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
                 // falls back to STRING.
                 try
                 {
-                    using (StreamReader sr = new StreamReader(path + @"..\ObjectsContentAttributes.inp"))
+                    using (StreamReader sr = new StreamReader(path))
                     {
                         fileContent = sr.ReadToEnd();
                     }
@@ -199,7 +199,7 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
                                                 StringSplitOptions.RemoveEmptyEntries))
                 {
                     // Split row to items by brackets
-                    string[] row = max_row.Split(new char[] { '(' }, 
+                    string[] row = max_row.Split(new char[] { '(' }, 2,
                                         StringSplitOptions.RemoveEmptyEntries);
                     // Strips "..." so a keyword written with an ellipsis still compares equal to
                     // UDA or UDAD.
