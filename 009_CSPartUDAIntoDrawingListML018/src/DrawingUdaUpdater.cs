@@ -95,6 +95,8 @@ partial class DrawingUdaUpdater
 		// all rows.
 		fromOriginalPart = dialogDataList[0].fromOriginalPart;
 		drawingType = dialogDataList[0].drawingType;
+		drawingCount = drawings.Count;
+		processedCount = 0;
 		FilterByDrawingType(ref drawings);
 		drawingCount = drawings.Count;
 		SetCounterPosition(drawingCount.ToString().Length);
