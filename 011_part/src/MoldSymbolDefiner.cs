@@ -373,8 +373,8 @@ internal sealed class MoldSymbolDefiner : DrawingDefinerBase
         strtPt.Point1.Z = 0;
         strtPt.Point2.Z = 0;
 
-        var castSidePoint = new Point();
-        var moldSidePoint = new Point();
+        Point castSidePoint = null;
+        Point moldSidePoint = null;
 
         bool foundCast = false;
         bool foundMold = false;
@@ -442,7 +442,7 @@ internal sealed class MoldSymbolDefiner : DrawingDefinerBase
         }
 
         // With no crossing on either ray both points fall back to the section origin; if only one
-        // ray crossed, the other point stays at the default origin point.
+        // ray crossed, the other point stays unset.
         if (!foundCast && !foundMold)
         {
             // oops we did not find anything inside the contour points shape
@@ -516,12 +516,20 @@ internal sealed class MoldSymbolDefiner : DrawingDefinerBase
         }
 
         double sAngle = 0.0;
-        Trim(ref castSidePoint);
-        Trim(ref moldSidePoint);
+        if (castSidePoint != null)
+        {
+            Trim(ref castSidePoint);
+        }
+        if (moldSidePoint != null)
+        {
+            Trim(ref moldSidePoint);
+        }
         // The cast-to-mold direction sets one shared angle for both symbols: along +Y gives 0,
         // along -Y gives 180, along +X gives 270 and along -X gives 90. Any slanted direction
         // keeps 0, and the exact equality tests mean a tiny tilt also gives 0.
-        var vc = new Vector(new Point(castSidePoint - moldSidePoint));
+        var vc = (castSidePoint != null && moldSidePoint != null)
+                     ? new Vector(new Point(castSidePoint - moldSidePoint))
+                     : new Vector(0.0, 0.0, 0.0);
 
         // wewant to know the angle between y axis
         var imyAxis = new Vector(0.0, 1.0, 0.0);
@@ -624,7 +632,7 @@ internal sealed class MoldSymbolDefiner : DrawingDefinerBase
                     double dac = dsss * pelnovel.Constants.RAD_TO_DEG;
 
                     // Both branches for X >= 0 give the same result, so only the sign of X changes
-                    // the formula, apart from the case X < 0 and Y < 0.
+                    // the formula.
                     if (Compare.GE(iv1.X, 0.0))
                     {	// first quarter
                         if (Compare.GE(iv1.Y, 0.0))
@@ -646,7 +654,7 @@ internal sealed class MoldSymbolDefiner : DrawingDefinerBase
                         else
                         {
                             //3
-                            dcc = 180.0 + Math.Abs(90.0 + dac);
+                            dcc = 180.0 + Math.Abs(dac);
                         }
                     }
 
