@@ -158,6 +158,7 @@ using pelnovel;
                 int direction = 1;
                 if (context.po == 1)
                 {
+                    solid = basePart.GetSolid();
                     origin = new Point(solid.MaximumPoint.X, solid.MinimumPoint.Y, solid.MaximumPoint.Z);
                     direction = -1;
                 }
