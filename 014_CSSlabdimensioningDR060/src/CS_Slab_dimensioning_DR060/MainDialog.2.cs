@@ -233,6 +233,10 @@ namespace CS_Slab_dimensioning_DR060
 		/// </summary>
 		private void EditListItem(ListBox listBox, TextBox textBox, int index, int type)
 		{
+			if (index < 0)
+			{
+				return;
+			}
 			string[] array = textBox.Text.Split(this.separator, StringSplitOptions.RemoveEmptyEntries);
 			string[] array2 = array[index].Split(new char[]
 			{
