@@ -76,12 +76,13 @@ namespace CS_Slab_dimensioning_DR060
                                             if (FindMatchingDimension(dimensionAssociations, i, Constants.gridDirectionType.HORIZONTAL, out extraCount) == true)
                                             {
                                                 // The merge only happens when gLocation lies behind
-                                                // the entry's first point. In that case gLocation is
-                                                // moved onto that line before it is added. Otherwise
+                                                // the entry's first point. In that case a copy of
+                                                // gLocation is moved onto that line and added. Otherwise
                                                 // a separate dimension is started.
-                                                if (ProjectPointOntoLine(dimensionAssociations[extraCount].pointList[0], dimensionAssociations[extraCount].pointList[1], ref gLocation) == true)
+                                                Point projectedLocation = new Point(gLocation);
+                                                if (ProjectPointOntoLine(dimensionAssociations[extraCount].pointList[0], dimensionAssociations[extraCount].pointList[1], ref projectedLocation) == true)
                                                 {
-                                                    dimensionAssociations[extraCount].pointList.Add(gLocation);
+                                                    dimensionAssociations[extraCount].pointList.Add(projectedLocation);
                                                 }
                                                 else
                                                 {
@@ -136,12 +137,13 @@ namespace CS_Slab_dimensioning_DR060
                                             int extraCount = 0;
                                             if (FindMatchingDimension(dimensionAssociations, i, Constants.gridDirectionType.VERTICAL, out extraCount) == true)
                                             {
-                                                // As in the horizontal branch, gLocation is
-                                                // rewritten through ref only when the projection
-                                                // succeeds.
-                                                if (ProjectPointOntoLine(dimensionAssociations[extraCount].pointList[0], dimensionAssociations[extraCount].pointList[1], ref gLocation) == true)
+                                                // As in the horizontal branch, a copy of
+                                                // gLocation is projected and added only when the
+                                                // projection succeeds.
+                                                Point projectedLocation = new Point(gLocation);
+                                                if (ProjectPointOntoLine(dimensionAssociations[extraCount].pointList[0], dimensionAssociations[extraCount].pointList[1], ref projectedLocation) == true)
                                                 {
-                                                    dimensionAssociations[extraCount].pointList.Add(gLocation);
+                                                    dimensionAssociations[extraCount].pointList.Add(projectedLocation);
                                                 }
                                                 else
                                                 {
