@@ -269,8 +269,8 @@ internal static class PolygonHelper
 		// lowest-Z corner going up and at the highest-Z corner going down, each twice the height
 		// so it always crosses the whole polygon. The level with the longer reach is returned and
 		// the other goes to "other".
-		if (Compare.GT(GetMinDistanceToPolygon(new LS(new Point(cord, min, mini), new Vector(0, 0, height * 2)), poly),
-		               GetMinDistanceToPolygon(new LS(new Point(cord, max, maxi), new Vector(0, 0, -2 * height)), poly)))
+		if (Compare.GT(GetMinDistanceToPolygon(new LS(new Point(cord, min, mini), new Point(cord, min, mini + height * 2)), poly),
+		               GetMinDistanceToPolygon(new LS(new Point(cord, max, maxi), new Point(cord, max, maxi - 2 * height)), poly)))
 		{
 			other = max;
 			return min;
