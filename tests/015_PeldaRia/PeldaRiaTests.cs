@@ -61,6 +61,19 @@ namespace PeldaRia.Tests
         }
 
         [Fact]
+        public void RunGivesBackTheUsersWorkPlane()
+        {
+            Open();
+            var planes = new Tekla.Structures.Model.Model().GetWorkPlaneHandler();
+            planes.SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(new Tekla.Structures.Geometry3d.Point(100, 200, 0),
+                new Tekla.Structures.Geometry3d.Vector(0, 1, 0), new Tekla.Structures.Geometry3d.Vector(-1, 0, 0)));
+            Run("HoleOrientationType=2", "TextFormat=1", "DimensionRelatedType=2");
+            var origin = planes.GetCurrentTransformationPlane().TransformationMatrixToGlobal.Transform(new Tekla.Structures.Geometry3d.Point(0, 0, 0));
+            Assert.Equal(100, origin.X, 6);
+            Assert.Equal(200, origin.Y, 6);
+        }
+
+        [Fact]
         public void TotalIsWrittenToThePartsUserProperty()
         {
             Open();

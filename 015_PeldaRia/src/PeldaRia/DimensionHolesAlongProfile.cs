@@ -291,11 +291,11 @@ namespace PeldaRia
                         Tekla.Structures.Geometry3d.CoordinateSystem viewcoordinatesystem = view.DisplayCoordinateSystem;
                         //
                         Tekla.Structures.Model.WorkPlaneHandler workplanehandler = Model.GetWorkPlaneHandler();
-                        // An empty plane is made current first, and it is this plane that is read
-                        // back and restored at the end.
+                        // The current plane is read first and restored at the end; then an empty
+                        // plane is made current.
+                        Tekla.Structures.Model.TransformationPlane originaltransformationplane = workplanehandler.GetCurrentTransformationPlane();
                         Tekla.Structures.Model.TransformationPlane currenttransformationplane = new TransformationPlane();
                         workplanehandler.SetCurrentTransformationPlane(currenttransformationplane);
-                        Tekla.Structures.Model.TransformationPlane originaltransformationplane = workplanehandler.GetCurrentTransformationPlane();
                         // From here on, model coordinates are handled in the view's display
                         // coordinate system.
                         Tekla.Structures.Model.TransformationPlane transformationplane = new TransformationPlane(viewcoordinatesystem);
@@ -1218,7 +1218,7 @@ namespace PeldaRia
                                             double doubleP = 0;
                                             try
                                             {
-                                                doubleP = Convert.ToInt32(pExpression);
+                                                doubleP = Convert.ToDouble(pExpression.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                                                 pPart.SetUserProperty(udaPropertyLengthPropertyName, doubleP);
                                             }
                                             catch
