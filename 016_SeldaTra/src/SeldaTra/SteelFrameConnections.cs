@@ -305,6 +305,20 @@ namespace SeldaTra
             {
                 this.primaryMember = new SteelFrameMember();
                 this.primaryMember.Member = MainBeam;
+                if (!this.primaryMember.GetProfileProperties())
+                {
+                    return false;
+                }
+
+                if (!this.dimpleBackmarkSet)
+                {
+                    this.dimpleBackmark = this.primaryMember.MaxWidth / 2.0;
+                }
+
+                // The solids are read in the primary's plane, the one CreateConnection uses them in.
+                Tekla.Structures.Model.TransformationPlane wp =
+                  this.SetMemberWorkPlane(this.primaryMember.Member);
+                this.primaryMember.SetSolid();
 
                 foreach (Beam beamobj in SecondaryBeams)
                 {
@@ -313,10 +327,18 @@ namespace SeldaTra
                         success = true;
                         SecondaryMember secondarymbr = new SecondaryMember();
                         secondarymbr.Member = beamobj;
+                        if (!secondarymbr.GetProfileProperties())
+                        {
+                            success = false;
+                            break;
+                        }
+
+                        secondarymbr.SetSolid();
                         this.secondaryMembers.Add(secondarymbr);
                     }
                 }
 
+                model.GetWorkPlaneHandler().SetCurrentTransformationPlane(wp);
                 if (success)
                 {
                     success = this.CreateConnection();
@@ -1481,7 +1503,7 @@ namespace SeldaTra
                     && !this.PlaceDimpleOnSecondary(this.primaryMember.Member, mbr.DimpleLineIntersection, mbr))
                 {
                     dimpleok = false;
-                    break;
+                    continue;
                 }
             }
 
