@@ -231,6 +231,9 @@ namespace CS_Rotate_Coordinates_Of_Cross_Section_ML087
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker1.IsBusy)
+                return;
+
             string profileName;
             if (!string.IsNullOrWhiteSpace(textBox2.Text))
                 profileName = textBox2.Text;
