@@ -209,7 +209,7 @@ public partial class FileNameForm : ApplicationFormBase
 
                     // The value may itself contain commas, so every piece after the tag is
                     // rejoined by collectionTextFromList.
-                    if (Enumerable.Contains(CSingleValueCalls, fileNamePieces[0]))
+                    if (flPanel != null && Enumerable.Contains(CSingleValueCalls, fileNamePieces[0]))
                     {
                         TextBox txtValue = (TextBox)GetControl(typeof(TextBox), flPanel.Controls);
                         txtValue.Text = this.collectionTextFromList(fileNamePieces);
