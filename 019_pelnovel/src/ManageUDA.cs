@@ -209,12 +209,12 @@ public static class ManageUDA
     private static object GetAttributeValue(SourceAttributes sourceAttribute, TSM.Part part, string txbInput, UDAWriterData udaWriterDatas, TSM.Model model, StructuresData _data)
     {
         //set return object value
-        object returnValue = new object();
+        object returnValue = string.Empty;
 
         //set default values
         string stvalue = string.Empty;
         // These defaults seed the ref buffers below. A failed lookup leaves returnValue as the
-        // bare object created above.
+        // empty string set above.
         int stn = 0;
         double dou = 0;
 
