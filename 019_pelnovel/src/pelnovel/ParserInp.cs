@@ -254,7 +254,7 @@ namespace pelnovel
                     {
                         attribute = lines[i].Split(new char[] { '(' }, StringSplitOptions.RemoveEmptyEntries);
                         attribute[0] = attribute[0].Replace("\r", string.Empty);
-                        attribute[0] = attribute[0].Replace("\n\r", string.Empty);
+                        attribute[0] = attribute[0].Replace("\n", string.Empty);
                         attribute[0] = attribute[0].Replace("\t", string.Empty);
 
                         if (attribute[0] == "UNION")
