@@ -515,7 +515,7 @@ namespace CS_Wood_wall_on_panel_Net_m082
                     if (Compare.ZR(points[Sort].Y))
                     {
                         //穴の始点を検出する
-                        if (searchStartPoint == -1)
+                        if (searchStartPoint == -1 || Sort == searchStartPoint + 1)
                         {
                             searchStartPoint = Sort;
                         }
@@ -529,6 +529,10 @@ namespace CS_Wood_wall_on_panel_Net_m082
                     {
                         break;
                     }
+                }
+                if (searchEndPoint == -1)
+                {
+                    break;
                 }
                 //穴検出の時に始点から終点までの座標を追加する
                 for (int Sort = searchStartPoint; Sort <= searchEndPoint; Sort++)
