@@ -138,6 +138,9 @@ namespace CS_Stair_extra_profiles_Net_m070
                             Tekla.Structures.Catalogs.LibraryProfileItem carlibraryItem = item as Tekla.Structures.Catalogs.LibraryProfileItem;
                             if (carlibraryItem != null)
                                 libraryProfileList.Add(carlibraryItem);
+                            Tekla.Structures.Catalogs.ParametricProfileItem parametricItem = item as Tekla.Structures.Catalogs.ParametricProfileItem;
+                            if (parametricItem != null)
+                                parametricProfileList.Add(parametricItem);
                         }
                     }
                     catch

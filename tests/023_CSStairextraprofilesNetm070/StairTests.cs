@@ -136,6 +136,18 @@ public class StairTests
     }
 
     [Fact]
+    public void SecondaryWithoutFatherComponentIsLeftOut()
+    {
+        // The stair's assembly also holds a plate modelled by hand (no component).
+        string model = Path.Combine(Path.GetTempPath(), "023_" + Guid.NewGuid().ToString("N") + ".model");
+        File.WriteAllText(model, File.ReadAllText(Path.Combine(Path.GetDirectoryName(Dll), "stair.model"))
+            .Replace("Secondaries=2", "Secondaries=2;3") + "\nContourPlate id=3 Contour=900,0,0;1000,0,0;1000,0,100;900,0,100 Profile=PL20 Material=S235 Name=HAND\n");
+        Run(model, "Width=1000", "VerticalPoints=1", "Detail3type=1", "Detail3profile=L50*5", "Spacingtype=0", "Spacingprofile=HEA100");
+        var beam = Assert.Single(Inserted("Beam"));
+        At(beam, "StartPoint", 300, 500 + 100, 0);
+    }
+
+    [Fact]
     public void DialogOpensEmptyAndItsPickersLoadTheCatalog()
     {
         Runner.Open(Path.Combine(Path.GetDirectoryName(Dll), "stair.model"));
@@ -157,8 +169,8 @@ public class StairTests
             profilePicker.GetMethod("LoadLibraryProfileItems", all).Invoke(profiles, null);
             var library = (IList)profilePicker.GetField("libraryProfileList", all).GetValue(null);
             Assert.Equal(new[] { "PL20", "HEA100", "L50*5" }, library.Cast<LibraryProfileItem>().Select(p => p.ProfileName));
-            // Left as it is: the loader fills only the library list, so the parametric list stays empty.
-            Assert.Empty((IList)profilePicker.GetField("parametricProfileList", all).GetValue(null));
+            var parametric = (IList)profilePicker.GetField("parametricProfileList", all).GetValue(null);
+            Assert.Equal(new[] { "PL" }, parametric.Cast<ParametricProfileItem>().Select(p => p.ProfilePrefix));
         }
     }
 }
