@@ -328,7 +328,7 @@ namespace CS_Stair_extra_profiles_Net_m070
                     {
                         Part secondaryPartt = secondaryPart as Part;
                         if (secondaryPartt.Identifier.GUID.ToString() != settings.Stair.Identifier.GUID.ToString())
-                            if (stairFather.Identifier.GUID.ToString() == secondaryPartt.GetFatherComponent().Identifier.GUID.ToString())
+                            if (secondaryPartt.GetFatherComponent() != null && stairFather.Identifier.GUID.ToString() == secondaryPartt.GetFatherComponent().Identifier.GUID.ToString())
                                 partsList.Add(secondaryPartt);
                     }
                 }
@@ -525,11 +525,13 @@ namespace CS_Stair_extra_profiles_Net_m070
         }
         /// <summary>
         /// Searches from index 2 up to point 4 and keeps the last point whose X differs from point
-        /// 4's. Point 4 must sit at index 2 or later.
+        /// 4's. If point 4 sits before index 2, nothing is searched.
         /// </summary>
         private void FifthProfilePoint(List<Point> polygon)
         {
             int index = polygon.IndexOf(profilePoint4);
+            if (index < 2)
+                return;
             List<Point> range = polygon.GetRange(2, index - 2);
             foreach (Point q in range)
             {
