@@ -20,8 +20,10 @@ namespace CydeLia
         /// </summary>
         void OnDetailComboChanged(object sender, System.EventArgs e)
         {
-            // SelectedIndex is -1 when nothing is selected, and indexing Items with it throws.
+            // SelectedIndex is -1 when nothing is selected (the list was cleared); nothing is set then.
             int Index = detailComboBox.SelectedIndex;
+            if (Index < 0)
+                return;
             string Selection = detailComboBox.Items[Index].ToString();
             try
             {
@@ -161,9 +163,11 @@ namespace CydeLia
         {
             detailComboBox.Items.Clear();
             int nSelectedIndex = typeComboBox.SelectedIndex;
+            if (nSelectedIndex < 0)
+                return;
 
             // OnTypeChanged can run after the type list is cleared with no selection, and an index
-            // of -1 throws here.
+            // of -1 would throw here.
             String str1 = typeComboBox.Items[nSelectedIndex].ToString();
             detailComboBox.Items.AddRange(dataProvider.GetValuesForKey(str1).ToArray());
 
