@@ -433,7 +433,7 @@ namespace CydeLia
                                 lastAdded++;
                             }
                         }
-                        else if (Compare.GT(firstAdded / lastAdded, ratio))
+                        else if (Compare.GT((double)firstAdded / lastAdded, ratio))
                         {
                             resultPattern.Add(new WireLine(lastWireSize, 0));
                             lastAdded++;
@@ -460,7 +460,7 @@ namespace CydeLia
                                 firstAdded++;
                             }
                         }
-                        else if (Compare.GT(lastAdded / firstAdded, 1 / ratio))
+                        else if (Compare.GT((double)lastAdded / firstAdded, 1 / ratio))
                         {
                             resultPattern.Add(new WireLine(firstWireSize, 0));
                             firstAdded++;
