@@ -170,6 +170,7 @@ internal class RebarReductionCalculator
         double zoneLimit = 0;
         double position = startPosition;
         int startIndex = 0;
+        List<RebarWire> addedWires = new List<RebarWire>();
 
         int markReinforceCount = markReinforce.Count;
 
@@ -184,7 +185,7 @@ internal class RebarReductionCalculator
         {
             if (k == zoneAreas.Length) { break; }
             // Zones with zero area take no wires and keep the same start index.
-            if (Compare.ZR(zoneAreas[k])) { continue; }
+            if (Compare.ZR(zoneAreas[k])) { zoneLimit = zoneLimit + zoneWidths[k]; continue; }
             zoneLimit = zoneLimit + zoneWidths[k];
             // wires of the current zone and their Z values
             List<RebarWire> collectionMarkReinforceCut = new List<RebarWire>();
@@ -275,19 +276,26 @@ internal class RebarReductionCalculator
                 {
                     // The second-to-last argument is the number of wire positions in the zone; the
                     // final flag asks to shorten every wire when no area reduction is given.
-                    ReduceWires(collectionMarkReinforceCut, wireDiameterArray, intForWhileBeg, intForWhileEnd, aReduceRebars - dReduceRebarsBegin, collectionIndexDistanceValue.Count, true, specificWireReduceValueFromMachineToBeam, littleSpace, collectionIndexDistanceValue, Compare.ZR(dReduceRebarsBegin));
+                    foreach (RebarWire added in ReduceWires(collectionMarkReinforceCut, wireDiameterArray, intForWhileBeg, intForWhileEnd, aReduceRebars - dReduceRebarsBegin, collectionIndexDistanceValue.Count, true, specificWireReduceValueFromMachineToBeam, littleSpace, collectionIndexDistanceValue, Compare.ZR(dReduceRebarsBegin)))
+                    {
+                        if (!markReinforce.Contains(added) && !addedWires.Contains(added)) { addedWires.Add(added); }
+                    }
                 }
             }
             if (!Compare.ZR(reductionLegthEnd[k]))
             {
                 if (reductionDistanceEndType[k] != 0)
                 {
-                    ReduceWires(collectionMarkReinforceCut, wireDiameterArray, intForWhileBeg, intForWhileEnd, aReduceRebars - dReduceRebarsEnd, collectionIndexDistanceValue.Count, false, -specificWireReduceValueFromBeamToMachine, littleSpace, collectionIndexDistanceValue, Compare.ZR(dReduceRebarsEnd));
+                    foreach (RebarWire added in ReduceWires(collectionMarkReinforceCut, wireDiameterArray, intForWhileBeg, intForWhileEnd, aReduceRebars - dReduceRebarsEnd, collectionIndexDistanceValue.Count, false, -specificWireReduceValueFromBeamToMachine, littleSpace, collectionIndexDistanceValue, Compare.ZR(dReduceRebarsEnd)))
+                    {
+                        if (!markReinforce.Contains(added) && !addedWires.Contains(added)) { addedWires.Add(added); }
+                    }
                 }
             }
             // next zone starts after the last wire of this one
             startIndex = markReinforce.IndexOf(collectionMarkReinforceCut[collectionMarkReinforceCut.Count - 1]) + 1;
         }
+        markReinforce.AddRange(addedWires);
         return markReinforce;
     }
 
@@ -461,6 +469,8 @@ internal class RebarReductionCalculator
                     }
                 }
             }
+            // Once a full walk over every wire is done, no unused wire is left.
+            if (repeat) { break; }
             repeat = true;
         }
         return wires;
@@ -624,12 +634,15 @@ internal class RebarReductionCalculator
         }
         double minZ = minimalZLength(hashset);
         int j = 0;
+        bool wrapped = false;
         while (a + l > 0)
         {
-            // After one full walk the anchor restarts at index 1, so later rounds use other
-            // neighbours.
+            // After one full walk the anchor restarts at index 1, so the second round uses other
+            // neighbours; a further round would only repeat it.
             if (j == c.Count)
             {
+                if (wrapped) { break; }
+                wrapped = true;
                 j = 0;
                 d1 = 1;
             }
@@ -675,7 +688,7 @@ internal class RebarReductionCalculator
                             }
                             else if (c[j].Section == RebarWire.SectionKind.Complete)
                             {
-                                availableSuitableCol.Add(new RebarWire(new CydeLia.WireLine(t[0], c[j].Wire.Space), new Tekla.Structures.Geometry3d.Point(dist0, c[index].P0.Y, c1), new Tekla.Structures.Geometry3d.Point(c[index].P1.X, c[index].P0.Y, c1), RebarWire.SectionKind.ReducedEnd, false));
+                                availableSuitableCol.Add(new RebarWire(new CydeLia.WireLine(t[0], c[j].Wire.Space), new Tekla.Structures.Geometry3d.Point(c[index].P1.X + dist0, c[index].P0.Y, c1), new Tekla.Structures.Geometry3d.Point(c[index].P1.X, c[index].P0.Y, c1), RebarWire.SectionKind.ReducedEnd, false));
                                 a--;
                             }
                         }
@@ -688,7 +701,7 @@ internal class RebarReductionCalculator
                             }
                             else if (c[j].Section == RebarWire.SectionKind.Complete)
                             {
-                                availableSuitableCol.Add(new RebarWire(new CydeLia.WireLine(t[1], availableSuitableCol[j].Wire.Space), new Tekla.Structures.Geometry3d.Point(dist0, c[index].P0.Y, c1), new Tekla.Structures.Geometry3d.Point(c[index].P1.X, c[index].P0.Y, c1), RebarWire.SectionKind.ReducedEnd, false));
+                                availableSuitableCol.Add(new RebarWire(new CydeLia.WireLine(t[1], availableSuitableCol[j].Wire.Space), new Tekla.Structures.Geometry3d.Point(c[index].P1.X + dist0, c[index].P0.Y, c1), new Tekla.Structures.Geometry3d.Point(c[index].P1.X, c[index].P0.Y, c1), RebarWire.SectionKind.ReducedEnd, false));
                                 l--;
                             }
                         }
