@@ -262,16 +262,18 @@ internal class FiligranRebarPlanner {
 					List<LineSegment> segmentsAfterCut = Geo.CutLineByPolygon2D (section[j], listOfCutting, !isOpening, false);
 					if (segmentsAfterCut.Count > 0) {
 						section = AppendOpenings (segmentsAfterCut, section);
-					} // if nothing remains inside the outline, the whole thing will be removed
-					else if (!isOpening) {
+					} // if nothing remains, the whole thing will be removed
+					else {
 						section.RemoveAt (j);
+						j--;
+						break;
 					}
 				}
 			}
 			
 			// A bar split into several pieces gets new wires; the first and last pieces inherit
 			// the start and end flags and middle pieces become inner.
-			if (section.Count > 1 || !isOpening) {
+			if (section.Count != 1 || !isOpening) {
 				
 				// sort by start coordinate
 				section.Sort (CompareByStartX);
@@ -688,15 +690,15 @@ internal class FiligranRebarPlanner {
 			existingArea -= above.diameter.Size * above.diameter.Size * Math.PI / 4;
 			aboveSize = above.diameter.Size;
 		}
-		// Every pair of allowed sizes is tried, plus each below size with the above bar kept; the
-		// option with the smallest area still covering the density is applied, and the original
-		// sizes are restored when none does.
+		// Every pair of allowed sizes is tried (a zero-size placeholder stays at zero), plus each
+		// below size with the above bar kept; the option with the smallest area still covering
+		// the density is applied, and the original sizes are restored when none does.
 		foreach (double belowOption in allowedRebar) {
-			below.diameter.Size = belowOption;
+			below.diameter.Size = Compare.ZR (belowSize) ? 0 : belowOption;
 			above.diameter.Size = aboveSize;
 			options = CollectOption (existingArea, options, density, below, above);
 			foreach (double aboveOption in allowedRebar) {
-				above.diameter.Size = aboveOption;
+				above.diameter.Size = Compare.ZR (aboveSize) ? 0 : aboveOption;
 				options = CollectOption (existingArea, options, density, below, above);
 			}
 		}
@@ -1007,8 +1009,8 @@ internal class FiligranRebarPlanner {
 				// The counter advances even when a position is rejected as occupied, so a blocked
 				// slot uses up one of the requested bars.
 				for (; (Compare.LE (coordinates[coordinates.Count - 1] + spacing, start - spacing) && ascending || Compare.GE (coordinates[coordinates.Count - 1] + spacing, start - spacing) && !ascending) && placed < count; placed++) {
-					if (IsFreeCoordinate (next, occupied, spacing, limit, ref freeCoordinate, gap)) {
-						coordinates.Add (coordinates[coordinates.Count - 1] + spacing);
+					if (IsFreeCoordinate (coordinates[coordinates.Count - 1] + spacing, occupied, spacing, limit, ref freeCoordinate, gap)) {
+						coordinates.Add (freeCoordinate);
 					}
 				}
 				rowFilled = true;
