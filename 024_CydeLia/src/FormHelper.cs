@@ -25,8 +25,8 @@ internal class FormHelper
             mainForm.SetCrossZonesDensities(dataG.zone1AreaCross, dataG.zone2AreaCross, dataG.zone3AreaCross, dataG.zone4AreaCross, dataG.zone5AreaCross);
             mainForm.SetCrossZonesWidth(dataG.zone1WidthCross, dataG.zone2WidthCross, dataG.zone3WidthCross, dataG.zone4WidthCross, dataG.zone5WidthCross);
             mainForm.SetReduction(dataG.redValType, dataG.reductionOptionType );
-            mainForm.SetReductionStart(dataG.zone1MeshRedBegin, dataG.zone1MeshRedBegin, dataG.zone1MeshRedBegin, dataG.zone1MeshRedBegin, dataG.zone1MeshRedBegin, dataG.reductionLegthBeg, dataG.reductionDistanceBeginType);
-            mainForm.SetReductionEnd(dataG.zone1MeshRedEnd, dataG.zone1MeshRedEnd, dataG.zone1MeshRedEnd,dataG.zone1MeshRedEnd, dataG.zone1MeshRedEnd, dataG.reductionLegthEnd, dataG.reductionDistanceEndType);
+            mainForm.SetReductionStart(dataG.zone1MeshRedBegin, dataG.zone2MeshRedBegin, dataG.zone3MeshRedBegin, dataG.zone4MeshRedBegin, dataG.zone5MeshRedBegin, dataG.reductionLegthBeg, dataG.reductionDistanceBeginType);
+            mainForm.SetReductionEnd(dataG.zone1MeshRedEnd, dataG.zone2MeshRedEnd, dataG.zone3MeshRedEnd, dataG.zone4MeshRedEnd, dataG.zone5MeshRedEnd, dataG.reductionLegthEnd, dataG.reductionDistanceEndType);
             break;
         }
     }
