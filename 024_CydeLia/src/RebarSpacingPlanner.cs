@@ -22,7 +22,7 @@ class RebarSpacingPlanner
     internal List<RebarWire> LayoutWires(List<RebarWire> wires, double length, double sideX, double startCover, double endCover, double overhangBefore, double overhangAfter, double nominalDiameter, int count,
         Part part, bool fixedCount, double spacing, int mode, RebarWire.SectionKind kind, RebarCatalog catalog, string grade)
     {
-        double diameter = catalog.GetActualDiameter(nominalDiameter.ToString(), grade);
+        double diameter = catalog.GetActualDiameter(nominalDiameter.ToString(System.Globalization.CultureInfo.InvariantCulture), grade);
         // Covers are measured to the bar axis, so half the actual diameter from the catalog is
         // added to each side.
         startCover = startCover + diameter / 2;
@@ -44,8 +44,10 @@ class RebarSpacingPlanner
         List<T3D.Point> contour = ConvertArrayListVaria(faces[0] as ArrayList);
 
         List<RebarWire> result = new List<RebarWire>();
+        int total = count;
         for (int i = 0; i < wires.Count; i++)
         {
+            count = total;
             // Rows are placed from the end-cover position at +length/2 downward in z, one step
             // apart.
             double z = length / 2 - endCover;
