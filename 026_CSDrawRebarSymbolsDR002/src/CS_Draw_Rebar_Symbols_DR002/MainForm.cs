@@ -763,9 +763,13 @@ namespace CS_Draw_Rebar_Symbols_DR002 {
 
 				Cursor = Cursors.Default;
 				
-			} catch(Exception x) {
+			} catch(Exception) {
 				spChgWP.End();
-				throw x;
+				foreach(Button b in new Button[]{ button4, button5, button3, button1, button2 }) {
+					b.Enabled = true;
+				}
+				Cursor = Cursors.Default;
+				throw;
 			}			
 			
 			spChgWP.End();
