@@ -144,8 +144,8 @@ class PolygonPartGroup
     public bool ApplyProperties(bool DONT_OVERRIDE_USER_PROPERTIES, string generatedCode, string codeAttribute, string rollAngleAttribute)
     {
         bool properyValuesAreTheSame = true;
-        // These values are shared by every part in the loop, so a part whose lookup fails can be
-        // compared against the values read from an earlier part.
+        // These values are cleared for each part, so a part whose lookup fails is compared against
+        // empty values.
         string oldGeneratedCodeValue = "";
         string oldRollAngleCodeValue = "";
 
@@ -154,10 +154,12 @@ class PolygonPartGroup
             partPL.Select();
             if (!DONT_OVERRIDE_USER_PROPERTIES)
             {
-                // Because of short-circuit evaluation, the roll angle is read only when the code
-                // attribute is missing, so for the comparison below it may still hold a value left
-                // over from an earlier part.
-                if (!partPL.GetUserProperty(codeAttribute, ref oldGeneratedCodeValue) && !partPL.GetUserProperty(rollAngleAttribute, ref oldRollAngleCodeValue))
+                // Both attributes are read for every part before the comparison below.
+                oldGeneratedCodeValue = "";
+                oldRollAngleCodeValue = "";
+                bool hasCode = partPL.GetUserProperty(codeAttribute, ref oldGeneratedCodeValue);
+                bool hasRollAngle = partPL.GetUserProperty(rollAngleAttribute, ref oldRollAngleCodeValue);
+                if (!hasCode && !hasRollAngle)
                 {                        
                     SetPartProperty(partPL, codeAttribute, generatedCode);
                     SetPartProperty(partPL, rollAngleAttribute, directionCode);
@@ -189,13 +191,14 @@ class PolygonPartGroup
     /// </summary>
     public void CollectConflictingIds(ref List<int> idList, string generatedCode, string codeAttribute, string rollAngleAttribute, bool _DONT_OVERWRITE_OPEN_DATABASE)
     {            
-        // These values carry over between parts, so an attribute that fails to read keeps the
-        // value from the previous part.
+        // These values are cleared for each part, so an attribute that fails to read stays empty.
         string oldPropValue = "";
         string oldPropValue2 = "";
         foreach (Part partPL in partList)
         {                                
             partPL.Select();
+            oldPropValue = "";
+            oldPropValue2 = "";
             bool temp1 = partPL.GetUserProperty(codeAttribute, ref oldPropValue);
             bool temp2 = partPL.GetUserProperty(rollAngleAttribute, ref oldPropValue2);
             if (temp1 || temp2 || _DONT_OVERWRITE_OPEN_DATABASE)
