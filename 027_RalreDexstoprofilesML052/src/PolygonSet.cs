@@ -157,10 +157,10 @@ class PolygonSet
                                 {
                                     if (PolygonOperations.CompareTwoPolygons(polygonsList[i], firstPolyDistList, polygonList[j], PolygonOperations.calculateDistanceList(polygonList[j]), false))
                                     {
-                                        // Each stored polygon can be claimed only once. A single
-                                        // incoming polygon can still claim more than one, because
-                                        // the inner loop does not stop after the first match.
+                                        // Each stored polygon can be claimed only once, and each
+                                        // incoming polygon claims at most one stored polygon.
                                         usedComparison.Add(j);
+                                        break;
                                     }
                                 }
                             }
