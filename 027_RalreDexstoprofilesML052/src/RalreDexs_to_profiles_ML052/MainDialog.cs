@@ -542,6 +542,7 @@ namespace RalreDexs_to_profiles_ML052 {
                                 {
                                     mergedclasses.RemoveAt(indexOfTheLast);
                                     indexOfTheLast = 1;
+                                    column--;
                                 }
                                 if (indexOfTheLast == 0)
                                 {
@@ -598,7 +599,7 @@ namespace RalreDexs_to_profiles_ML052 {
                             }
 
                             // Collects the column codes missing between the used ones
-                            var tempint = GetColumnNumber("Z");
+                            var tempint = GetColumnNumber("A");
                             var lastUsed = 0;
                             if (indexOfTheLast == 0)
                             {
