@@ -75,8 +75,8 @@ static class PartModifier
         smPlane.Begin(newContourPlate.GetCoordinateSystem());
         newContourPlate.Select();
         double depthOffset = newContourPlate.Position.DepthOffset;
-        // FRONT gives +1, BEHIND gives -1 and MIDDLE gives 0, because a middle plate already lies
-        // on its middle plane.
+        // FRONT gives +1 and BEHIND gives -1. A middle plate already lies on its middle plane, so
+        // only its depth offset is applied.
         double sense = 1;
         if (newContourPlate.Position.Depth == Position.DepthEnum.BEHIND)
         {
@@ -84,7 +84,7 @@ static class PartModifier
         }
         else if (newContourPlate.Position.Depth == Position.DepthEnum.MIDDLE)
         {
-            sense = 0;
+            thickness = 0;
         }
         // Example: thickness 10 and depth offset 2 with FRONT gives z = (5 + 2) * 1 = 7.
         double z = (thickness + depthOffset) * sense;
@@ -435,7 +435,7 @@ static class PartModifier
         for (; ; )
         {
             count = polygon.Count;
-            for (int i = 0; i < polygon.Count; i++)
+            for (int i = 0; i < polygon.Count && polygon.Count > 2; i++)
             {
                 int i2 = (i + 2) % polygon.Count;
                 Point p1 = polygon[i].ToPoint3D();

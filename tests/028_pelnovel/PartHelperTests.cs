@@ -62,6 +62,25 @@ public class PartHelperTests
         // The shift is half the thickness, read as a report property under a hidden name (2307) that no plate has
         // here: the contour stays where it was.
         Assert.Equal("0,0,0;1000,0,0;1000,500,0;0,500,0", Points(mid));
+
+        // A MIDDLE plate with a depth offset: the points move onto its middle plane, where its solid lies.
+        Open();
+        plate = Get<ContourPlate>(1);
+        plate.Position.Depth = Position.DepthEnum.MIDDLE;
+        plate.Position.DepthOffset = 5;
+        plate.Modify();
+        mid = PartModifier.CreateCorrectedPlate(plate);
+        Assert.Equal(0, mid.Position.DepthOffset);
+        Assert.Equal("0,0,5;1000,0,5;1000,500,5;0,500,5", Points(mid));
+    }
+
+    [Fact]
+    public void AThinOutlineMergesToTwoPointsNotToNone()
+    {
+        // Opposite corners 2 apart, within the tolerance 5: they merge, and the two points left are not merged away.
+        var thin = new[] { new Point(0, 0, 0), new Point(100, 1, 0), new Point(200, 0, 0), new Point(100, -1, 0) }.Select(p => p.ToIntPoint()).ToList();
+        PartModifier.MergeClosePoints(thin, 5);
+        Assert.Equal(new[] { (0.0, 0.0), (100.0, 0.0) }, thin.Select(p => p.ToPoint3D()).Select(p => (p.X, p.Y)));
     }
 
     [Fact]
