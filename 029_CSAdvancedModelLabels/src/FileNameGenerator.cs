@@ -138,12 +138,16 @@ namespace CS_Advanced_Model_Labels
             fileName.Clear();
             if (!string.IsNullOrEmpty(fileNameMaskParts))
             {
-                //seperate parts by ";" char into list
-                List<string> allPartsToList = fileNameMaskParts.Split(';').ToList();
+                //seperate parts by ";" char into list; only a ';' that ends a third field and starts a new
+                //tag counts, so a ';' typed into a text box stays part of that text
+                List<string> allPartsToList = Regex.Split(fileNameMaskParts, @"(?<=,(?:null|-?\d+));(?=btn)").ToList();
                 foreach (string part in allPartsToList)
                 {
-                    //seperate part to type and info and length
-                    List<string> typeInfoLenght = part.Split(',').ToList();
+                    //seperate part to type and info and length at the first and the last ',', so any ','
+                    //typed into a text box stays in info
+                    int firstComma = part.IndexOf(',');
+                    int lastComma = part.LastIndexOf(',');
+                    List<string> typeInfoLenght = new List<string> { part.Substring(0, firstComma), part.Substring(firstComma + 1, lastComma - firstComma - 1), part.Substring(lastComma + 1) };
                     // Each segment must hold three comma-separated fields (type, info, length);
                     // fewer fields throw here, outside the try in GetText, so one short segment
                     // fails the whole name.

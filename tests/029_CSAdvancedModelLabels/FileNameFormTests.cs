@@ -100,6 +100,26 @@ namespace CS_Advanced_Model_Labels.Tests
         }
 
         [Fact]
+        public void TextWithACommaAndASemicolonSurvivesThePartsStringAndTheFileName()
+        {
+            const string parts = "btnText,a,1;b,null;btnDash,null,null";
+            var form = Open();
+            var again = Open();
+            try
+            {
+                Append(form, "btnText");
+                Append(form, "btnDash");
+                Type(Piece(form, 0), "a,1;b");
+                Assert.Equal(parts, form.FileNameMaskPartsString);
+                again.FileNameMaskPartsString = parts;
+                Assert.Equal(parts, again.FileNameMaskPartsString);
+                var part = (Tekla.Structures.Model.Part)new Tekla.Structures.Model.Model().SelectModelObject(new Tekla.Structures.Identifier(1));
+                Assert.Equal("a,1;b-", new FileNameGenerator(part, parts, 1).GetExportFileName());
+            }
+            finally { form.Close(); again.Close(); }
+        }
+
+        [Fact]
         public void OkGivesOkAndCancelGivesNo()
         {
             foreach (var pair in new[] { Tuple.Create("btnOK", DialogResult.OK), Tuple.Create("btnCancel", DialogResult.No) })
