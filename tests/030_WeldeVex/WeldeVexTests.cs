@@ -134,9 +134,9 @@ namespace WeldeVex.Tests
         [Fact]
         public void SelectedPartsAndAssemblyChildrenWithTheUserPropertyBecomeWalls()
         {
-            // Part 1 (B); assembly 10's secondaries 3 (C) and 4 (none: keeps C, the value is not reset), then its
-            // main part 2 (B); part 5 has no value and gives none.
-            Assert.Equal(new[] { ("B", 1), ("C", 3), ("C", 4), ("B", 2) }, Collect("walls.model"));
+            // Part 1 (B); assembly 10's secondaries 3 (C) and 4 (none: skipped), then its main part 2 (B); part 5 has
+            // no value and gives none.
+            Assert.Equal(new[] { ("B", 1), ("C", 3), ("B", 2) }, Collect("walls.model"));
             Assert.Empty(ModelStore.Current.Inserted);
         }
 
@@ -150,8 +150,8 @@ namespace WeldeVex.Tests
         public void EachWallGetsAComponentWithTheStandardFileAndTheWorkbookRow()
         {
             var components = BuildWalls();
-            Assert.Equal(new[] { 1, 2, 3, 4 }, components.Keys.OrderBy(id => id));
-            Assert.Equal(4, ModelStore.Current.Commits - 1);
+            Assert.Equal(new[] { 1, 2, 3 }, components.Keys.OrderBy(id => id));
+            Assert.Equal(3, ModelStore.Current.Commits - 1);
             var wall = components[1];
             Assert.Equal("4753", wall["Name"]);
             Assert.Equal("-100000", wall["Number"]);

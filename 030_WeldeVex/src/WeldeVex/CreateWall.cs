@@ -65,8 +65,9 @@ namespace WeldeVex
 
                     foreach (Part item in children)
                     {
-                        // udaValue is not reset between children, so a child without the attribute
-                        // keeps the previous child's value and is added with it.
+                        // udaValue is reset for each child, so a child without the attribute
+                        // is skipped.
+                        udaValue = string.Empty;
                         item.GetUserProperty(udaName, ref udaValue);
                         if (udaValue != string.Empty)
                         {
