@@ -659,16 +659,16 @@ internal class PanelConfig
 
         /// <summary>
         /// Builds a triangular cover for a notched corner. Its legs run NotchSize along each
-        /// adjacent side from the corner vertex. The notch size is taken from panelCorner1, not
-        /// from the corner itself.
+        /// adjacent side from the corner vertex. The notch size is taken from the corner itself,
+        /// panelCorner2.
         /// </summary>
         private void CreateCornerCoverPlateContour(Beam BeamPart, ContourPlate CP, PanelVertex panelCorner1, PanelVertex panelCorner2, PanelVertex panelCorner3)
         {
-            Point P1 = pelnovel.Geo.MovePointOnLine(panelCorner2, panelCorner1, panelCorner1.NotchSize);
+            Point P1 = pelnovel.Geo.MovePointOnLine(panelCorner2, panelCorner1, panelCorner2.NotchSize);
 
             Point W2 = new Point(panelCorner2);
 
-            Point W1 = pelnovel.Geo.MovePointOnLine(panelCorner2, panelCorner3, panelCorner1.NotchSize);
+            Point W1 = pelnovel.Geo.MovePointOnLine(panelCorner2, panelCorner3, panelCorner2.NotchSize);
 
             {
                 // Each end point is moved 0.5 mm along the line joining them, so the triangle
@@ -2339,8 +2339,8 @@ internal class PanelConfig
         /// <summary>
         /// The hull of all non-tapered end points is shrunk inward by the thickness of the first
         /// segment. Segments crossing the shrunk hull are crossing segments, and the others are
-        /// plain. An empty list throws at segments[0]. If shrinking gives no polygon, no segment is
-        /// stored at all.
+        /// plain. An empty list throws at segments[0]. If shrinking a non-empty hull gives no
+        /// polygon, no segment is stored at all.
         /// </summary>
         private void SortSegments(List<PanelSegment> segments)
         {
@@ -2360,7 +2360,7 @@ internal class PanelConfig
 
             List<Tekla.Structures.Model.Polygon> reduced = pelnovel.PolygonOperation.ReduseSizePolygon(hullPoints, -segments[0].Thickness);
 
-            if (reduced.Count > 0)
+            if (reduced.Count > 0 || hullPoints.Count == 0)
             {
                 foreach (PanelSegment segment in segments)
                 {
