@@ -222,7 +222,7 @@ internal class OpeningDimensioner
             if (pAttributes.Frame.Type != TSD.FrameTypes.None)
             {
                 double frameWidthMargin = pAttributes.Font.Height * pView.Attributes.Scale;
-                double frameHeightMargin = pView.Attributes.Scale + Math.Log(frameWidthMargin);
+                double frameHeightMargin = frameWidthMargin;
                 size.Width += 2.0 * frameWidthMargin;
                 size.Height += 2.0 * frameHeightMargin;
             }
