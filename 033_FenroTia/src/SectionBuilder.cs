@@ -52,6 +52,9 @@ static class SectionBuilder
         // so the two can differ where cuts or fittings change the part.
         section = CutAtLevels(part, model, level, otherLevel, faces, surfaceBounds, parts.Count > 0);
 
+        if (section == null)
+            return section;
+
         // The surface is lifted to the cut level only while neighbouring parts are tested against
         // it, then flattened back to 0.
         SetLevel(ref surface, level);
