@@ -100,8 +100,8 @@ using LorbeVik;
             }
 
             // The closing vertex is only rechecked for outlines left with four or fewer points.
-            // The removal acts on the input polygon while the kept points stay in result, so the
-            // caller sees the input polygon.
+            // The removal acts on the input polygon, and the caller then receives the kept points
+            // in result.
             if (result.Points.Count <= 4)
             {
                 previous = (Point)result.Points[result.Points.Count - 1];
@@ -122,6 +122,8 @@ using LorbeVik;
 
                 polygon.Points.Remove(result.Points.Count - offset);
             }
+
+            polygon = result;
 
             // True when at least one collinear point was found in the main pass.
             return removed;
