@@ -117,7 +117,7 @@ internal partial class PlateConverter
                         booleanPart.OperativePart = operativePart;
                         Solid operativeSolid = operativePart.GetSolid();
                         Tekla.Structures.Geometry3d.AABB operativeBox = new Tekla.Structures.Geometry3d.AABB(operativeSolid.MinimumPoint, operativeSolid.MaximumPoint);
-                        // A boolean cut is added back to the original only when the bounding boxes
+                        // A boolean cut is added to the copy only when the bounding boxes
                         // of the original and the operative part overlap. Other boolean types are
                         // not added back.
                         if (booleanPart.Type == BooleanPart.BooleanTypeEnum.BOOLEAN_CUT)
@@ -125,7 +125,7 @@ internal partial class PlateConverter
                             Tekla.Structures.Geometry3d.AABB beamBox = new Tekla.Structures.Geometry3d.AABB(beam.GetSolid().MinimumPoint, beam.GetSolid().MaximumPoint);
                             if (beamBox.Collide(operativeBox))
                             {
-                                booleanPart.Father = beam;
+                                booleanPart.Father = copy;
                                 booleanPart.Insert();
                             }
                         }

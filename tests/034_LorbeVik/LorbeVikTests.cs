@@ -101,6 +101,18 @@ namespace LorbeVik.Tests
         }
 
         [Fact]
+        public void BooleanCutOfTheBeamIsNotAddedToItAgain()
+        {
+            // Beam 20 (its own id: trimmed centre lines are kept per beam id) with a boolean cut across its middle.
+            Open("beam.model", "Beam id=20 StartPoint=0,3000,0 EndPoint=4000,3000,0 Profile=HEA200 Material=S235 Name=BEAM Class=3",
+                "BooleanPart id=21 Father=20 Type=BOOLEAN_CUT OperativePart=Beam OperativePart.StartPoint=1900,3000,95 OperativePart.EndPoint=2100,3000,95 OperativePart.Profile=HEA200",
+                "Pick point=0,3000,0", "Pick object=20");
+            Assert.True(Runner.RunGuarded(Dll, "LorbeVik", "RunPermitted", "PlatePrefix=PL", "bent=1", "rectType=1"));
+            var store = ModelStore.Current;
+            Assert.DoesNotContain(store.Inserted.Select(id => store[id]), r => r.Type == "BooleanPart" && r.GetInt("Father", 0) == 20);
+        }
+
+        [Fact]
         public void PrefixModesAndWeldingFollowTheSettings()
         {
             // Mode 0 with a prefix given overrides the beam's, mode 1 empties it; CreateAsm other than 0 welds nothing.
