@@ -145,7 +145,7 @@ internal partial class PlateConverter
                 pt1j = new Point(shrt, position.Y + W / 2, position.Z - W3 / 2 + Wl1 / 2);
                 pt2j = new Point(shrt, position.Y - W / 2 + Wl1 / 2, position.Z - W3 / 2 + Wl1 / 2);
                 pt1j1 = new Point(shrt, position.Y - W / 2 + Wl1 / 2, position.Z + W3 / 2);
-                cont_6 = FormatSize(Wl1, Math.Abs(pt2.X - pt1.X));
+                cont_6 = FormatSize(Math.Abs(pt2.X - pt1.X), Wl1);
                 // W2 is still zero on the L path, so the shift here depends only on the bend
                 // corner's Y distance.
                 Point newPointVector = new Point(position.X, Math.Abs(pt1j1.Y - position.Y) + W2 / 2, 0);
