@@ -145,7 +145,8 @@ internal partial class PlateConverter
                     Solid s = bp.OperativePart.GetSolid();
                     SetPlane sp = new SetPlane(model);
                     sp.Begin(bp.OperativePart.GetCoordinateSystem());
-                    AABB aabb = new AABB(s.MinimumPoint, s.MaximumPoint);
+                    Solid localSolid = bp.OperativePart.GetSolid();
+                    AABB aabb = new AABB(localSolid.MinimumPoint, localSolid.MaximumPoint);
                     double boxWidth = Math.Abs(aabb.MaxPoint.Z - aabb.MinPoint.Z);
                     double boxHeight = Math.Abs(aabb.MaxPoint.Y - aabb.MinPoint.Y);
                     sp.End();
