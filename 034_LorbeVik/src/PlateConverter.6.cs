@@ -52,7 +52,11 @@ partial class PlateConverter
 
 			// A zero thickness means the profile had no thickness parameter or its two thickness
 			// values differ, so no plates can be derived.
-			if (pelnovel.Compare.EQ(thickness, 0)) return false;
+			if (pelnovel.Compare.EQ(thickness, 0))
+			{
+				plane.End();
+				return false;
+			}
 
 			if (pelnovel.Compare.NE(thickness, 0))
 			{
@@ -61,16 +65,18 @@ partial class PlateConverter
 				}
 				else
 				{
+					plane.End();
 					return false;
 				}
 			}
-			// The plane is only ended on the success path; the early returns leave it begun.
+			// The plane is ended before every return.
 			plane.End();
 
 			return true;
 		}
 		else
 		{
+			plane.End();
 			return false;
 		}
 	}
@@ -125,7 +131,7 @@ partial class PlateConverter
 				// Pairs points outward from both ends of the end edge, wrapping at the list
 				// bounds, and stores each pair's centre as a mid-line point.
 				int backIndex = edgeIndex;
-				int forwardIndex = edgeIndex + 1;
+				int forwardIndex = (edgeIndex + 1) % contour.Count;
 				for (int i = 0; i < contour.Count / 2; i++)
 				{
 					midPoints.Add(pelnovel.Geo.GetCenterPoint3D(contour[backIndex], contour[forwardIndex]));
