@@ -212,7 +212,7 @@ partial class PlateConverter
                 min = Math.Min(min, Geo.GetDistanceBeetveenTwoPoints3D(temp, begin));
             }
 
-            for (int j = 0; hiddenPoint != null && j < hiddenPoint.Count && !mPointInside; j++)
+            for (int j = 0; hiddenPoint != null && j < hiddenPoint.Count; j++)
             {
                 for (int i = 0; i < hiddenPoint[j].Count; i++)
                 {
