@@ -719,9 +719,9 @@ namespace pelnovel
             for (int i = 0; i < rp.Count; i++)
             {
                 // The modulo wraps the last face round to the first. With one face, the face is
-                // compared with itself and then merged with itself.
+                // kept as it is and never merged with itself.
                 int current = (i + 1) % rp.Count;
-                if (IsInSamePlane(rp[current], rp[i]) && IsShareingPoints(rp[i], rp[current]))
+                if (current != i && IsInSamePlane(rp[current], rp[i]) && IsShareingPoints(rp[i], rp[current]))
                 {
                     Ste.Polygon newPlane = new Ste.Polygon();
                     newPlane.Points.AddRange(rp[i].Points);
