@@ -376,7 +376,7 @@ namespace pelnovel
 
         private void LogForm_Show()
         {
-            if (cmbLogWindowVisibility.SelectedIndex == 1)
+            if (cmbLogWindowVisibility.SelectedIndex == 0)
             {
                 _LogForm.Location = new Point(ParentForm.Location.X + ParentForm.Size.Width, ParentForm.Location.Y);
                 _LogForm.Visible = true;
@@ -502,6 +502,7 @@ namespace pelnovel
 
                 var writePath = Path.Combine(_FilePath, string.Format("{0}{1}", _FileName, LOG_EXTENSION_EXCEL));
 
+                bool append = false;
                 if (_FileWriteMode == 0 || !File.Exists(writePath))
                 {
                     excelApp.Workbooks.Add(Type.Missing);
@@ -509,18 +510,20 @@ namespace pelnovel
                 else
                 {
                     excelApp.Workbooks.Open(writePath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    append = true;
                 }
 
                 Microsoft.Office.Interop.Excel._Worksheet excelSheet = excelApp.ActiveSheet;
+                int rowOffset = append ? excelSheet.UsedRange.Row + excelSheet.UsedRange.Rows.Count - 1 : 0;
 
                 if (_LogEventLinesProperties.Contains(EventProperties.SUMMARY))
                 {
                     Microsoft.Office.Interop.Excel.Range allColmns = excelSheet.Columns[_HeaderLineItems.Count, Type.Missing];
                     // set summary column color
-                    allColmns.Font.Color = Color.Blue;
+                    allColmns.Font.Color = ColorTranslator.ToOle(Color.Blue);
 
-                    Microsoft.Office.Interop.Excel.Range headerColmn = excelSheet.Cells[1, _HeaderLineItems.Count];
-                    headerColmn.Font.Color = Color.Black;
+                    Microsoft.Office.Interop.Excel.Range headerColmn = excelSheet.Cells[1 + rowOffset, _HeaderLineItems.Count];
+                    headerColmn.Font.Color = ColorTranslator.ToOle(Color.Black);
                 }
 
                 // Plot log info
@@ -533,16 +536,16 @@ namespace pelnovel
                     switch (_Events[i - 1].Type)
                     {
                         case EventType.WARNING:
-                            Microsoft.Office.Interop.Excel.Range rngW1 = excelSheet.Cells[i + 1, 1];
-                            Microsoft.Office.Interop.Excel.Range rngW2 = excelSheet.Cells[i + 1, 6];
+                            Microsoft.Office.Interop.Excel.Range rngW1 = excelSheet.Cells[i + 1 + rowOffset, 1];
+                            Microsoft.Office.Interop.Excel.Range rngW2 = excelSheet.Cells[i + 1 + rowOffset, 6];
                             var rngW = excelSheet.Range[rngW1, rngW2];
-                            rngW.Font.Color = Color.Orange;
+                            rngW.Font.Color = ColorTranslator.ToOle(Color.Orange);
                             break;
                         case EventType.ERROR:
-                            Microsoft.Office.Interop.Excel.Range rngE1 = excelSheet.Cells[i + 1, 1];
-                            Microsoft.Office.Interop.Excel.Range rngE2 = excelSheet.Cells[i + 1, 6];
+                            Microsoft.Office.Interop.Excel.Range rngE1 = excelSheet.Cells[i + 1 + rowOffset, 1];
+                            Microsoft.Office.Interop.Excel.Range rngE2 = excelSheet.Cells[i + 1 + rowOffset, 6];
                             var rngE = excelSheet.Range[rngE1, rngE2];
-                            rngE.Font.Color = Color.Red;
+                            rngE.Font.Color = ColorTranslator.ToOle(Color.Red);
                             break;
                         default:
                             break;
@@ -550,8 +553,8 @@ namespace pelnovel
                 }
 
                 // Get range for the space where we want to write to.
-                Microsoft.Office.Interop.Excel.Range topLeft = excelSheet.Cells[1, 1];
-                Microsoft.Office.Interop.Excel.Range bottomRight = excelSheet.Cells[_Events.Count + 1, LOG_COLUMNS_COUNT];
+                Microsoft.Office.Interop.Excel.Range topLeft = excelSheet.Cells[1 + rowOffset, 1];
+                Microsoft.Office.Interop.Excel.Range bottomRight = excelSheet.Cells[_Events.Count + 1 + rowOffset, LOG_COLUMNS_COUNT];
                 Microsoft.Office.Interop.Excel.Range destinationRange = excelSheet.Range[topLeft, bottomRight];
 
                 // Set data in destination range
