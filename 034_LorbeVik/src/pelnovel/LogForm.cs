@@ -439,6 +439,10 @@ namespace pelnovel
           parts.Add(father);
         }
 
+        if (parts.Count == 0)
+        {
+          return;
+        }
         AABB boundingBox = GetBoundingBox(parts);
         ViewHandler.ZoomToBoundingBox(boundingBox);
       }
@@ -446,7 +450,7 @@ namespace pelnovel
       private static AABB GetBoundingBox(List<Part> parts)
       {
         // Starts from inverted extremes so the first part sets every bound. With no parts, the box
-        // stays at MaxValue/MinValue and the zoom receives it unchanged.
+        // stays at MaxValue/MinValue, so the caller skips the zoom when there are no parts.
         AABB boundingBox = new AABB();
         double minX = double.MaxValue;
         double minY = double.MaxValue;
