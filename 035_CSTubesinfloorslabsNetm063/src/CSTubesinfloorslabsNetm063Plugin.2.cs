@@ -351,7 +351,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         private void GroupCutSegments(double shifting, List<Pipes> CutOutBox, ref List<double> down, ref List<double> up, double off1, double off2, double ankerBolShirina, Point FR, Point FE, ref ArrayList forvardBox, double frameWidth)
         {
             bool halfTrigger = zerofyElement(down, off1);
-            zerofyElement(up, off1);
+            zerofyElement(up, off2);
             List<double> itemData = new List<double>();
             double keyStart = 0;
             ArrayList mainArray = new ArrayList();
