@@ -542,7 +542,8 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
                 // The cutter starts 1 unit beyond the intersection so the recess opens cleanly
                 // through the surface. Example: cutPoint.Z = 300, depth 80 on top gives a cutter
                 // from 301 to 220.
-                cutter.StartPoint = new Tekla.Structures.Geometry3d.Point(cutPoint.X, cutPoint.Y, cutPoint.Z + 1.0);
+                cutter.StartPoint = new Tekla.Structures.Geometry3d.Point(cutPoint.X, cutPoint.Y,
+                    cutPoint.Z + (side == CutMode.Bottom ? -1.0 : 1.0));
                 cutter.EndPoint = new Tekla.Structures.Geometry3d.Point(cutPoint.X, cutPoint.Y, cutPoint.Z - depth);
                 cutter.Profile.ProfileString = profile;
                 cutter.Position.Plane = Tekla.Structures.Model.Position.PlaneEnum.MIDDLE;
