@@ -762,7 +762,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.COGX = new double?(Convert.ToDouble(helper[AttributeTypes.COGX].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.COGX.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.COGX.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -790,7 +790,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.COGY = new double?(Convert.ToDouble(helper[AttributeTypes.COGY].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.COGY.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.COGY.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -818,7 +818,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.COGZ = new double?(Convert.ToDouble(helper[AttributeTypes.COGZ].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.COGZ.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.COGZ.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -847,7 +847,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.COGY = new double?(Convert.ToDouble(helper[AttributeTypes.COGY].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.COGY.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.COGY.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -875,7 +875,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.Weight = new double?(Convert.ToDouble(helper[AttributeTypes.Weight].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.Weight.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.Weight.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -905,7 +905,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.Volume = new double?(Convert.ToDouble(helper[AttributeTypes.Volume].GetInteger(this.ModelObject)) / 1000000000.0);
-                if (pelnovel.Compare.NE(this.Volume.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.Volume.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -933,7 +933,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.Length = new double?(Convert.ToDouble(helper[AttributeTypes.Length].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.Length.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.Length.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -961,7 +961,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.Height = new double?(Convert.ToDouble(helper[AttributeTypes.Height].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.Height.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.Height.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
@@ -989,7 +989,7 @@ internal class PartReportRow : IComparable<PartReportRow>
             if (!parsed)
             {
                 this.Width = new double?(Convert.ToDouble(helper[AttributeTypes.Width].GetInteger(this.ModelObject)));
-                if (pelnovel.Compare.NE(this.Width.GetValueOrDefault(), 0.0))
+                if (!pelnovel.Compare.NE(this.Width.GetValueOrDefault(), 0.0))
                 {
                     try
                     {
