@@ -498,7 +498,7 @@ internal class PartSequencer
                     if (rotatedShape[1] / 1000.0 > tp.MaxLoadWidth)
                         tp.MaxLoadWidthFlag = false;
 
-                    if (pd.Width.GetValueOrDefault() / 1000.0 > tp.MaxNumberOfLoads)
+                    if (tp.NumberOfLoadsPerTruck > tp.MaxNumberOfLoads)
                         tp.NumberOfLoadsFlag = false;
                 }
             }
@@ -529,7 +529,7 @@ internal class PartSequencer
 
         LoadNumbers.Clear();
         foreach (TruckLoad truck in TruckLoads)
-            LoadNumbers.Add(truckLoad.Number);
+            LoadNumbers.Add(truck.Number);
 
         LoadNumbers.Sort();
 
@@ -539,7 +539,7 @@ internal class PartSequencer
             if (next >= LoadNumbers.Count)
                 break;
 
-            if (LoadNumbers[i] != LoadNumbers[next])
+            if (LoadNumbers[i] == LoadNumbers[next])
             {
                 LoadNumbers.RemoveAt(i);
                 i--;
@@ -587,6 +587,7 @@ internal class PartSequencer
                     }
                     truck.AddLoad(pd);
                 }
+                TruckLoads[truckIndex - 1] = truck;
             }
             return;
         }
@@ -627,8 +628,7 @@ internal class PartSequencer
 
                         // After a rejection, filling carries on with the previous truck, and the
                         // rejected part loses its load number at the end. The previous truck is the
-                        // one filled so far: the list holds it as it was before its loads (they went
-                        // onto copies), and carrying on with that let it take more than its limits.
+                        // one filled so far.
                         truckIndex--;
                         truck = previousTruck;
                     }
@@ -637,6 +637,7 @@ internal class PartSequencer
                         truck = candidate;
                     }
                 }
+                TruckLoads[truckIndex - 1] = truck;
             }
 
             foreach (PartReportRow pd in rejectedParts)
@@ -747,7 +748,7 @@ internal class PartSequencer
 
     /// <summary>
     /// Returns the axis-aligned extent of a length x width rectangle turned by angle. The angle is
-    /// first folded into 0..90: 120 becomes 60, 200 becomes 70, 300 becomes 60. Example: 10000 x
+    /// first folded into 0..90: 120 becomes 60, 200 becomes 20, 300 becomes 60. Example: 10000 x
     /// 2000 at 30 degrees gives 8660 + 1000 = 9660 and 5000 + 1732 = 6732. At 90 degrees it gives
     /// 2000 and 10000.
     /// </summary>
@@ -764,7 +765,7 @@ internal class PartSequencer
         if (angle > 90.0 && angle <= 180.0)
             angle = 180.0 - angle;
         else if (angle > 180.0 && angle < 270.0)
-            angle = 270.0 - angle;
+            angle = angle - 180.0;
         else if (angle >= 270.0 && angle < 360.0)
             angle = 360.0 - angle;
 
@@ -779,8 +780,8 @@ internal class PartSequencer
     }
 
     /// <summary>
-    /// Returns the first gap above FirstNumber in the sorted truck numbers. When there is no gap it
-    /// returns FirstNumber + count. Example with FirstNumber f and numbers f, f+1, f+3: the result
+    /// Returns the first gap from FirstNumber in the sorted truck numbers. When there is no gap it
+    /// returns one above the highest number. Example with FirstNumber f and numbers f, f+1, f+3: the result
     /// is f+2. With no trucks the result is f. A repeated number is stepped over and does not count
     /// as a gap.
     /// </summary>
@@ -792,8 +793,8 @@ internal class PartSequencer
 
         numbers.Sort();
 
-        int previous = TruckLoad.FirstNumber;
-        int next = previous + numbers.Count;
+        int previous = TruckLoad.FirstNumber - 1;
+        int next = previous + 1;
         foreach (int number in numbers)
         {
             if (number != previous && number != previous + 1)
@@ -802,6 +803,7 @@ internal class PartSequencer
                 break;
             }
             previous = number;
+            next = previous + 1;
         }
         return next;
     }

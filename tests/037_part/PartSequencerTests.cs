@@ -270,6 +270,25 @@ namespace CS_Sequence_Tool.Tests
         }
 
         [Fact]
+        public void RebuiltTrucksKeepTheirLoadsAndANewTruckTakesTheFreedFirstNumber()
+        {
+            MainDialog.ToolType = MainDialog.TypeOfTool.TruckLoadTool;
+            TruckLoad.DefaultMaxWeight = 400;
+            TruckLoad.DefaultMaxNumberOfLoads = 1;
+            var s = Collect("trucks.model", false, 1, 2, 3, 4, 5);
+            s.RebuildTruckLoads(PartSequencer.FillMode.Sequential);
+            // The trucks in the list carry what the rebuild put on them, before any totals are recalculated.
+            Assert.Equal(new[] { 392.5, 392.5, 157 }, Weights(s));
+            s.CalculateTruckTotals();
+            Assert.Equal(new[] { false, false, true }, s.TruckLoads.Select(t => t.NumberOfLoadsFlag));
+
+            // Truck 1 removed: the truck the next rebuild adds is number 1, not 3 a second time.
+            s.RemoveTruckLoad(0);
+            s.RebuildTruckLoads(PartSequencer.FillMode.Sequential);
+            Assert.Equal(new[] { 2, 3, 1 }, s.TruckLoads.Select(t => t.Number));
+        }
+
+        [Fact]
         public void SequentialModeIgnoresLengthWhileVolumeAndCountLimitsHold()
         {
             MainDialog.ToolType = MainDialog.TypeOfTool.TruckLoadTool;
