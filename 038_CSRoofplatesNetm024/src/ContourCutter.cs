@@ -357,7 +357,7 @@ internal class ContourCutter
     public Tekla.Structures.Geometry3d.CoordinateSystem BuildCoordinateSystem() {
         Tekla.Structures.Geometry3d.CoordinateSystem cs = new Tekla.Structures.Geometry3d.CoordinateSystem();
         cs.Origin = new Tekla.Structures.Geometry3d.Point(this.Start);
-            cs.AxisX = Geo.GetVectorLineSegment(this.End, this.Start);
+            cs.AxisX = Geo.GetVectorLineSegment(this.Start, this.End);
             cs.AxisY = Geo.GetVectorLineSegment(this.Start, this.ProjectedStart);
         return cs;
     }
