@@ -315,6 +315,8 @@ namespace CS_Create_part_start_view_ML064
 
 			double down = 0, up = 0;
 
+			bool keepHideParts = this.hideParts, keepHidePartsBehind = this.hidePartsBehind;
+
 			if (this.showObjects == 0)
 			{
 				ArrayList mps = new ArrayList();
@@ -487,6 +489,9 @@ namespace CS_Create_part_start_view_ML064
 					point2);
 
 				this.Hide4_Retition();
+
+				this.hideParts = keepHideParts;
+				this.hidePartsBehind = keepHidePartsBehind;
 			}
 		}
 
@@ -792,6 +797,10 @@ namespace CS_Create_part_start_view_ML064
 			vwRunFile.Write(ResourceStrings.GetString(35960) + hideText + ResourceStrings.GetString(36351));
 			vwRunFile.Close();
 			Operation.RunMacro(ResourceStrings.GetString(36347));
+			while (Operation.IsMacroRunning())
+			{
+				Thread.Sleep(100);
+			}
 			File.Delete(this.pp);
 			File.Delete(this.pq);
 			File.Delete(this.pr);

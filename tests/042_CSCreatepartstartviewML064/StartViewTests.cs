@@ -158,6 +158,11 @@ namespace CS_Create_part_start_view_ML064.Tests
                 // The plate of its own assembly, and the columns before, across and past it with their assemblies.
                 Assert.Equal(Sorted(2, 3, AssemblyOf(3), 4, AssemblyOf(4), 5, AssemblyOf(5)), Selected());
                 Assert.Empty(Directory.GetFiles(Yards));
+
+                // Then Others, the boxes still at No: the next pick is only zoomed to, nothing is hidden.
+                Field<ComboBox>(form, "cbShowObjects").SelectedIndex = 2;
+                ModelFile.Current.Records.Add(HostRecord.Parse("Pick object=1"));
+                Assert.Equal(new[] { "[macro] 36347", "[macro] 36347" }, Run(form));
             }
             finally { form.Close(); }
         }

@@ -26,6 +26,9 @@ namespace Tekla.Structures.Model.Operations
             return true;
         }
 
+        /// <summary>False: a macro here has finished when RunMacro returns.</summary>
+        public static bool IsMacroRunning() { return false; }
+
         /// <summary>
         /// True when the object passes the named selection filter: a `Filter name=F KEY=pattern ...` line, where each KEY
         /// is a report property (NAME, PROFILE, MATERIAL, CLASS, USERDEFINED.X...) and the pattern may use * and ?
