@@ -39,9 +39,9 @@ namespace CS_Fill_UDA_From_Excel
             if (withoutEmptyLines)
             {
                 // Removes one leading whitespace character per line. For a blank CRLF line, this
-                // strips the CR and LF in two passes of the match across lines, dropping empty
-                // lines. Indented lines lose only one character.
-                modifiedText = Regex.Replace(modifiedText, @"^\s", "", RegexOptions.Multiline);
+                // strips the CR and LF together as one match, dropping empty lines. Indented
+                // lines lose only one character.
+                modifiedText = Regex.Replace(modifiedText, @"^(?:\r\n|\s)", "", RegexOptions.Multiline);
             }
 
             return modifiedText;
