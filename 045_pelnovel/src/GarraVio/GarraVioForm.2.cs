@@ -376,8 +376,20 @@ namespace GarraVio
             {
                 // The pattern is the type prefix followed by the raw text from the input box. A
                 // name with characters that are not valid in a path, or a directory that no longer
-                // exists, makes this call throw, and the exception is not caught here.
-                string[] files = Directory.GetFiles(directory, searchPattern);
+                // exists, makes this call throw, and that directory is then skipped.
+                string[] files;
+                try
+                {
+                    files = Directory.GetFiles(directory, searchPattern);
+                }
+                catch (ArgumentException)
+                {
+                    continue;
+                }
+                catch (IOException)
+                {
+                    continue;
+                }
                 for (int i = 0; i < files.Length; i++)
                 {
                     AddFileNameIfNew(files[i], ref names, combo);
