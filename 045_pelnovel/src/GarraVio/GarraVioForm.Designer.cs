@@ -203,6 +203,7 @@ namespace GarraVio
             new[] { "6", "w1_stitch", "Integer" },
             new[] { "6", "w1_text", "String" },
             new[] { "6", "w1_effective_throat", "Distance" },
+            new[] { "6", "w1_root_opening", "Distance" },
             new[] { "0", "inter_switch", "Integer" },
             new[] { "0", "distri_switch", "Integer" },
         };

@@ -462,6 +462,9 @@ namespace GarraVio
         [StructuresField("w1_effective_throat")]
         public double W1EffectiveThroat;
 
+        [StructuresField("w1_root_opening")]
+        public double W1RootOpening;
+
         [StructuresField("inter_switch")]
         public int inter_switch;
 

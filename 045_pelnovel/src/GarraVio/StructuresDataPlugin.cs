@@ -323,7 +323,7 @@ namespace GarraVio
             w1Stitch = data.W1Stitch;
             w1Text = data.W1Text;
             w1EffectiveThroat = data.W1EffectiveThroat;
-            w1RootOpening = data.W1EffectiveThroat;
+            w1RootOpening = data.W1RootOpening;
             interSwitch = data.inter_switch;
             distriSwitch = data.distri_switch;
             // Defaults are filled in last, after every array exists and holds the user's values,
