@@ -263,8 +263,7 @@ internal partial class SlabConnectionBuilder
                         }
                         else
                         {
-                            // With fewer than two crossing points, the setting is stored back as
-                            // 0, which also stops the sp.End call below from running.
+                            // With fewer than two crossing points, the setting is stored back as 0.
                             dataPlugin.ccppCbVerRot[i] = 0;
                             length = dataPlugin.ccppCbVerRot[i];
                         }
@@ -361,7 +360,7 @@ internal partial class SlabConnectionBuilder
                 }
 
                 // Modify Cb
-                if (dataPlugin.ccppCbVerRot[i] != 0) sp.End();
+                if (dataPlugin.PrimaryVer[i] != 0) sp.End();
             }
         }
 
@@ -491,7 +490,7 @@ internal partial class SlabConnectionBuilder
                 }
 
                 // Modify Cb
-                if (dataPlugin.ccpsCbVerRot[i] != 0) sp.End();
+                if (dataPlugin.SecondaryVer[i] != 0) sp.End();
             }
         }
     }

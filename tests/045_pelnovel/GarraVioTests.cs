@@ -111,6 +111,28 @@ namespace GarraVio.Tests
             Open(1, 2);
             Assert.Equal(new[] { 300.0, 2500.0 },
                 Run("ccpd_name1=DetailPlate", "ccpd_create_pos1=3", "dist_start=300", "dist_end=500").Where(r => r.Type == "Detail").Select(r => X(r["ReferencePoint"])));
+            // Location system 2 measures along the slab's range, from its start.
+            Open(1, 2);
+            Assert.Equal(new[] { 100.0, 2900.0 },
+                Run("ccpd_name1=DetailPlate", "ccpd_create_pos1=3", "location_system=2").Where(r => r.Type == "Detail").Select(r => X(r["ReferencePoint"])));
+        }
+
+        [Fact]
+        public void ARowWithItsOwnReferencePlaneLeavesTheNextRowsInTheWallsFrame()
+        {
+            // Reference mode 3 with no rotation setting: the component part (or the first seam) moves to the wall's far
+            // face, the seam after it stays on the slab side at Y 100, as without that row.
+            Open(1, 2);
+            var made = Run("ccpp_name1=PartComp", "ccpp_create_pos1=2", "ccpp_ver1=3", "ccps_name1=SeamX", "ccps_create_pos1=2");
+            Assert.Equal("1500,100,3000;1600,100,3000", Assert.Single(made, r => r.Type == "Seam")["InputPositions"]);
+            Open(1, 2);
+            made = Run("ccps_name1=SeamX", "ccps_create_pos1=2", "ccps_ver1=3", "ccps_name2=SeamY", "ccps_create_pos2=2");
+            Assert.Equal("1500,100,3000;1600,100,3000", Assert.Single(made, r => r["Name"] == "SeamY")["InputPositions"]);
+
+            // The catalogue component of a detail row: each end of the joint gets it in the same frame.
+            Open(1, 2);
+            Assert.Equal(new[] { "object:1|polygon:400,0,1500", "object:1|polygon:3200,0,1500" },
+                Run("ccpd_name1=HALFENIDpre", "ccpd_create_pos1=3").Where(r => r.Type == "Component").Select(r => r["Input"]));
         }
 
         [Fact]
