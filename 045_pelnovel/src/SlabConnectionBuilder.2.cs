@@ -105,10 +105,10 @@ partial class SlabConnectionBuilder
         beamMiddle = (beamSolid.MinimumPoint.X + beamSolid.MaximumPoint.X) / 2;
         if (dataPlugin.topOffsetSystem == 1 || dataPlugin.topOffsetSystem == 4 || dataPlugin.topOffsetSystem == 7)
         {
-            // These systems take bottom from the maximum and top from the minimum X, so the range
-            // runs in the negative X direction.
-            bottom = parentSolid.MaximumPoint.X;
-            top = parentSolid.MinimumPoint.X;
+            // These systems take bottom from the minimum and top from the maximum X, so the range
+            // runs in the positive X direction.
+            bottom = parentSolid.MinimumPoint.X;
+            top = parentSolid.MaximumPoint.X;
             middle = (parentSolid.MinimumPoint.X + parentSolid.MaximumPoint.X) / 2;
         }
         else if (dataPlugin.topOffsetSystem == 0 || dataPlugin.topOffsetSystem == 3 || dataPlugin.topOffsetSystem == 6)
@@ -249,7 +249,7 @@ partial class SlabConnectionBuilder
             case 2:
                 {
                     coordV = coordU - dataPlugin.distStart - dataPlugin.distEnd;
-                    dataPlugin.distStart = dataPlugin.distStart + top;
+                    dataPlugin.distStart = dataPlugin.distStart + bottom;
                 }
                 break;
             case 3:
