@@ -79,7 +79,7 @@ internal partial class SlabConnectionBuilder
                 for (int j = 0; j < verticesPoints.Count; j++)
                 {
                     // The current plane is captured per vertex so it can be restored after the
-                    // detail is inserted. Restoring happens only in the Detail branch and only
+                    // detail or component is inserted. Restoring happens only
                     // when connecting to the wall.
                     Tekla.Structures.Model.WorkPlaneHandler handler = model.GetWorkPlaneHandler();
                     TransformationPlane tp =
@@ -116,6 +116,9 @@ internal partial class SlabConnectionBuilder
                     {
                         InsertComponent(dataPlugin.ccpdFile[i], dataPlugin.ccpdHOffset[i],
                           conTo, dataPlugin.ccpdCbVerRot[i], dataPlugin.ccpdName[i]);
+
+                        if (dataPlugin.DetailConnectTo[i] == 0)
+                            handler.SetCurrentTransformationPlane(tp);
                     }
                     else
                     {
