@@ -464,6 +464,7 @@ internal partial class SlabConnectionBuilder
 
         T3D.Point startPoint = null;
         CalculateLevelPoint(ref startPoint, lowerIntersection, upperIntersection, direction, part, point, sideMode);
+        if (startPoint == null) return;
         direction.Normalize(offset);
 
         T3D.Point endPoint = new T3D.Point(startPoint.X + direction.X, startPoint.Y + direction.Y, startPoint.Z + direction.Z);

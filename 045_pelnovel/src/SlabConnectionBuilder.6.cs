@@ -49,8 +49,8 @@ internal partial class SlabConnectionBuilder
         intersections = solid.Intersect(startPoint, endPoint);
         Point highestPoint = null;
         this.FindHighestPoint(ref highestPoint, intersections);
-        // If the line misses the solid, highestPoint stays null and the Point copy receives null.
-        result = new Point(highestPoint);
+        // If the line misses the solid, highestPoint stays null and the result is null as well.
+        result = highestPoint != null ? new Point(highestPoint) : null;
         break;
     }
   }
