@@ -249,6 +249,11 @@ namespace pelnovel {
                                       typeof (ContextMenu)
                                   };
             InitializeAction(ControlLocalizers.LocalizeToolStrip, teklaControls);
+            InitializeAction((localization, o) => {
+                foreach (MenuItem menuItem in ((ContextMenu)o).MenuItems) {
+                    localization.Localize(menuItem);
+                }
+            }, typeof (ContextMenu));
 
             teklaControls = new[] {
                                       typeof (CheckedListBox),
@@ -381,7 +386,7 @@ namespace pelnovel {
 
             public LocalizationTable() {
                 _localizedStringFile = null;
-                ValueRegex = new Regex(@"^\:Name");
+                ValueRegex = new Regex(@"(?<=^\s*)[^=\s]+(?=\s*=)");
                 NameAssignmentRegex = new Regex(@"(?<=\= ).*");
                 NameRegex = new Regex(@"\w{2}-\w{2}");
             }
@@ -416,7 +421,7 @@ namespace pelnovel {
                         var language = ValueRegex.Match(line);
                         var text = NameAssignmentRegex.Match(line);
                         teklaWord = language.Groups[0].Value.Replace(@"=", string.Empty);
-                        localizedString = text.Groups[1].Value;
+                        localizedString = text.Groups[0].Value;
                     }
                     catch {
                         teklaWord = string.Empty;
@@ -492,7 +497,7 @@ namespace pelnovel {
                 case @"ITA":
                     return @"ITA";
                 }
-                throw new InvalidOperationException();
+                return match.Value;
             }
         }
 
