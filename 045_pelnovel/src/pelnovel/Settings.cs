@@ -148,8 +148,15 @@ namespace pelnovel
             }
             catch
             {
+                // Keep the values written so far so the reopened configuration still holds them.
+                string[] keys = myConfig.AppSettings.Settings.AllKeys;
+                string[] values = new string[keys.Length];
+                for (int i = 0; i < keys.Length; i++)
+                    values[i] = myConfig.AppSettings.Settings[keys[i]].Value;
                 // Something peculiar has happened to the configuration file so try to fix it.
                 Open();
+                for (int i = 0; i < keys.Length; i++)
+                    SetValue(keys[i], values[i]);
                 // Finally we have a fresh and proper configuration file we can save
                 myConfig.Save();
             }
