@@ -153,10 +153,10 @@ namespace pelnovel
             Screen sc = Screen.FromControl(uiControl);
 
             Point p;
-            // The position is stored relative to the screen bounds so it can be restored onto the
+            // The position is stored relative to the screen's working area so it can be restored onto the
             // same screen wherever that screen sits later.
-            if (fromTmp) { p = new Point(winPosTmp.X - sc.Bounds.Left, winPosTmp.Y - sc.Bounds.Top); }
-            else { p = new Point(uiControl.Location.X - sc.Bounds.Left, uiControl.Location.Y - sc.Bounds.Top); }
+            if (fromTmp) { p = new Point(winPosTmp.X - sc.WorkingArea.Left, winPosTmp.Y - sc.WorkingArea.Top); }
+            else { p = new Point(uiControl.Location.X - sc.WorkingArea.Left, uiControl.Location.Y - sc.WorkingArea.Top); }
             setWinPos(this.path, p, sc);
         }
 
