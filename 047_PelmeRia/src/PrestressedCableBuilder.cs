@@ -966,28 +966,28 @@ internal class PrestressedCableBuilder
     {
         Polygon result = new Polygon();
         int direction = 0;
-        LineSegment segment = GetStrandSegment(z + 0.26, y);
+        LineSegment segment = IntersectStrandLine(z + 0.26, y, false);
         if (segment != null)
         {
             direction = 3;
         }
         else
         {
-            segment = GetStrandSegment(z - 0.26, y);
+            segment = IntersectStrandLine(z - 0.26, y, false);
             if (segment != null)
             {
                 direction = 4;
             }
             else
             {
-                segment = GetStrandSegment(z, y + 0.26);
+                segment = IntersectStrandLine(z, y + 0.26, false);
                 if (segment != null)
                 {
                     direction = 1;
                 }
                 else
                 {
-                    segment = GetStrandSegment(z, y - 0.26);
+                    segment = IntersectStrandLine(z, y - 0.26, false);
                     if (segment != null)
                         direction = 2;
                 }
@@ -1067,6 +1067,10 @@ internal class PrestressedCableBuilder
         string mirrorGrade = string.Empty;
         double mirrorPull = 0d;
         string mirrorSize = string.Empty;
+        int mirrorTubeGroupStart = 0;
+        int mirrorTubeGroupEnd = 0;
+        int mirrorGroupIndex = 0;
+        string mirrorComment = string.Empty;
 
         // ToCumulative assigns a new list through ref, so this alias ends up cumulative while
         // rowSpacing keeps the plain spacings.
@@ -1133,9 +1137,9 @@ internal class PrestressedCableBuilder
                     bool upperFound = placementHelper.cgb(row, column, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment);
                     bool mirrorFound = false;
                     if (data.columnLocation == 1 || data.columnLocation == 3)
-                        mirrorFound = placementHelper.cgb(row, column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref comment);
+                        mirrorFound = placementHelper.cgb(row, column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref mirrorTubeGroupStart, ref mirrorTubeGroupEnd, ref mirrorGroupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref mirrorComment);
                     else if (data.columnLocation == 2 || data.columnLocation == 4)
-                        mirrorFound = placementHelper.cgb(row, -1 * column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref comment);
+                        mirrorFound = placementHelper.cgb(row, -1 * column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref mirrorTubeGroupStart, ref mirrorTubeGroupEnd, ref mirrorGroupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref mirrorComment);
 
                     foreach (double offset in offsets)
                     {
@@ -1150,7 +1154,7 @@ internal class PrestressedCableBuilder
                         {
                             LineSegment segment = GetStrandSegment(zDown, y);
                             if (IsValidSegment(segment) && IsStrandAllowed(segment))
-                                CreateStrand(segment, startNumber, mirrorSize, mirrorGrade, mirrorPull, mirrorDebondStart, mirrorDebondEnd, row, column, tubeGroupStart, tubeGroupEnd, groupIndex, mirrorExtensionStart, mirrorExtensionEnd, comment);
+                                CreateStrand(segment, startNumber, mirrorSize, mirrorGrade, mirrorPull, mirrorDebondStart, mirrorDebondEnd, row, column, mirrorTubeGroupStart, mirrorTubeGroupEnd, mirrorGroupIndex, mirrorExtensionStart, mirrorExtensionEnd, mirrorComment);
                         }
                     }
                 }
@@ -1360,7 +1364,7 @@ internal class PrestressedCableBuilder
         // This number is provisional. ApplyStrandAttributes renumbers all records after sorting.
         record.dt = strandRecords.Count + 1;
         record.du = "";
-        if (groupIndex > 0 && groupIndex < groupRowNames.Count)
+        if (groupIndex > 0 && groupIndex <= groupRowNames.Count)
             record.du = groupRowNames[groupIndex - 1];
         record.dv = segment.Point1.Z;
         record.dw = segment.Point1.Y;

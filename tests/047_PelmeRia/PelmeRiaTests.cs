@@ -191,5 +191,13 @@ public class PelmeRiaTests
         Run("rebarDataSource=1", "columnLocation=2", "gridSpacingX=50", "gridSpacingY=50",
             "Pras20=" + new string(' ', 9) + "A A A" + new string(' ', 9), "rowNr_G01=A", "pull_G01=100");
         Assert.Equal(new[] { "0,-50,-250", "0,0,-250", "0,50,-250" }, Added("RebarStrand").Select(Start).OrderBy(s => double.Parse(s.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture)));
+
+        // Each side keeps its own group: B left of the centre, A right of it; the last group (G10) has its name too.
+        Open("beam.model");
+        Run("rebarDataSource=1", "columnLocation=2", "gridSpacingX=50", "gridSpacingY=50", "groupNum=GRP",
+            "Pras20=" + new string(' ', 9) + "B A J" + new string(' ', 9), "rowNr_G01=A", "pull_G01=100", "rowNr_G02=B", "pull_G02=100",
+            "rowNr_G10=J", "pull_G10=100");
+        Assert.Equal(new[] { "0,-50,-250 J", "0,0,-250 A", "0,50,-250 B" }, Added("RebarStrand").Select(s => Start(s) + " " + s["UDA:GRP"])
+            .OrderBy(s => double.Parse(s.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture)));
     }
 }
