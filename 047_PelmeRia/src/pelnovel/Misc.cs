@@ -112,7 +112,8 @@ namespace pelnovel
             var potentialCompName = Path.GetFileName(file);
 
             // Keep the part starting one character before the first '.'
-            if (potentialCompName.Remove(0, potentialCompName.IndexOf('.') - 1).Contains(name))
+            var dotIndex = potentialCompName.IndexOf('.');
+            if (dotIndex >= 0 && potentialCompName.Remove(0, Math.Max(0, dotIndex - 1)).Contains(name))
             {
                 // Already added, same file exist in both file system and model object (aka model file).
                 return !items.Any(a => a.Item1 == GetAttributeName(file));
