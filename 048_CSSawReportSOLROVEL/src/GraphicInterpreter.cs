@@ -285,10 +285,11 @@ namespace CS_Saw_Report_SOLROVEL
         {
             this.CountPropertiesForCurrentPurpose(purpose);
 
-            // A zero width or height would divide by zero, so the items are then left unchanged.
-            if (this.ActualPurposeUsedGraphicAreaWidth != 0.0)
+            // A zero width or height would divide by zero, and an infinite one (no item counted) would
+            // scale them to nothing, so the items are then left unchanged.
+            if (this.ActualPurposeUsedGraphicAreaWidth != 0.0 && !double.IsInfinity(this.ActualPurposeUsedGraphicAreaWidth))
             {
-                if (this.ActualPurposeUsedGraphicAreaHeight != 0.0)
+                if (this.ActualPurposeUsedGraphicAreaHeight != 0.0 && !double.IsInfinity(this.ActualPurposeUsedGraphicAreaHeight))
                 {
                     double factorX = finalPictureWidth / this.ActualPurposeUsedGraphicAreaWidth;
                     double factorY = finalPictureHeight / this.ActualPurposeUsedGraphicAreaHeight;

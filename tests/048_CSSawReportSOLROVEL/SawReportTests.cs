@@ -187,6 +187,18 @@ namespace SawReport.Tests
                 Near(Color.White, picture.GetPixel(105, 105));
             }
         }
+
+        // A picture of a purpose with no items leaves the other purposes' items as they are.
+        [Fact]
+        public void PictureOfAnEmptyPurposeLeavesTheOtherItemsTheirSize()
+        {
+            Square(Interpreter(ViewScanType.Front, "P1"), 0, 0, 100, 100);
+            foreach (var purpose in new[] { PictureContentPurposeType.SawCutDetail, PictureContentPurposeType.PartView })
+                exporter.ExportImages(new List<ViewScanType> { ViewScanType.Front }, purpose, PicturePlacingPartinenceType.REPORT_FILE, 50, 50, purpose + "_");
+
+            using (var picture = Read(Path.Combine(dir, "PartView_Front_End_P1.jpg")))
+                Near(Color.Blue, picture.GetPixel(25, 25));
+        }
     }
 
     public class SawEdgeTests
