@@ -158,6 +158,11 @@ namespace PrisaDex
                     if (!string.IsNullOrEmpty(infoText))
                         textToMask = string.Format("{0}({1})", textToMask, infoText);
                     break;
+                case "btnMainPartUDA":
+                    textToMask = myTI.ToTitleCase(button.Text).Replace(" ", "");
+                    if (!string.IsNullOrEmpty(infoText))
+                        textToMask = string.Format("{0}({1})", textToMask, infoText);
+                    break;
                 case "btnProjectNumber":
                     textToMask = myTI.ToTitleCase(button.Text).Replace(" ", "");
                     break;
@@ -425,7 +430,7 @@ namespace PrisaDex
                     // no textbox or combo. Parts are joined by ';', and the last ';' is trimmed.
                     // The setter splits on the same two characters, so the order of the fields
                     // must match on both sides.
-                    fileNameMaskPartsString.AppendFormat("{0},{1},{2};", btn.Tag, tbx == null ? cTextNull : tbx.Text, cbo == null ? cTextNull : cbo.SelectedIndex.ToString());
+                    fileNameMaskPartsString.AppendFormat("{0},{1},{2};", btn.Tag, tbx == null ? cTextNull : tbx.Text.Replace(",", "").Replace(";", ""), cbo == null ? cTextNull : cbo.SelectedIndex.ToString());
                 }
                 return fileNameMaskPartsString.ToString().TrimEnd(';');
             }

@@ -126,6 +126,10 @@ namespace PrisaDex.Tests
                 Assert.Equal(mask, form.FileNameMaskPartsString);
                 Assert.Equal(Title("albl_Project_UDA") + "(CLIENT)" + Title("albl_Underline") + Title("albl_Text") + "(ABC)" + Title("albl_Phase"),
                     form.ExportFileNameMask);
+
+                // A comma or semicolon typed into a text box would split the stored fields: it is left out.
+                Child<TextBox>(items[2]).Text = "A,B;C";
+                Assert.Equal(mask.Replace("ABCDEFG", "ABC"), form.FileNameMaskPartsString);
             }
             finally { form.Dispose(); }
         }
