@@ -81,9 +81,9 @@ internal class ModelPartsController
 
     public void ResetRowStates()
     {
-        // This clears modelObjects and appends to rowStates without clearing it, so repeated calls
+        // This clears rowStates and adds one entry per source part, so repeated calls do not
         // add duplicate entries.
-        modelObjects.Clear();
+        rowStates.Clear();
         for (int i = 0; i < sourceParts.Count; i++)
         {
             rowStates.Add(new RowState(i));

@@ -169,12 +169,12 @@ namespace CS_Model_Communication_Tool.Tests
             Assert.Equal(-1, c.FindIndexByIdentifier("77"));
 
             c.ResetRowStates();
-            Assert.Empty(c.modelObjects);
+            AssertAligned(c, 9, 4, 3, 2, 1);
             Assert.Equal(new[] { 0, 1, 2, 3, 4 }, c.rowStates.Select(s => s.Index).ToArray());
             Assert.All(c.rowStates, s => Assert.Equal(-1, s.TargetIndex));
-            c.ResetRowStates();   // appends: the states of both calls stand
-            Assert.Equal(new[] { 0, 1, 2, 3, 4, 0, 1, 2, 3, 4 }, c.rowStates.Select(s => s.Index).ToArray());
-            Assert.Equal(-1, c.FindIndexByIdentifier("4"));
+            c.ResetRowStates();   // starts over: one state per row
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, c.rowStates.Select(s => s.Index).ToArray());
+            Assert.Equal(1, c.FindIndexByIdentifier("4"));
         }
 
         [Fact]
