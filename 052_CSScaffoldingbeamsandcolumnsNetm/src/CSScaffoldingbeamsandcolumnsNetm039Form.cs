@@ -317,6 +317,7 @@ namespace CS_Scaffolding_beams_and_columns_Net_m039
 		private System.Windows.Forms.Timer refreshTimer;
 		private System.Windows.Forms.TextBox valueText72;
 		private System.Windows.Forms.CheckBox optionCheck105;
+		private bool tabDetourActive;
 		/// <summary>
 		/// The steps in this constructor follow a set order. Each standard catalog is linked to its
 		/// size picker only after InitializeComponent has created both controls. Localization runs
@@ -350,13 +351,24 @@ namespace CS_Scaffolding_beams_and_columns_Net_m039
 		/// </summary>
 		private void OnMainTabSelectedIndexChanged(object a, System.EventArgs c)
 		{
+			if (this.tabDetourActive)
+			{
+				return;
+			}
 			int m = this.mainTabs.SelectedIndex;
-			// Switching to tab 1 and straight back raises the change event again, and that pass
-			// runs this handler a second time. If the index were the same, no event would be
-			// raised, so the detour is what forces the second refresh of the tab and the bolt
-			// sizes.
-			this.mainTabs.SelectedIndex = 1;
-			this.mainTabs.SelectedIndex = m;
+			// Switching to tab 1 and straight back raises the change event again, and those nested
+			// passes return at once while the flag is set. If the index were the same, no event
+			// would be raised, so the detour is what forces the refresh of the tab.
+			this.tabDetourActive = true;
+			try
+			{
+				this.mainTabs.SelectedIndex = 1;
+				this.mainTabs.SelectedIndex = m;
+			}
+			finally
+			{
+				this.tabDetourActive = false;
+			}
 			// Runs after the index is restored, so the size pickers are matched against the saved
 			// values while the chosen tab is showing.
 			this.RefreshBoltSizes();
