@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
@@ -155,9 +156,11 @@ namespace CS_Saw_And_Bevel_Angles_To_UDA
                         //Get BooleanCut coordinate system.
                         BeamSectionAnalyzer analyzer = new BeamSectionAnalyzer();
 
-                        //Get PolygonList.
+                        //Get PolygonList: the part's cut faces that lie within this boolean part's box.
+                        Solid booleanSolid = (modelObject as BooleanPart).OperativePart.GetSolid();
                         List<Tekla.Structures.Model.Polygon> facePolygons = analyzer.CollectFacePolygons(solidA.GetFaceEnumerator());
-                        List<Tekla.Structures.Model.Polygon> booleansPolygonList = analyzer.FilterExposedPolygons(facePolygons, selectedPart);
+                        List<Tekla.Structures.Model.Polygon> booleansPolygonList = analyzer.FilterExposedPolygons(facePolygons, selectedPart).FindAll(polygon => polygon.Points.Cast<Point>().All(p =>
+                            Compare.IN(p.X, booleanSolid.MinimumPoint.X, booleanSolid.MaximumPoint.X) && Compare.IN(p.Y, booleanSolid.MinimumPoint.Y, booleanSolid.MaximumPoint.Y) && Compare.IN(p.Z, booleanSolid.MinimumPoint.Z, booleanSolid.MaximumPoint.Z)));
 
                         //Get Plane.
                         if (booleansPolygonList.Count == 1)
