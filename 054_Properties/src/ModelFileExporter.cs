@@ -313,8 +313,8 @@ class ModelFileExporter
     }
 
     // если имя файла содержит начальный слэш, то файл располагается в папке по умолчанию
-    if (fn.StartsWith("\\"))
-      validFN = System.IO.Path.Combine(this.model.GetInfo().ModelPath, Constants.defaultFolderName, fn.Substring(1));
+    if (fn.StartsWith("\\") && !fn.StartsWith("\\\\"))
+      validFN = System.IO.Path.Combine(this.model.GetInfo().ModelPath, Constants.defaultFolderName, validFN.Substring(1));
 
     return validFN;
   }
