@@ -88,9 +88,8 @@ class WeldedPartCollector
         {
             BaseWeld baseWeld = welds.Current as BaseWeld;
             #region Process welds.
-            // A weld ID is stored only after ProcessWelds returns true, so a weld whose parts were
-            // all written out is not marked and is added to the weld list each time it is met
-            // again.
+            // A weld ID is stored once the weld has been handled, so a weld is processed and added
+            // to the weld list only the first time it is met.
             bool processed = woParts.Contains(((Tekla.Structures.Model.Object)baseWeld).Identifier.ID);
             if (!processed)
             {
@@ -98,10 +97,8 @@ class WeldedPartCollector
                 // processed nor listed.
                 if ((baseWeld as Weld) != null || (baseWeld as PolygonWeld) != null)
                 {
-                    if (ProcessWelds(baseWeld, ref mdm, ref writeoutParts, isFirst))
-                    {
-                        woParts.Add(((Tekla.Structures.Model.Object)baseWeld).Identifier.ID);
-                    }
+                    ProcessWelds(baseWeld, ref mdm, ref writeoutParts, isFirst);
+                    woParts.Add(((Tekla.Structures.Model.Object)baseWeld).Identifier.ID);
                     generalWeldList.Add(baseWeld);
                 }
             }
@@ -154,8 +151,7 @@ class WeldedPartCollector
                     activeParts.Add(weldedPart);
                 }
             }
-            // True means this weld yielded a record, which lets the caller mark the weld ID as
-            // done.
+            // True means this weld yielded a record.
             process = true;
         }
         return process;

@@ -118,6 +118,18 @@ namespace Properties.Tests
             Assert.Equal(new[] { 13, 14 }, moreWelds.Select(w => w.Identifier.ID));
         }
 
+        // A weld between two parts already written (cap and bracket) is met from each of them and listed once.
+        [Fact]
+        public void WeldBetweenWrittenPartsIsListedOnce()
+        {
+            var weld = new Weld { MainObject = Part(2), SecondaryObject = Part(3) };
+            Assert.True(weld.Insert());
+
+            Collect(out _, out var moreWelds);
+
+            Assert.Single(moreWelds, w => w.Identifier.ID == weld.Identifier.ID);
+        }
+
         // Job 2: the cap plate (position P-2, prefix P: name P_2, found as P-2.nc1 in the plate folder). Its NC contour
         // (400 x 200 from 0,0) matches the plate's section from its corner -150,-100 along global X and Y; the origin is
         // that corner on the plate's underside (3000 - 10 / 2).
