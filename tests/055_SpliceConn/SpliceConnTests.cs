@@ -40,12 +40,11 @@ namespace SpliceConn.Tests
         }
 
         [Fact]
-        public void NoNamedAssemblyLeavesTheTemporaryBeamInItsOwnAssembly()
+        public void NoNamedAssemblyLeavesNoTemporaryBeam()
         {
             var s = Run("nomatch.model");
-            var beam = s.Objects.Single(TemporaryBeam);
-            Assert.Equal(new[] { ModelStore.IdOf(beam) }, s.Inserted);
-            Assert.Equal(new[] { ModelStore.IdOf(beam) }, s.PartsOf(s.AssemblyOf(ModelStore.IdOf(beam))));
+            Assert.DoesNotContain(s.Objects, TemporaryBeam);
+            Assert.Empty(s.Inserted);
             Assert.Equal(new[] { 2 }, s.PartsOf(s[11]));
             Assert.Empty(s.Modified);
         }

@@ -120,10 +120,12 @@ namespace SpliceConn
                             // assembly's numbering, and that assembly gets the new assembly's
                             // start number.
                             int sybassnumtemp = newAssembly.AssemblyNumber.StartNumber;
-                            newAssembly.AssemblyNumber = fabparts[ii].AssemblyNumber;
+                            newAssembly.AssemblyNumber = new NumberingSeries(fabparts[ii].AssemblyNumber.Prefix, fabparts[ii].AssemblyNumber.StartNumber);
                             fabparts[ii].AssemblyNumber.StartNumber = sybassnumtemp;
-                            // Deleting the beam inside the loop with ii == 0 means that if
-                            // fabparts is empty, the beam is never deleted.
+                            newAssembly.Modify();
+                            fabparts[ii].Modify();
+                            // The beam is deleted inside the loop with ii == 0; if fabparts is
+                            // empty, it is deleted at the end instead.
                             beam.Delete();
                         }
                     }
@@ -136,6 +138,10 @@ namespace SpliceConn
                     if (newmainpart.Identifier.ID == oldPart.Identifier.ID)
                     {
                         bool guidissame = newmainpart.Identifier.GUID == oldPart.Identifier.GUID;
+                    }
+                    if (fabparts.Count == 0)
+                    {
+                        beam.Delete();
                     }
                 }
             }
