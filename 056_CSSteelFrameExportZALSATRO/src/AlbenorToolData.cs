@@ -299,8 +299,8 @@ namespace CS_Steel_Frame_Export_ZALSATRO
 
 
         /// <summary>
-        /// Only reports a service hole; it adds no tool command. Each pass reads element 0 of the
-        /// intersection list, so only the first face polygon is ever tested.
+        /// Only reports a service hole; it adds no tool command. Each pass reads the polygon at index
+        /// i - 1, from the last to the first.
         /// </summary>
         public bool ProcessUnknownCut(Tekla.Structures.Model.Solid BeamSolid, Tekla.Structures.Model.BooleanPart cutPart, ref string message)
         {
@@ -317,7 +317,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO
                 arParent = arlist;
                 for (int i = arParent.Count; 0 < i; --i)
                 {
-                    System.Collections.ArrayList ar = arParent[0] as System.Collections.ArrayList;
+                    System.Collections.ArrayList ar = arParent[i - 1] as System.Collections.ArrayList;
                     if (ar != null)
                     {
                         double MinX = 0.0;
@@ -359,8 +359,8 @@ namespace CS_Steel_Frame_Export_ZALSATRO
               listParent = Thelist;
               for (int i = listParent.Count; 0 < i; --i)
               {
-                // The index i only counts passes, so element 0 is read on every pass.
-                System.Collections.ArrayList ar = listParent[0] as System.Collections.ArrayList;
+                // Each pass reads the polygon at index i - 1, from the last to the first.
+                System.Collections.ArrayList ar = listParent[i - 1] as System.Collections.ArrayList;
                 if (ar != null)
                 {
                   double MinX = 0.0;
