@@ -53,7 +53,9 @@ namespace CS_Steel_Frame_Export_ZALSATRO
             Point point2 = girtSolid.MaximumPoint;
             // All points taken from the vertical centre line and the depth center line axises
             point1.Y = point2.Y = (point1.Y + point2.Y) / 2;
-            point1.Z = point2.Z = (point1.Z + point2.Z) / 2;
+            // The plane's local Z runs along minus AxisY while StrakBeamPlane's ZAxis is plus AxisY,
+            // so the sign of Z is flipped here to match it.
+            point1.Z = point2.Z = -(point1.Z + point2.Z) / 2;
 
             // The previous plane is restored before converting, so the model's work plane is left
             // as it was found.
