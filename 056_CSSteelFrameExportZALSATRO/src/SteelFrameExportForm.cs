@@ -36,6 +36,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO
         private StreamWriter _myLogFileStreamWriter;
         private List<string> _machineSheets;
         private bool _blockPasting;
+        private bool _reloadMachines;
         private string _separator;
 
         private string GroupFolderName
@@ -173,9 +174,9 @@ namespace CS_Steel_Frame_Export_ZALSATRO
         {
             IsChekBatchExportChecked = checkBoxAbortExporting.Checked;
 
-            string myString2 = GetAttributeValue<string>(_txtLipCutSize);
+            string myString2 = GetAttributeValue<string>(_txtSwageSize);
             string myString1 = GetAttributeValue<string>(_txtNotchCutSize);
-            string myString3 = GetAttributeValue<string>(_txtSwageSize);
+            string myString3 = GetAttributeValue<string>(_txtLipCutSize);
 
             try
             {
@@ -373,7 +374,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO
 
         private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (isAbortBoolean)
+            if (isAbortBoolean && e.Error == null)
                 LabelProgressBar.Text =
                     string.Format(mylocalization.GetText("MsgOperationCompletedSucesfuly") + "\n" +
                                   mylocalization.GetText("MsgSticksHaveBeenExported") +
@@ -520,8 +521,9 @@ namespace CS_Steel_Frame_Export_ZALSATRO
         {
             // Get values from UI
             var myNotchCutValue = GetAttributeValue<string>(_txtNotchCutSize);
-            var myLipCutValue = GetAttributeValue<string>(_txtLipCutSize);
-            var mySwageValue = GetAttributeValue<string>(_txtSwageSize);
+            // _txtSwageSize is the lip box (cutSizeLip, beside "Lip Cut Size"), _txtLipCutSize the swage box.
+            var myLipCutValue = GetAttributeValue<string>(_txtSwageSize);
+            var mySwageValue = GetAttributeValue<string>(_txtLipCutSize);
 
             // Assign Notch Cut Size
             // Validate length
@@ -732,13 +734,13 @@ namespace CS_Steel_Frame_Export_ZALSATRO
         }
 
         /// <summary>
-        /// Returns true only when the notch size parses and is at least 5, and neither the lip nor
-        /// the swage size parses to a value below 5. For example, notch 6 and lip 4 give false;
+        /// Returns true unless the notch, lip or swage size parses to a value below 5; text that
+        /// does not parse is not checked. For example, notch 6 and lip 4 give false;
         /// notch 6 with an empty lip and swage gives true.
         /// </summary>
         private bool CheckMarkIfSomethingIsWrong()
         {
-            var test = false;
+            var test = true;
 
             var textBoxNotch = !string.IsNullOrEmpty(_txtNotchCutSize.Text);
             double txtValue;
@@ -1067,11 +1069,11 @@ namespace CS_Steel_Frame_Export_ZALSATRO
         private void paneltMachines_TextChanged(object sender, EventArgs e)
         {
 
-            // A running load is only asked to cancel. A new load starts here only when the worker
-            // has already stopped by the time of the second check.
+            // A running load is asked to cancel, and the new path is loaded once it has completed.
             if (backgroundWorker2.IsBusy)
             {
                 backgroundWorker2.CancelAsync();
+                _reloadMachines = true;
             }
             else
             {
@@ -1140,6 +1142,12 @@ namespace CS_Steel_Frame_Export_ZALSATRO
 
         private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_reloadMachines)
+            {
+                _reloadMachines = false;
+                paneltMachines_TextChanged(this, EventArgs.Empty);
+                return;
+            }
             resetIt();
         }
 
@@ -2088,6 +2096,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO
             // 
             // backgroundWorker2
             // 
+            this.backgroundWorker2.WorkerSupportsCancellation = true;
             this.backgroundWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker2_DoWork);
             this.backgroundWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker2_RunWorkerCompleted);
             // 

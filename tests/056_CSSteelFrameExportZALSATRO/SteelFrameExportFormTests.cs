@@ -191,6 +191,42 @@ namespace CS_Steel_Frame_Export_ZALSATRO.Tests
             Assert.True(Field<LinkLabel>(f, "linkLabelShowErrorLogFile").Visible);
         }
 
+        // The box beside the "Swage Size" label sets the swage tool: 20 wide over a swage cut X 1500..1600 gives centres
+        // 1510 to 1590, the last one flush with the cut's end.
+        [Fact]
+        public void SwageSizeBoxSetsTheSwageToolWidth()
+        {
+            var f = OpenFrame();
+            var tab = Field<TextBox>(f, "_txtNotchCutSize").Parent;
+            var label = tab.Controls.OfType<Label>().Single(l => l.Text == "Swage Size (mm)");
+            tab.Controls.OfType<TextBox>().Single(b => Math.Abs(b.Top - label.Top) < 10).Text = "20";
+            var swage = new BooleanPart { Father = new Model().SelectModelObject(new Tekla.Structures.Identifier(1)), Type = BooleanPart.BooleanTypeEnum.BOOLEAN_CUT };
+            swage.OperativePart = new Beam(new Tekla.Structures.Geometry3d.Point(1500, 0, 0), new Tekla.Structures.Geometry3d.Point(1600, 0, 0)) { Profile = { ProfileString = "100*100" } };
+            Assert.True(swage.Insert() && swage.SetUserProperty("AlbenorMachOp", "SWAGE"));
+
+            Assert.Empty(Run(f));
+
+            Assert.Contains("SWG,1510.000,SWG,1530.000,SWG,1550.000,SWG,1570.000,SWG,1590.000", File.ReadAllLines(Path.Combine(Exported, "W1.txt"))[3]);
+        }
+
+        // A member set off its line (Depth FRONT: its solid lies up its Y axis) takes its solid's centre line as its ends.
+        [Fact]
+        public void SolidCentreLineFollowsAMemberSetOffItsLine()
+        {
+            File.WriteAllLines(Path.Combine(work, "frame.model"), File.ReadAllLines(Path.Combine(Dir, "frame.model"))
+                .Concat(new[] { "Beam id=30 StartPoint=0,0,3000 EndPoint=3000,0,3000 Profile=C89 Position.Depth=FRONT" }));
+            Runner.Open(Path.Combine(work, "frame.model"));
+            var beam = (Beam)new Model().SelectModelObject(new Tekla.Structures.Identifier(30));
+            var min = beam.GetSolid().MinimumPoint;
+            var max = beam.GetSolid().MaximumPoint;
+            var member = new AlbenorBeam();
+
+            EnvelopePlane.GetBeamSolidCentreLines(beam, ref member);
+
+            var centre = new Tekla.Structures.Geometry3d.Point(min.X, (min.Y + max.Y) / 2, (min.Z + max.Z) / 2);
+            Assert.True(Tekla.Structures.Geometry3d.Distance.PointToPoint(centre, member.SolidStartPnt) < 0.001, $"expected {centre}, got {member.SolidStartPnt}");
+        }
+
         // Job 1, mistake: no machine file was loaded, so Run shows the code's "cannot be read" message and writes nothing.
         [Fact]
         public void RunWithoutMachineFileShowsCannotBeReadAndWritesNothing()
