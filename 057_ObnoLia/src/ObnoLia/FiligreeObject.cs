@@ -371,6 +371,7 @@ namespace ObnoLia
                 while (CheckCollisionAndFindShape(ref shapeStructList, tempPoints, startShapePoints, endShapePoints, 
                     originTolerances, originBigTolerances))
                 {
+                    m_Shape = new List<Point>(m_shapeGroupNumber == ListType.Main ? shapeStructList[shapeGroupIndex].mainShape : shapeStructList[shapeGroupIndex].minShape);
                     tempPoints = TransformShape(m_Shape);
                     tempPoints = PolygonGeometry.TranslatePoints(tempPoints, -1.0 * m_pointsOffset, false);
                 }
