@@ -103,9 +103,9 @@ namespace ObnoLia
             {
                 if (!mind)
                 {
-                    // This loop removes every point left of the plane. If the plane lay right of
-                    // all the points, the loop would index an empty list.
-                    while (Compare.LT(jList[0].X, MPl.X))
+                    // This loop removes every point left of the plane. If the plane lies right of
+                    // all the points, the loop stops once the list is empty.
+                    while ((jList.Count > 0) && Compare.LT(jList[0].X, MPl.X))
                         jList.RemoveAt(0);
                     jList.Insert(0, MPl);
                 }
@@ -161,7 +161,7 @@ namespace ObnoLia
                 {
                     // This mirrors the left side: trailing points beyond MR are removed and the
                     // intersection is appended.
-                    while (Compare.GT(jList[jList.Count - 1].X, MPr.X))
+                    while ((jList.Count > 0) && Compare.GT(jList[jList.Count - 1].X, MPr.X))
                         jList.RemoveAt(jList.Count - 1);
                     jList.Add(MPr);
                 }
@@ -468,8 +468,8 @@ namespace ObnoLia
                             leproc2.Sort(PolygonGeometry.CompareByX);
                             if (lb.Count > 2)
                                 leproc2.Add(lb[2]);
-                            // The insert index is derived from lb.Count rather than from cpList.
-                            cpList.Insert(lb.Count - 2, leproc2[0]);
+                            // The insert index is derived from cpList, between the two right-end points.
+                            cpList.Insert(cpList.Count - 2, leproc2[0]);
                             if ((lb.Count > 2) && (Compare.EQ(leproc2[0].Y, leproc2[1].Y)))
                             {
                                 cpList.Insert(cpList.Count - 3, new Point(leproc2[1].X, leproc2[2].Y, leproc2[1].Z));
@@ -553,11 +553,14 @@ namespace ObnoLia
             }
             if ((index >= 0) && (index < cpList.Count))
             {
+                // Without a neighbour on the far side of the plane there is no segment to cross,
+                // and the list is returned empty.
+                if (right ? (index + 1 >= cpList.Count) : (index == 0))
+                    return resultPoints;
                 if (right)
                 {
                     // The crossing uses the segment from index to index+1. After a downward walk,
-                    // index+1 is the last point found beyond the plane, but if the walk never
-                    // moved and index was the last element, index+1 lies past the end of the list.
+                    // index+1 is the last point found beyond the plane.
                     resultPoints.Add(Intersection.LineToPlane(new Line(cpList[index], cpList[index + 1]), cGP));
                 }
                 else
