@@ -428,6 +428,7 @@ namespace ObnoLia
         private GeometricPlane ComputeWorkingPlane(GeometricPlane firstPlane, GeometricPlane secondPlane, ref List<Point> points, out CoordinateSystem coordinateSystem, out Vector direction)
         {
             List<double> deviations = new List<double>();
+            List<int> deviationIndices = new List<int>();
             bool found = false;
             GeometricPlane plane = new GeometricPlane();
             coordinateSystem = new CoordinateSystem();
@@ -485,6 +486,7 @@ namespace ObnoLia
                         break;
                     }
                     deviations.Add(deviation);
+                    deviationIndices.Add(i);
                 }
                 // With no exact fit, the plane is rebuilt from the smallest recorded deviation,
                 // since plane and coordinateSystem still hold the last candidate.
@@ -503,7 +505,7 @@ namespace ObnoLia
                     CoordinateSystem bestCoordinateSystem;
                     Vector bestDirection;
                     int bestStartIndex;
-                    GeometricPlane best = ComputeSlabPlane(firstPlane, secondPlane, points, minIndex, out bestCoordinateSystem, out bestDirection, out bestStartIndex);
+                    GeometricPlane best = ComputeSlabPlane(firstPlane, secondPlane, points, deviationIndices[minIndex], out bestCoordinateSystem, out bestDirection, out bestStartIndex);
                     if (best != null)
                     {
                         plane = best;
