@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using Tekla.Structures.Plugins;
 using Tekla.Structures.Model;
 
@@ -271,7 +273,7 @@ namespace ObnoLia
             int Idx2 = Idx3 - 1;
             // With point4isMaxX the loop looks for the smallest X, so the search starts from the
             // largest int value. Otherwise it starts from the first point's X and looks for a
-            // larger one. Note that only ii ≥ 1 can replace Idx4 = 0.
+            // larger one. Point 0 takes part in the comparison as well.
             double chkMAX = 2147483647;
             double tmpX;
             
@@ -280,7 +282,7 @@ namespace ObnoLia
                 chkMAX = ((tmpAL[0] as ContourPoint).X);
             }
 
-            for (int ii = 1; ii < tmpAL.Count; ii++)
+            for (int ii = 0; ii < tmpAL.Count; ii++)
             {
                 tmpX = ((tmpAL[ii] as ContourPoint).X);
                 if (point4isMaxX && pelnovel.Compare.LT(tmpX * 100, chkMAX * 100))
@@ -356,10 +358,10 @@ namespace ObnoLia
                 Idx2 = tmpAL.Count - 1;
             }
 
-            // The profile string must parse as an integer thickness, or int.Parse throws. The
+            // The thickness is read from the profile string after any leading non-digit prefix. The
             // raise applied to the top points depends on Depth: the full thickness for FRONT, half
             // for MIDDLE and none for BEHIND.
-            double TmpH = (int.Parse(objContourPlate.Profile.ProfileString));
+            double TmpH = double.Parse(string.Concat(objContourPlate.Profile.ProfileString.SkipWhile(c => !char.IsDigit(c))), NumberStyles.Float, CultureInfo.InvariantCulture);
             if (objContourPlate.Position.Depth == Position.DepthEnum.BEHIND)
             {
                 TmpH = 0;
@@ -649,6 +651,7 @@ namespace ObnoLia
                 if (tPart.Identifier.ID == tmpObj.Identifier.ID)
                 {
                     asmb.Remove(tmpObj);
+                    asmb.Modify();
                 }
             }
         }
