@@ -77,6 +77,26 @@ namespace ObnoLia.Tests
             Assert.Empty(ModelStore.Current.Inserted);
         }
 
+        // A filler plate (leftMainObjects=6) picked as the left main: its thickness is read past the profile's prefix,
+        // so PL300 gives the same slabs as 300.
+        [Fact]
+        public void FillerPlateProfileWithAPrefixGivesTheSameSlabs()
+        {
+            string[] Slabs(string profile)
+            {
+                string model = Path.Combine(Open("slabs.model"), "slabs.model");
+                File.WriteAllLines(model, File.ReadAllLines(model).Select(l => l == "Pick objects=1" ? "Pick objects=8" : l)
+                    .Concat(new[] { "ContourPlate id=8 Contour=-500,2850,0;5300,2850,0;5300,3150,0;-500,3150,0 Profile=" + profile + " Material=C30" }));
+                Runner.Open(model);
+                Assert.True(Runner.RunPlugin(Dll, "ObnoLia", "slabType=1", "leftMainObjects=6"));
+                return ModelStore.Current.Inserted.Select(id => ModelStore.Current[id]["Contour"]).ToArray();
+            }
+
+            var plain = Slabs("300");
+            Assert.NotEmpty(plain);
+            Assert.Equal(plain, Slabs("PL300"));
+        }
+
         [Theory]
         [InlineData("slabs.model", 3000)]
         [InlineData("edge.model", 2400)]

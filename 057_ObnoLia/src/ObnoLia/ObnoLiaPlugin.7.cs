@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Tekla.Structures;
@@ -34,15 +35,16 @@ namespace ObnoLia
             for (int i = 0; i < primaries.Count; i++)
                 objectAssembly.Remove(primaries[i] as Assembly);
 
-            // Only the sub-assembly removals are saved by this Modify. The secondaries are removed
-            // after it, so they persist only if the caller modifies the assembly again.
+            // This Modify saves the sub-assembly removals. The secondaries are removed after it and
+            // saved by the Modify that follows them.
             objectAssembly.Modify();
 
             ArrayList secondaries = objectAssembly.GetSecondaries();
-            // Each secondary is cast to Assembly. A secondary that is a part gives null, so what
-            // Remove does with it decides whether that part is detached.
+            // Each secondary is passed to Remove as a model object, so secondary parts are detached too.
             for (int i = 0; i < secondaries.Count; i++)
-                objectAssembly.Remove(secondaries[i] as Assembly);
+                objectAssembly.Remove(secondaries[i] as ModelObject);
+
+            objectAssembly.Modify();
         }
 
         /// <summary>
@@ -74,9 +76,9 @@ namespace ObnoLia
 
             List<Point> firstPlateFaceLine = new List<Point>();
 
-            // The profile string must be a plain integer such as "200". Anything else, e.g.
-            // "PL200", makes int.Parse throw.
-            double thickness = int.Parse(myObject.Profile.ProfileString);
+            // The thickness is read from the profile string after any leading non-digit prefix,
+            // e.g. "200", "PL200" or "PL12.5".
+            double thickness = double.Parse(string.Concat(myObject.Profile.ProfileString.SkipWhile(c => !char.IsDigit(c))), NumberStyles.Float, CultureInfo.InvariantCulture);
 
             double factor = thickness;
 
