@@ -187,13 +187,19 @@ namespace PelviNor
                                             {
                                                 int point1Index = plates[i].roofPoints.LastIndexOf(firstLineCurrentPlate.Point2);
                                                 point1Index = (point1Index == 0) ? 1 : point1Index;
-                                                plates[i].roofPoints.Insert(point1Index, newFirstLineCurrentPlate2.Point1);
+                                                if (point1Index >= 0)
+                                                {
+                                                    plates[i].roofPoints.Insert(point1Index, newFirstLineCurrentPlate2.Point1);
+                                                }
                                             }
                                             else if (Compare.ZR(Distance.PointToLine(firstLineCurrentPlate.Point1, mirorLine)))
                                             {
                                                 int point2Index = plates[i].roofPoints.LastIndexOf(firstLineCurrentPlate.Point1);
                                                 point2Index = (point2Index == 0) ? 1 : point2Index;
-                                                plates[i].roofPoints.Insert(point2Index, newFirstLineCurrentPlate1.Point1);
+                                                if (point2Index >= 0)
+                                                {
+                                                    plates[i].roofPoints.Insert(point2Index, newFirstLineCurrentPlate1.Point1);
+                                                }
                                             }
                                         }
                                         else
@@ -484,8 +490,8 @@ namespace PelviNor
                 GeometricPlane newInterPlane = Tools.GetPlaneFromPointList(plates[next].roofPoints);
                 GeometricPlane newInterPlane2 = Tools.GetPlaneFromPointList(plates[next2].roofPoints);
                 Line l1 = Intersection.PlaneToPlane(Intersectionplane, newInterPlane);
-                Point intPoint = Intersection.LineToPlane(l1, newInterPlane2);
-                if (!Tools.ContainsDoubleValue(notRepeatedZ, intPoint.Z))
+                Point intPoint = ((object)l1 != null) ? Intersection.LineToPlane(l1, newInterPlane2) : null;
+                if (intPoint != null && !Tools.ContainsDoubleValue(notRepeatedZ, intPoint.Z))
                 {
                     notRepeatedZ.Add(intPoint.Z);
                 }
@@ -1440,7 +1446,7 @@ namespace PelviNor
         {
             int firstIndex = points.IndexOf(a);
             int secondIndex = points.IndexOf(b);
-            return Math.Abs(firstIndex - secondIndex) <= 1 && firstIndex != secondIndex;
+            return Math.Abs(firstIndex - secondIndex) <= 1 && firstIndex != secondIndex && firstIndex >= 0 && secondIndex >= 0;
         }
         /// <summary>
         /// Merges coplanar plates. The plate whose start point has the lower local X takes in the
@@ -1964,6 +1970,10 @@ namespace PelviNor
                             {
                                 set.End();
                                 test2.AddPoint(item1);
+                            }
+                            else
+                            {
+                                set.End();
                             }
                         }
                         else if (Geo.IsPointInsidePolygon2D(test2.roofPoints, item1, true) || Tools.IsBetween(item1.X, test2.roofPoints[0].X, test2.roofPoints[1].X))
