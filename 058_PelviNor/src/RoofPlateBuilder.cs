@@ -433,6 +433,7 @@ namespace PelviNor
             catch
             {
                 IsValid = false;
+                Points = new List<Point>();
             }
             // Flattening runs before collinear points are removed, so the straight-line test sees
             // coplanar points. The cap is applied last, so it counts only the points that remain.
