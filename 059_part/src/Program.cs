@@ -41,9 +41,9 @@ internal static class Launcher
         {
             // The host's main window owns the form, so it stays above it.
             x.Show(Tekla.Structures.TeklaStructures.MainWindow);
-            // The message loop runs only if the shown form holds focus; otherwise Main returns and
+            // The message loop runs while the shown form exists; once it is closed, Main returns and
             // the program ends.
-            if (x.ContainsFocus)
+            if (!x.IsDisposed)
             {
                 Application.Run(x);
             }
