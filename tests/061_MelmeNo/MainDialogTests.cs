@@ -169,6 +169,22 @@ namespace MelmeNo.Tests
         }
 
         [Fact]
+        public void AMachineFileThatCannotBeWrittenIsAnErrorInTheLog()
+        {
+            var form = Open();
+            try
+            {
+                ByPartName(form);
+                // A folder of the machine file's name stands in the export folder: the file cannot be written.
+                Directory.CreateDirectory(Path.Combine(Export, "P42_F1_C89.din"));
+                Start(form);
+                var events = Field<System.Collections.IList>(Field<pelnovel.Log>(form, "controlLog"), "_events").Cast<pelnovel.Log.LogEvent>();
+                Assert.Single(events, e => e.Type == pelnovel.Log.EventType.ERROR && e.Message.EndsWith("P42_F1_C89.din"));
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
         public void StartPressedAgainDuringTheRunCancelsItAndNothingIsWritten()
         {
             var form = Open();

@@ -360,16 +360,26 @@ namespace MelmeNo
 
 			elrenoBeam.Beam.Select();
 
-			// A failure in hole or slot extraction is swallowed. The beam is still exported with
+			// A failure in hole or slot extraction is logged. The beam is still exported with
 			// whatever operations were added before the error.
 			try
 			{
 				this.AddHoleOperations(elrenoBeam);
+			}
+			catch (Exception e)
+			{
+				this.log.AddEvent(Log.EventType.ERROR, elrenoBeam.Beam.Identifier.GUID.ToString(), e.Message,
+					String.Empty, elrenoBeam.Beam.Identifier.GUID.ToString(), elrenoBeam.Beam.Name, elrenoBeam.Beam.Profile.ProfileString);
+			}
+
+			try
+			{
 				this.AddSlotOperations(elrenoBeam);
 			}
 			catch (Exception e)
 			{
-				e.ToString();
+				this.log.AddEvent(Log.EventType.ERROR, elrenoBeam.Beam.Identifier.GUID.ToString(), e.Message,
+					String.Empty, elrenoBeam.Beam.Identifier.GUID.ToString(), elrenoBeam.Beam.Name, elrenoBeam.Beam.Profile.ProfileString);
 			}
 
 			// Sorting comes before de-duplication, so the first of any equal type and position
@@ -1119,13 +1129,12 @@ namespace MelmeNo
 
 				try
 				{
-					// A write failure is swallowed. That group's file is missing and nothing is
-					// logged.
+					// A write failure is logged. That group's file is missing.
 					System.IO.File.WriteAllText(filePath, sb.ToString());
 				}
 				catch ( Exception ex )
 				{
-					ex.ToString();
+					this.log.AddEvent(Log.EventType.ERROR, String.Empty, ex.Message + ": " + filePath, String.Empty);
 				}
 
 				int progressPercentage = (int)Math.Round(100.0 / elrenoData.Count * (elrenoData.FindIndex(pD.Equals) + 1));
