@@ -154,8 +154,9 @@ namespace MelmeNo
         }
 
         /// <summary>
-        /// Runs after both a normal finish and a cancel. It shows the done status either way and
-        /// restores the Start caption so the next click starts a new run.
+        /// Runs after a normal finish, a cancel or a failure. It shows the done status unless the
+        /// export failed, in which case the error is shown, and restores the Start caption so the
+        /// next click starts a new run.
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -164,7 +165,16 @@ namespace MelmeNo
                 this.progressBar1.Value = 0;
             }
 
-            this.SetStatusText(cs_localization.GetText("STATUS_DONE"));
+            if (e.Error != null)
+            {
+                this.progressBar1.Value = 0;
+                this.SetStatusText(e.Error.Message);
+                System.Windows.Forms.MessageBox.Show(this, e.Error.Message, cs_localization.GetText("MESSAGE_TITLE"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                this.SetStatusText(cs_localization.GetText("STATUS_DONE"));
+            }
 
             this.buttonStart.Invoke(new MethodInvoker(delegate { this.buttonStart.Text = cs_localization.GetText("START_BUTTON"); }));
 
