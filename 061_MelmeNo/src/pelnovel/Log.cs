@@ -75,8 +75,8 @@ namespace pelnovel
         private string _fileName;
         private string _filePath;
         /// <summary>
-        /// Zero, the "Excel" item, always creates a new file. Any other value appends to an
-        /// existing CSV file or reopens an existing workbook.
+        /// Zero, the "Excel" item, always creates a new file. One, the "CSV" item, appends to an
+        /// existing CSV file.
         /// </summary>
         private int _lastUsedFileFormat;
         private List<EventProperties> _columnsToWrite;
@@ -379,7 +379,7 @@ namespace pelnovel
             {
             }
 
-            if (officeExcelAppType == null)
+            if (officeExcelAppType == null || _lastUsedFileFormat == 1)
                 SaveLogAsCSV();
             else
                 SaveLogAsExcel();
@@ -731,7 +731,8 @@ namespace pelnovel
             }
             finally
             {
-                excelInstance.Quit();
+                if (excelInstance != null)
+                    excelInstance.Quit();
             }
         }
 
