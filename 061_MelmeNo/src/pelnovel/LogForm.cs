@@ -472,6 +472,7 @@ namespace pelnovel
           boxes.Add(part);
         }
 
+        if (boxes.Count == 0) return;
         ViewHandler.ZoomToBoundingBox(SolidBoundingBox(boxes));
       }
 
@@ -482,8 +483,7 @@ namespace pelnovel
         var yBigger = double.MaxValue;
         var zBigger = double.MaxValue;
         // Seeded inverted (lower bounds at MaxValue, upper at MinValue) so the first part always
-        // replaces them; with no parts the box stays inverted, as happens when no selected object
-        // is a Boolean with a Part father.
+        // replaces them; with no parts the box stays inverted, so the caller skips the zoom then.
         var xSmaller = double.MinValue;
         var ySmaller = double.MinValue;
         var zSmaller = double.MinValue;
