@@ -188,13 +188,13 @@ namespace QuareTix
         }
 
         /// <summary>
-        /// Returns the vertices of the part's NORMAL solid. Null faces, loops and vertices are
+        /// Returns the vertices of the part's RAW solid. Null faces, loops and vertices are
         /// skipped, and duplicates are kept.
         /// </summary>
         private static List<Point> GetAssemblyBoundingBox(Part part)
         {
             List<Point> pointList = new List<Point>();
-            var solid = part.GetSolid(Solid.SolidCreationTypeEnum.NORMAL);
+            var solid = part.GetSolid(Solid.SolidCreationTypeEnum.RAW);
             var faceEnumerator = solid.GetFaceEnumerator();
             while (faceEnumerator.MoveNext())
             {
