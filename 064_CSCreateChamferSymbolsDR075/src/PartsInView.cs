@@ -841,7 +841,7 @@ namespace CS_Create_Chamfer_Symbols_DR075
             // The value taken from GetValues is always a defined member, so when an index is
             // found, it replaces the fallback.
             System.Array colList = System.Enum.GetValues(typeof(DrawingColors));
-            if (System.Enum.IsDefined(typeof(DrawingColors), (DrawingColors)colList.GetValue(selectedColorIndex)))
+            if (selectedColorIndex >= 0 && System.Enum.IsDefined(typeof(DrawingColors), (DrawingColors)colList.GetValue(selectedColorIndex)))
             {
                 symbolColorFromTeklaDraw = (DrawingColors)colList.GetValue(selectedColorIndex);
             }
