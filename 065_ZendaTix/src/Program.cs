@@ -796,14 +796,15 @@ namespace ZendaTix
                 processInfo.WorkingDirectory = Environment.CurrentDirectory;
                 processInfo.FileName = Application.ExecutablePath;
                 processInfo.Verb = "runas";
-                // The arguments are lowercased and the exe's file name is stripped out, so
+                // The arguments are lowercased and the exe path is left out, so
                 // switches and values reach the elevated process in lowercase.
-                processInfo.Arguments = string.Join(" ", Environment.GetCommandLineArgs()).ToLower().Replace(Path.GetFileName(Application.ExecutablePath.ToLower()), "").Trim(); ;
+                processInfo.Arguments = string.Join(" ", Environment.GetCommandLineArgs().Skip(1).Select(a => a.Contains(" ") ? "\"" + a + "\"" : a)).ToLower();
 
                 try
                 {
                     var process = Process.Start(processInfo);
                     process.WaitForExit();
+                    returnCode = process.ExitCode;
                 }
                 catch
                 {
@@ -812,9 +813,8 @@ namespace ZendaTix
                     returnCode = 1; //user refused to allow privileges
                     return returnCode;
                 }
-                // After the elevated process finishes, this non-elevated launcher always returns
-                // 1, whatever the outcome of the elevated run.
-                returnCode = 1;
+                // After the elevated process finishes, this non-elevated launcher returns
+                // the exit code of the elevated run.
             }
             else
             {
@@ -842,14 +842,14 @@ namespace ZendaTix
 
                         string[] args = Environment.GetCommandLineArgs();
                         // Only the exe path itself is removed. All other user arguments, such as
-                        // -s, -u, -log, -t and -c, are passed on unchanged.
-                        args = args.Where(x => x.ToLower() != Application.ExecutablePath.ToLower()).ToArray();
+                        // -s, -u, -log, -t and -c, are passed on, a value with blanks in quotes.
+                        args = args.Where(x => x.ToLower() != Application.ExecutablePath.ToLower()).Select(x => x.Contains(" ") ? "\"" + x + "\"" : x).ToArray();
                         // -xxx marks the child as the copied instance. Without it, the child would
                         // copy itself again and relaunch endlessly.
                         args = args.Concat(new string[] { "-xxx" }).ToArray();
                         // The original working directory is passed to the child so that a log file
                         // given by name alone is created where the user started the setup.
-                        args = args.Concat(new string[] { string.Format(@"-runDir {0}", Environment.CurrentDirectory) }).ToArray();
+                        args = args.Concat(new string[] { string.Format(Environment.CurrentDirectory.Contains(" ") ? "-runDir \"{0}\"" : "-runDir {0}", Environment.CurrentDirectory) }).ToArray();
                         string paramters = string.Join(" ", args);
 
                         var pro = new ProcessStartInfo();
@@ -861,11 +861,12 @@ namespace ZendaTix
                         // process alive until the child ends.
                         var process = Process.Start(pro);
                         process.WaitForExit();
+                        returnCode = process.ExitCode;
                     }
                     catch
                     {
+                        returnCode = 1;
                     }
-                    returnCode = 0;
                 }
                 #endregion
                 else

@@ -123,7 +123,7 @@ namespace ZendaTix.Tests
             var m = new Machine("nohost", registerHost: false);
             var before = m.HostFiles();
 
-            Assert.Equal(0, m.Setup("-s", "-log", "setup.log"));
+            Assert.Equal(1, m.Setup("-s", "-log", "setup.log"));
 
             var log = m.Log("setup.log");
             Assert.Contains("Tekla Structures not instaled at expected path. This setup will exit.", log);
@@ -131,6 +131,20 @@ namespace ZendaTix.Tests
             Assert.Equal(before.OrderBy(e => e.Key), m.HostFiles().OrderBy(e => e.Key));
             Assert.False(Directory.Exists(Path.Combine(m.Installer, "backupData")));
             Directory.Delete(m.Dir, true);
+        }
+
+        [Fact]
+        public void InstallStartedInAFolderWithBlanksAddsADataFolderTheHostLacks()
+        {
+            // The run folder and the log name hold blanks; the host has no bitmaps folder yet.
+            var m = new Machine("with blanks");
+            Directory.Delete(Path.Combine(m.Data, "2021.0", "bitmaps"), true);
+
+            Assert.Equal(0, m.Setup("-s", "-log", "\"setup log.txt\""));
+
+            Assert.Equal("Setup was completed successfully", m.Log("setup log.txt").Last());
+            Assert.Equal(Machine.Payload("2021.0.zip")["2021.0/bitmaps/cs_plugin.bmp"], File.ReadAllText(Path.Combine(m.Data, "2021.0", "bitmaps", "cs_plugin.bmp")));
+            Uninstall(m);
         }
 
         [Fact]
