@@ -213,9 +213,10 @@ namespace ZendaTix
 						strAfulTxt = item.Item2[i];
 						if (strAfulTxt.Contains("albl"))
 						{
-							if (_ail.Keys.Contains(strAfulTxt))
+							int idx = cmb.FindStringExact(strAfulTxt);
+							if (idx >= 0 && _ail.Keys.Contains(strAfulTxt))
 							{
-								cmb.Items[i] = _ail[strAfulTxt][clsConstants.installLanguage.ToString()];
+								cmb.Items[idx] = _ail[strAfulTxt][clsConstants.installLanguage.ToString()];
 							}
 						}
 
@@ -243,9 +244,10 @@ namespace ZendaTix
 						strAfulTxt = item.Item2[i];
 						if (strAfulTxt.Contains("albl"))
 						{
-							if (_ail.Keys.Contains(strAfulTxt))
+							int idx = lst.FindStringExact(strAfulTxt);
+							if (idx >= 0 && _ail.Keys.Contains(strAfulTxt))
 							{
-								lst.Items[i] = _ail[strAfulTxt][clsConstants.installLanguage.ToString()];
+								lst.Items[idx] = _ail[strAfulTxt][clsConstants.installLanguage.ToString()];
 							}
 						}
 
