@@ -1024,7 +1024,7 @@ namespace ZendaTix
                 _frmProgress.CurrentJobTitle = clsInfo.Localize("albl_BackupFiles");
 
                 string sourceTempDir = source.FullName;
-                var zipEntry = source.GetFiles("*.*", SearchOption.AllDirectories).ToList();
+                var zipEntry = source.Exists ? source.GetFiles("*.*", SearchOption.AllDirectories).ToList() : new List<FileInfo>();
                 var zipEntryFileNameList = (from i in zipEntry
                                             select i.FullName.ToLower()).ToList();
 
@@ -1288,7 +1288,7 @@ namespace ZendaTix
 
                     int totalFiles = environmentsUnZipDir.GetFiles("*.*", SearchOption.AllDirectories).Length;
                     _parent.WriteMessage(string.Format("{0} {1}...", clsInfo.Localize("albl_BackupFiles"), GetTeklaCampusVersion()), clsEnums.EMessageType.Info);
-                    status = Backup(dirInfoEnvironmenthTargetCampus, environmentsUnZipDir, "environments", GetTeklaCampusVersion(), totalFiles, action);
+                    status = Backup(dirInfoEnvironmenthTargetCampus, environmentsUnZipDir, "environments", GetTeklaCampusVersion(), totalFiles, clsEnums.EAction.Install);
                     _parent.LogWriter.WriteLineLog(string.Format("End process Tekla Campus backup ENVIRONMENTH: Status = {0}", status.ToString()));
                     if (!status) { return status; }
 
@@ -1302,7 +1302,7 @@ namespace ZendaTix
                     {
                         dataTargetPath = GetTargetDataPath(di, dicTeklaCampusEnvironments, dicTeklaCampusVersion, GetTeklaCampusVersion());
                         DirectoryInfo dataDirInfoTargetCampus = new DirectoryInfo(dataTargetPath);
-                        status = Backup(dataDirInfoTargetCampus, di, Path.Combine("data", di.Name), GetTeklaCampusVersion(), totalDataFiles, action);
+                        status = Backup(dataDirInfoTargetCampus, di, Path.Combine("data", di.Name), GetTeklaCampusVersion(), totalDataFiles, clsEnums.EAction.Install);
                         if (!status) { return status; }
                     }
 
