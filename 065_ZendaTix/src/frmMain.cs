@@ -727,6 +727,7 @@ namespace ZendaTix
         /// </summary>
         private void lbMessages_DrawItem(object sender, DrawItemEventArgs e)
         {
+            if (e.Index < 0) return;
             clsListBoxItem item = this.lbMessages.Items[e.Index] as clsListBoxItem;
             if (item != null)
             {
