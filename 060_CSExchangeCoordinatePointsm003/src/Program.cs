@@ -33,9 +33,8 @@ static class Startup
             {
                 // Passing the host's main window as owner keeps this form attached to it.
                 tF.Show(TeklaStructures.MainWindow);
-                // The message loop runs only if the form took focus; otherwise Main returns right
-                // after showing it.
-                if (tF.ContainsFocus)
+                // The message loop runs while the shown form exists; once it is closed, Main returns.
+                if (!tF.IsDisposed)
                 {
                     Application.Run(tF );
                 }
