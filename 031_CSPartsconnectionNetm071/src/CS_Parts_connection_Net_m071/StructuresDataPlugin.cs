@@ -462,9 +462,7 @@ namespace CS_Parts_connection_Net_m071
             w1Stitch = data.W1Stitch;
             w1Text = data.W1Text;
             w1EffectiveThroat = data.W1EffectiveThroat;
-            // Root opening is filled from the effective throat attribute, so both fields start
-            // from the same stored value.
-            w1RootOpening = data.W1EffectiveThroat;
+            w1RootOpening = data.W1RootOpening;
             interSwitch = data.inter_switch;
             distriSwitch = data.distri_switch;
             // Defaults are applied last, so they see the values copied from data just above and
@@ -564,8 +562,6 @@ namespace CS_Parts_connection_Net_m071
                 m.effective_throat_below = w1EffectiveThroat;
                 m.root_face_thick_above = w1RootFaceThick;
                 m.root_face_thick_below = w1RootFaceThick;
-                // w1RootOpening was filled from data.W1EffectiveThroat in the constructor, so this
-                // normally carries the effective throat value rather than a separate root opening.
                 m.root_opening_above = w1RootOpening;
                 m.root_opening_below = w1RootOpening;
                 m.finish = w1Finish;
