@@ -278,8 +278,11 @@ namespace CustomTeklaVariables
                     else
                     {
                         Poly pls = new Poly();
+                        // The part's cut faces that lie within this boolean part's box.
+                        Solid booleanSolid = (model as BooleanPart).OperativePart.GetSolid();
                         List<Tekla.Structures.Model.Polygon> plist = pls.GetP(s.GetFaceEnumerator());
-                        List<Tekla.Structures.Model.Polygon> expect = pls.CheckPoly(plist, selectedPart);
+                        List<Tekla.Structures.Model.Polygon> expect = pls.CheckPoly(plist, selectedPart).FindAll(polygon => polygon.Points.Cast<Point>().All(p =>
+                            Compare.IN(p.X, booleanSolid.MinimumPoint.X, booleanSolid.MaximumPoint.X) && Compare.IN(p.Y, booleanSolid.MinimumPoint.Y, booleanSolid.MaximumPoint.Y) && Compare.IN(p.Z, booleanSolid.MinimumPoint.Z, booleanSolid.MaximumPoint.Z)));
                         // A plane is taken from the polygon only when exactly one candidate
                         // polygon is found; otherwise the default coordinate system is used as the
                         // cut plane.
