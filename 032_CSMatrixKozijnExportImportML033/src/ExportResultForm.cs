@@ -343,8 +343,8 @@ partial class ExportResultForm : Form
             rangeExcel.Cells[executionInfoRow, "C"] = this.Value;
             // The whole row gets the status colour first. Column C is then recoloured blue, so
             // this order must be kept.
-            rangeExcel.Range[rangeExcel.Cells[executionInfoRow, "A"], rangeExcel.Cells[executionInfoRow, "D"]].Font.Color = Status == ResultStatus.Success ? Color.Green : Color.Red;
-            rangeExcel.Range[rangeExcel.Cells[executionInfoRow, "C"], rangeExcel.Cells[executionInfoRow, "C"]].Font.Color = Color.Blue;
+            rangeExcel.Range[rangeExcel.Cells[executionInfoRow, "A"], rangeExcel.Cells[executionInfoRow, "D"]].Font.Color = ColorTranslator.ToOle(Status == ResultStatus.Success ? Color.Green : Color.Red);
+            rangeExcel.Range[rangeExcel.Cells[executionInfoRow, "C"], rangeExcel.Cells[executionInfoRow, "C"]].Font.Color = ColorTranslator.ToOle(Color.Blue);
             // The row counter is shared by reference, so the children are written directly below
             // their parent and the caller continues after the last child.
             executionInfoRow++;

@@ -68,7 +68,7 @@ namespace Microsoft.Office.Interop.Excel
 
         internal IEnumerable<KeyValuePair<(int row, int column), object>> Values { get { return values; } }
 
-        /// <summary>Writes the cell values, the font colours over the used cells and the column widths into a workbook's sheet.</summary>
+        /// <summary>Writes the cell values, the font colours (OLE colour numbers, as Excel takes them) over the used cells and the column widths into a workbook's sheet.</summary>
         internal void WriteTo(ExcelWorksheet target)
         {
             foreach (var cell in values)
@@ -76,9 +76,9 @@ namespace Microsoft.Office.Interop.Excel
             if (values.Count == 0)
                 return;
             int rows = values.Keys.Max(k => k.Item1), columns = values.Keys.Max(k => k.Item2);
-            foreach (var set in Colors.Where(c => c.color is System.Drawing.Color && c.area.Row1 <= rows && c.area.Column1 <= columns))
+            foreach (var set in Colors.Where(c => (c.color is int || c.color is double) && c.area.Row1 <= rows && c.area.Column1 <= columns))
                 target.Cells[set.area.Row1, set.area.Column1, Math.Min(set.area.Row2, rows), Math.Min(set.area.Column2, columns)]
-                    .Style.Font.Color.SetColor((System.Drawing.Color)set.color);
+                    .Style.Font.Color.SetColor(System.Drawing.ColorTranslator.FromOle(Convert.ToInt32(set.color)));
             foreach (var width in Widths)
                 target.Column(width.Key).Width = width.Value + 2;
         }

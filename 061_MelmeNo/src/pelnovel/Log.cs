@@ -673,8 +673,8 @@ namespace pelnovel
                     // Worksheet indexes start at 1, so the column number equals the header count.
                     // Blue text marks the summary column, and its header cell is set back to
                     // black.
-                    localeWorkSheet.Columns[_columnsHeadersTexts.Count].Font.Color = System.Drawing.Color.Blue;
-                    localeWorkSheet.Cells[1, _columnsHeadersTexts.Count].Font.Color = System.Drawing.Color.Black;
+                    localeWorkSheet.Columns[_columnsHeadersTexts.Count].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Blue);
+                    localeWorkSheet.Cells[1, _columnsHeadersTexts.Count].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
                 }
 
                 // Row 0 holds the headers and rows 1 to Count hold the events. For example, 3
@@ -700,14 +700,14 @@ namespace pelnovel
                                             (Microsoft.Office.Interop.Excel.Range)localeWorkSheet.Cells[_eventIndex + 1, 1];
                             Microsoft.Office.Interop.Excel.Range localeRangeEnd =
                                             (Microsoft.Office.Interop.Excel.Range)localeWorkSheet.Cells[_eventIndex + 1, 6];
-                            localeWorkSheet.Range[localeRangeStart, localeRangeEnd].Font.Color = System.Drawing.Color.Red;
+                            localeWorkSheet.Range[localeRangeStart, localeRangeEnd].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Red);
                             break;
                         case EventType.WARNING:
                             Microsoft.Office.Interop.Excel.Range localeRangeStart2 =
                                             (Microsoft.Office.Interop.Excel.Range)localeWorkSheet.Cells[_eventIndex + 1, 1];
                             Microsoft.Office.Interop.Excel.Range localeRangeEnd2 =
                                             (Microsoft.Office.Interop.Excel.Range)localeWorkSheet.Cells[_eventIndex + 1, 6];
-                            localeWorkSheet.Range[localeRangeStart2, localeRangeEnd2].Font.Color = System.Drawing.Color.Orange;
+                            localeWorkSheet.Range[localeRangeStart2, localeRangeEnd2].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Orange);
                             break;
                     }
                 }
