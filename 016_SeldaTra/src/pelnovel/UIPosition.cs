@@ -156,15 +156,14 @@ namespace pelnovel
             }
             Screen.GetWorkingArea(c);
             var screen = Screen.FromControl(c);
-            // Saved relative to the screen bounds but restored against the working area, so a
-            // taskbar at the top or left shifts the restored form by its thickness.
+            // Saved relative to the working area, as it is restored.
             Point originPoint;
             if (isMinimumSize)
-                originPoint = new Point(_PrevFormPosition.X - screen.Bounds.Left,
-                                        _PrevFormPosition.Y - screen.Bounds.Top);
+                originPoint = new Point(_PrevFormPosition.X - screen.WorkingArea.Left,
+                                        _PrevFormPosition.Y - screen.WorkingArea.Top);
             else
-                originPoint = new Point(c.Location.X - screen.Bounds.Left,
-                                        c.Location.Y - screen.Bounds.Top);
+                originPoint = new Point(c.Location.X - screen.WorkingArea.Left,
+                                        c.Location.Y - screen.WorkingArea.Top);
             SaveRegistry(_E_Position, originPoint, screen);
         }
 
