@@ -940,7 +940,7 @@ namespace CS_Loads_On_Drawings_DR006
                 }
                 // Row 1 is read before the loop, so the switch has no case for 1 and the first
                 // pass uses these values.
-                // Each later row reads its own width too (before, every row took row 1's width).
+                // Each later row reads its own width too.
                 attributeValue = base.GetAttributeValue<string>(this.LineRangeName_1);
                 for (int i = 1; i <= 9; i++)
                 {
