@@ -165,14 +165,14 @@ namespace TelbeTec
 
                         // The right-end corner types get their lengths from the row index nearest
                         // to rowCoordinate, along the given axis.
-                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoTopRWidth, baseLength, extraLength, AxisDirection.bmg);
+                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoTopRWidth, baseLength, extraLength, AxisDirection.Both);
                         isClosingEnd = true;
                     }
                     else if (cornerType == ResourceStringLoader.LookUpString(21462))
                     {
                         sideLength = structuresData.CoTopRSecBriLen;
 
-                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoTopRWidth, baseLength, extraLength, AxisDirection.bme);
+                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoTopRWidth, baseLength, extraLength, AxisDirection.Both);
                     }
                 }
             }
@@ -194,13 +194,13 @@ namespace TelbeTec
                     else if (cornerType == ResourceStringLoader.LookUpString(20496))
                     {
                         sideLength = structuresData.CoBotRSecBriLen;
-                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoBotRWidth, baseLength, extraLength, AxisDirection.bmg);
+                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoBotRWidth, baseLength, extraLength, AxisDirection.Both);
                         isClosingEnd = true;
                     }
                     else if (cornerType == ResourceStringLoader.LookUpString(21462))
                     {
                         sideLength = structuresData.CoBotRSecBriLen;
-                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoBotRWidth, baseLength, extraLength, AxisDirection.bme);
+                        GetEdgeBrickLengths(rowCoordinate, ref brickLength, ref sideLength, isUpper, structuresData.CoBotRWidth, baseLength, extraLength, AxisDirection.Both);
                     }
                 }
             }

@@ -198,7 +198,7 @@ namespace TelbeTec
 			Upper = 2,
 			// The names the callers use. FindClosestRowIndex tells only Up (rows above), Down (rows below) and Both
 			// (either side, i.e. no direction: None) apart: the vertical names go with Up/Down, the horizontal ones
-			// (X, Z, Horizontal, Left, Right, Forward, Backward) and bmg/bme take Both.
+			// (X, Z, Horizontal, Left, Right, Forward, Backward) take Both.
 			Up = Upper,
 			Top = Upper,
 			Down = Lower,
@@ -211,8 +211,6 @@ namespace TelbeTec
 			Right = Both,
 			Forward = Both,
 			Backward = Both,
-			bmg = Both,
-			bme = Both,
 		}
 	}
 }

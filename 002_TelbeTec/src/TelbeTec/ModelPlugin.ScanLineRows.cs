@@ -17,10 +17,6 @@ namespace TelbeTec
 {
     public partial class ModelPlugin : PluginBase
     {
-        // This file reads the plugin data as awt and the wall side as axf (the names the other pieces give them).
-        private StructuresData awt { get { return structuresData; } }
-        private int axf { get { return wallSide; } }
-
         #region Methods
         /// <summary>
         /// Places both courses of the wall: scans one horizontal line through the solid at
@@ -32,20 +28,20 @@ namespace TelbeTec
         {
             bool buildTopRows = false;
             bool buildBottomRows = false;
-            if (awt.BrickType1 > 0 && awt.BrickType1 < 4)
+            if (structuresData.BrickType1 > 0 && structuresData.BrickType1 < 4)
                 buildTopRows = true;
-            if (awt.BrickType2 > 0 && awt.BrickType2 < 4)
+            if (structuresData.BrickType2 > 0 && structuresData.BrickType2 < 4)
                 buildBottomRows = true;
             TSM.Solid solid = wall.GetSolid();
             double height = baseHeight;
-            // The scan line lies ScanPosition inside the face chosen by axf: 0 measures from the
+            // The scan line lies ScanPosition inside the face chosen by wallSide: 0 measures from the
             // maximum Y face, 1 from the minimum Y face, and 2 from the middle of the wall
             // thickness.
-            double scanY = solid.MaximumPoint.Y - awt.ScanPosition;
-            if (axf == 1)
-                scanY = solid.MinimumPoint.Y + awt.ScanPosition;
-            else if (axf == 2)
-                scanY = (solid.MaximumPoint.Y - solid.MinimumPoint.Y) / 2 + solid.MinimumPoint.Y + awt.ScanPosition;
+            double scanY = solid.MaximumPoint.Y - structuresData.ScanPosition;
+            if (wallSide == 1)
+                scanY = solid.MinimumPoint.Y + structuresData.ScanPosition;
+            else if (wallSide == 2)
+                scanY = (solid.MaximumPoint.Y - solid.MinimumPoint.Y) / 2 + solid.MinimumPoint.Y + structuresData.ScanPosition;
             // The scan lines reach 10 past the solid's X extents so that the end faces are
             // crossed, and they sit 1 above and 1 below baseHeight so that each line meets the
             // outline of one course only.
@@ -124,12 +120,12 @@ namespace TelbeTec
             bool limitToWall;
             SetCutFlags(isTopRow, out cutStart, out limitToWall);
             double minimumLength = wallLimits.MinimumLenght;
-            double brickLength = awt.UpperLength;
-            double mortarWidth = awt.MortarWidth1;
+            double brickLength = structuresData.UpperLength;
+            double mortarWidth = structuresData.MortarWidth1;
             if (isTopRow == false)
             {
-                mortarWidth = awt.MortarWidth2;
-                brickLength = awt.BottomLength;
+                mortarWidth = structuresData.MortarWidth2;
+                brickLength = structuresData.BottomLength;
             }
             // On a recursive call the start moves past the previous brick plus one mortar joint.
             // For example, with an anchor at 0, a previous end at 250 and a mortar width of 10,
@@ -253,10 +249,10 @@ namespace TelbeTec
                 // (or CoBotRWidth for the bottom row) before the solid's minimum X. Only the first
                 // brick of a run at the wall end becomes a corner brick; later bricks start one
                 // mortar width after the previous offset.
-                if (awt.RiTopCoComBox == 1)
+                if (structuresData.RiTopCoComBox == 1)
                 {
                     minimumLength = solid.MinimumPoint.X;
-                    minimumLength = minimumLength - awt.CoTopRWidth;
+                    minimumLength = minimumLength - structuresData.CoTopRWidth;
                     if (Compare.EQ(point.X, solid.MinimumPoint.X) || Compare.EQ(originalX, solid.MinimumPoint.X))
                     {
                         if (Compare.ZR(offsetPoint))
@@ -273,10 +269,10 @@ namespace TelbeTec
             }
             else
             {
-                if (awt.RiBotCoComBox == 1)
+                if (structuresData.RiBotCoComBox == 1)
                 {
                     minimumLength = solid.MinimumPoint.X;
-                    minimumLength = minimumLength - awt.CoBotRWidth;
+                    minimumLength = minimumLength - structuresData.CoBotRWidth;
                     if (Compare.EQ(point.X, solid.MinimumPoint.X) || Compare.EQ(originalX, solid.MinimumPoint.X))
                     {
                         if (Compare.ZR(offsetPoint))
@@ -300,10 +296,10 @@ namespace TelbeTec
                 bool upperRow;
                 firstHeight = baseHeight;
                 pointHeight = point.Z;
-                brickType = awt.BrickType1;
+                brickType = structuresData.BrickType1;
                 upperRow = true;
-                double brickHeight = awt.UpperHeight;
-                double mortarHeight = awt.MortarHeight1;
+                double brickHeight = structuresData.UpperHeight;
+                double mortarHeight = structuresData.MortarHeight1;
                 // A top course sits one mortar joint above the start height, and the second half
                 // sits one more brick height above that.
                 point.Z = point.Z + mortarHeight;
@@ -311,9 +307,9 @@ namespace TelbeTec
                 Point brickStart = new Point(point.X, solid.MaximumPoint.Y, point.Z);
                 Point brickEnd = null;
                 TSM.CutPlane cutPlane = null;
-                // Whenever axf is not 0, bricks are placed on the minimum Y face instead of the
+                // Whenever wallSide is not 0, bricks are placed on the minimum Y face instead of the
                 // maximum Y face.
-                if (axf != 0)
+                if (wallSide != 0)
                 {
                     wallPoint.Y = solid.MinimumPoint.Y;
                     brickStart.Y = wallPoint.Y;
@@ -322,20 +318,20 @@ namespace TelbeTec
                 // when the offset is not negative. Any other value shifts it and also makes a
                 // vertical cut plane through the wall point along the shift direction, so the
                 // brick is cut to the wall face.
-                if (awt.BrickCorner == 1)
+                if (structuresData.BrickCorner == 1)
                 {
-                    brickStart.X = brickStart.X - awt.OffsetWallRight;
+                    brickStart.X = brickStart.X - structuresData.OffsetWallRight;
                 }
-                else if (awt.BrickCorner == 2)
+                else if (structuresData.BrickCorner == 2)
                 {
-                    if (Compare.GE(awt.OffsetWallRight, 0.0))
+                    if (Compare.GE(structuresData.OffsetWallRight, 0.0))
                     {
-                        brickStart.X = brickStart.X - awt.OffsetWallRight;
+                        brickStart.X = brickStart.X - structuresData.OffsetWallRight;
                     }
                 }
                 else
                 {
-                    brickStart.X = brickStart.X - awt.OffsetWallRight;
+                    brickStart.X = brickStart.X - structuresData.OffsetWallRight;
                     cutPlane = new TSM.CutPlane();
                     cutPlane.Plane = new TSM.Plane();
                     cutPlane.Plane.Origin = new Point(wallPoint);
@@ -345,7 +341,7 @@ namespace TelbeTec
                 brickEnd = new Point(brickStart.X + brickLength, brickStart.Y, brickStart.Z);
                 double height = brickHeight;
 
-                if (axf != 0)
+                if (wallSide != 0)
                 {
                     brickEnd.Y = wallPoint.Y;
                 }
@@ -443,11 +439,11 @@ namespace TelbeTec
                     //don't build first row on [2n row] if wall is eqval (height)
                     foreach (Beam brick in BrickListType1)
                     {
-                        if (Compare.EQ(brick.StartPoint.X, brickStart.X) && Compare.EQ(brick.StartPoint.Z, brickStart.Z + awt.UpperHeight))
+                        if (Compare.EQ(brick.StartPoint.X, brickStart.X) && Compare.EQ(brick.StartPoint.Z, brickStart.Z + structuresData.UpperHeight))
                         {
                             return;
                         }
-                        else if (Compare.EQ(brick.EndPoint.X, brickEnd.X) && Compare.EQ(brick.EndPoint.Z, brickEnd.Z + awt.UpperHeight))
+                        else if (Compare.EQ(brick.EndPoint.X, brickEnd.X) && Compare.EQ(brick.EndPoint.Z, brickEnd.Z + structuresData.UpperHeight))
                         {
                             return;
                         }
@@ -481,11 +477,11 @@ namespace TelbeTec
                     {
                         if (firstHalf)
                         {
-                            brickEnd.X = brickStart.X + awt.CoTopRSeMaPartLen;
+                            brickEnd.X = brickStart.X + structuresData.CoTopRSeMaPartLen;
                         }
                         else
                         {
-                            brickEnd.X = brickStart.X + awt.CoTopRFiMainLen;
+                            brickEnd.X = brickStart.X + structuresData.CoTopRFiMainLen;
                         }
                     }
 
@@ -543,9 +539,9 @@ namespace TelbeTec
                 double brickHeight;
                 double mortarHeight;
                 upperRow = false;
-                brickType = awt.BrickType2;
-                brickHeight = awt.BottomHeight;
-                mortarHeight = awt.MortarHeight2;
+                brickType = structuresData.BrickType2;
+                brickHeight = structuresData.BottomHeight;
+                mortarHeight = structuresData.MortarHeight2;
                 #endregion
 
                 #region [3MINIMUNLENGHT] and Bottom areas
@@ -553,25 +549,25 @@ namespace TelbeTec
                 Point brickStart = new Point(point.X, solid.MaximumPoint.Y, point.Z);
                 Point brickEnd = null;
                 TSM.CutPlane cutPlane = null;
-                if (axf != 0)
+                if (wallSide != 0)
                 {
                     wallPoint.Y = solid.MinimumPoint.Y;
                     brickStart.Y = wallPoint.Y;
                 }
-                if (awt.BrickCorner == 1)
+                if (structuresData.BrickCorner == 1)
                 {
-                    brickStart.X = brickStart.X - awt.OffsetWallRight;
+                    brickStart.X = brickStart.X - structuresData.OffsetWallRight;
                 }
-                else if (awt.BrickCorner == 2)
+                else if (structuresData.BrickCorner == 2)
                 {
-                    if (Compare.GE(awt.OffsetWallRight, 0.0))
+                    if (Compare.GE(structuresData.OffsetWallRight, 0.0))
                     {
-                        brickStart.X = brickStart.X - awt.OffsetWallRight;
+                        brickStart.X = brickStart.X - structuresData.OffsetWallRight;
                     }
                 }
                 else
                 {
-                    brickStart.X = brickStart.X - awt.OffsetWallRight;
+                    brickStart.X = brickStart.X - structuresData.OffsetWallRight;
                     cutPlane = new TSM.CutPlane();
                     cutPlane.Plane = new TSM.Plane();
                     cutPlane.Plane.Origin = new Point(wallPoint);
@@ -582,7 +578,7 @@ namespace TelbeTec
                 brickEnd = new Point(brickStart.X + brickLength, brickStart.Y, brickStart.Z);
                 double height;
                 height = brickHeight;
-                if (axf != 0)
+                if (wallSide != 0)
                 {
                     brickEnd.Y = wallPoint.Y;
                 }
@@ -675,7 +671,7 @@ namespace TelbeTec
 
                     CreateCorBrick(System.Math.Abs(brickEnd.X - brickStart.X), System.Math.Abs(startPoint.X - brickStart.X),
                         cornerStart, cornerEnd, anchorPoint, cutPlane, Position.DepthEnum.BEHIND, upperRow, height, wall, true, ResourceStringLoader.LookUpString(21462),
-                        cornerStart.Z - awt.BottomHeight, minimumLength);
+                        cornerStart.Z - structuresData.BottomHeight, minimumLength);
                     point.X = originalX;
                     if (Compare.EQ(anchorPoint.X, brickEnd.X))
                         brickEnd.X = brickEnd.X + 0.10;
