@@ -244,7 +244,7 @@ internal class FiligranPlatePlanner
 
     private bool SameSet(RebarWire a, RebarWire b)
     {
-        if (a.btq || b.btq || a.kind != b.kind || Compare.NE(a.uninterSpace.Size, b.uninterSpace.Size))
+        if (a.HasPattern || b.HasPattern || a.kind != b.kind || Compare.NE(a.uninterSpace.Size, b.uninterSpace.Size))
             return false;
         if (isCross)
             return Compare.EQ(a.startPoint.Z, b.startPoint.Z) && Compare.EQ(a.endPoint.Z, b.endPoint.Z);

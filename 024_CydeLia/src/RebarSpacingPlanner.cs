@@ -39,7 +39,7 @@ class RebarSpacingPlanner
 
         // The section is cut through the solid along the first wire's line and a point straight
         // above its start; only the first face is used as the outline.
-        ArrayList faces = pelnovel.Intersect.IntersectAllFaces(part.GetSolid(), wires[0].btk, wires[0].btl, new Point(wires[0].btk.X, wires[0].btk.Y, 50000));
+        ArrayList faces = pelnovel.Intersect.IntersectAllFaces(part.GetSolid(), wires[0].startPoint, wires[0].endPoint, new Point(wires[0].startPoint.X, wires[0].startPoint.Y, 50000));
 
         List<T3D.Point> contour = ConvertArrayListVaria(faces[0] as ArrayList);
 
@@ -52,13 +52,13 @@ class RebarSpacingPlanner
             // apart.
             double z = length / 2 - endCover;
             int index = 0;
-            List<T3D.Point> points = GetSortedIntersections(part, wires[i].btk.Y, z, ref index, sideX);
+            List<T3D.Point> points = GetSortedIntersections(part, wires[i].startPoint.Y, z, ref index, sideX);
 
             result.Add(wires[i]);
             if (count > 0)
             {
-                T3D.Point start = new Point(points[index].X - overhangBefore, wires[i].btk.Y, z);
-                T3D.Point end = new Point(points[index].X + overhangAfter, wires[i].btk.Y, z);
+                T3D.Point start = new Point(points[index].X - overhangBefore, wires[i].startPoint.Y, z);
+                T3D.Point end = new Point(points[index].X + overhangAfter, wires[i].startPoint.Y, z);
                 T3D.Line line = new T3D.Line(start, end);
                 // A row is kept only if it crosses the outline; with mode 1 any outline edge
                 // counts, otherwise only edges lying on the sideX line.
@@ -73,9 +73,9 @@ class RebarSpacingPlanner
                 z -= step;
                 while (count > 0)
                 {
-                    points = GetSortedIntersections(part, wires[i].btk.Y, z, ref index, sideX);
-                    start = new Point(points[index].X - overhangBefore, wires[i].btk.Y, z);
-                    end = new Point(points[index].X + overhangAfter, wires[i].btk.Y, z);
+                    points = GetSortedIntersections(part, wires[i].startPoint.Y, z, ref index, sideX);
+                    start = new Point(points[index].X - overhangBefore, wires[i].startPoint.Y, z);
+                    end = new Point(points[index].X + overhangAfter, wires[i].startPoint.Y, z);
                     line = new T3D.Line(start, end);
                     if (IntersectsContour(line, contour, sideX, mode == 1))
                     {
@@ -97,7 +97,7 @@ class RebarSpacingPlanner
         for (int i = 0; i < wires.Count; i++)
         {
             int index = 0;
-            List<T3D.Point> points = GetSortedIntersections(part, wires[i].btk.Y, wires[i].btk.Z, ref index, sideX);
+            List<T3D.Point> points = GetSortedIntersections(part, wires[i].startPoint.Y, wires[i].startPoint.Z, ref index, sideX);
             // Wires are changed only while the running offset leaves at least minStart before and
             // minEnd after; the offset still grows by each wire's spacing either way.
             if (pelnovel.Compare.GE(offset, minStart) && pelnovel.Compare.GE(length - offset, minEnd))
@@ -106,35 +106,35 @@ class RebarSpacingPlanner
                 // lets any intersection through.
                 if (pelnovel.Compare.EQ(points[index].X, sideX) || mode == 1)
                 {
-                    if (!wires[i].btn || wires[i].btm == RebarWire.SectionKind.azu)
+                    if (!wires[i].isStretch || wires[i].Section == RebarWire.SectionKind.azu)
                     {
                         if (kind == RebarWire.SectionKind.azw)
                         {
-                            wires[i].btk.X = points[index].X - overhang;
-                            wires[i].btm = kind;
+                            wires[i].startPoint.X = points[index].X - overhang;
+                            wires[i].Section = kind;
                         }
                     }
-                    if (!wires[i].btn || wires[i].btm == RebarWire.SectionKind.azt)
+                    if (!wires[i].isStretch || wires[i].Section == RebarWire.SectionKind.azt)
                     {
                         if (kind == RebarWire.SectionKind.azx)
                         {
-                            wires[i].btl.X = points[index].X + overhang;
+                            wires[i].endPoint.X = points[index].X + overhang;
                             // A wire whose start was already set by the azw pass becomes azy,
                             // marking both ends as set.
-                            if (wires[i].btm == RebarWire.SectionKind.azw)
+                            if (wires[i].Section == RebarWire.SectionKind.azw)
                             {
-                                wires[i].btm = RebarWire.SectionKind.azy;
+                                wires[i].Section = RebarWire.SectionKind.azy;
                             }
                             else
                             {
-                                wires[i].btm = kind;
+                                wires[i].Section = kind;
                             }
                         }
                     }
                 }
             }
             result.Add(wires[i]);
-            offset = offset + wires[i].btj.Space;
+            offset = offset + wires[i].Wire.Space;
         }
         return result;
     }

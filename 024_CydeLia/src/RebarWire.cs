@@ -57,6 +57,7 @@ class RebarWire
         get { return this._isLast; }
         protected set { this._isLast = value; }
     }
+    /// <summary>A control wire read back from a tagged group: its outline is closed.</summary>
     public bool HasPattern
     {
         get { return this._hasPattern; }
@@ -72,26 +73,19 @@ class RebarWire
     // spacing planner); each name below reads and writes the field of the same meaning above.
     public WireLine uninterSpace { get { return this._wire; } }
     public WireLine diameter { get { return this._wire; } }
-    public WireLine btj { get { return this._wire; } }
     public Point startPoint { get { return this._startPoint; } set { this._startPoint = value; } }
     public Point P0 { get { return this._startPoint; } set { this._startPoint = value; } }
-    public Point btk { get { return this._startPoint; } set { this._startPoint = value; } }
     public Point endPoint { get { return this._endPoint; } set { this._endPoint = value; } }
     public Point P1 { get { return this._endPoint; } set { this._endPoint = value; } }
-    public Point btl { get { return this._endPoint; } set { this._endPoint = value; } }
     public SectionKind kind { get { return this._mode; } set { this._mode = value; } }
     public SectionKind lineType { get { return this._mode; } set { this._mode = value; } }
     public SectionKind Section { get { return this._mode; } set { this._mode = value; } }
-    public SectionKind btm { get { return this._mode; } set { this._mode = value; } }
     /// <summary>A wire fixed by the reduction (shortened or added there); cut pieces keep the flag.</summary>
     public bool isFixed { get { return this._isFlipped; } set { this._isFlipped = value; } }
     public bool Modified { get { return this._isFlipped; } set { this._isFlipped = value; } }
     /// <summary>An extension (stretch) wire: the rows laid out at the slab's ends and the extra bars.</summary>
     public bool isStretch { get { return this._isFirst; } }
-    public bool btn { get { return this._isFirst; } }
     public bool isBorderBar { get { return this._isLast; } }
-    /// <summary>A control wire read back from a tagged group: its outline is closed.</summary>
-    public bool btq { get { return this._hasPattern; } }
     public RebarHookSet wireMark { get { return this._pattern; } }
 
     #region Enums
