@@ -7,7 +7,7 @@ namespace CS_Slab_dimensioning_DR060
 {
     /// <summary>
     /// Asks for the text of a Text, UDA or Template mark item (written for this build from its callers in
-    /// MainDialog.2.cs): one text box, OK and Cancel; the caller sets the caption through Text.
+    /// MainDialog.MarkItems.cs): one text box, OK and Cancel; the caller sets the caption through Text.
     /// </summary>
     public class UserDefinedDialog : Form
     {
