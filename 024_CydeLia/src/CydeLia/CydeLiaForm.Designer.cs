@@ -1,6 +1,6 @@
 namespace CydeLia
 {
-    // Written for this build (the designer part was missing): the controls CydeLiaForm.cs and CydeLiaForm.2.cs name,
+    // Written for this build (the designer part was missing): the controls CydeLiaForm.cs and CydeLiaForm.LookupHandlers.cs name,
     // bound to the StructuresData attributes they stand for (filter check boxes beside their fields), plus the zone
     // boxes FormHelper's setters fill and the button for the pattern-file browse handler.
     partial class CydeLiaForm
