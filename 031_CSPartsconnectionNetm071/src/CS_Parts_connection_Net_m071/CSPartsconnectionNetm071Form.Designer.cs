@@ -1,6 +1,6 @@
 // The dialog's controls. Its original designer file is missing: this one creates the controls both halves of the form
-// name (CSPartsconnectionNetm071Form.cs, .2.cs), binds them to the attributes of StructuresData (one row per attribute:
-// its filter check box, its caption, its control) and wires the handlers of CSPartsconnectionNetm071Form.2.cs.
+// name (CSPartsconnectionNetm071Form.cs, .Handlers.cs), binds them to the attributes of StructuresData (one row per attribute:
+// its filter check box, its caption, its control) and wires the handlers of CSPartsconnectionNetm071Form.Handlers.cs.
 namespace CS_Parts_connection_Net_m071
 {
     using System.Drawing;

@@ -1,7 +1,7 @@
 namespace CS_Parts_connection_Net_m071.Properties {
     using System.Drawing;
 
-    /// <summary>The dialog's pictures (Resources.resx: blank placeholders), read by the picture swap in Form.2.cs.</summary>
+    /// <summary>The dialog's pictures (Resources.resx: blank placeholders), read by the picture swap in CSPartsconnectionNetm071Form.Handlers.cs.</summary>
     internal class Resources {
 
         private static global::System.Resources.ResourceManager resourceMan;
