@@ -1,4 +1,4 @@
-// The dialog's controls. Its original designer file is missing: this one creates the controls GarraVioForm.2.cs names
+// The dialog's controls. Its original designer file is missing: this one creates the controls GarraVioForm.Handlers.cs names
 // (the component pickers with their name boxes, attribute-file lists and file boxes, the choice lists and the rows
 // they switch), the save/load bar, the buttons, the help provider and the version label, binds them to the attributes of
 // StructuresData (one row per attribute: its filter check box, its caption, its control; the attributes no handler names
