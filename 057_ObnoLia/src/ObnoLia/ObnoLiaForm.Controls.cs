@@ -1,7 +1,7 @@
 namespace ObnoLia
 {
 	/// <summary>
-	/// Written for this build: the controls the designer (ObnoLiaForm.2.cs) creates that the code file's version of the
+	/// Written for this build: the controls the designer (ObnoLiaForm.Designer.cs) creates that the code file's version of the
 	/// form does not declare, in the designer's order of creation.
 	/// </summary>
 	public partial class ObnoLiaForm

@@ -26,7 +26,7 @@ namespace ObnoLia
 		private TextBox textBox1;
 		private TabPage tabPage2;
 		// This build: versionLabel, label8-15, comboBox10, textBox43/47/48, checkBox64/65 and imageListComboBox5 are read
-		// by the code but not created by the designer's version (ObnoLiaForm.2.cs): they are created here, unplaced.
+		// by the code but not created by the designer's version (ObnoLiaForm.Designer.cs): they are created here, unplaced.
 		private Label versionLabel = new Label();
 		private Label label1;
 		private Label label2;
