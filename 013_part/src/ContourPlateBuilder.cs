@@ -67,9 +67,9 @@ using pelnovel;
             // global plane.
             CoordinateSystem coordinateSystem = part.GetCoordinateSystem();
                 solid = basePart.GetSolid();
-                // Passing et() into the report context is what later lets it look up a spec by
+                // Passing CreateSpecTable() into the report context is what later lets it look up a spec by
                 // material and thickness.
-                ReportContext reportContext = new ReportContext(et());
+                ReportContext reportContext = new ReportContext(CreateSpecTable());
                 // Collecting report properties
                 String material = "";
                 basePart.GetReportProperty(ResourceStringLoader.GetString(31369), ref material);
@@ -110,7 +110,7 @@ using pelnovel;
 
                 // The spec found from material and thickness takes priority. inputSpec is only a
                 // fallback when no spec is found.
-                CutPlaneSpec cutSpec = reportContext.gw(material.ToUpper(), thickness); 
+                CutPlaneSpec cutSpec = reportContext.FindSpec(material.ToUpper(), thickness); 
                 CutPlaneSpec inputSpec = null;
                 // pp, pq and pr must all differ from DEF, otherwise the run stops with a material
                 // prompt. ps is not checked.
@@ -184,9 +184,9 @@ using pelnovel;
                 cutResults = new List<CutSegment>();
                 // cutPolygon is the slab outline on face 1. Every beam edge below is clipped
                 // against it.
-                cutPolygon = cv(basePart, planeFace, true);
-                eo();
-                ep();
+                cutPolygon = GetFacePolygon(basePart, planeFace, true);
+                FillBottomLines();
+                FillTopLines();
 
                  
                 // Class lists are split on single spaces. Two spaces in a row add an empty entry,
@@ -194,8 +194,8 @@ using pelnovel;
                 ArrayList classList1 = new ArrayList(context.ph.Split(' '));
                 ArrayList classList2 = new ArrayList(context.pi.Split(' '));
                 ArrayList classList3 = new ArrayList(context.pj.Split(' '));
-                // ey can change the second and third lists before matching.
-                ey(classList1, ref classList2, ref classList3);
+                // RemoveRepeatedClasses can change the second and third lists before matching.
+                RemoveRepeatedClasses(classList1, ref classList2, ref classList3);
                  
                 Type[] typeFilter = new Type[] { typeof(Part) };
                 ModelObjectEnumerator objects = model.GetModelObjectSelector().GetAllObjectsWithType(typeFilter);
@@ -270,19 +270,19 @@ using pelnovel;
                         {
                             if (!pelnovel.Compare.LT(candidateSolid.MaximumPoint.Y, minPoint.Y) && !pelnovel.Compare.GT(candidateSolid.MinimumPoint.Y, bottomPoint.Y))
                             {
-                                candidatePolygon = cv(candidateParts[index], planeFace, false);
+                                candidatePolygon = GetFacePolygon(candidateParts[index], planeFace, false);
                                 if (candidatePolygon != null)
                                 {
                                     List<Polygon> candidatePolygons = new List<Polygon>();
                                     
-                                    // Only candidates for which cz succeeds go on. cz may rewrite
+                                    // Only candidates for which CrossesSlab succeeds go on. CrossesSlab may rewrite
                                     // the polygon and fill candidatePolygons.
-                                    if (cz(ref candidatePolygon, ref candidatePolygons))
+                                    if (CrossesSlab(ref candidatePolygon, ref candidatePolygons))
                                     {
                                         Double length;
                                         Double secondValue;
                                         Double thirdValue;
-                                        Int32 lockType = fa(ez(candidateParts[index].Class, classList1, classList2, classList3), out length,
+                                        Int32 lockType = GetClassSettings(GetClassListNumber(candidateParts[index].Class, classList1, classList2, classList3), out length,
                                             out secondValue, out thirdValue);
                                         // When the class settings give no positive length, the
                                         // vertical gap is used instead, rounded to 2 decimals. A
@@ -311,12 +311,12 @@ using pelnovel;
                                             gs = secondValue,
                                             gt = thirdValue
                                         };
-                                        // ei can return the index of an existing candidate that
+                                        // FindSameCandidate can return the index of an existing candidate that
                                         // the new one replaces. A negative index means append, so
                                         // one slot per match is kept.
                                         if (cutCandidates.Count > 0)
                                         {
-                                            Int32 neighbourIndex = ei(ref candidate);
+                                            Int32 neighbourIndex = FindSameCandidate(ref candidate);
                                             if (neighbourIndex >= 0)
                                             {
                                                 cutCandidates[neighbourIndex] = candidate;
@@ -353,7 +353,7 @@ using pelnovel;
                 // segment.
                 if (cutResults.Count > 0)
                 {
-                    cq(cutSpec, inputSpec, planeFace);
+                    CreateBearingPlates(cutSpec, inputSpec, planeFace);
                     // Clear the prompt line first so only the warning below, if any, stays
                     // visible.
                     Operation.DisplayPrompt("");
@@ -421,7 +421,7 @@ using pelnovel;
                 List<LineSegment> pieces = pelnovel.Geo.CutLineByPolygon2D(edge, cutPolygon, true, false);
                 Vector edgeDirection;
                 // For an outside edge that runs mostly along Y, a side segment of the beam polygon
-                // is used instead. With several sides, dv picks the one that matches this edge.
+                // is used instead. With several sides, get_longest_line_segment picks the one that matches this edge.
                 if (pieces.Count == 0)
                     {
                     edgeDirection = new Vector(first - second);
@@ -452,7 +452,7 @@ using pelnovel;
                     Int32 pieceIndex = 0;
                     first = pieces[pieceIndex].Point1;
                     second = pieces[pieceIndex].Point2;
-                    // eh may swap the end points among the pieces. The direction is taken only
+                    // check_order_of_point_in_list_segment may swap the end points among the pieces. The direction is taken only
                     // after that.
                     check_order_of_point_in_list_segment(pieces, ref first, ref second);
 
@@ -464,7 +464,7 @@ using pelnovel;
                     if (pelnovel.Compare.GT(Math.Abs(edgeDirection.Y), Math.Abs(edgeDirection.X)))
                         {
                         CutCandidate cut = new CutCandidate();
-                        // A new line is a plain cut. The first line dx already knows becomes the
+                        // A new line is a plain cut. The first line is_rectangle already knows becomes the
                         // main segment. A later, longer known line takes over as main, and the old
                         // main drops back to a plain cut.
                         if (!is_rectangle(new LineSegment(first, second), out existingSegment))
@@ -533,8 +533,8 @@ using pelnovel;
                     }
                 }
             
-            // ek and el may reorder or trim the cuts and change the main segment, so the normal is
-            // computed before el.
+            // complete_cut_candidates and check_order_TW_lis_for_distance_to_origin may reorder or trim the cuts and change the main segment, so the normal is
+            // computed before check_order_TW_lis_for_distance_to_origin.
             complete_cut_candidates(ref cuts, ref mainSegment, ref mainSource);
             Line firstLine = null;
             Line secondLine = null;
@@ -697,7 +697,7 @@ using pelnovel;
             LineSegment chosenSource;
             if (lines.Count > 1 && mainSource != null)
                 {
-                // With several lines and a main segment, dw picks the line to pair with the main.
+                // With several lines and a main segment, get_index_from_list_lines picks the line to pair with the main.
                 // Choosing the first-group line negates the offset.
                 Int32 chosenIndex = get_index_from_list_lines(lines, true, secondIndex, new Line(mainSource.Point1, mainSource.Point2));
                 chosenLine = lines[chosenIndex];
@@ -722,8 +722,8 @@ using pelnovel;
             Double distance;
             if (mainSource != null)
                 {
-                // The distance runs from the en point of the main line to the chosen line. A
-                // reference line exists only if dx recognises the main segment.
+                // The distance runs from the getTSGPoint point of the main line to the chosen line. A
+                // reference line exists only if is_rectangle recognises the main segment.
                 distance = Distance.PointToLine(getTSGPoint(new Line(mainSource.Point1, mainSource.Point2)), chosenLine);
                 LineSegment existing = null;
                 if (is_rectangle(mainSegment, out existing))
@@ -748,7 +748,7 @@ using pelnovel;
             offset *= distance / 2;
             if (mainSource == null)
                 {
-                // Only the X part of the offset is passed to dy. If dy finds nothing, the
+                // Only the X part of the offset is passed to get_offset_sec. If get_offset_sec finds nothing, the
                 // reference line's own segment becomes the main.
                 mainSource = get_offset_sec(chosenSource, new Vector(offset.X, 0, 0), referenceLine);
                 if (mainSource == null)

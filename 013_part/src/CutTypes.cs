@@ -9,7 +9,7 @@ internal class PlaneInfo
     {
     }
 
-/// <summary>The attributes every bearing plate of a run gets (set by cq from the slab).</summary>
+/// <summary>The attributes every bearing plate of a run gets (set by CreateBearingPlates from the slab).</summary>
 internal class PlateSettings
     {
     public String startNumPartPrefix = "";
@@ -94,7 +94,7 @@ internal class ReportContext
         }
 
     /// <summary>The spec of the first row with this material and thickness; null when there is none.</summary>
-    public CutPlaneSpec gw(String material, Double thickness)
+    public CutPlaneSpec FindSpec(String material, Double thickness)
         {
         if (table == null) return null;
         foreach (DataRow row in table.Rows)

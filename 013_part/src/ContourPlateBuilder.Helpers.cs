@@ -18,7 +18,7 @@ internal partial class ContourPlateBuilder
     {
     /// <summary>The spec table for ReportContext (material, thickness, a, b, c, d). The plugin that fills it is not
     /// in the repo, so it is empty and the entered spec is used.</summary>
-    private DataTable et()
+    private DataTable CreateSpecTable()
         {
         DataTable table = new DataTable();
         table.Columns.Add("material", typeof(String));
@@ -32,7 +32,7 @@ internal partial class ContourPlateBuilder
 
     /// <summary>The part's outline: the loop of its face-th face square to Z, counted from the slab's side (the slab's
     /// faces from the highest Z, a beam's from the lowest). Null when it has none.</summary>
-    private Polygon cv(Part part, Int32 face, Boolean isBase)
+    private Polygon GetFacePolygon(Part part, Int32 face, Boolean isBase)
         {
         List<Face> faces = new List<Face>();
         FaceEnumerator enumerator = part.GetSolid().GetFaceEnumerator();
@@ -67,7 +67,7 @@ internal partial class ContourPlateBuilder
         }
 
     /// <summary>bottomLines: the slab outline's edges running along X.</summary>
-    private void eo()
+    private void FillBottomLines()
         {
         bottomLines = new List<Line>();
         foreach (LineSegment edge in SlabEdges())
@@ -78,7 +78,7 @@ internal partial class ContourPlateBuilder
         }
 
     /// <summary>topLines: the slab outline's edges running along Y.</summary>
-    private void ep()
+    private void FillTopLines()
         {
         topLines = new List<Line>();
         foreach (LineSegment edge in SlabEdges())
@@ -99,7 +99,7 @@ internal partial class ContourPlateBuilder
         }
 
     /// <summary>A class in list 1 is dropped from lists 2 and 3, a class in list 2 from list 3.</summary>
-    private void ey(ArrayList classList1, ref ArrayList classList2, ref ArrayList classList3)
+    private void RemoveRepeatedClasses(ArrayList classList1, ref ArrayList classList2, ref ArrayList classList3)
         {
         foreach (String name in classList1)
             {
@@ -113,7 +113,7 @@ internal partial class ContourPlateBuilder
         }
 
     /// <summary>The number of the list holding the class (1 to 3), 0 when none does.</summary>
-    private Int32 ez(String partClass, ArrayList classList1, ArrayList classList2, ArrayList classList3)
+    private Int32 GetClassListNumber(String partClass, ArrayList classList1, ArrayList classList2, ArrayList classList3)
         {
         if (classList1.Contains(partClass)) return 1;
         if (classList2.Contains(partClass)) return 2;
@@ -123,7 +123,7 @@ internal partial class ContourPlateBuilder
 
     /// <summary>The class list's settings: its lock type is the list number; the context holds no per-class length
     /// or values, so they are 0 (the gap to the slab is then used).</summary>
-    private Int32 fa(Int32 listNumber, out Double length, out Double secondValue, out Double thirdValue)
+    private Int32 GetClassSettings(Int32 listNumber, out Double length, out Double secondValue, out Double thirdValue)
         {
         length = 0;
         secondValue = 0;
@@ -132,7 +132,7 @@ internal partial class ContourPlateBuilder
         }
 
     /// <summary>True when an edge of the beam outline runs inside the slab outline; the outline goes to polygons.</summary>
-    private Boolean cz(ref Polygon polygon, ref List<Polygon> polygons)
+    private Boolean CrossesSlab(ref Polygon polygon, ref List<Polygon> polygons)
         {
         for (Int32 i = 0; i < polygon.Points.Count; i++)
             {
@@ -147,7 +147,7 @@ internal partial class ContourPlateBuilder
         }
 
     /// <summary>The index of a candidate with the same outline (a beam lying twice), -1 when there is none.</summary>
-    private Int32 ei(ref CutCandidate2 candidate)
+    private Int32 FindSameCandidate(ref CutCandidate2 candidate)
         {
         for (Int32 i = 0; i < cutCandidates.Count; i++)
             {
@@ -347,7 +347,7 @@ internal partial class ContourPlateBuilder
     /// slab's material, class, finish, cast-unit type and assembly numbering, the name BEARING BLOCK, part prefix PL
     /// and the slab's user property 31725 as text.
     /// </summary>
-    private void cq(CutPlaneSpec cutSpec, CutPlaneSpec inputSpec, Int32 planeFace)
+    private void CreateBearingPlates(CutPlaneSpec cutSpec, CutPlaneSpec inputSpec, Int32 planeFace)
         {
         String text = "";
         basePart.GetUserProperty(ResourceStringLoader.GetString(31725), ref text);
