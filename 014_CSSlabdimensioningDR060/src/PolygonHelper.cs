@@ -550,7 +550,7 @@ internal static class PolygonHelper
 
 	public static double GetAngleBetweenVectors(Vector first, Vector second)
 	{
-		double angle = ak.ahn(first.GetAngleBetween(second));
+		double angle = AngleConversion.RadiansToDegrees(first.GetAngleBetween(second));
 		// The unsigned angle becomes 0 to 360 by the sign of the normal's X, so the turn is
 		// measured as seen along the X axis.
 		if (Compare.GT(first.GetNormal().Cross(second.GetNormal()).GetNormal().X, 0))
