@@ -120,7 +120,7 @@ namespace CS_Brick_wall_splitting_Net_m033
             {
             }
 
-            settings.qx( inputDefinitions );
+            settings.ReadInput( inputDefinitions );
 
             return inputDefinitions;
         }
@@ -165,7 +165,7 @@ namespace CS_Brick_wall_splitting_Net_m033
             {
                 this.inputDefinitions = input;
 
-                this.settings.qx( inputDefinitions );
+                this.settings.ReadInput( inputDefinitions );
             }
 
             // The split runs only when the flag is set and a picked object is available.
@@ -378,7 +378,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
             CopyThroughParts( ref this.throughPartCopies, throughParts, embeds, originVector );
 
-            settings.ra();
+            settings.ResetUserProperties();
 
             // Setting 1 builds contour plate pieces and 2 builds beam pieces. Any other value
             // creates no pieces for the polygons.
@@ -613,7 +613,7 @@ namespace CS_Brick_wall_splitting_Net_m033
                     copy.Insert();
 
                     //  create UDA
-                    settings.rb( beam );
+                    settings.TakeUserPropertiesFrom( beam );
 
                     foreach ( UDAdata uda in settings.qn )
                     {

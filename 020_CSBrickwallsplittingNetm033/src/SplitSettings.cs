@@ -80,7 +80,7 @@ namespace CS_Brick_wall_splitting_Net_m033
         }
 
         /// <summary>Reads the picked wall from the input: the first input's object.</summary>
-        public void qx(List<PluginBase.InputDefinition> inputs)
+        public void ReadInput(List<PluginBase.InputDefinition> inputs)
         {
             ami = null;
             if (inputs != null && inputs.Count > 0)
@@ -93,14 +93,14 @@ namespace CS_Brick_wall_splitting_Net_m033
         }
 
         /// <summary>Sets each user property back to its given value (for the wall pieces).</summary>
-        public void ra()
+        public void ResetUserProperties()
         {
             foreach (var uda in qn)
                 uda.Value = uda.GivenValue;
         }
 
         /// <summary>For a through beam's copy: a user property given without a value takes the source beam's value.</summary>
-        public void rb(Beam beam)
+        public void TakeUserPropertiesFrom(Beam beam)
         {
             foreach (var uda in qn)
                 uda.Value = uda.GivenValue.Length > 0 ? uda.GivenValue : uda.ReadAttribute(beam);
