@@ -21,7 +21,7 @@ class ContourCluster
     }
 
     /// <summary>The chamfers of a merged outline: each point keeps the chamfer it had in the first or the second outline; a new point gets none.</summary>
-    public static List<Chamfer> dr(List<IntPoint> points, ContourCluster first, ContourCluster second)
+    public static List<Chamfer> MergeChamfers(List<IntPoint> points, ContourCluster first, ContourCluster second)
     {
         List<Chamfer> chamfers = new List<Chamfer>();
         foreach (IntPoint p in points)

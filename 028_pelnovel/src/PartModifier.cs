@@ -595,7 +595,7 @@ static class PartModifier
                 // Outlines with 99 or more points are only accepted when modifyCoordinates is set.
                 if (modifyCoordinates || coordenates.Count < 99)
                 {
-                    List<Chamfer> chamfer = ContourCluster.dr(coordenates, part1, part2);
+                    List<Chamfer> chamfer = ContourCluster.MergeChamfers(coordenates, part1, part2);
                     part1.bui.Clear();
                     part1.bui.AddRange(coordenates);
                     part1.bug.Clear();
@@ -636,7 +636,7 @@ static class PartModifier
                 {
                     return applyProcess;
                 }
-                List<Chamfer> chamfer = ContourCluster.dr(result, part1, part2);
+                List<Chamfer> chamfer = ContourCluster.MergeChamfers(result, part1, part2);
                 part1.bui.Clear();
                 part1.bui.AddRange(result);
                 part1.bug.Clear();
@@ -657,7 +657,7 @@ static class PartModifier
                     MergeClosePoints(sol[0], planeDeviation);
                     if (modifyCoordinates || sol[0].Count < 99)
                     {
-                        List<Chamfer> chamfer = ContourCluster.dr(sol[0], part1, part2);
+                        List<Chamfer> chamfer = ContourCluster.MergeChamfers(sol[0], part1, part2);
                         part1.bui.Clear();
                         part1.bui.AddRange(sol[0]);
                         part1.bug.Clear();

@@ -53,7 +53,7 @@ namespace CS_Unfold_surface_Net_m021
             {
                 this.wh.Enabled = enabled;
                 this.wg.Enabled = enabled;
-                this.aal(this.vl.Controls, this.wh.SelectedIndex == 1, new Control[]
+                this.SetControlsEnabled(this.vl.Controls, this.wh.SelectedIndex == 1, new Control[]
                 {
                     this.wh,
                     this.wg
@@ -61,13 +61,13 @@ namespace CS_Unfold_surface_Net_m021
             }
             else
             {
-                this.aal(this.vl.Controls, enabled, new Control[0]);
+                this.SetControlsEnabled(this.vl.Controls, enabled, new Control[0]);
             }
         }
 
         private void OnGroupOptionChanged(object sender, EventArgs e)
         {
-            this.aal(this.vl.Controls, this.wh.SelectedIndex == 1, new Control[]
+            this.SetControlsEnabled(this.vl.Controls, this.wh.SelectedIndex == 1, new Control[]
             {
                 this.wh,
                 this.wg
@@ -77,14 +77,14 @@ namespace CS_Unfold_surface_Net_m021
         private void OnFirstValueChanged(object sender, EventArgs e)
         {
             string value = base.GetAttributeValue<string>(this.vw);
-            value = new z(this).abh(value);
+            value = new ProfilePicker(this).SelectProfile(value);
             base.SetAttributeValue(this.vw, value);
         }
 
         private void OnSecondValueChanged(object sender, EventArgs e)
         {
             string value = base.GetAttributeValue<string>(this.wd);
-            value = new ab(this).abr(value);
+            value = new MaterialPicker(this).SelectMaterial(value);
             base.SetAttributeValue(this.wd, value);
         }
 
@@ -98,7 +98,7 @@ namespace CS_Unfold_surface_Net_m021
         private void OnThirdValueChanged(object sender, EventArgs e)
         {
             string value = base.GetAttributeValue<string>(this.xq);
-            value = new z(this).abh(value);
+            value = new ProfilePicker(this).SelectProfile(value);
             base.SetAttributeValue(this.xq, value);
         }
         protected override void Dispose(bool disposing)

@@ -4,7 +4,7 @@ using Tekla.Structures.Dialog;
 namespace CS_Unfold_surface_Net_m021
 {
     // Written for this build: the half of the unfold-surface dialog that is missing (its control fields, constructor,
-    // InitializeComponent wiring the handlers of CSUnfoldsurfaceNetm021Form.Designer.cs, and aal). No plugin names this
+    // InitializeComponent wiring the handlers of CSUnfoldsurfaceNetm021Form.Designer.cs, and SetControlsEnabled). No plugin names this
     // dialog, so no control is bound to an attribute; the lists' entries are their indexes (their texts are not here).
     public partial class CSUnfoldsurfaceNetm021Form : PluginFormBase
     {
@@ -35,7 +35,7 @@ namespace CS_Unfold_surface_Net_m021
         }
 
         /// <summary>Enables or disables every control of the collection but the given ones.</summary>
-        private void aal(Control.ControlCollection controls, bool enabled, Control[] except)
+        private void SetControlsEnabled(Control.ControlCollection controls, bool enabled, Control[] except)
         {
             foreach (Control control in controls)
             {

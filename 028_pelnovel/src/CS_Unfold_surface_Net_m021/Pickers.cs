@@ -5,21 +5,21 @@ using Tekla.Structures.Dialog.UIControls;
 
 namespace CS_Unfold_surface_Net_m021
 {
-    // Written for this build: the dialog's profile picker (z) and material picker (ab), the catalog selection forms
+    // Written for this build: the dialog's profile and material pickers, the catalog selection forms
     // over the host's catalogs.
 
     /// <summary>Profile picker: the profile catalog window over the library and parametric profiles.</summary>
-    internal class z
+    internal class ProfilePicker
     {
         private readonly Form owner;
 
-        public z(Form owner)
+        public ProfilePicker(Form owner)
         {
             this.owner = owner;
         }
 
         /// <summary>The profile chosen, or the given one unless the window is closed with OK.</summary>
-        public string abh(string profile)
+        public string SelectProfile(string profile)
         {
             List<LibraryProfileItem> library = new List<LibraryProfileItem>();
             List<ParametricProfileItem> parametric = new List<ParametricProfileItem>();
@@ -46,17 +46,17 @@ namespace CS_Unfold_surface_Net_m021
     }
 
     /// <summary>Material picker: the material catalog window.</summary>
-    internal class ab
+    internal class MaterialPicker
     {
         private readonly Form owner;
 
-        public ab(Form owner)
+        public MaterialPicker(Form owner)
         {
             this.owner = owner;
         }
 
         /// <summary>The material chosen, or the given one unless the window is closed with OK.</summary>
-        public string abr(string material)
+        public string SelectMaterial(string material)
         {
             List<MaterialItem> materials = new List<MaterialItem>();
             MaterialItemEnumerator items = new CatalogHandler().GetMaterialItems();
