@@ -547,12 +547,12 @@ internal partial class KozijnTransfer
 
             Vector main = new GeometricPlane(new Point(), new Vector(100, 0, 0), new Vector(0, 100, 0)).GetNormal();
 
-            if (compareValues(0, 45, NumberFormat2.amr(main.GetAngleBetween(tar.AxisY)), true, true) || compareValues(135, 180, NumberFormat2.amr(main.GetAngleBetween(tar.AxisY)), true, true))
+            if (compareValues(0, 45, NumberFormat2.ToRoundedDegrees(main.GetAngleBetween(tar.AxisY)), true, true) || compareValues(135, 180, NumberFormat2.ToRoundedDegrees(main.GetAngleBetween(tar.AxisY)), true, true))
             {
                 newOrigin = temp2;
                 init = Axes.AxisChoice.Y;
             }
-            else if (compareValues(0, 45, NumberFormat2.amr(main.GetAngleBetween(tar.AxisX)), true, true) || compareValues(135, 180, NumberFormat2.amr(main.GetAngleBetween(tar.AxisX)), true, true))
+            else if (compareValues(0, 45, NumberFormat2.ToRoundedDegrees(main.GetAngleBetween(tar.AxisX)), true, true) || compareValues(135, 180, NumberFormat2.ToRoundedDegrees(main.GetAngleBetween(tar.AxisX)), true, true))
             {
                 newOrigin = temp1;
                 init = Axes.AxisChoice.X;
@@ -849,7 +849,7 @@ internal partial class KozijnTransfer
 
 
                             writer.WriteStartElement(StringTable.LookupString(29052));
-                            writer.WriteAttributeString(StringTable.LookupString(28938), NumberFormat2.ams(angle.Elevation));
+                            writer.WriteAttributeString(StringTable.LookupString(28938), NumberFormat2.ToXmlText(angle.Elevation));
                             writer.WriteAttributeString(StringTable.LookupString(28950), StringTable.LookupString(28962));
                             writer.WriteAttributeString(StringTable.LookupString(29052), angle.PanelKind.ToString());
 
@@ -866,8 +866,8 @@ internal partial class KozijnTransfer
                                 {
                                     writer.WriteStartElement(string.Format(StringTable.LookupString(28987), (i + 1)));
                                     writer.WriteAttributeString(StringTable.LookupString(29380), StringTable.LookupString(29096));
-                                    writer.WriteAttributeString(StringTable.LookupString(29386), NumberFormat2.ams(poly.Points[i].Y));
-                                    writer.WriteAttributeString(StringTable.LookupString(29384), NumberFormat2.ams(poly.Points[i].X));
+                                    writer.WriteAttributeString(StringTable.LookupString(29386), NumberFormat2.ToXmlText(poly.Points[i].Y));
+                                    writer.WriteAttributeString(StringTable.LookupString(29384), NumberFormat2.ToXmlText(poly.Points[i].X));
                                     writer.WriteEndElement();
                                 }
                                 writer.WriteStartElement(StringTable.LookupString(29390));
@@ -896,12 +896,12 @@ internal partial class KozijnTransfer
                         writer.WriteAttributeString(StringTable.LookupString(29102), StringTable.LookupString(29108));
                         writer.WriteAttributeString(StringTable.LookupString(29324), StringTable.LookupString(29096));
                         writer.WriteAttributeString(StringTable.LookupString(29340), StringTable.LookupString(29096));
-                        writer.WriteAttributeString(StringTable.LookupString(29362), NumberFormat2.ams(((Point)ss.ZAxis).Z));
-                        writer.WriteAttributeString(StringTable.LookupString(29249), NumberFormat2.ams(((Point)ss.ZAxis).Y));
-                        writer.WriteAttributeString(StringTable.LookupString(29264), NumberFormat2.ams(((Point)ss.ZAxis).X));
-                        writer.WriteAttributeString(StringTable.LookupString(29287), NumberFormat2.ams(ss.Origin.Z));
-                        writer.WriteAttributeString(StringTable.LookupString(29293), NumberFormat2.ams(ss.Origin.Y));
-                        writer.WriteAttributeString(StringTable.LookupString(29307), NumberFormat2.ams(ss.Origin.X));
+                        writer.WriteAttributeString(StringTable.LookupString(29362), NumberFormat2.ToXmlText(((Point)ss.ZAxis).Z));
+                        writer.WriteAttributeString(StringTable.LookupString(29249), NumberFormat2.ToXmlText(((Point)ss.ZAxis).Y));
+                        writer.WriteAttributeString(StringTable.LookupString(29264), NumberFormat2.ToXmlText(((Point)ss.ZAxis).X));
+                        writer.WriteAttributeString(StringTable.LookupString(29287), NumberFormat2.ToXmlText(ss.Origin.Z));
+                        writer.WriteAttributeString(StringTable.LookupString(29293), NumberFormat2.ToXmlText(ss.Origin.Y));
+                        writer.WriteAttributeString(StringTable.LookupString(29307), NumberFormat2.ToXmlText(ss.Origin.X));
 
                         writer.WriteEndElement();
                     }
@@ -959,8 +959,8 @@ internal partial class KozijnTransfer
         string nodeName4 = StringTable.LookupString(28938);
         writer3.WriteAttributeString(nodeName4, StringTable.LookupString(29096));
 
-        writer.WriteAttributeString(StringTable.LookupString(29199), NumberFormat2.ams(ecr.PanelWidth));
-        writer.WriteAttributeString(StringTable.LookupString(29204), NumberFormat2.ams(ecr.PanelHeight));
+        writer.WriteAttributeString(StringTable.LookupString(29199), NumberFormat2.ToXmlText(ecr.PanelWidth));
+        writer.WriteAttributeString(StringTable.LookupString(29204), NumberFormat2.ToXmlText(ecr.PanelHeight));
         writer.WriteAttributeString(StringTable.LookupString(29217), ecr.IsPrimary.ToString().ToLower());
 
 
@@ -982,8 +982,8 @@ internal partial class KozijnTransfer
             writer.WriteAttributeString(StringTable.LookupString(29644), StringTable.LookupString(28962));
             writer.WriteAttributeString(StringTable.LookupString(29657), StringTable.LookupString(29096));
             writer.WriteAttributeString(StringTable.LookupString(29674), StringTable.LookupString(29096));
-            writer.WriteAttributeString(StringTable.LookupString(29683), NumberFormat2.ams(point.Segment.Point1.Y));
-            writer.WriteAttributeString(StringTable.LookupString(29684), NumberFormat2.ams(point.Segment.Point1.X));
+            writer.WriteAttributeString(StringTable.LookupString(29683), NumberFormat2.ToXmlText(point.Segment.Point1.Y));
+            writer.WriteAttributeString(StringTable.LookupString(29684), NumberFormat2.ToXmlText(point.Segment.Point1.X));
 
             writer.WriteEndElement();
 
@@ -994,8 +994,8 @@ internal partial class KozijnTransfer
             writer.WriteAttributeString(StringTable.LookupString(29598), StringTable.LookupString(29096));
 
 
-            writer.WriteAttributeString(StringTable.LookupString(29601), NumberFormat2.ams(point.Segment.Point2.Y));
-            writer.WriteAttributeString(StringTable.LookupString(29604), NumberFormat2.ams(point.Segment.Point2.X));
+            writer.WriteAttributeString(StringTable.LookupString(29601), NumberFormat2.ToXmlText(point.Segment.Point2.Y));
+            writer.WriteAttributeString(StringTable.LookupString(29604), NumberFormat2.ToXmlText(point.Segment.Point2.X));
 
 
             writer.WriteEndElement();

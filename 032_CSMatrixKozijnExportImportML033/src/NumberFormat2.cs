@@ -11,7 +11,7 @@ internal static class NumberFormat2
     /// <summary>
     /// An angle in radians as degrees, rounded to 2 decimals (so 45.000000001 counts as 45).
     /// </summary>
-    public static double amr(double radians)
+    public static double ToRoundedDegrees(double radians)
     {
         return Math.Round(radians * 180.0 / Math.PI, 2);
     }
@@ -19,7 +19,7 @@ internal static class NumberFormat2
     /// <summary>
     /// A number as XML text: invariant culture, round trip.
     /// </summary>
-    public static string ams(double value)
+    public static string ToXmlText(double value)
     {
         return value.ToString("R", CultureInfo.InvariantCulture);
     }
@@ -28,7 +28,7 @@ internal static class NumberFormat2
     /// Orders points by X, then Y, then Z; coordinates equal within the compare tolerance count
     /// as equal.
     /// </summary>
-    public static int amq(Point point1, Point point2)
+    public static int ComparePoints(Point point1, Point point2)
     {
         if (!pelnovel.Compare.EQ(point1.X, point2.X))
             return point1.X.CompareTo(point2.X);

@@ -50,7 +50,7 @@ internal class PartXYComparer : System.Collections.Generic.IComparer<PartBounds>
 
 internal class PointComparer : System.Collections.Generic.IComparer<Tekla.Structures.Geometry3d.Point> {
   public int Compare(Tekla.Structures.Geometry3d.Point point1, Tekla.Structures.Geometry3d.Point point2) {
-    return NumberFormat2.amq(point1, point2);
+    return NumberFormat2.ComparePoints(point1, point2);
   }
 }
 
@@ -58,6 +58,6 @@ internal class PartPointComparer : System.Collections.Generic.IComparer<PartBoun
   public int Compare(PartBounds part1, PartBounds part2) {
     Tekla.Structures.Geometry3d.Point center1 = part1.CenterPoint;
     Tekla.Structures.Geometry3d.Point center2 = part2.CenterPoint;
-    return NumberFormat2.amq(center1, center2);
+    return NumberFormat2.ComparePoints(center1, center2);
   }
 }
