@@ -2,7 +2,7 @@
 static class AngleUtil
 {
     /// <summary>Radians to degrees.</summary>
-    public static double mr(double radians)
+    public static double RadiansToDegrees(double radians)
     {
         return radians * 180.0 / System.Math.PI;
     }

@@ -925,7 +925,7 @@ static class SectionBuilder
     /// </summary>
     private static double GetAngle(Geometry3d.Vector first, Geometry3d.Vector second)
     {
-        double angle = AngleUtil.mr(first.GetAngleBetween(second));
+        double angle = AngleUtil.RadiansToDegrees(first.GetAngleBetween(second));
 
         Geometry3d.Vector normal = first.GetNormal().Cross(second.GetNormal()).GetNormal();
 
