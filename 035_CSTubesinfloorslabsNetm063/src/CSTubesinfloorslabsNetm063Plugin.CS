@@ -64,8 +64,8 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
 
         /// <summary>The work Run does on permission: the test beam, then the routing of the picked pipe's run.</summary>
         private void RunPermitted(List<InputDefinition> input) {
-            // oe() stood first in Run; it only sets up the localization this work prompts with.
-            this.oe();
+            // SetUpLocalization() stood first in Run; it only sets up the localization this work prompts with.
+            this.SetUpLocalization();
             try {
                 {
                     Beam testBeam = new Beam();
@@ -97,14 +97,14 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                         ArrayList assemblyObjects = new ArrayList();
                         this.GetAllBeamsAndSubAssemblies(mainAssembly, ref assemblyObjects);
                         ArrayList pipeObjects = new ArrayList();
-                        this.oc(pipeClasses, pipeNames, assemblyObjects, ref pipeObjects);
+                        this.SelectPipes(pipeClasses, pipeNames, assemblyObjects, ref pipeObjects);
                         if (pipeObjects.Count == 0) {
                             Tekla.Structures.Model.Operations.Operation.DisplayPrompt(localization.GetText(ResourceStrings.GetString(25648)));
                         } else {
                             ArrayList allSlabs = new ArrayList();
                             ArrayList slabs = new ArrayList();
                             this.CollectCandidateParts(ref allSlabs);
-                            this.oa(slabClasses, slabNames, slabMaterial, allSlabs, ref slabs);
+                            this.SelectSlabs(slabClasses, slabNames, slabMaterial, allSlabs, ref slabs);
                             this.RemoveMatchingParts(pipeObjects, ref slabs);
                             if (slabs.Count == 0) {
                                 Tekla.Structures.Model.Operations.Operation.DisplayPrompt(localization.GetText(ResourceStrings.GetString(25607)));
@@ -120,11 +120,11 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                 originPoint = new Point(coordinateSystem.Origin);
                                 this.planeBuilder.AddPoints(new Point[] { originPoint });
                                 this.planeBuilder.End();
-                                this.nx(ref firstPoint, selectedBeam, originPoint, pipeObjects, ref pipesList);
+                                this.OrderPipeRun(ref firstPoint, selectedBeam, originPoint, pipeObjects, ref pipesList);
                                 double baseLevel = 0;
-                                this.nv(firstPoint, pipeObjects, ref pipesList, ref baseLevel);
+                                this.SetPipeSizesAndBaseLevel(firstPoint, pipeObjects, ref pipesList, ref baseLevel);
                                 this.GetPipeEndpoint(ref lastPoint, pipesList);
-                                this.nu(ref pipesList);
+                                this.MarkReversedPipes(ref pipesList);
                                 pelnovel.Input.Def(ref this.dataPlugin.bottomLevelLimit, pelnovel.Constants.DEF);
                                 pelnovel.Input.Def(ref this.dataPlugin.topLevelLimit, pelnovel.Constants.DEF);
                                 string message = string.Empty;
@@ -140,8 +140,8 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                 if (limitMissing) {
                                     Tekla.Structures.Model.Operations.Operation.DisplayPrompt(localization.GetText(message));
                                 } else {
-                                    this.nt(ref pipesList, slabs);
-                                    bool hasError = this.lc(pipesList);
+                                    this.FindCrossedSlabs(ref pipesList, slabs);
+                                    bool hasError = this.HasPipeWithoutSlab(pipesList);
                                     if (hasError) {
                                         Tekla.Structures.Model.Operations.Operation.DisplayPrompt(localization.GetText(ResourceStrings.GetString(25755)));
                                     } else {
@@ -150,7 +150,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                         this.CollectSlabLevels(ref pipesList);
                                         double level = 0;
                                         this.CreatePipeCuts(ref pipesList, ref level);
-                                        this.mt(ref pipesList);
+                                        this.DeleteCutPipes(ref pipesList);
                                         double currentLevel = level;
                                         this.ClearCutOutBoxes(ref pipesList);
                                         List<Point> startPoints = new List<Point>();
@@ -162,7 +162,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                         ArrayList cutObjects = new ArrayList();
                                         this.ApplyLevelOffsets(ref pipesList, ref currentLevel, baseLevel, firstPoint, lastPoint, ref cutObjects, level);
                                         this.ApplyDefaultDimensions(pipesList);
-                                        this.mx(ref pipesList, currentLevel, startPoints, endPoints, insidePoints, outsidePoints);
+                                        this.CutPockets(ref pipesList, currentLevel, startPoints, endPoints, insidePoints, outsidePoints);
                                         if (pipesList.Count == 1 && pipesList[0].cuttedPipes.Count == 1 && this.dataPlugin.endCBup != 0 && this.dataPlugin.endCBdown != 0) {
                                             this.ReplaceWithPolyBeam(ref pipesList);
                                         } else {
@@ -170,8 +170,8 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                                             this.ApplyEndCuts(ref pipesList, lastPoint, level, ref cutObjects);
                                         }
                                         ArrayList results = new ArrayList();
-                                        this.lh(ref cutObjects, ref results);
-                                        this.ld(results);
+                                        this.CollectNewPipeParts(ref cutObjects, ref results);
+                                        this.AddToOneAssembly(results);
                                     }
                                 }
                             }
@@ -469,11 +469,11 @@ namespace CS_Tubes_in_floor_slabs_Net_m063 {
                     slabMaxZ = maxZ[0];
                 }
                 double slabMinZ = 0;
-                this.lb(maxZ, ref slabMaxZ);
+                this.GetHighestSlabTop(maxZ, ref slabMaxZ);
                 if (minZ.Count != 0) {
                     slabMinZ = slabMaxZ;
                 }
-                this.la(minZ, ref slabMinZ, slabMaxZ, maxZ);
+                this.GetLowestSlabBottom(minZ, ref slabMinZ, slabMaxZ, maxZ);
                 this.FilterSlabs(ref pipes, maxZ, minZ, slabMaxZ, slabMinZ, ref error);
             }
             if (error) {

@@ -144,7 +144,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
                 Pipes plazma = outputList[i];
                 plazma.cutOutBox.Clear();
             }
-            droptd(ref outputList);
+            RefillCutOutBoxes(ref outputList);
         }
         /// <summary>
         /// For every pipe, each slab intersection gets four border points in the slab, placed at

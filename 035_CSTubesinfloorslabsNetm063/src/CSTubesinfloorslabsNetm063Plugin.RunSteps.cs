@@ -12,7 +12,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
     public partial class CSTubesinfloorslabsNetm063Plugin : PluginBase
     {
         /// <summary>Sets up the localization the prompts go through.</summary>
-        private void oe()
+        private void SetUpLocalization()
         {
             this.localization = new pelnovel.PrivoRix();
         }
@@ -29,7 +29,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>Keeps the beams whose class is in the class list and whose name is in the name list (an empty list keeps all).</summary>
-        private void oc(List<int> classes, List<string> names, ArrayList objects, ref ArrayList pipes)
+        private void SelectPipes(List<int> classes, List<string> names, ArrayList objects, ref ArrayList pipes)
         {
             foreach (object o in objects)
             {
@@ -39,7 +39,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>Keeps the parts whose class, name and material match the slab lists (an empty list or material keeps all).</summary>
-        private void oa(List<int> classes, List<string> names, string material, ArrayList parts, ref ArrayList slabs)
+        private void SelectSlabs(List<int> classes, List<string> names, string material, ArrayList parts, ref ArrayList slabs)
         {
             foreach (object o in parts)
             {
@@ -60,7 +60,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         /// Orders the pipes into the run that holds the picked beam: from the picked beam's start the run is followed back
         /// to its free end (firstPoint), then forward, each pipe joined to the last one's far end (within 1).
         /// </summary>
-        private void nx(ref Point firstPoint, Beam selectedBeam, Point originPoint, ArrayList pipeObjects, ref List<Pipes> pipesList)
+        private void OrderPipeRun(ref Point firstPoint, Beam selectedBeam, Point originPoint, ArrayList pipeObjects, ref List<Pipes> pipesList)
         {
             var beams = new List<Beam>();
             foreach (object o in pipeObjects)
@@ -96,7 +96,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>Gives each pipe its section size (its profile's height) and the run its base level, the Z of its first point.</summary>
-        private void nv(Point firstPoint, ArrayList pipeObjects, ref List<Pipes> pipesList, ref double baseLevel)
+        private void SetPipeSizesAndBaseLevel(Point firstPoint, ArrayList pipeObjects, ref List<Pipes> pipesList, ref double baseLevel)
         {
             foreach (Pipes pipes in pipesList)
             {
@@ -108,7 +108,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>Marks the pipes that run against the flow: their end point meets the pipe before them (the first: its start meets the next).</summary>
-        private void nu(ref List<Pipes> pipesList)
+        private void MarkReversedPipes(ref List<Pipes> pipesList)
         {
             for (int i = 0; i < pipesList.Count; i++)
             {
@@ -129,7 +129,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         /// Gives each pipe the slabs its plan crosses: the pipe's line laid at a slab's mid-height crosses that slab.
         /// (AssignSlabsToPipes, run after it, lays the line at the first slab's level and so needs this first slab.)
         /// </summary>
-        private void nt(ref List<Pipes> pipesList, ArrayList slabs)
+        private void FindCrossedSlabs(ref List<Pipes> pipesList, ArrayList slabs)
         {
             TransformationPlane workplane = this.model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
             this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane());
@@ -150,7 +150,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>True when a pipe crosses no slab.</summary>
-        private bool lc(List<Pipes> pipesList)
+        private bool HasPipeWithoutSlab(List<Pipes> pipesList)
         {
             foreach (Pipes pipes in pipesList)
                 if (pipes.slabs.Count == 0) return true;
@@ -158,21 +158,21 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>The slab level is the highest top.</summary>
-        private void lb(List<double> maxZ, ref double slabMaxZ)
+        private void GetHighestSlabTop(List<double> maxZ, ref double slabMaxZ)
         {
             foreach (double z in maxZ)
                 if (z > slabMaxZ) slabMaxZ = z;
         }
 
         /// <summary>The slab bottom is the lowest bottom of the slabs whose top is at the slab level.</summary>
-        private void la(List<double> minZ, ref double slabMinZ, double slabMaxZ, List<double> maxZ)
+        private void GetLowestSlabBottom(List<double> minZ, ref double slabMinZ, double slabMaxZ, List<double> maxZ)
         {
             for (int i = 0; i < minZ.Count; i++)
                 if (pelnovel.Compare.EQ(maxZ[i], slabMaxZ) && minZ[i] < slabMinZ) slabMinZ = minZ[i];
         }
 
         /// <summary>Deletes each pipe that was cut into pieces: the pieces take its place.</summary>
-        private void mt(ref List<Pipes> pipesList)
+        private void DeleteCutPipes(ref List<Pipes> pipesList)
         {
             foreach (Pipes pipes in pipesList)
                 if (pipes.cuttedPipes.Count != 0) pipes.pipe.Delete();
@@ -182,7 +182,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         /// Fills the cut-out boxes again from the pieces: for each piece and each slab of its pipe, the points where the
         /// piece meets the slab's faces (its ends included when they lie on a face), in flow order.
         /// </summary>
-        private void droptd(ref List<Pipes> outputList)
+        private void RefillCutOutBoxes(ref List<Pipes> outputList)
         {
             foreach (Pipes pipes in outputList)
             {
@@ -234,7 +234,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         /// d_ext out of the slab and d_min into it, h1 high and wl + wr wide, with the start, end, inside (way out of a
         /// slab) and outside (way into a slab) sizes. currentLevel is the pieces' level the points already lie at.
         /// </summary>
-        private void mx(ref List<Pipes> pipesList, double currentLevel, List<Point> startPoints, List<Point> endPoints, List<Point> insidePoints, List<Point> outsidePoints)
+        private void CutPockets(ref List<Pipes> pipesList, double currentLevel, List<Point> startPoints, List<Point> endPoints, List<Point> insidePoints, List<Point> outsidePoints)
         {
             var d = this.dataPlugin;
             foreach (Point p in startPoints) this.CutPocket(pipesList, p, 1, d.d_min, d.h1, d.d_ext, d.wl, d.wr);
@@ -264,7 +264,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>The new pipe parts of the runs, each once.</summary>
-        private void lh(ref ArrayList cutObjects, ref ArrayList results)
+        private void CollectNewPipeParts(ref ArrayList cutObjects, ref ArrayList results)
         {
             foreach (object run in cutObjects)
             {
@@ -276,7 +276,7 @@ namespace CS_Tubes_in_floor_slabs_Net_m063
         }
 
         /// <summary>Puts the new pipe parts into one assembly, the first one's, as the pipe was.</summary>
-        private void ld(ArrayList results)
+        private void AddToOneAssembly(ArrayList results)
         {
             if (results.Count < 2) return;
             Part first = results[0] as Part;
