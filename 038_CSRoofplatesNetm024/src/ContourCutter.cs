@@ -72,7 +72,7 @@ internal class ContourCutter
             // Angles outside 0..180 degrees are first brought back into that range before the
             // tangent is taken.
             if (Compare.GT(this.Angle, 180) || Compare.LT(this.Angle, 0)) {
-                this.Angle = GeometryHelper.xy(this.Angle);
+                this.Angle = GeometryHelper.NormalizeAngle180(this.Angle);
             }
             double angle1 = this.Angle * Constants.DEG_TO_RAD;
             double tan = System.Math.Tan(angle1);
@@ -146,7 +146,7 @@ internal class ContourCutter
 
         try {
             if (Compare.GT(this.Angle, 180) || Compare.LT(this.Angle, 0)) {
-                this.Angle = GeometryHelper.xy(this.Angle);
+                this.Angle = GeometryHelper.NormalizeAngle180(this.Angle);
             }
             double angle1 = this.Angle * Constants.DEG_TO_RAD;
             double tan = System.Math.Tan(angle1);
