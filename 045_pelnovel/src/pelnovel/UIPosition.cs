@@ -31,22 +31,22 @@ namespace pelnovel
             // The control must already sit on a form, otherwise the event hooks below fail on a
             // null form.
             Form form = ctrl.FindForm() as Form;
-            form.FormClosed += new FormClosedEventHandler(sw);
-            form.Load += new EventHandler(ro);
+            form.FormClosed += new FormClosedEventHandler(form_FormClosed);
+            form.Load += new EventHandler(form_Load);
             // Saving on Deactivate as well as on close keeps the stored position current even when
             // closing is skipped.
-            form.Deactivate += new EventHandler(so);
-            form.LocationChanged += new EventHandler(to);
+            form.Deactivate += new EventHandler(form_Deactivate);
+            form.LocationChanged += new EventHandler(form_LocationChanged);
             fixSize();
         }
         public UIPosition(Control ctrl, bool enambleFixedSize)
         {
             this.UI = ctrl;
             Form form = ctrl.FindForm() as Form;
-            form.FormClosed += new FormClosedEventHandler(sw);
-            form.Load += new EventHandler(ro);
-            form.Deactivate += new EventHandler(so);
-            form.LocationChanged += new EventHandler(to);
+            form.FormClosed += new FormClosedEventHandler(form_FormClosed);
+            form.Load += new EventHandler(form_Load);
+            form.Deactivate += new EventHandler(form_Deactivate);
+            form.LocationChanged += new EventHandler(form_LocationChanged);
 
             if (enambleFixedSize)
             {
@@ -59,17 +59,17 @@ namespace pelnovel
             // form.
             UI.MinimumSize = UI.Size; UI.MaximumSize = UI.Size;
         }
-        private void ro(object sender, EventArgs e)
+        private void form_Load(object sender, EventArgs e)
         {
             resize(UI);
             state = UI.FindForm().WindowState;
             stateTmp = UI.FindForm().WindowState;
         }
-        private void sw(object sender, FormClosedEventArgs e)
+        private void form_FormClosed(object sender, FormClosedEventArgs e)
         {
             save(UI);
         }
-        private void so(object sender, EventArgs e)
+        private void form_Deactivate(object sender, EventArgs e)
         {
             save(UI);
         }
@@ -77,7 +77,7 @@ namespace pelnovel
         /// Keeps the previous location and window state alongside the current ones, so a save while
         /// minimized can fall back to where the form was before.
         /// </summary>
-        private void to(object sender, EventArgs e)
+        private void form_LocationChanged(object sender, EventArgs e)
         {
             winPosTmp = winPos;
             winPos = UI.Location;
