@@ -1090,7 +1090,7 @@ internal class PrestressedCableBuilder
                     List<double> offsets = GetRowYOffsets(row, cumulativeRows);
                     // The helper reports whether a strand was registered at (row, column) and
                     // fills in its properties. Cells with nothing registered are skipped.
-                    if (!placementHelper.cgb(row, column, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment))
+                    if (!placementHelper.TryGetStrand(row, column, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment))
                         continue;
                     foreach (double offset in offsets)
                     {
@@ -1113,7 +1113,7 @@ internal class PrestressedCableBuilder
                 List<double> offsets = GetRowYOffsets(row, cumulativeRows);
                 if (data.columnLocation == 1 || data.columnLocation == 2)
                 {
-                    if (placementHelper.cgb(row, 0, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment))
+                    if (placementHelper.TryGetStrand(row, 0, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment))
                     {
                         foreach (double offset in offsets)
                         {
@@ -1134,12 +1134,12 @@ internal class PrestressedCableBuilder
                     // Each side is looked up separately so that left and right can carry different
                     // properties. Locations 2 and 4 register the left side under negative column
                     // numbers.
-                    bool upperFound = placementHelper.cgb(row, column, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment);
+                    bool upperFound = placementHelper.TryGetStrand(row, column, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment);
                     bool mirrorFound = false;
                     if (data.columnLocation == 1 || data.columnLocation == 3)
-                        mirrorFound = placementHelper.cgb(row, column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref mirrorTubeGroupStart, ref mirrorTubeGroupEnd, ref mirrorGroupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref mirrorComment);
+                        mirrorFound = placementHelper.TryGetStrand(row, column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref mirrorTubeGroupStart, ref mirrorTubeGroupEnd, ref mirrorGroupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref mirrorComment);
                     else if (data.columnLocation == 2 || data.columnLocation == 4)
-                        mirrorFound = placementHelper.cgb(row, -1 * column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref mirrorTubeGroupStart, ref mirrorTubeGroupEnd, ref mirrorGroupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref mirrorComment);
+                        mirrorFound = placementHelper.TryGetStrand(row, -1 * column, ref mirrorSize, ref mirrorGrade, ref mirrorPull, ref mirrorDebondStart, ref mirrorDebondEnd, ref mirrorTubeGroupStart, ref mirrorTubeGroupEnd, ref mirrorGroupIndex, ref mirrorExtensionStart, ref mirrorExtensionEnd, ref mirrorComment);
 
                     foreach (double offset in offsets)
                     {
@@ -1170,7 +1170,7 @@ internal class PrestressedCableBuilder
                 {
                     z -= spacing[column];
                     List<double> offsets = GetRowYOffsets(row, cumulativeRows);
-                    if (!placementHelper.cgb(row, column, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment))
+                    if (!placementHelper.TryGetStrand(row, column, ref size, ref grade, ref pull, ref debondStart, ref debondEnd, ref tubeGroupStart, ref tubeGroupEnd, ref groupIndex, ref extensionStart, ref extensionEnd, ref comment))
                         continue;
                     foreach (double offset in offsets)
                     {
@@ -1607,9 +1607,9 @@ internal class PrestressedCableBuilder
             // Plain columns are registered with zero debond lengths and no tube groups. Debonded
             // columns carry the row's lengths and groups.
             foreach (int column in columns)
-                placementHelper.cfy(strand.cd, column, strand.cf, strand.cg, strand.ch, 0d, 0d, 0, 0, strand.co, strand.cq, strand.cp, strand.cr);
+                placementHelper.RegisterStrand(strand.cd, column, strand.cf, strand.cg, strand.ch, 0d, 0d, 0, 0, strand.co, strand.cq, strand.cp, strand.cr);
             foreach (int column in debondedColumns)
-                placementHelper.cfy(strand.cd, column, strand.cf, strand.cg, strand.ch, strand.ci, strand.cl, strand.cm, strand.cn, strand.co, strand.cq, strand.cp, strand.cr);
+                placementHelper.RegisterStrand(strand.cd, column, strand.cf, strand.cg, strand.ch, strand.ci, strand.cl, strand.cm, strand.cn, strand.co, strand.cq, strand.cp, strand.cr);
         }
     }
 

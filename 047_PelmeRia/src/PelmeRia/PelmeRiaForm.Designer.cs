@@ -4,9 +4,9 @@ using System.Windows.Forms;
 
 namespace PelmeRia
 {
-    // Written for this build: only what bzr and JoinIntoField imply. Each matrix row has a target
+    // Written for this build: only what JoinRowsIntoFields and JoinIntoField imply. Each matrix row has a target
     // box bound to its attribute (the row JoinIntoField calls first is Pras01, the next Pras02 ...)
-    // and the 21 cell boxes joined into it, in bzr's order; OK and Apply join the rows (bzr)
+    // and the 21 cell boxes joined into it, in JoinRowsIntoFields's order; OK and Apply join the rows (JoinRowsIntoFields)
     // before they store the values.
     public partial class PelmeRiaForm
     {
@@ -44,14 +44,14 @@ namespace PelmeRia
 
         private void okButton_Click(object sender, System.EventArgs e)
         {
-            bzr();
+            JoinRowsIntoFields();
             this.Apply();
             this.Close();
         }
 
         private void applyButton_Click(object sender, System.EventArgs e)
         {
-            bzr();
+            JoinRowsIntoFields();
             this.Apply();
         }
 

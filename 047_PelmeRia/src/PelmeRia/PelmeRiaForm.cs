@@ -14,7 +14,7 @@ namespace PelmeRia
       /// All twenty combined values are rebuilt from the current source text, so this must run
       /// after the inputs are final and before the attributes are used.
       /// </summary>
-      private void bzr()
+      private void JoinRowsIntoFields()
       {
           JoinIntoField(bhl, aaq, abm, abl, abk, abj, abi, abh, abg, abf, abe, abd, abc, abb, aba, aaz, aay, aax, aaw, aav, aau, aat);
           JoinIntoField(bhq, adz, ady, adx, adw, adv, bht, adu, adt, ads, adr, adq, adp, ado, adn, adm, adl, bhs, adk, adj, adi, adh);
