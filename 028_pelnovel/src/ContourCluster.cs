@@ -4,19 +4,19 @@ using Tekla.Structures.Model;
 
 /// <summary>
 /// A plate outline for merging (PartModifier.UnitePolygonParts): its points as Clipper integers (PartModifier.ToIntPoint,
-/// plane coordinates) in bui and the chamfer of each point in bug.
+/// plane coordinates) in Points and the chamfer of each point in Chamfers.
 /// </summary>
 class ContourCluster
 {
-    public List<IntPoint> bui = new List<IntPoint>();
-    public List<Chamfer> bug = new List<Chamfer>();
+    public List<IntPoint> Points = new List<IntPoint>();
+    public List<Chamfer> Chamfers = new List<Chamfer>();
 
     public ContourCluster(ContourPlate plate)
     {
         foreach (ContourPoint p in plate.Contour.ContourPoints)
         {
-            bui.Add(p.ToIntPoint());
-            bug.Add(p.Chamfer);
+            Points.Add(p.ToIntPoint());
+            Chamfers.Add(p.Chamfer);
         }
     }
 
@@ -34,9 +34,9 @@ class ContourCluster
 
     private static Chamfer Find(ContourCluster cluster, IntPoint p)
     {
-        for (int i = 0; i < cluster.bui.Count && i < cluster.bug.Count; i++)
-            if (cluster.bui[i].X == p.X && cluster.bui[i].Y == p.Y)
-                return cluster.bug[i];
+        for (int i = 0; i < cluster.Points.Count && i < cluster.Chamfers.Count; i++)
+            if (cluster.Points[i].X == p.X && cluster.Points[i].Y == p.Y)
+                return cluster.Chamfers[i];
         return null;
     }
 }

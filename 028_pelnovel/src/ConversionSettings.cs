@@ -42,32 +42,33 @@ class ConversionSettings
     public string ProfilestringCenterpart = string.Empty;
 
     // Weld values (PartModifier.CreateWeld): size, type, angle, contour, finish, length, pitch above and below;
-    // bvt 0: all around; bwd 1: shop weld; bwb root face, bvu effective throat, bwc root opening; bwg 1: staggered.
-    public double bwe;
-    public double bwf;
-    public BaseWeld.WeldTypeEnum bwh = BaseWeld.WeldTypeEnum.WELD_TYPE_FILLET;
-    public BaseWeld.WeldTypeEnum bwi = BaseWeld.WeldTypeEnum.WELD_TYPE_NONE;
-    public double bvp;
-    public double bvq;
-    public int bvr;
-    public int bvs;
-    public int bvv;
-    public int bvw;
-    public double bvx;
-    public double bvy;
-    public double bvz;
-    public double bwa;
-    public int bvt;
-    public int bwd;
-    public double bwb;
-    public double bvu;
-    public double bwc;
-    public int bwg;
+    // WeldAroundOption 0: all around; WeldShopOption 1: shop weld; root face, effective throat and root opening on
+    // both sides; WeldStaggeredOption 1: staggered.
+    public double WeldSizeAbove;
+    public double WeldSizeBelow;
+    public BaseWeld.WeldTypeEnum WeldTypeAbove = BaseWeld.WeldTypeEnum.WELD_TYPE_FILLET;
+    public BaseWeld.WeldTypeEnum WeldTypeBelow = BaseWeld.WeldTypeEnum.WELD_TYPE_NONE;
+    public double WeldAngleAbove;
+    public double WeldAngleBelow;
+    public int WeldContourAbove;
+    public int WeldContourBelow;
+    public int WeldFinishAbove;
+    public int WeldFinishBelow;
+    public double WeldLengthAbove;
+    public double WeldLengthBelow;
+    public double WeldPitchAbove;
+    public double WeldPitchBelow;
+    public int WeldAroundOption;
+    public int WeldShopOption;
+    public double WeldRootFace;
+    public double WeldEffectiveThroat;
+    public double WeldRootOpening;
+    public int WeldStaggeredOption;
 
-    // Weld reference text (PartModifier.GetRepeatString): bvo 0 degrees and minutes, else decimals by bvl (0-6);
-    // bvn before the number, bvm after it.
-    public int bvo;
-    public int bvl;
-    public string bvn = string.Empty;
-    public string bvm = string.Empty;
+    // Weld reference text (PartModifier.GetRepeatString): ReferenceTextFormat 0 degrees and minutes, else decimals
+    // by ReferenceTextPrecision (0-6); ReferenceTextPrefix before the number, ReferenceTextSuffix after it.
+    public int ReferenceTextFormat;
+    public int ReferenceTextPrecision;
+    public string ReferenceTextPrefix = string.Empty;
+    public string ReferenceTextSuffix = string.Empty;
 }

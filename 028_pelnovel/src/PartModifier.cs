@@ -146,36 +146,36 @@ static class PartModifier
         {
             MainObject = part1,
             SecondaryObject = part2,
-            SizeAbove = info.bwe,
-            SizeBelow = info.bwf,
-            TypeAbove = info.bwh,
-            TypeBelow = info.bwi,
-            AngleAbove = info.bvp,
-            AngleBelow = info.bvq,
-            ContourAbove = (Tekla.Structures.Model.BaseWeld.WeldContourEnum)info.bvr,
-            ContourBelow = (Tekla.Structures.Model.BaseWeld.WeldContourEnum)info.bvs,
-            FinishAbove = (Tekla.Structures.Model.BaseWeld.WeldFinishEnum)info.bvv,
-            FinishBelow = (Tekla.Structures.Model.BaseWeld.WeldFinishEnum)info.bvw,
-            LengthAbove = info.bvx,
-            LengthBelow = info.bvy,
-            PitchAbove = info.bvz,
-            PitchBelow = info.bwa,
-            AroundWeld = (info.bvt == 0),
-            ShopWeld = (info.bwd == 1),
-            RootFaceAbove = info.bwb,
-            RootFaceBelow = info.bwb,
-            EffectiveThroatAbove = info.bvu,
-            EffectiveThroatBelow = info.bvu,
-            RootOpeningAbove = info.bwc,
-            RootOpeningBelow = info.bwc,
+            SizeAbove = info.WeldSizeAbove,
+            SizeBelow = info.WeldSizeBelow,
+            TypeAbove = info.WeldTypeAbove,
+            TypeBelow = info.WeldTypeBelow,
+            AngleAbove = info.WeldAngleAbove,
+            AngleBelow = info.WeldAngleBelow,
+            ContourAbove = (Tekla.Structures.Model.BaseWeld.WeldContourEnum)info.WeldContourAbove,
+            ContourBelow = (Tekla.Structures.Model.BaseWeld.WeldContourEnum)info.WeldContourBelow,
+            FinishAbove = (Tekla.Structures.Model.BaseWeld.WeldFinishEnum)info.WeldFinishAbove,
+            FinishBelow = (Tekla.Structures.Model.BaseWeld.WeldFinishEnum)info.WeldFinishBelow,
+            LengthAbove = info.WeldLengthAbove,
+            LengthBelow = info.WeldLengthBelow,
+            PitchAbove = info.WeldPitchAbove,
+            PitchBelow = info.WeldPitchBelow,
+            AroundWeld = (info.WeldAroundOption == 0),
+            ShopWeld = (info.WeldShopOption == 1),
+            RootFaceAbove = info.WeldRootFace,
+            RootFaceBelow = info.WeldRootFace,
+            EffectiveThroatAbove = info.WeldEffectiveThroat,
+            EffectiveThroatBelow = info.WeldEffectiveThroat,
+            RootOpeningAbove = info.WeldRootOpening,
+            RootOpeningBelow = info.WeldRootOpening,
             ConnectAssemblies = false,
             Position = Weld.WeldPositionEnum.WELD_POSITION_MINUS_X
         };
         // Example: pitch 50 above and 0 below gives INTERMITTENT. STAGGERED needs both pitches
-        // non-zero and bwg set to 1. With no pitch the weld is CONTINUOUS.
+        // non-zero and WeldStaggeredOption set to 1. With no pitch the weld is CONTINUOUS.
         bool pitchAbove = Compare.NE(weld.PitchAbove, 0.0);
         bool pitchBelow = Compare.NE(weld.PitchBelow, 0.0);
-        weld.IntermittentType = (info.bwg == 1 && pitchAbove && pitchBelow ? BaseWeld.WeldIntermittentTypeEnum.STAGGERED : (pitchAbove || pitchBelow ? BaseWeld.WeldIntermittentTypeEnum.INTERMITTENT : BaseWeld.WeldIntermittentTypeEnum.CONTINUOUS));
+        weld.IntermittentType = (info.WeldStaggeredOption == 1 && pitchAbove && pitchBelow ? BaseWeld.WeldIntermittentTypeEnum.STAGGERED : (pitchAbove || pitchBelow ? BaseWeld.WeldIntermittentTypeEnum.INTERMITTENT : BaseWeld.WeldIntermittentTypeEnum.CONTINUOUS));
         if (createShId)
         {
             // When the reference text is on, it is built from weldSize and the formatting in info.
@@ -532,8 +532,8 @@ static class PartModifier
         potentialSum = false;
         int mV = 0;
         // This call also moves matched vertices of both outlines to their shared midpoints, so
-        // part1.bui and part2.bui are changed even when no merge follows.
-        GetCloestPoint(part1.bui, part2.bui, ref mV, ref k1, ref k2, ref l, ref l2, planeDeviation);
+        // part1.Points and part2.Points are changed even when no merge follows.
+        GetCloestPoint(part1.Points, part2.Points, ref mV, ref k1, ref k2, ref l, ref l2, planeDeviation);
 
         // The shared-edge merge runs only when exactly two distinct vertices of each outline touch
         // the other outline.
@@ -548,19 +548,19 @@ static class PartModifier
                 Compare.Swap(ref l, ref l2);
 
             List<IntPoint> polygon = new List<IntPoint>();
-            polygon.AddRange(part1.bui);
+            polygon.AddRange(part1.Points);
             // The vertices strictly between the two matched ones are removed, which leaves k1 and
             // k2 joined by one edge. Example: k1 = 2 and k2 = 6 removes indices 3 to 5.
             polygon.RemoveRange(k1 + 1, k2 - k1 - 1);
 
             List<IntPoint> polygon2 = new List<IntPoint>();
-            polygon2.AddRange(part2.bui);
+            polygon2.AddRange(part2.Points);
             polygon2.RemoveRange(l + 1, l2 - l - 1);
 
             // k2 is shifted by the number of removed points. In the example 6 becomes 3, which is
             // k1 + 1.
-            k2 -= part1.bui.Count - polygon.Count;
-            l2 -= part2.bui.Count - polygon2.Count;
+            k2 -= part1.Points.Count - polygon.Count;
+            l2 -= part2.Points.Count - polygon2.Count;
 
             for (int i = 0; i < polygon.Count; i++)
             {
@@ -596,10 +596,10 @@ static class PartModifier
                 if (modifyCoordinates || coordenates.Count < 99)
                 {
                     List<Chamfer> chamfer = ContourCluster.MergeChamfers(coordenates, part1, part2);
-                    part1.bui.Clear();
-                    part1.bui.AddRange(coordenates);
-                    part1.bug.Clear();
-                    part1.bug.AddRange(chamfer);
+                    part1.Points.Clear();
+                    part1.Points.AddRange(coordenates);
+                    part1.Chamfers.Clear();
+                    part1.Chamfers.AddRange(chamfer);
 
                     applyProcess = true;
                 }
@@ -615,9 +615,9 @@ static class PartModifier
             PolygonOperation pOp = new PolygonOperation();
             Tekla.Structures.Model.Polygon contourPolygon1 = new Tekla.Structures.Model.Polygon();
             Tekla.Structures.Model.Polygon contourPolygon2 = new Tekla.Structures.Model.Polygon();
-            foreach (IntPoint p in part1.bui)
+            foreach (IntPoint p in part1.Points)
                 contourPolygon1.Points.Add(p.ToPoint3D());
-            foreach (IntPoint p in part2.bui)
+            foreach (IntPoint p in part2.Points)
                 contourPolygon2.Points.Add(p.ToPoint3D());
 
             List<PolygonOperation.PolygonWithHoles> polygonOperation = null;
@@ -637,10 +637,10 @@ static class PartModifier
                     return applyProcess;
                 }
                 List<Chamfer> chamfer = ContourCluster.MergeChamfers(result, part1, part2);
-                part1.bui.Clear();
-                part1.bui.AddRange(result);
-                part1.bug.Clear();
-                part1.bug.AddRange(chamfer);
+                part1.Points.Clear();
+                part1.Points.AddRange(result);
+                part1.Chamfers.Clear();
+                part1.Chamfers.AddRange(chamfer);
 
                 applyProcess = true;
             }
@@ -648,8 +648,8 @@ static class PartModifier
             {
                 List<List<IntPoint>> sol = new List<List<IntPoint>>();
                 Clipper c = new Clipper();
-                c.AddPath(part2.bui, PolyType.ptClip, true);
-                c.AddPath(part1.bui, PolyType.ptSubject, true);
+                c.AddPath(part2.Points, PolyType.ptClip, true);
+                c.AddPath(part1.Points, PolyType.ptSubject, true);
                 c.Execute(ClipType.ctUnion, sol);
 
                 if (sol.Count == 1)
@@ -658,10 +658,10 @@ static class PartModifier
                     if (modifyCoordinates || sol[0].Count < 99)
                     {
                         List<Chamfer> chamfer = ContourCluster.MergeChamfers(sol[0], part1, part2);
-                        part1.bui.Clear();
-                        part1.bui.AddRange(sol[0]);
-                        part1.bug.Clear();
-                        part1.bug.AddRange(chamfer);
+                        part1.Points.Clear();
+                        part1.Points.AddRange(sol[0]);
+                        part1.Chamfers.Clear();
+                        part1.Chamfers.AddRange(chamfer);
                         applyProcess = true;
                     }
                 }
@@ -894,19 +894,19 @@ static class PartModifier
         double radians = a * Constants.RAD_TO_DEG;
         double degrees = radians;
 
-        switch (cs.bvo)
+        switch (cs.ReferenceTextFormat)
         {
             case 0:
                 double f = Math.Floor(degrees);
                 double f1 = Math.Floor((degrees - f) * 60);
-                ret = cs.bvn + f.ToString() + ResourceStrings.GetString(2335) + f1.ToString() + ResourceStrings.GetString(2322) + cs.bvm;
+                ret = cs.ReferenceTextPrefix + f.ToString() + ResourceStrings.GetString(2335) + f1.ToString() + ResourceStrings.GetString(2322) + cs.ReferenceTextSuffix;
                 break;
             default:
                 string a2 = string.Empty;
 
-                // A bvl value outside 0 to 6 leaves the number empty, so the text holds only the
+                // A ReferenceTextPrecision value outside 0 to 6 leaves the number empty, so the text holds only the
                 // prefix and suffix.
-                switch (cs.bvl)
+                switch (cs.ReferenceTextPrecision)
                 {
                     case 0:
                         a2 = Math.Round((degrees), 0).ToString();
@@ -930,7 +930,7 @@ static class PartModifier
                         a2 = Math.Round((degrees), 3).ToString(ResourceStrings.GetString(2409));
                         break;
                 }
-                ret = cs.bvn + a2 + cs.bvm;
+                ret = cs.ReferenceTextPrefix + a2 + cs.ReferenceTextSuffix;
                 break;
         }
         return ret;

@@ -89,7 +89,7 @@ public class PartHelperTests
         Open();
         Part plate = Get<ContourPlate>(1), beam = Get<Beam>(4);
         PartModifier.AddToAssembly(plate, beam);
-        var info = new ConversionSettings { bwe = 6, bwf = 4, bvz = 50, bwd = 1, bvt = 1, bvo = 1, bvl = 0, bvn = "A", bvm = "B" };
+        var info = new ConversionSettings { WeldSizeAbove = 6, WeldSizeBelow = 4, WeldPitchAbove = 50, WeldShopOption = 1, WeldAroundOption = 1, ReferenceTextFormat = 1, ReferenceTextPrecision = 0, ReferenceTextPrefix = "A", ReferenceTextSuffix = "B" };
         var weld = PartModifier.CreateWeld(plate, beam, true, info, 0.5);
         Runner.Commit();
 
@@ -100,7 +100,7 @@ public class PartHelperTests
         Assert.Equal(4, r.GetInt("SecondaryObject", 0));
         Assert.Equal(6, weld.SizeAbove);
         Assert.Equal(4, weld.SizeBelow);
-        // A pitch above only: intermittent; bvt 1: not all around.
+        // A pitch above only: intermittent; WeldAroundOption 1: not all around.
         Assert.Equal(BaseWeld.WeldIntermittentTypeEnum.INTERMITTENT, weld.IntermittentType);
         Assert.False(weld.AroundWeld);
         // 0.5 rad = 28.65 degrees, no decimals: "29" between the prefix and the suffix.
@@ -119,8 +119,8 @@ public class PartHelperTests
 
         // The caller's step: plate 1 takes the merged outline, plate 2 goes.
         first.Contour.ContourPoints.Clear();
-        for (int i = 0; i < a.bui.Count; i++)
-            first.Contour.AddContourPoint(new ContourPoint(a.bui[i].ToPoint3D(), a.bug[i]));
+        for (int i = 0; i < a.Points.Count; i++)
+            first.Contour.AddContourPoint(new ContourPoint(a.Points[i].ToPoint3D(), a.Chamfers[i]));
         first.Modify();
         second.Delete();
         Runner.Commit();
@@ -136,10 +136,10 @@ public class PartHelperTests
         Open();
         var a = new ContourCluster(Get<ContourPlate>(1));
         var b = new ContourCluster(Get<ContourPlate>(3));
-        var before = a.bui.ToList();
+        var before = a.Points.ToList();
         Assert.False(PartModifier.UnitePolygonParts(a, b, out bool potentialSum, false, 1));
         Assert.False(potentialSum);
-        Assert.Equal(before, a.bui);
+        Assert.Equal(before, a.Points);
     }
 
     [Fact]
@@ -156,11 +156,11 @@ public class PartHelperTests
         var b = new ContourCluster(moved);
 
         Assert.True(PartModifier.UnitePolygonParts(a, b, out bool potentialSum, false, 1));
-        var corners = a.bui.Select(p => p.ToPoint3D()).Select(p => (p.X, p.Y)).ToList();
+        var corners = a.Points.Select(p => p.ToPoint3D()).Select(p => (p.X, p.Y)).ToList();
         Assert.Equal(8, corners.Count);
         Assert.Contains((1500.0, 100.0), corners);
         Assert.Contains((1000.0, 400.0), corners);
-        Assert.Equal(Chamfer.ChamferTypeEnum.CHAMFER_LINE, a.bug[corners.IndexOf((1500.0, 100.0))].Type);
-        Assert.Equal(Chamfer.ChamferTypeEnum.CHAMFER_NONE, a.bug[corners.IndexOf((1000.0, 400.0))].Type);
+        Assert.Equal(Chamfer.ChamferTypeEnum.CHAMFER_LINE, a.Chamfers[corners.IndexOf((1500.0, 100.0))].Type);
+        Assert.Equal(Chamfer.ChamferTypeEnum.CHAMFER_NONE, a.Chamfers[corners.IndexOf((1000.0, 400.0))].Type);
     }
 }
