@@ -44,9 +44,9 @@ internal class PrestressedCableBuilder
     private List<string> rowYOffsetTexts = new List<string>();
     private List<Point> sectionContourPoints = new List<Point>();
     private Point origin = new Point(0d, 0d, 0d);
-    private int[,] matrixCells = new int[StrandConstants.bn, StrandConstants.bo];
-    private int[] matrixDirections = new int[StrandConstants.bn];
-    private int[] matrixNumbers = new int[StrandConstants.bn];
+    private int[,] matrixCells = new int[StrandConstants.MatrixRowCount, StrandConstants.MatrixColumnCount];
+    private int[] matrixDirections = new int[StrandConstants.MatrixRowCount];
+    private int[] matrixNumbers = new int[StrandConstants.MatrixRowCount];
     private char matrixSeparator = ' ';
 
     public PrestressedCableBuilder()
@@ -123,26 +123,26 @@ internal class PrestressedCableBuilder
     /// </summary>
     private void ReadStrandRows()
     {
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_30, cb = data.rowNumberList_30, ce = data.column_30, cf = data.size_30, cg = data.grade_30, ch = data.pull_30 * StrandConstants.bp, ci = data.start_30, cj = data.columnD_30, cl = data.end_30, cm = data.deb_group_nr_30, cn = data.deb_group_nr_30E, cr = data.comment_30 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_29, cb = data.rowNumberList_29, ce = data.column_29, cf = data.size_29, cg = data.grade_29, ch = data.pull_29 * StrandConstants.bp, ci = data.start_29, cj = data.columnD_29, cl = data.end_29, cm = data.deb_group_nr_29, cn = data.deb_group_nr_29E, cr = data.comment_29 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_28, cb = data.rowNumberList_28, ce = data.column_28, cf = data.size_28, cg = data.grade_28, ch = data.pull_28 * StrandConstants.bp, ci = data.start_28, cj = data.columnD_28, cl = data.end_28, cm = data.deb_group_nr_28, cn = data.deb_group_nr_28E, cr = data.comment_28 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_27, cb = data.rowNumberList_27, ce = data.column_27, cf = data.size_27, cg = data.grade_27, ch = data.pull_27 * StrandConstants.bp, ci = data.start_27, cj = data.columnD_27, cl = data.end_27, cm = data.deb_group_nr_27, cn = data.deb_group_nr_27E, cr = data.comment_27 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_26, cb = data.rowNumberList_26, ce = data.column_26, cf = data.size_26, cg = data.grade_26, ch = data.pull_26 * StrandConstants.bp, ci = data.start_26, cj = data.columnD_26, cl = data.end_26, cm = data.deb_group_nr_26, cn = data.deb_group_nr_26E, cr = data.comment_26 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_25, cb = data.rowNumberList_25, ce = data.column_25, cf = data.size_25, cg = data.grade_25, ch = data.pull_25 * StrandConstants.bp, ci = data.start_25, cj = data.columnD_25, cl = data.end_25, cm = data.deb_group_nr_25, cn = data.deb_group_nr_25E, cr = data.comment_25 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_24, cb = data.rowNumberList_24, ce = data.column_24, cf = data.size_24, cg = data.grade_24, ch = data.pull_24 * StrandConstants.bp, ci = data.start_24, cj = data.columnD_24, cl = data.end_24, cm = data.deb_group_nr_24, cn = data.deb_group_nr_24E, cr = data.comment_24 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_23, cb = data.rowNumberList_23, ce = data.column_23, cf = data.size_23, cg = data.grade_23, ch = data.pull_23 * StrandConstants.bp, ci = data.start_23, cj = data.columnD_23, cl = data.end_23, cm = data.deb_group_nr_23, cn = data.deb_group_nr_23E, cr = data.comment_23 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_22, cb = data.rowNumberList_22, ce = data.column_22, cf = data.size_22, cg = data.grade_22, ch = data.pull_22 * StrandConstants.bp, ci = data.start_22, cj = data.columnD_22, cl = data.end_22, cm = data.deb_group_nr_22, cn = data.deb_group_nr_22E, cr = data.comment_22 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_21, cb = data.rowNumberList_21, ce = data.column_21, cf = data.size_21, cg = data.grade_21, ch = data.pull_21 * StrandConstants.bp, ci = data.start_21, cj = data.columnD_21, cl = data.end_21, cm = data.deb_group_nr_21, cn = data.deb_group_nr_21E, cr = data.comment_21 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_20, cb = data.rowNumberList_20, ce = data.column_20, cf = data.size_20, cg = data.grade_20, ch = data.pull_20 * StrandConstants.bp, ci = data.start_20, cj = data.columnD_20, cl = data.end_20, cm = data.deb_group_nr_20, cn = data.deb_group_nr_20E, cr = data.comment_20 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_19, cb = data.rowNumberList_19, ce = data.column_19, cf = data.size_19, cg = data.grade_19, ch = data.pull_19 * StrandConstants.bp, ci = data.start_19, cj = data.columnD_19, cl = data.end_19, cm = data.deb_group_nr_19, cn = data.deb_group_nr_19E, cr = data.comment_19 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_18, cb = data.rowNumberList_18, ce = data.column_18, cf = data.size_18, cg = data.grade_18, ch = data.pull_18 * StrandConstants.bp, ci = data.start_18, cj = data.columnD_18, cl = data.end_18, cm = data.deb_group_nr_18, cn = data.deb_group_nr_18E, cr = data.comment_18 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_17, cb = data.rowNumberList_17, ce = data.column_17, cf = data.size_17, cg = data.grade_17, ch = data.pull_17 * StrandConstants.bp, ci = data.start_17, cj = data.columnD_17, cl = data.end_17, cm = data.deb_group_nr_17, cn = data.deb_group_nr_17E, cr = data.comment_17 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_16, cb = data.rowNumberList_16, ce = data.column_16, cf = data.size_16, cg = data.grade_16, ch = data.pull_16 * StrandConstants.bp, ci = data.start_16, cj = data.columnD_16, cl = data.end_16, cm = data.deb_group_nr_16, cn = data.deb_group_nr_16E, cr = data.comment_16 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_15, cb = data.rowNumberList_15, ce = data.column_15, cf = data.size_15, cg = data.grade_15, ch = data.pull_15 * StrandConstants.bp, ci = data.start_15, cj = data.columnD_15, cl = data.end_15, cm = data.deb_group_nr_15, cn = data.deb_group_nr_15E, cr = data.comment_15 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_14, cb = data.rowNumberList_14, ce = data.column_14, cf = data.size_14, cg = data.grade_14, ch = data.pull_14 * StrandConstants.bp, ci = data.start_14, cj = data.columnD_14, cl = data.end_14, cm = data.deb_group_nr_14, cn = data.deb_group_nr_14E, cr = data.comment_14 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_13, cb = data.rowNumberList_13, ce = data.column_13, cf = data.size_13, cg = data.grade_13, ch = data.pull_13 * StrandConstants.bp, ci = data.start_13, cj = data.columnD_13, cl = data.end_13, cm = data.deb_group_nr_13, cn = data.deb_group_nr_13E, cr = data.comment_13 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_12, cb = data.rowNumberList_12, ce = data.column_12, cf = data.size_12, cg = data.grade_12, ch = data.pull_12 * StrandConstants.bp, ci = data.start_12, cj = data.columnD_12, cl = data.end_12, cm = data.deb_group_nr_12, cn = data.deb_group_nr_12E, cr = data.comment_12 });
-        strandRows.Add(new StrandConstants.StrandSpec { ca = data.rowDirrection_11, cb = data.rowNumberList_11, ce = data.column_11, cf = data.size_11, cg = data.grade_11, ch = data.pull_11 * StrandConstants.bp, ci = data.start_11, cj = data.columnD_11, cl = data.end_11, cm = data.deb_group_nr_11, cn = data.deb_group_nr_11E, cr = data.comment_11 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_30, RowNumberList = data.rowNumberList_30, ColumnList = data.column_30, Size = data.size_30, Grade = data.grade_30, PullPerStrand = data.pull_30 * StrandConstants.PullFactor, DebondStart = data.start_30, DebondedColumnList = data.columnD_30, DebondEnd = data.end_30, TubeGroupStart = data.deb_group_nr_30, TubeGroupEnd = data.deb_group_nr_30E, Comment = data.comment_30 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_29, RowNumberList = data.rowNumberList_29, ColumnList = data.column_29, Size = data.size_29, Grade = data.grade_29, PullPerStrand = data.pull_29 * StrandConstants.PullFactor, DebondStart = data.start_29, DebondedColumnList = data.columnD_29, DebondEnd = data.end_29, TubeGroupStart = data.deb_group_nr_29, TubeGroupEnd = data.deb_group_nr_29E, Comment = data.comment_29 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_28, RowNumberList = data.rowNumberList_28, ColumnList = data.column_28, Size = data.size_28, Grade = data.grade_28, PullPerStrand = data.pull_28 * StrandConstants.PullFactor, DebondStart = data.start_28, DebondedColumnList = data.columnD_28, DebondEnd = data.end_28, TubeGroupStart = data.deb_group_nr_28, TubeGroupEnd = data.deb_group_nr_28E, Comment = data.comment_28 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_27, RowNumberList = data.rowNumberList_27, ColumnList = data.column_27, Size = data.size_27, Grade = data.grade_27, PullPerStrand = data.pull_27 * StrandConstants.PullFactor, DebondStart = data.start_27, DebondedColumnList = data.columnD_27, DebondEnd = data.end_27, TubeGroupStart = data.deb_group_nr_27, TubeGroupEnd = data.deb_group_nr_27E, Comment = data.comment_27 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_26, RowNumberList = data.rowNumberList_26, ColumnList = data.column_26, Size = data.size_26, Grade = data.grade_26, PullPerStrand = data.pull_26 * StrandConstants.PullFactor, DebondStart = data.start_26, DebondedColumnList = data.columnD_26, DebondEnd = data.end_26, TubeGroupStart = data.deb_group_nr_26, TubeGroupEnd = data.deb_group_nr_26E, Comment = data.comment_26 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_25, RowNumberList = data.rowNumberList_25, ColumnList = data.column_25, Size = data.size_25, Grade = data.grade_25, PullPerStrand = data.pull_25 * StrandConstants.PullFactor, DebondStart = data.start_25, DebondedColumnList = data.columnD_25, DebondEnd = data.end_25, TubeGroupStart = data.deb_group_nr_25, TubeGroupEnd = data.deb_group_nr_25E, Comment = data.comment_25 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_24, RowNumberList = data.rowNumberList_24, ColumnList = data.column_24, Size = data.size_24, Grade = data.grade_24, PullPerStrand = data.pull_24 * StrandConstants.PullFactor, DebondStart = data.start_24, DebondedColumnList = data.columnD_24, DebondEnd = data.end_24, TubeGroupStart = data.deb_group_nr_24, TubeGroupEnd = data.deb_group_nr_24E, Comment = data.comment_24 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_23, RowNumberList = data.rowNumberList_23, ColumnList = data.column_23, Size = data.size_23, Grade = data.grade_23, PullPerStrand = data.pull_23 * StrandConstants.PullFactor, DebondStart = data.start_23, DebondedColumnList = data.columnD_23, DebondEnd = data.end_23, TubeGroupStart = data.deb_group_nr_23, TubeGroupEnd = data.deb_group_nr_23E, Comment = data.comment_23 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_22, RowNumberList = data.rowNumberList_22, ColumnList = data.column_22, Size = data.size_22, Grade = data.grade_22, PullPerStrand = data.pull_22 * StrandConstants.PullFactor, DebondStart = data.start_22, DebondedColumnList = data.columnD_22, DebondEnd = data.end_22, TubeGroupStart = data.deb_group_nr_22, TubeGroupEnd = data.deb_group_nr_22E, Comment = data.comment_22 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_21, RowNumberList = data.rowNumberList_21, ColumnList = data.column_21, Size = data.size_21, Grade = data.grade_21, PullPerStrand = data.pull_21 * StrandConstants.PullFactor, DebondStart = data.start_21, DebondedColumnList = data.columnD_21, DebondEnd = data.end_21, TubeGroupStart = data.deb_group_nr_21, TubeGroupEnd = data.deb_group_nr_21E, Comment = data.comment_21 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_20, RowNumberList = data.rowNumberList_20, ColumnList = data.column_20, Size = data.size_20, Grade = data.grade_20, PullPerStrand = data.pull_20 * StrandConstants.PullFactor, DebondStart = data.start_20, DebondedColumnList = data.columnD_20, DebondEnd = data.end_20, TubeGroupStart = data.deb_group_nr_20, TubeGroupEnd = data.deb_group_nr_20E, Comment = data.comment_20 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_19, RowNumberList = data.rowNumberList_19, ColumnList = data.column_19, Size = data.size_19, Grade = data.grade_19, PullPerStrand = data.pull_19 * StrandConstants.PullFactor, DebondStart = data.start_19, DebondedColumnList = data.columnD_19, DebondEnd = data.end_19, TubeGroupStart = data.deb_group_nr_19, TubeGroupEnd = data.deb_group_nr_19E, Comment = data.comment_19 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_18, RowNumberList = data.rowNumberList_18, ColumnList = data.column_18, Size = data.size_18, Grade = data.grade_18, PullPerStrand = data.pull_18 * StrandConstants.PullFactor, DebondStart = data.start_18, DebondedColumnList = data.columnD_18, DebondEnd = data.end_18, TubeGroupStart = data.deb_group_nr_18, TubeGroupEnd = data.deb_group_nr_18E, Comment = data.comment_18 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_17, RowNumberList = data.rowNumberList_17, ColumnList = data.column_17, Size = data.size_17, Grade = data.grade_17, PullPerStrand = data.pull_17 * StrandConstants.PullFactor, DebondStart = data.start_17, DebondedColumnList = data.columnD_17, DebondEnd = data.end_17, TubeGroupStart = data.deb_group_nr_17, TubeGroupEnd = data.deb_group_nr_17E, Comment = data.comment_17 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_16, RowNumberList = data.rowNumberList_16, ColumnList = data.column_16, Size = data.size_16, Grade = data.grade_16, PullPerStrand = data.pull_16 * StrandConstants.PullFactor, DebondStart = data.start_16, DebondedColumnList = data.columnD_16, DebondEnd = data.end_16, TubeGroupStart = data.deb_group_nr_16, TubeGroupEnd = data.deb_group_nr_16E, Comment = data.comment_16 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_15, RowNumberList = data.rowNumberList_15, ColumnList = data.column_15, Size = data.size_15, Grade = data.grade_15, PullPerStrand = data.pull_15 * StrandConstants.PullFactor, DebondStart = data.start_15, DebondedColumnList = data.columnD_15, DebondEnd = data.end_15, TubeGroupStart = data.deb_group_nr_15, TubeGroupEnd = data.deb_group_nr_15E, Comment = data.comment_15 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_14, RowNumberList = data.rowNumberList_14, ColumnList = data.column_14, Size = data.size_14, Grade = data.grade_14, PullPerStrand = data.pull_14 * StrandConstants.PullFactor, DebondStart = data.start_14, DebondedColumnList = data.columnD_14, DebondEnd = data.end_14, TubeGroupStart = data.deb_group_nr_14, TubeGroupEnd = data.deb_group_nr_14E, Comment = data.comment_14 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_13, RowNumberList = data.rowNumberList_13, ColumnList = data.column_13, Size = data.size_13, Grade = data.grade_13, PullPerStrand = data.pull_13 * StrandConstants.PullFactor, DebondStart = data.start_13, DebondedColumnList = data.columnD_13, DebondEnd = data.end_13, TubeGroupStart = data.deb_group_nr_13, TubeGroupEnd = data.deb_group_nr_13E, Comment = data.comment_13 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_12, RowNumberList = data.rowNumberList_12, ColumnList = data.column_12, Size = data.size_12, Grade = data.grade_12, PullPerStrand = data.pull_12 * StrandConstants.PullFactor, DebondStart = data.start_12, DebondedColumnList = data.columnD_12, DebondEnd = data.end_12, TubeGroupStart = data.deb_group_nr_12, TubeGroupEnd = data.deb_group_nr_12E, Comment = data.comment_12 });
+        strandRows.Add(new StrandConstants.StrandSpec { RowDirection = data.rowDirrection_11, RowNumberList = data.rowNumberList_11, ColumnList = data.column_11, Size = data.size_11, Grade = data.grade_11, PullPerStrand = data.pull_11 * StrandConstants.PullFactor, DebondStart = data.start_11, DebondedColumnList = data.columnD_11, DebondEnd = data.end_11, TubeGroupStart = data.deb_group_nr_11, TubeGroupEnd = data.deb_group_nr_11E, Comment = data.comment_11 });
     }
 
     /// <summary>
@@ -188,12 +188,12 @@ internal class PrestressedCableBuilder
             StrandConstants.StrandSpec row = strandRows[i];
             // A row needs a row-number list and at least one plain or debonded column list,
             // otherwise it is skipped.
-            if (row.cb.Length <= 0)
+            if (row.RowNumberList.Length <= 0)
                 continue;
-            if (row.ce.Length <= 0 && row.cj.Length <= 0)
+            if (row.ColumnList.Length <= 0 && row.DebondedColumnList.Length <= 0)
                 continue;
 
-            List<int> rowNumbers = ParseNumberList(row.cb, false);
+            List<int> rowNumbers = ParseNumberList(row.RowNumberList, false);
             foreach (int rowNumber in rowNumbers)
             {
                 // Row numbers zero or below are dropped, because rows are counted from 1.
@@ -201,27 +201,27 @@ internal class PrestressedCableBuilder
                     continue;
 
                 StrandConstants.StrandSpec strand = default(StrandConstants.StrandSpec);
-                strand.cd = rowNumber;
-                strand.ca = row.ca;
-                strand.cf = row.cf;
-                strand.cg = row.cg;
-                strand.ch = row.ch;
-                strand.ci = row.ci;
-                strand.cl = row.cl;
-                strand.ce = row.ce;
-                strand.cj = row.cj;
+                strand.RowNumber = rowNumber;
+                strand.RowDirection = row.RowDirection;
+                strand.Size = row.Size;
+                strand.Grade = row.Grade;
+                strand.PullPerStrand = row.PullPerStrand;
+                strand.DebondStart = row.DebondStart;
+                strand.DebondEnd = row.DebondEnd;
+                strand.ColumnList = row.ColumnList;
+                strand.DebondedColumnList = row.DebondedColumnList;
                 // With sameAsFrontStart == 0 the end debond length is forced equal to the start
                 // length.
                 if (data.sameAsFrontStart == 0)
-                    strand.cl = strand.ci;
-                strand.cm = row.cm;
-                strand.cn = row.cn;
-                strand.cr = row.cr;
-                strand.co = 0;
+                    strand.DebondEnd = strand.DebondStart;
+                strand.TubeGroupStart = row.TubeGroupStart;
+                strand.TubeGroupEnd = row.TubeGroupEnd;
+                strand.Comment = row.Comment;
+                strand.GroupIndex = 0;
                 // Extensions are only carried when the extension mode is above 1. Modes 2 and 3
                 // add a length; modes 0 and 1 do not.
-                strand.cq = data.strandExtIndex1 > 1 ? data.strandExt1 : 0d;
-                strand.cp = data.strandExtIndex2 > 1 ? data.strandExt2 : 0d;
+                strand.ExtensionStart = data.strandExtIndex1 > 1 ? data.strandExt1 : 0d;
+                strand.ExtensionEnd = data.strandExtIndex2 > 1 ? data.strandExt2 : 0d;
                 strands.Add(strand);
             }
         }
@@ -247,16 +247,16 @@ internal class PrestressedCableBuilder
 
     private void ReadStrandGroups()
     {
-        AddStrandGroup(data.rowNr_G01, new StrandConstants.StrandSpec { cd = 1, cf = data.size_G01, cg = data.grade_G01, ch = data.pull_G01 * StrandConstants.bp, ci = data.start_G01, cl = data.end_G01, ck = data.deb_G01, cm = data.debProfile_G01, co = 1, cq = data.start_ext_G01, cp = data.end_ext_G01 });
-        AddStrandGroup(data.rowNr_G02, new StrandConstants.StrandSpec { cd = 2, cf = data.size_G02, cg = data.grade_G02, ch = data.pull_G02 * StrandConstants.bp, ci = data.start_G02, cl = data.end_G02, ck = data.deb_G02, cm = data.debProfile_G02, co = 2, cq = data.start_ext_G02, cp = data.end_ext_G02 });
-        AddStrandGroup(data.rowNr_G03, new StrandConstants.StrandSpec { cd = 3, cf = data.size_G03, cg = data.grade_G03, ch = data.pull_G03 * StrandConstants.bp, ci = data.start_G03, cl = data.end_G03, ck = data.deb_G03, cm = data.debProfile_G03, co = 3, cq = data.start_ext_G03, cp = data.end_ext_G03 });
-        AddStrandGroup(data.rowNr_G04, new StrandConstants.StrandSpec { cd = 4, cf = data.size_G04, cg = data.grade_G04, ch = data.pull_G04 * StrandConstants.bp, ci = data.start_G04, cl = data.end_G04, ck = data.deb_G04, cm = data.debProfile_G04, co = 4, cq = data.start_ext_G04, cp = data.end_ext_G04 });
-        AddStrandGroup(data.rowNr_G05, new StrandConstants.StrandSpec { cd = 5, cf = data.size_G05, cg = data.grade_G05, ch = data.pull_G05 * StrandConstants.bp, ci = data.start_G05, cl = data.end_G05, ck = data.deb_G05, cm = data.debProfile_G05, co = 5, cq = data.start_ext_G05, cp = data.end_ext_G05 });
-        AddStrandGroup(data.rowNr_G06, new StrandConstants.StrandSpec { cd = 6, cf = data.size_G06, cg = data.grade_G06, ch = data.pull_G06 * StrandConstants.bp, ci = data.start_G06, cl = data.end_G06, ck = data.deb_G06, cm = data.debProfile_G06, co = 6, cq = data.start_ext_G06, cp = data.end_ext_G06 });
-        AddStrandGroup(data.rowNr_G07, new StrandConstants.StrandSpec { cd = 7, cf = data.size_G07, cg = data.grade_G07, ch = data.pull_G07 * StrandConstants.bp, ci = data.start_G07, cl = data.end_G07, ck = data.deb_G07, cm = data.debProfile_G07, co = 7, cq = data.start_ext_G07, cp = data.end_ext_G07 });
-        AddStrandGroup(data.rowNr_G08, new StrandConstants.StrandSpec { cd = 8, cf = data.size_G08, cg = data.grade_G08, ch = data.pull_G08 * StrandConstants.bp, ci = data.start_G08, cl = data.end_G08, ck = data.deb_G08, cm = data.debProfile_G08, co = 8, cq = data.start_ext_G08, cp = data.end_ext_G08 });
-        AddStrandGroup(data.rowNr_G09, new StrandConstants.StrandSpec { cd = 9, cf = data.size_G09, cg = data.grade_G09, ch = data.pull_G09 * StrandConstants.bp, ci = data.start_G09, cl = data.end_G09, ck = data.deb_G09, cm = data.debProfile_G09, co = 9, cq = data.start_ext_G09, cp = data.end_ext_G09 });
-        AddStrandGroup(data.rowNr_G10, new StrandConstants.StrandSpec { cd = 10, cf = data.size_G10, cg = data.grade_G10, ch = data.pull_G10 * StrandConstants.bp, ci = data.start_G10, cl = data.end_G10, ck = data.deb_G10, cm = data.debProfile_G10, co = 10, cq = data.start_ext_G10, cp = data.end_ext_G10 });
+        AddStrandGroup(data.rowNr_G01, new StrandConstants.StrandSpec { RowNumber = 1, Size = data.size_G01, Grade = data.grade_G01, PullPerStrand = data.pull_G01 * StrandConstants.PullFactor, DebondStart = data.start_G01, DebondEnd = data.end_G01, Debonded = data.deb_G01, TubeGroupStart = data.debProfile_G01, GroupIndex = 1, ExtensionStart = data.start_ext_G01, ExtensionEnd = data.end_ext_G01 });
+        AddStrandGroup(data.rowNr_G02, new StrandConstants.StrandSpec { RowNumber = 2, Size = data.size_G02, Grade = data.grade_G02, PullPerStrand = data.pull_G02 * StrandConstants.PullFactor, DebondStart = data.start_G02, DebondEnd = data.end_G02, Debonded = data.deb_G02, TubeGroupStart = data.debProfile_G02, GroupIndex = 2, ExtensionStart = data.start_ext_G02, ExtensionEnd = data.end_ext_G02 });
+        AddStrandGroup(data.rowNr_G03, new StrandConstants.StrandSpec { RowNumber = 3, Size = data.size_G03, Grade = data.grade_G03, PullPerStrand = data.pull_G03 * StrandConstants.PullFactor, DebondStart = data.start_G03, DebondEnd = data.end_G03, Debonded = data.deb_G03, TubeGroupStart = data.debProfile_G03, GroupIndex = 3, ExtensionStart = data.start_ext_G03, ExtensionEnd = data.end_ext_G03 });
+        AddStrandGroup(data.rowNr_G04, new StrandConstants.StrandSpec { RowNumber = 4, Size = data.size_G04, Grade = data.grade_G04, PullPerStrand = data.pull_G04 * StrandConstants.PullFactor, DebondStart = data.start_G04, DebondEnd = data.end_G04, Debonded = data.deb_G04, TubeGroupStart = data.debProfile_G04, GroupIndex = 4, ExtensionStart = data.start_ext_G04, ExtensionEnd = data.end_ext_G04 });
+        AddStrandGroup(data.rowNr_G05, new StrandConstants.StrandSpec { RowNumber = 5, Size = data.size_G05, Grade = data.grade_G05, PullPerStrand = data.pull_G05 * StrandConstants.PullFactor, DebondStart = data.start_G05, DebondEnd = data.end_G05, Debonded = data.deb_G05, TubeGroupStart = data.debProfile_G05, GroupIndex = 5, ExtensionStart = data.start_ext_G05, ExtensionEnd = data.end_ext_G05 });
+        AddStrandGroup(data.rowNr_G06, new StrandConstants.StrandSpec { RowNumber = 6, Size = data.size_G06, Grade = data.grade_G06, PullPerStrand = data.pull_G06 * StrandConstants.PullFactor, DebondStart = data.start_G06, DebondEnd = data.end_G06, Debonded = data.deb_G06, TubeGroupStart = data.debProfile_G06, GroupIndex = 6, ExtensionStart = data.start_ext_G06, ExtensionEnd = data.end_ext_G06 });
+        AddStrandGroup(data.rowNr_G07, new StrandConstants.StrandSpec { RowNumber = 7, Size = data.size_G07, Grade = data.grade_G07, PullPerStrand = data.pull_G07 * StrandConstants.PullFactor, DebondStart = data.start_G07, DebondEnd = data.end_G07, Debonded = data.deb_G07, TubeGroupStart = data.debProfile_G07, GroupIndex = 7, ExtensionStart = data.start_ext_G07, ExtensionEnd = data.end_ext_G07 });
+        AddStrandGroup(data.rowNr_G08, new StrandConstants.StrandSpec { RowNumber = 8, Size = data.size_G08, Grade = data.grade_G08, PullPerStrand = data.pull_G08 * StrandConstants.PullFactor, DebondStart = data.start_G08, DebondEnd = data.end_G08, Debonded = data.deb_G08, TubeGroupStart = data.debProfile_G08, GroupIndex = 8, ExtensionStart = data.start_ext_G08, ExtensionEnd = data.end_ext_G08 });
+        AddStrandGroup(data.rowNr_G09, new StrandConstants.StrandSpec { RowNumber = 9, Size = data.size_G09, Grade = data.grade_G09, PullPerStrand = data.pull_G09 * StrandConstants.PullFactor, DebondStart = data.start_G09, DebondEnd = data.end_G09, Debonded = data.deb_G09, TubeGroupStart = data.debProfile_G09, GroupIndex = 9, ExtensionStart = data.start_ext_G09, ExtensionEnd = data.end_ext_G09 });
+        AddStrandGroup(data.rowNr_G10, new StrandConstants.StrandSpec { RowNumber = 10, Size = data.size_G10, Grade = data.grade_G10, PullPerStrand = data.pull_G10 * StrandConstants.PullFactor, DebondStart = data.start_G10, DebondEnd = data.end_G10, Debonded = data.deb_G10, TubeGroupStart = data.debProfile_G10, GroupIndex = 10, ExtensionStart = data.start_ext_G10, ExtensionEnd = data.end_ext_G10 });
     }
 
     private void CreateStrandsFromMatrix()
@@ -266,9 +266,9 @@ internal class PrestressedCableBuilder
 
         if (data.columnLocation == 0 || data.columnLocation == 6)
         {
-            for (int row = 0; row < StrandConstants.bn; row++)
+            for (int row = 0; row < StrandConstants.MatrixRowCount; row++)
             {
-                for (int column = 0; column < StrandConstants.bo; column++)
+                for (int column = 0; column < StrandConstants.MatrixColumnCount; column++)
                 {
                     // Each cell holds a group number or DEF for an empty cell.
                     int group = matrixCells[row, column];
@@ -279,26 +279,26 @@ internal class PrestressedCableBuilder
         }
         else if (data.columnLocation == 5)
         {
-            for (int row = 0; row < StrandConstants.bn; row++)
+            for (int row = 0; row < StrandConstants.MatrixRowCount; row++)
             {
                 // For location 5 the columns are walked right to left, so the rightmost cell
                 // becomes column 1.
-                for (int column = StrandConstants.bo - 1; column >= 0; column--)
+                for (int column = StrandConstants.MatrixColumnCount - 1; column >= 0; column--)
                 {
                     int group = matrixCells[row, column];
                     if (group != pelnovel.Constants.DEF)
-                        AddMatrixStrand(group, row + 1, StrandConstants.bo - column, matrixDirections[row], matrixNumbers[row]);
+                        AddMatrixStrand(group, row + 1, StrandConstants.MatrixColumnCount - column, matrixDirections[row], matrixNumbers[row]);
                 }
             }
         }
         else if (data.columnLocation == 3 || data.columnLocation == 1)
         {
-            for (int row = 0; row < StrandConstants.bn; row++)
+            for (int row = 0; row < StrandConstants.MatrixRowCount; row++)
             {
                 // Only the right half from the middle cell is read. Location 1 numbers the middle
                 // cell as column 0. Location 3 skips the middle cell, so its columns start at 1.
-                int middle = StrandConstants.bo / 2;
-                for (int column = middle; column < StrandConstants.bo; column++)
+                int middle = StrandConstants.MatrixColumnCount / 2;
+                for (int column = middle; column < StrandConstants.MatrixColumnCount; column++)
                 {
                     int group = matrixCells[row, column];
                     if (group != pelnovel.Constants.DEF && (column != middle || data.columnLocation != 3))
@@ -308,9 +308,9 @@ internal class PrestressedCableBuilder
         }
         else if (data.columnLocation == 4 || data.columnLocation == 2)
         {
-            for (int row = 0; row < StrandConstants.bn; row++)
+            for (int row = 0; row < StrandConstants.MatrixRowCount; row++)
             {
-                for (int column = 0; column < StrandConstants.bo; column++)
+                for (int column = 0; column < StrandConstants.MatrixColumnCount; column++)
                 {
                     int group = matrixCells[row, column];
                     if (group == pelnovel.Constants.DEF)
@@ -319,10 +319,10 @@ internal class PrestressedCableBuilder
                     // Cells left of the middle get negative column numbers and cells right of it
                     // positive ones. For example, with 21 cells the middle is 10, so cell 7 gives
                     // -3 and cell 13 gives 3.
-                    if (column < StrandConstants.bo / 2)
-                        position = -1 * (StrandConstants.bo / 2 - column);
+                    if (column < StrandConstants.MatrixColumnCount / 2)
+                        position = -1 * (StrandConstants.MatrixColumnCount / 2 - column);
                     else
-                        position = column - StrandConstants.bo / 2;
+                        position = column - StrandConstants.MatrixColumnCount / 2;
                     AddMatrixStrand(group, row + 1, position, matrixDirections[row], matrixNumbers[row]);
                 }
                 if (data.columnLocation == 2)
@@ -341,34 +341,34 @@ internal class PrestressedCableBuilder
     /// </summary>
     private void ReadTubeDebondingSpecs()
     {
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 1, dk = data.tubeProfileDeb_01, di = data.tubeClassDeb_01, dj = data.tubeCommentDeb_01, dg = data.tubeMaterialDeb_01, dh = data.tubeNameDeb_01, dl = data.tubePartPrefixDeb_01, dm = data.tubePartStartNoDeb_01, dn = data.tubeAssemblyPrefixDeb_01, dp = data.tubeAssemblyStartNoDeb_01 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 2, dk = data.tubeProfileDeb_02, di = data.tubeClassDeb_02, dj = data.tubeCommentDeb_02, dg = data.tubeMaterialDeb_02, dh = data.tubeNameDeb_02, dl = data.tubePartPrefixDeb_02, dm = data.tubePartStartNoDeb_02, dn = data.tubeAssemblyPrefixDeb_02, dp = data.tubeAssemblyStartNoDeb_02 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 3, dk = data.tubeProfileDeb_03, di = data.tubeClassDeb_03, dj = data.tubeCommentDeb_03, dg = data.tubeMaterialDeb_03, dh = data.tubeNameDeb_03, dl = data.tubePartPrefixDeb_03, dm = data.tubePartStartNoDeb_03, dn = data.tubeAssemblyPrefixDeb_03, dp = data.tubeAssemblyStartNoDeb_03 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 4, dk = data.tubeProfileDeb_04, di = data.tubeClassDeb_04, dj = data.tubeCommentDeb_04, dg = data.tubeMaterialDeb_04, dh = data.tubeNameDeb_04, dl = data.tubePartPrefixDeb_04, dm = data.tubePartStartNoDeb_04, dn = data.tubeAssemblyPrefixDeb_04, dp = data.tubeAssemblyStartNoDeb_04 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 5, dk = data.tubeProfileDeb_05, di = data.tubeClassDeb_05, dj = data.tubeCommentDeb_05, dg = data.tubeMaterialDeb_05, dh = data.tubeNameDeb_05, dl = data.tubePartPrefixDeb_05, dm = data.tubePartStartNoDeb_05, dn = data.tubeAssemblyPrefixDeb_05, dp = data.tubeAssemblyStartNoDeb_05 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 6, dk = data.tubeProfileDeb_06, di = data.tubeClassDeb_06, dj = data.tubeCommentDeb_06, dg = data.tubeMaterialDeb_06, dh = data.tubeNameDeb_06, dl = data.tubePartPrefixDeb_06, dm = data.tubePartStartNoDeb_06, dn = data.tubeAssemblyPrefixDeb_06, dp = data.tubeAssemblyStartNoDeb_06 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 7, dk = data.tubeProfileDeb_07, di = data.tubeClassDeb_07, dj = data.tubeCommentDeb_07, dg = data.tubeMaterialDeb_07, dh = data.tubeNameDeb_07, dl = data.tubePartPrefixDeb_07, dm = data.tubePartStartNoDeb_07, dn = data.tubeAssemblyPrefixDeb_07, dp = data.tubeAssemblyStartNoDeb_07 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 8, dk = data.tubeProfileDeb_08, di = data.tubeClassDeb_08, dj = data.tubeCommentDeb_08, dg = data.tubeMaterialDeb_08, dh = data.tubeNameDeb_08, dl = data.tubePartPrefixDeb_08, dm = data.tubePartStartNoDeb_08, dn = data.tubeAssemblyPrefixDeb_08, dp = data.tubeAssemblyStartNoDeb_08 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 9, dk = data.tubeProfileDeb_09, di = data.tubeClassDeb_09, dj = data.tubeCommentDeb_09, dg = data.tubeMaterialDeb_09, dh = data.tubeNameDeb_09, dl = data.tubePartPrefixDeb_09, dm = data.tubePartStartNoDeb_09, dn = data.tubeAssemblyPrefixDeb_09, dp = data.tubeAssemblyStartNoDeb_09 });
-        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { df = 10, dk = data.tubeProfileDeb_10, di = data.tubeClassDeb_10, dj = data.tubeCommentDeb_10, dg = data.tubeMaterialDeb_10, dh = data.tubeNameDeb_10, dl = data.tubePartPrefixDeb_10, dm = data.tubePartStartNoDeb_10, dn = data.tubeAssemblyPrefixDeb_10, dp = data.tubeAssemblyStartNoDeb_10 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 1, Profile = data.tubeProfileDeb_01, Class = data.tubeClassDeb_01, Comment = data.tubeCommentDeb_01, Material = data.tubeMaterialDeb_01, Name = data.tubeNameDeb_01, PartPrefix = data.tubePartPrefixDeb_01, PartStartNumber = data.tubePartStartNoDeb_01, AssemblyPrefix = data.tubeAssemblyPrefixDeb_01, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_01 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 2, Profile = data.tubeProfileDeb_02, Class = data.tubeClassDeb_02, Comment = data.tubeCommentDeb_02, Material = data.tubeMaterialDeb_02, Name = data.tubeNameDeb_02, PartPrefix = data.tubePartPrefixDeb_02, PartStartNumber = data.tubePartStartNoDeb_02, AssemblyPrefix = data.tubeAssemblyPrefixDeb_02, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_02 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 3, Profile = data.tubeProfileDeb_03, Class = data.tubeClassDeb_03, Comment = data.tubeCommentDeb_03, Material = data.tubeMaterialDeb_03, Name = data.tubeNameDeb_03, PartPrefix = data.tubePartPrefixDeb_03, PartStartNumber = data.tubePartStartNoDeb_03, AssemblyPrefix = data.tubeAssemblyPrefixDeb_03, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_03 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 4, Profile = data.tubeProfileDeb_04, Class = data.tubeClassDeb_04, Comment = data.tubeCommentDeb_04, Material = data.tubeMaterialDeb_04, Name = data.tubeNameDeb_04, PartPrefix = data.tubePartPrefixDeb_04, PartStartNumber = data.tubePartStartNoDeb_04, AssemblyPrefix = data.tubeAssemblyPrefixDeb_04, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_04 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 5, Profile = data.tubeProfileDeb_05, Class = data.tubeClassDeb_05, Comment = data.tubeCommentDeb_05, Material = data.tubeMaterialDeb_05, Name = data.tubeNameDeb_05, PartPrefix = data.tubePartPrefixDeb_05, PartStartNumber = data.tubePartStartNoDeb_05, AssemblyPrefix = data.tubeAssemblyPrefixDeb_05, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_05 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 6, Profile = data.tubeProfileDeb_06, Class = data.tubeClassDeb_06, Comment = data.tubeCommentDeb_06, Material = data.tubeMaterialDeb_06, Name = data.tubeNameDeb_06, PartPrefix = data.tubePartPrefixDeb_06, PartStartNumber = data.tubePartStartNoDeb_06, AssemblyPrefix = data.tubeAssemblyPrefixDeb_06, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_06 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 7, Profile = data.tubeProfileDeb_07, Class = data.tubeClassDeb_07, Comment = data.tubeCommentDeb_07, Material = data.tubeMaterialDeb_07, Name = data.tubeNameDeb_07, PartPrefix = data.tubePartPrefixDeb_07, PartStartNumber = data.tubePartStartNoDeb_07, AssemblyPrefix = data.tubeAssemblyPrefixDeb_07, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_07 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 8, Profile = data.tubeProfileDeb_08, Class = data.tubeClassDeb_08, Comment = data.tubeCommentDeb_08, Material = data.tubeMaterialDeb_08, Name = data.tubeNameDeb_08, PartPrefix = data.tubePartPrefixDeb_08, PartStartNumber = data.tubePartStartNoDeb_08, AssemblyPrefix = data.tubeAssemblyPrefixDeb_08, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_08 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 9, Profile = data.tubeProfileDeb_09, Class = data.tubeClassDeb_09, Comment = data.tubeCommentDeb_09, Material = data.tubeMaterialDeb_09, Name = data.tubeNameDeb_09, PartPrefix = data.tubePartPrefixDeb_09, PartStartNumber = data.tubePartStartNoDeb_09, AssemblyPrefix = data.tubeAssemblyPrefixDeb_09, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_09 });
+        tubeDebondingSpecs.Add(new StrandConstants.TubeDebondingSpec { GroupNumber = 10, Profile = data.tubeProfileDeb_10, Class = data.tubeClassDeb_10, Comment = data.tubeCommentDeb_10, Material = data.tubeMaterialDeb_10, Name = data.tubeNameDeb_10, PartPrefix = data.tubePartPrefixDeb_10, PartStartNumber = data.tubePartStartNoDeb_10, AssemblyPrefix = data.tubeAssemblyPrefixDeb_10, AssemblyStartNumber = data.tubeAssemblyStartNoDeb_10 });
     }
 
     /// <summary>
-    /// This list shares its indexing with tubeDebondingSpecs. A nonzero dq in an entry makes that
-    /// group use a component instead of a beam part.
+    /// This list shares its indexing with tubeDebondingSpecs. A nonzero AsComponent in an entry makes
+    /// that group use a component instead of a beam part.
     /// </summary>
     private void ReadTubeComponentSpecs()
     {
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_01, ds = data.tubeConfigFile_01, dq = data.tubeProfileComp_01 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_02, ds = data.tubeConfigFile_02, dq = data.tubeProfileComp_02 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_03, ds = data.tubeConfigFile_03, dq = data.tubeProfileComp_03 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_04, ds = data.tubeConfigFile_04, dq = data.tubeProfileComp_04 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_05, ds = data.tubeConfigFile_05, dq = data.tubeProfileComp_05 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_06, ds = data.tubeConfigFile_06, dq = data.tubeProfileComp_06 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_07, ds = data.tubeConfigFile_07, dq = data.tubeProfileComp_07 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_08, ds = data.tubeConfigFile_08, dq = data.tubeProfileComp_08 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_09, ds = data.tubeConfigFile_09, dq = data.tubeProfileComp_09 });
-        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { dr = data.tubeCompName_10, ds = data.tubeConfigFile_10, dq = data.tubeProfileComp_10 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_01, AttributeFile = data.tubeConfigFile_01, AsComponent = data.tubeProfileComp_01 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_02, AttributeFile = data.tubeConfigFile_02, AsComponent = data.tubeProfileComp_02 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_03, AttributeFile = data.tubeConfigFile_03, AsComponent = data.tubeProfileComp_03 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_04, AttributeFile = data.tubeConfigFile_04, AsComponent = data.tubeProfileComp_04 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_05, AttributeFile = data.tubeConfigFile_05, AsComponent = data.tubeProfileComp_05 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_06, AttributeFile = data.tubeConfigFile_06, AsComponent = data.tubeProfileComp_06 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_07, AttributeFile = data.tubeConfigFile_07, AsComponent = data.tubeProfileComp_07 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_08, AttributeFile = data.tubeConfigFile_08, AsComponent = data.tubeProfileComp_08 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_09, AttributeFile = data.tubeConfigFile_09, AsComponent = data.tubeProfileComp_09 });
+        tubeComponentSpecs.Add(new StrandConstants.TubeComponentSpec { ComponentName = data.tubeCompName_10, AttributeFile = data.tubeConfigFile_10, AsComponent = data.tubeProfileComp_10 });
     }
 
     /// <summary>
@@ -379,7 +379,7 @@ internal class PrestressedCableBuilder
         int index = -1;
         for (int i = 0; i < strandGroups.Count; i++)
         {
-            if (strandGroups[i].cd == group)
+            if (strandGroups[i].RowNumber == group)
             {
                 index = i;
                 break;
@@ -390,20 +390,20 @@ internal class PrestressedCableBuilder
             return;
 
         StrandConstants.StrandSpec strand = strandGroups[index];
-        strand.ca = direction;
+        strand.RowDirection = direction;
         // With no explicit row number, direction 0 counts rows from the bottom (row) and direction
-        // 1 from the other end (bn - row + 1).
+        // 1 from the other end (MatrixRowCount - row + 1).
         if (number == pelnovel.Constants.DEF)
-            strand.cd = direction == 0 ? row : StrandConstants.bn - row + 1;
+            strand.RowNumber = direction == 0 ? row : StrandConstants.MatrixRowCount - row + 1;
         else
-            strand.cd = number;
+            strand.RowNumber = number;
 
-        // Groups with ck == 1 place their column in the debonded column list. That list is the one
+        // Groups with Debonded == 1 place their column in the debonded column list. That list is the one
         // RegisterStrands passes debond lengths with.
-        if (strand.ck == 1)
-            strand.cj = column.ToString();
+        if (strand.Debonded == 1)
+            strand.DebondedColumnList = column.ToString();
         else
-            strand.ce = column.ToString();
+            strand.ColumnList = column.ToString();
         strands.Add(strand);
     }
 
@@ -454,11 +454,11 @@ internal class PrestressedCableBuilder
         string emptyRow = "";
         // Twenty separators split into 21 empty cells. A row made only of separators therefore
         // counts as empty.
-        for (int i = 1; i < 21; i++)
+        for (int i = 1; i < StrandConstants.MatrixColumnCount; i++)
             emptyRow += matrixSeparator;
 
         string[] patterns = GetRowPatterns();
-        for (int row = 0; row < 20; row++)
+        for (int row = 0; row < StrandConstants.MatrixRowCount; row++)
         {
             string pattern = patterns[row];
             bool filled = false;
@@ -467,9 +467,9 @@ internal class PrestressedCableBuilder
                 string[] cells = pattern.Split(matrixSeparator);
                 // A row is only taken when it splits into exactly 21 cells. Any other count leaves
                 // the whole row undefined.
-                if (cells.Length == 21)
+                if (cells.Length == StrandConstants.MatrixColumnCount)
                 {
-                    for (int column = 0; column < 21; column++)
+                    for (int column = 0; column < StrandConstants.MatrixColumnCount; column++)
                     {
                         // With strandsEqual set, every cell in the row takes the group named in
                         // the row's last cell.
@@ -483,7 +483,7 @@ internal class PrestressedCableBuilder
             }
             if (!filled)
             {
-                for (int column = 0; column < 21; column++)
+                for (int column = 0; column < StrandConstants.MatrixColumnCount; column++)
                     matrixCells[row, column] = undefined;
             }
         }
@@ -502,7 +502,7 @@ internal class PrestressedCableBuilder
             data.matrixNumber_10, data.matrixNumber_09, data.matrixNumber_08, data.matrixNumber_07, data.matrixNumber_06,
             data.matrixNumber_05, data.matrixNumber_04, data.matrixNumber_03, data.matrixNumber_02, data.matrixNumber_01
         };
-        for (int i = 0; i < 20; i++)
+        for (int i = 0; i < StrandConstants.MatrixRowCount; i++)
         {
             matrixDirections[i] = directions[i];
             matrixNumbers[i] = numbers[i];
@@ -517,7 +517,7 @@ internal class PrestressedCableBuilder
         }
         else
         {
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < StrandConstants.MatrixRowCount; i++)
             {
                 string text = spacingsX[i];
                 if (text != "")
@@ -559,7 +559,7 @@ internal class PrestressedCableBuilder
     }
 
     /// <summary>
-    /// When any strand runs in reverse direction (ca == 1), this finds topRowIndex, the highest
+    /// When any strand runs in reverse direction (RowDirection == 1), this finds topRowIndex, the highest
     /// usable row, and renumbers those strands from it. It then moves the per-row spacing and Y
     /// offsets to the renumbered rows. Finally it fills and flips the Y offset lists.
     /// </summary>
@@ -575,7 +575,7 @@ internal class PrestressedCableBuilder
 
         for (int i = 0; i < strands.Count; i++)
         {
-            if (strands[i].ca == 1)
+            if (strands[i].RowDirection == 1)
             {
                 hasReversedRows = true;
                 break;
@@ -673,12 +673,12 @@ internal class PrestressedCableBuilder
 
             for (int i = 0; i < strands.Count; i++)
             {
-                if (strands[i].ca == 1)
+                if (strands[i].RowDirection == 1)
                 {
                     StrandConstants.StrandSpec strand = strands[i];
                     // Renumbering from the top: with topRowIndex 5, reversed row 1 becomes row 5
                     // and row 2 becomes row 4.
-                    strand.cd = topRowIndex - strands[i].cd + 1;
+                    strand.RowNumber = topRowIndex - strands[i].RowNumber + 1;
                     strands[i] = strand;
                 }
             }
@@ -1357,18 +1357,18 @@ internal class PrestressedCableBuilder
             strand.Unbondings.Add(unbonding);
             if (data.tubeAroundDebonding == 1)
                 CreateDebondingTubes(new LineSegment(strand.StartPoint, strand.EndPoint), debondStart, debondEnd, tubeGroupStart, tubeGroupEnd);
-            record.dx = debondStart;
-            record.dy = debondEnd;
+            record.DebondStart = debondStart;
+            record.DebondEnd = debondEnd;
         }
 
         // This number is provisional. ApplyStrandAttributes renumbers all records after sorting.
-        record.dt = strandRecords.Count + 1;
-        record.du = "";
+        record.StrandNumber = strandRecords.Count + 1;
+        record.GroupName = "";
         if (groupIndex > 0 && groupIndex <= groupRowNames.Count)
-            record.du = groupRowNames[groupIndex - 1];
-        record.dv = segment.Point1.Z;
-        record.dw = segment.Point1.Y;
-        record.dz = pull;
+            record.GroupName = groupRowNames[groupIndex - 1];
+        record.SectionZ = segment.Point1.Z;
+        record.SectionY = segment.Point1.Y;
+        record.Pull = pull;
 
         // When insertion fails, no record is kept, but tubes already created for this strand stay
         // in the tube lists.
@@ -1389,7 +1389,7 @@ internal class PrestressedCableBuilder
             DrawTemporaryPoint(strand.StartPoint);
         }
 
-        record.ea = strand;
+        record.Strand = strand;
         if (comment != string.Empty)
             strand.SetUserProperty(StringLookup.LookupString(10923), comment);
         else
@@ -1401,24 +1401,24 @@ internal class PrestressedCableBuilder
             // is stored as the first tube, whichever end it belongs to.
             if (tubeParts.Count - tubePartsBefore == 2)
             {
-                record.eb = tubeParts[tubeParts.Count - 2];
-                record.ec = tubeParts[tubeParts.Count - 1];
+                record.StartTube = tubeParts[tubeParts.Count - 2];
+                record.EndTube = tubeParts[tubeParts.Count - 1];
             }
             else if (tubeParts.Count - tubePartsBefore == 1)
             {
-                record.eb = tubeParts[tubeParts.Count - 1];
+                record.StartTube = tubeParts[tubeParts.Count - 1];
             }
         }
         if (tubeComponents.Count > 0)
         {
             if (tubeComponents.Count - tubeComponentsBefore == 2)
             {
-                record.ee = tubeComponents[tubeComponents.Count - 2];
-                record.ed = tubeComponents[tubeComponents.Count - 1];
+                record.StartTubeComponent = tubeComponents[tubeComponents.Count - 2];
+                record.EndTubeComponent = tubeComponents[tubeComponents.Count - 1];
             }
             else if (tubeComponents.Count - tubeComponentsBefore == 1)
             {
-                record.ee = tubeComponents[tubeComponents.Count - 1];
+                record.StartTubeComponent = tubeComponents[tubeComponents.Count - 1];
             }
         }
         strandRecords.Add(record);
@@ -1446,36 +1446,36 @@ internal class PrestressedCableBuilder
         else
             endGroup = 0;
 
-        string startComment = tubeDebondingSpecs[startGroup].dj;
-        string endComment = tubeDebondingSpecs[endGroup].dj;
+        string startComment = tubeDebondingSpecs[startGroup].Comment;
+        string endComment = tubeDebondingSpecs[endGroup].Comment;
 
         if (pelnovel.Compare.GT(startLength, 0d))
         {
-            if (tubeComponentSpecs[startGroup].dq == 0)
+            if (tubeComponentSpecs[startGroup].AsComponent == 0)
             {
                 StrandConstants.TubeDebondingSpec spec = tubeDebondingSpecs[startGroup];
-                NumberingSeries partNumber = new NumberingSeries(spec.dl, spec.dm);
-                NumberingSeries assemblyNumber = new NumberingSeries(spec.dn, spec.dp);
-                CreateTubePart(startTubeStart, startTubeEnd, spec.di, spec.dg, spec.dh, spec.dk, startComment, partNumber, assemblyNumber);
+                NumberingSeries partNumber = new NumberingSeries(spec.PartPrefix, spec.PartStartNumber);
+                NumberingSeries assemblyNumber = new NumberingSeries(spec.AssemblyPrefix, spec.AssemblyStartNumber);
+                CreateTubePart(startTubeStart, startTubeEnd, spec.Class, spec.Material, spec.Name, spec.Profile, startComment, partNumber, assemblyNumber);
             }
             else
             {
-                CreateTubeComponent(startTubeStart, startTubeEnd, tubeComponentSpecs[startGroup].dr, tubeComponentSpecs[startGroup].ds);
+                CreateTubeComponent(startTubeStart, startTubeEnd, tubeComponentSpecs[startGroup].ComponentName, tubeComponentSpecs[startGroup].AttributeFile);
             }
         }
 
         if (pelnovel.Compare.GT(endLength, 0d))
         {
-            if (tubeComponentSpecs[endGroup].dq == 0)
+            if (tubeComponentSpecs[endGroup].AsComponent == 0)
             {
                 StrandConstants.TubeDebondingSpec spec = tubeDebondingSpecs[endGroup];
-                NumberingSeries partNumber = new NumberingSeries(spec.dl, spec.dm);
-                NumberingSeries assemblyNumber = new NumberingSeries(spec.dn, spec.dp);
-                CreateTubePart(endTubeStart, endTubeEnd, spec.di, spec.dg, spec.dh, spec.dk, endComment, partNumber, assemblyNumber);
+                NumberingSeries partNumber = new NumberingSeries(spec.PartPrefix, spec.PartStartNumber);
+                NumberingSeries assemblyNumber = new NumberingSeries(spec.AssemblyPrefix, spec.AssemblyStartNumber);
+                CreateTubePart(endTubeStart, endTubeEnd, spec.Class, spec.Material, spec.Name, spec.Profile, endComment, partNumber, assemblyNumber);
             }
             else
             {
-                CreateTubeComponent(endTubeStart, endTubeEnd, tubeComponentSpecs[endGroup].dr, tubeComponentSpecs[endGroup].ds);
+                CreateTubeComponent(endTubeStart, endTubeEnd, tubeComponentSpecs[endGroup].ComponentName, tubeComponentSpecs[endGroup].AttributeFile);
             }
         }
     }
@@ -1602,14 +1602,14 @@ internal class PrestressedCableBuilder
             columns.Clear();
             debondedColumns.Clear();
             StrandConstants.StrandSpec strand = strands[i];
-            columns = ParseNumberList(strand.ce, allowZero);
-            debondedColumns = ParseNumberList(strand.cj, allowZero);
+            columns = ParseNumberList(strand.ColumnList, allowZero);
+            debondedColumns = ParseNumberList(strand.DebondedColumnList, allowZero);
             // Plain columns are registered with zero debond lengths and no tube groups. Debonded
             // columns carry the row's lengths and groups.
             foreach (int column in columns)
-                placementHelper.RegisterStrand(strand.cd, column, strand.cf, strand.cg, strand.ch, 0d, 0d, 0, 0, strand.co, strand.cq, strand.cp, strand.cr);
+                placementHelper.RegisterStrand(strand.RowNumber, column, strand.Size, strand.Grade, strand.PullPerStrand, 0d, 0d, 0, 0, strand.GroupIndex, strand.ExtensionStart, strand.ExtensionEnd, strand.Comment);
             foreach (int column in debondedColumns)
-                placementHelper.RegisterStrand(strand.cd, column, strand.cf, strand.cg, strand.ch, strand.ci, strand.cl, strand.cm, strand.cn, strand.co, strand.cq, strand.cp, strand.cr);
+                placementHelper.RegisterStrand(strand.RowNumber, column, strand.Size, strand.Grade, strand.PullPerStrand, strand.DebondStart, strand.DebondEnd, strand.TubeGroupStart, strand.TubeGroupEnd, strand.GroupIndex, strand.ExtensionStart, strand.ExtensionEnd, strand.Comment);
         }
     }
 
@@ -2219,19 +2219,19 @@ internal class PrestressedCableBuilder
                 switch (data.typeUDA)
                 {
                     case 0:
-                        record.ea.SetUserProperty(data.strandConfNum, data.valueUDA);
+                        record.Strand.SetUserProperty(data.strandConfNum, data.valueUDA);
                         break;
                     case 1:
                         if (int.TryParse(data.valueUDA, out intValue))
-                            record.ea.SetUserProperty(data.strandConfNum, TrimDecimals(intValue.ToString()));
+                            record.Strand.SetUserProperty(data.strandConfNum, TrimDecimals(intValue.ToString()));
                         break;
                     case 2:
                         if (double.TryParse(data.valueUDA, out doubleValue))
-                            record.ea.SetUserProperty(data.strandConfNum, doubleValue);
+                            record.Strand.SetUserProperty(data.strandConfNum, doubleValue);
                         break;
                     case 3:
                         if (int.TryParse(data.valueUDA, out intValue))
-                            record.ea.SetUserProperty(data.strandConfNum, intValue);
+                            record.Strand.SetUserProperty(data.strandConfNum, intValue);
                         break;
                 }
             }
@@ -2241,53 +2241,53 @@ internal class PrestressedCableBuilder
                 switch (data.typeUDA2)
                 {
                     case 0:
-                        record.ea.SetUserProperty(data.strandNum, TrimDecimals(record.dt.ToString()));
+                        record.Strand.SetUserProperty(data.strandNum, TrimDecimals(record.StrandNumber.ToString()));
                         break;
                     case 1:
-                        record.ea.SetUserProperty(data.strandNum, record.dt);
+                        record.Strand.SetUserProperty(data.strandNum, record.StrandNumber);
                         break;
                     case 2:
-                        doubleValue = record.dt;
-                        record.ea.SetUserProperty(data.strandNum, doubleValue);
+                        doubleValue = record.StrandNumber;
+                        record.Strand.SetUserProperty(data.strandNum, doubleValue);
                         break;
                     case 3:
-                        record.ea.SetUserProperty(data.strandNum, record.dt);
+                        record.Strand.SetUserProperty(data.strandNum, record.StrandNumber);
                         break;
                 }
             }
 
             if (data.groupNum != string.Empty)
-                record.ea.SetUserProperty(data.groupNum, record.du);
+                record.Strand.SetUserProperty(data.groupNum, record.GroupName);
             if (data.coordinX != string.Empty)
-                record.ea.SetUserProperty(data.coordinX, record.dv);
+                record.Strand.SetUserProperty(data.coordinX, record.SectionZ);
             if (data.coordinY != string.Empty)
-                record.ea.SetUserProperty(data.coordinY, record.dw);
+                record.Strand.SetUserProperty(data.coordinY, record.SectionY);
             if (data.debondLenStart != string.Empty)
-                record.ea.SetUserProperty(data.debondLenStart, record.dx);
+                record.Strand.SetUserProperty(data.debondLenStart, record.DebondStart);
             if (data.debondLenEnd != string.Empty)
-                record.ea.SetUserProperty(data.debondLenEnd, record.dy);
+                record.Strand.SetUserProperty(data.debondLenEnd, record.DebondEnd);
 
             // Records with a DEF coordinate or pull are left out of the centroid and the total.
-            if (record.dv != undefined && record.dw != undefined && record.dz != undefined)
+            if (record.SectionZ != undefined && record.SectionY != undefined && record.Pull != undefined)
             {
-                sumZ += record.dv * record.dz;
-                sumY += record.dw * record.dz;
-                sumPull += record.dz;
+                sumZ += record.SectionZ * record.Pull;
+                sumY += record.SectionY * record.Pull;
+                sumPull += record.Pull;
             }
 
-            if (record.eb != null)
+            if (record.StartTube != null)
             {
                 if (data.debondLenStartP != string.Empty)
-                    record.eb.SetUserProperty(data.debondLenStartP, record.dx);
+                    record.StartTube.SetUserProperty(data.debondLenStartP, record.DebondStart);
                 if (data.debondLenEndP != string.Empty)
-                    record.eb.SetUserProperty(data.debondLenEndP, record.dy);
+                    record.StartTube.SetUserProperty(data.debondLenEndP, record.DebondEnd);
             }
-            if (record.ec != null)
+            if (record.EndTube != null)
             {
                 if (data.debondLenStartP != string.Empty)
-                    record.ec.SetUserProperty(data.debondLenStartP, record.dx);
+                    record.EndTube.SetUserProperty(data.debondLenStartP, record.DebondStart);
                 if (data.debondLenEndP != string.Empty)
-                    record.ec.SetUserProperty(data.debondLenEndP, record.dy);
+                    record.EndTube.SetUserProperty(data.debondLenEndP, record.DebondEnd);
             }
         }
 
@@ -2296,9 +2296,9 @@ internal class PrestressedCableBuilder
         center.Z = sumZ / sumPull;
         center.Y = sumY / sumPull;
         center.X = 0d;
-        // Pulls were multiplied by bp when read, so dividing by bp gives the total back in input
-        // units.
-        TotalPull = sumPull / StrandConstants.bp;
+        // Pulls were multiplied by PullFactor when read, so dividing by PullFactor gives the total back
+        // in input units.
+        TotalPull = sumPull / StrandConstants.PullFactor;
         if (data.centerX != string.Empty)
             beam.SetUserProperty(data.centerX, center.Z);
         if (data.centerY != string.Empty)
@@ -2310,13 +2310,13 @@ internal class PrestressedCableBuilder
 
     private int CompareStrandRecords(StrandConstants.StrandRecord first, StrandConstants.StrandRecord second)
     {
-        if (first.dw < second.dw)
+        if (first.SectionY < second.SectionY)
             return -1;
-        if (first.dw > second.dw)
+        if (first.SectionY > second.SectionY)
             return 1;
-        if (first.dv < second.dv)
+        if (first.SectionZ < second.SectionZ)
             return -1;
-        if (first.dv > second.dv)
+        if (first.SectionZ > second.SectionZ)
             return 1;
         return 0;
     }
@@ -2326,7 +2326,7 @@ internal class PrestressedCableBuilder
         for (int i = 0; i < strandRecords.Count; i++)
         {
             StrandConstants.StrandRecord record = strandRecords[i];
-            record.dt = i + 1;
+            record.StrandNumber = i + 1;
             strandRecords[i] = record;
         }
     }

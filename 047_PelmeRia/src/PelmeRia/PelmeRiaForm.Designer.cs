@@ -12,7 +12,7 @@ namespace PelmeRia
     {
         private IContainer components = null;
         /// <summary>The cell separator in a joined row: the builder splits rows on ' '.</summary>
-        private string eu = " ";
+        private string cellSeparator = " ";
         private TextBox bhl, bhq, bhp, bho, bhn, bhy, bhx, bhw, bhv, bhu, bie, bid, bic, bib, bia, bil, bik, bij, bii, bih;
         private TextBox aaq, abm, abl, abk, abj, abi, abh, abg, abf, abe, abd, abc, abb, aba, aaz, aay, aax, aaw, aav, aau, aat;
         private TextBox adz, ady, adx, adw, adv, bht, adu, adt, ads, adr, adq, adp, ado, adn, adm, adl, bhs, adk, adj, adi, adh;

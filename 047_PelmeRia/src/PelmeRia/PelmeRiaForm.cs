@@ -48,8 +48,8 @@ namespace PelmeRia
       private void JoinIntoField(Control field, params Control[] parts)
       {
           string fmt = "";
-          // The separator eu goes only between parts and never after the last one. So twenty-one
-          // parts give twenty separators, and two parts "1" and "2" give "1" + eu + "2".
+          // The cell separator goes only between parts and never after the last one. So twenty-one
+          // parts give twenty separators, and two parts "1" and "2" give "1" + cellSeparator + "2".
           for (int i = 0; i < parts.Length; i++)
           {
               // An empty source field adds nothing but its separator is still written. This keeps
@@ -57,7 +57,7 @@ namespace PelmeRia
               // separators.
               fmt = fmt + parts[i].Text;
               if (i < parts.Length - 1)
-                  fmt = fmt + eu;
+                  fmt = fmt + cellSeparator;
           }
           field.Text = fmt;
           base.SetAttributeValue(field, field.Text);  // set field

@@ -12,7 +12,7 @@ namespace PelmeRia
 
         public void RegisterStrand(int row, int column, string size, string grade, double pull, double debondStart, double debondEnd, int tubeGroupStart, int tubeGroupEnd, int groupIndex, double extensionStart, double extensionEnd, string comment)
         {
-            cells[new KeyValuePair<int, int>(row, column)] = new StrandConstants.StrandSpec { cd = row, cf = size, cg = grade, ch = pull, ci = debondStart, cl = debondEnd, cm = tubeGroupStart, cn = tubeGroupEnd, co = groupIndex, cq = extensionStart, cp = extensionEnd, cr = comment };
+            cells[new KeyValuePair<int, int>(row, column)] = new StrandConstants.StrandSpec { RowNumber = row, Size = size, Grade = grade, PullPerStrand = pull, DebondStart = debondStart, DebondEnd = debondEnd, TubeGroupStart = tubeGroupStart, TubeGroupEnd = tubeGroupEnd, GroupIndex = groupIndex, ExtensionStart = extensionStart, ExtensionEnd = extensionEnd, Comment = comment };
         }
 
         /// <summary>The strand at the cell; false, with the values left as they are, when none is registered there.</summary>
@@ -21,17 +21,17 @@ namespace PelmeRia
             StrandConstants.StrandSpec spec;
             if (!cells.TryGetValue(new KeyValuePair<int, int>(row, column), out spec))
                 return false;
-            size = spec.cf;
-            grade = spec.cg;
-            pull = spec.ch;
-            debondStart = spec.ci;
-            debondEnd = spec.cl;
-            tubeGroupStart = spec.cm;
-            tubeGroupEnd = spec.cn;
-            groupIndex = spec.co;
-            extensionStart = spec.cq;
-            extensionEnd = spec.cp;
-            comment = spec.cr;
+            size = spec.Size;
+            grade = spec.Grade;
+            pull = spec.PullPerStrand;
+            debondStart = spec.DebondStart;
+            debondEnd = spec.DebondEnd;
+            tubeGroupStart = spec.TubeGroupStart;
+            tubeGroupEnd = spec.TubeGroupEnd;
+            groupIndex = spec.GroupIndex;
+            extensionStart = spec.ExtensionStart;
+            extensionEnd = spec.ExtensionEnd;
+            comment = spec.Comment;
             return true;
         }
     }
