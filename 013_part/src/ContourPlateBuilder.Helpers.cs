@@ -151,12 +151,12 @@ internal partial class ContourPlateBuilder
         {
         for (Int32 i = 0; i < cutCandidates.Count; i++)
             {
-            Polygon known = cutCandidates[i].gn;
-            if (known.Points.Count != candidate.gn.Points.Count) continue;
+            Polygon known = cutCandidates[i].outline;
+            if (known.Points.Count != candidate.outline.Points.Count) continue;
             Boolean same = true;
             for (Int32 j = 0; j < known.Points.Count && same; j++)
                 {
-                same = Geo.CompareTwoPoints2D(known.Points[j] as Point, candidate.gn.Points[j] as Point);
+                same = Geo.CompareTwoPoints2D(known.Points[j] as Point, candidate.outline.Points[j] as Point);
                 }
             if (same) return i;
             }
@@ -343,7 +343,7 @@ internal partial class ContourPlateBuilder
 
     /// <summary>
     /// Places the bearing plates: along each bearing line, plates of length b from distance a after its start up to
-    /// distance c before its end (c unset: a), b + d apart, as thick as the beam's setting (gp). The plates get the
+    /// distance c before its end (c unset: a), b + d apart, as thick as the beam's setting (thickness). The plates get the
     /// slab's material, class, finish, cast-unit type and assembly numbering, the name BEARING BLOCK, part prefix PL
     /// and the slab's user property 31725 as text.
     /// </summary>
@@ -377,7 +377,7 @@ internal partial class ContourPlateBuilder
             for (Double at = startDistance; Compare.LE(at + cutSpec.b, length - endDistance); at += step)
                 {
                 CreateContourPlate(new Point(segment.edge.Point1 + (Point)(along * at)), along, segment.edge, segment.opposite, across,
-                    cutSpec.b, segment.candidate.gp, segment.candidate.gr, segment.candidate.gt);
+                    cutSpec.b, segment.candidate.thickness, segment.candidate.lockType, segment.candidate.thirdValue);
                 }
             }
         }

@@ -16,7 +16,7 @@ internal partial class ContourPlateBuilder
     /// </summary>
     private void CreatePlates(CutCandidate2 c)
     {
-        TSM.Polygon p = c.gn;
+        TSM.Polygon p = c.outline;
         List<CutCandidate> lis_cor_rez = new List<CutCandidate>();
         TSG.LineSegment rez_sec = null;
         TSG.LineSegment rez_sec_ls = null;

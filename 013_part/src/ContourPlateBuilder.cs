@@ -112,20 +112,20 @@ using pelnovel;
                 // fallback when no spec is found.
                 CutPlaneSpec cutSpec = reportContext.FindSpec(material.ToUpper(), thickness); 
                 CutPlaneSpec inputSpec = null;
-                // pp, pq and pr must all differ from DEF, otherwise the run stops with a material
-                // prompt. ps is not checked.
-                if (pelnovel.Compare.NE(context.pp, pelnovel.Constants.DEF) && pelnovel.Compare.NE(context.pq, pelnovel.Constants.DEF) &&
-                    pelnovel.Compare.NE(context.pr, pelnovel.Constants.DEF))
+                // startDistance, plateLength and plateGap must all differ from DEF, otherwise the run stops
+                // with a material prompt. endDistance is not checked.
+                if (pelnovel.Compare.NE(context.startDistance, pelnovel.Constants.DEF) && pelnovel.Compare.NE(context.plateLength, pelnovel.Constants.DEF) &&
+                    pelnovel.Compare.NE(context.plateGap, pelnovel.Constants.DEF))
                     {
-                    // po selects the argument order: po 0 passes pp first and ps third, any other
-                    // value swaps them.
-                    if (context.po == 0)
+                    // planeMode selects the argument order: planeMode 0 passes startDistance first and
+                    // endDistance third, any other value swaps them.
+                    if (context.planeMode == 0)
                         {
-                    inputSpec = new CutPlaneSpec(thickness, context.pp, context.pq, context.ps, context.pr);
+                    inputSpec = new CutPlaneSpec(thickness, context.startDistance, context.plateLength, context.endDistance, context.plateGap);
                         }
                     else
                         {
-                    inputSpec = new CutPlaneSpec(thickness, context.ps, context.pq, context.pp, context.pr);
+                    inputSpec = new CutPlaneSpec(thickness, context.endDistance, context.plateLength, context.startDistance, context.plateGap);
                         }
                     }
                 else
@@ -151,12 +151,12 @@ using pelnovel;
                 pelnovel.SetPlane localPlane = new pelnovel.SetPlane(model);
                 localPlane.AddModelObjects(new ModelObject[] { basePart });
                 Int32 planeFace = 1;
-                // Default origin is the bounding-box minimum with axes +X and +Y/+Z. With po 1 the
+                // Default origin is the bounding-box minimum with axes +X and +Y/+Z. With planeMode 1 the
                 // origin moves to max X, min Y, max Z and both axes are negated, so the plane is
                 // mirrored.
                 Point origin = basePart.GetSolid().MinimumPoint;
                 int direction = 1;
-                if (context.po == 1)
+                if (context.planeMode == 1)
                 {
                     solid = basePart.GetSolid();
                     origin = new Point(solid.MaximumPoint.X, solid.MinimumPoint.Y, solid.MaximumPoint.Z);
@@ -191,9 +191,9 @@ using pelnovel;
                  
                 // Class lists are split on single spaces. Two spaces in a row add an empty entry,
                 // which only matches a beam whose class is empty.
-                ArrayList classList1 = new ArrayList(context.ph.Split(' '));
-                ArrayList classList2 = new ArrayList(context.pi.Split(' '));
-                ArrayList classList3 = new ArrayList(context.pj.Split(' '));
+                ArrayList classList1 = new ArrayList(context.classList1.Split(' '));
+                ArrayList classList2 = new ArrayList(context.classList2.Split(' '));
+                ArrayList classList3 = new ArrayList(context.classList3.Split(' '));
                 // RemoveRepeatedClasses can change the second and third lists before matching.
                 RemoveRepeatedClasses(classList1, ref classList2, ref classList3);
                  
@@ -260,9 +260,9 @@ using pelnovel;
                         bottomDistance = distMinToMax;
                         }
                     Polygon candidatePolygon = null;
-                    // Keep beams within pl of the slab top or within pk of its bottom. Either
-                    // condition is enough.
-                    if (pelnovel.Compare.LE(topDistance, context.pl) || pelnovel.Compare.LE(bottomDistance, context.pk))
+                    // Keep beams within maxTopGap of the slab top or within maxBottomGap of its bottom.
+                    // Either condition is enough.
+                    if (pelnovel.Compare.LE(topDistance, context.maxTopGap) || pelnovel.Compare.LE(bottomDistance, context.maxBottomGap))
                     {
                         // The bounding boxes must overlap in X and in Y. Touching edges count as
                         // overlap because only strict less or greater rejects.
@@ -302,14 +302,14 @@ using pelnovel;
 
                                         CutCandidate2 candidate = new CutCandidate2
                                         {
-                                            gp = length,
-                                            gm = beamDirection,
-                                            gn = candidatePolygon,
-                                            go = candidatePolygons,
-                                            gq = upright,
-                                            gr = lockType,
-                                            gs = secondValue,
-                                            gt = thirdValue
+                                            thickness = length,
+                                            direction = beamDirection,
+                                            outline = candidatePolygon,
+                                            outlines = candidatePolygons,
+                                            alongY = upright,
+                                            lockType = lockType,
+                                            secondValue = secondValue,
+                                            thirdValue = thirdValue
                                         };
                                         // FindSameCandidate can return the index of an existing candidate that
                                         // the new one replaces. A negative index means append, so
@@ -339,7 +339,7 @@ using pelnovel;
 
                 for (Int32 candidateIndex = 0; candidateIndex < cutCandidates.Count; candidateIndex++)
                 {
-                    if (cutCandidates[candidateIndex].gq)
+                    if (cutCandidates[candidateIndex].alongY)
                     {
                         CutAlongCandidate(cutCandidates[candidateIndex]);
                     }
@@ -358,12 +358,12 @@ using pelnovel;
                     // visible.
                     Operation.DisplayPrompt("");
 
-                    // The unconnected warning appears only for pu 0 or 1. pu 0 and 1 pick
+                    // The unconnected warning appears only for reportMode 0 or 1. reportMode 0 and 1 pick
                     // different position texts.
-                    if (!allConnected && context.pu < 2)
+                    if (!allConnected && context.reportMode < 2)
                     {
                         String positionText;
-                        if (context.pu.Equals(0))
+                        if (context.reportMode.Equals(0))
                         {
                             positionText = localization.GetText(ResourceStringLoader.GetString(31553));
                            
@@ -394,7 +394,7 @@ using pelnovel;
         /// </summary>
         private void CutAlongCandidate(CutCandidate2 candidate)
         {
-            Polygon polygon = candidate.gn;
+            Polygon polygon = candidate.outline;
             List<CutCandidate> cuts = new List<CutCandidate>();
             LineSegment mainSegment = null;
             LineSegment mainSource = null;

@@ -49,18 +49,18 @@ internal class CutCandidate
 internal class CutCandidate2
     {
     /// <summary>Plate thickness: the class setting, else the gap to the slab (100 when it touches).</summary>
-    public Double gp;
+    public Double thickness;
     /// <summary>Beam direction in the slab's plane.</summary>
-    public Vector gm;
+    public Vector direction;
     /// <summary>Beam outline in the slab's plane.</summary>
-    public Polygon gn;
-    public List<Polygon> go;
+    public Polygon outline;
+    public List<Polygon> outlines;
     /// <summary>Beam runs mainly along Y.</summary>
-    public Boolean gq;
+    public Boolean alongY;
     /// <summary>Lock type: the number of the class list the beam is in.</summary>
-    public Int32 gr;
-    public Double gs;
-    public Double gt;
+    public Int32 lockType;
+    public Double secondValue;
+    public Double thirdValue;
     }
 
 /// <summary>A plate spec: for a slab thickness, the distance of the first plate from the start (a), the plate length

@@ -22,8 +22,8 @@ public class BearingPlateTests
     }
 
     // Beams 2 (class 11, along X at Y 900..1100) and 3 (class 12, along Y at X 4400..4600) lie 10 below the slab; beam 4 lies 1850 below.
-    static BuildContext Spec(int castUnitMode = 0, int pu = 0) =>
-        new BuildContext { ph = "11", pi = "12", pj = "", pk = 300, pl = 50, pp = 100, pq = 400, pr = 600, cast_unit_mode = castUnitMode, pu = pu };
+    static BuildContext Spec(int castUnitMode = 0, int reportMode = 0) =>
+        new BuildContext { classList1 = "11", classList2 = "12", classList3 = "", maxBottomGap = 300, maxTopGap = 50, startDistance = 100, plateLength = 400, plateGap = 600, cast_unit_mode = castUnitMode, reportMode = reportMode };
 
     static string Prompts() => string.Join("|", HostLog.Lines.Where(l => l.StartsWith("[prompt]")).Select(l => l.Substring(9)));
 
@@ -80,7 +80,7 @@ public class BearingPlateTests
     public void WithoutASpecOnlyTheMaterialPromptShows()
     {
         var context = Spec();
-        context.pp = pelnovel.Constants.DEF;
+        context.startDistance = pelnovel.Constants.DEF;
         Assert.Empty(Run(context));
         Assert.Equal("31383" + "31615" + "C30/37", Prompts());
     }
@@ -89,8 +89,8 @@ public class BearingPlateTests
     public void WithoutBeamsOfTheClassesOnlyTheNoResultPromptShows()
     {
         var context = Spec();
-        context.ph = "21";
-        context.pi = "22";
+        context.classList1 = "21";
+        context.classList2 = "22";
         Assert.Empty(Run(context));
         Assert.Equal("31499", Prompts());
     }
@@ -99,10 +99,10 @@ public class BearingPlateTests
     [InlineData(0, "31520" + "31615" + "31553" + "31615" + "31534")]
     [InlineData(1, "31520" + "31615" + "31566" + "31615" + "31534")]
     [InlineData(2, "")]
-    public void PlatesThatCannotBeJoinedAreReported(int pu, string report)
+    public void PlatesThatCannotBeJoinedAreReported(int reportMode, string report)
     {
         // The slab's assembly is gone, so no plate can join it.
-        var plates = Run(Spec(pu: pu), store => store.Remove(ModelStore.IdOf(store.AssemblyOf(1))));
+        var plates = Run(Spec(reportMode: reportMode), store => store.Remove(ModelStore.IdOf(store.AssemblyOf(1))));
         Assert.Equal(10, plates.Count(r => r.Type == "ContourPlate"));
         Assert.Equal(report, Prompts().TrimStart('|'));
     }
