@@ -18,24 +18,24 @@ namespace CS_Create_part_start_view_ML064
 	public class MainDialog : ApplicationFormBase
 	{
 		public Model model;
-		private Tekla.Structures.Model.Events pe = null;
-		private const string pf = "CS_Create_part_start_view_(ML064).cs";
-		private string pg;
-		private Tekla.Structures.Model.UI.View ph;
+		private Tekla.Structures.Model.Events tsEvents = null;
+		private const string SourceFileName = "CS_Create_part_start_view_(ML064).cs";
+		private string pickPartsPrompt;
+		private Tekla.Structures.Model.UI.View currentView;
 		public int direction;
 		public bool hideParts;
 		public bool hidePartsBehind;
 		public int showObjects = 0;
-		private double pl = 0;
-		private Part pn; // MainPart
-		private double pm = 1000;
-		private string pp = String.Empty;
-		private string pq = String.Empty;
-		private string pr = String.Empty;
-		private List<ModelObject> pi;
-		private List<int> pj;
-		private PrivoRix pk;
-		private Thread po;
+		private double progressValue = 0;
+		private Part mainPart;
+		private double progressMaximum = 1000;
+		private string macroPath = String.Empty;
+		private string secondMacroPath = String.Empty;
+		private string thirdMacroPath = String.Empty;
+		private List<ModelObject> foundObjects;
+		private List<int> foundIds;
+		private PrivoRix localization;
+		private Thread pickerThread;
 		public CloseDialog closeDialogDelegate;
 		public AddPartItem addPartItemDelegate;
 
@@ -43,12 +43,12 @@ namespace CS_Create_part_start_view_ML064
 		{
 			get
 			{
-				return pg;
+				return pickPartsPrompt;
 			}
 
 			protected set
 			{
-				pg = value;
+				pickPartsPrompt = value;
 			}
 		}
 
@@ -56,12 +56,12 @@ namespace CS_Create_part_start_view_ML064
 		{
 			get
 			{
-				return pe;
+				return tsEvents;
 			}
 
 			protected set
 			{
-				pe = value;
+				tsEvents = value;
 			}
 		}
 
@@ -69,12 +69,12 @@ namespace CS_Create_part_start_view_ML064
 		{
 			get
 			{
-				return po;
+				return pickerThread;
 			}
 
 			protected set
 			{
-				po = value;
+				pickerThread = value;
 			}
 		}
 
@@ -98,8 +98,8 @@ namespace CS_Create_part_start_view_ML064
 				this.TSEvents.TeklaStructuresExit += new Tekla.Structures.Model.Events.TeklaStructuresExitDelegate(TSEvents_TeklaStructuresExit);
 				this.TSEvents.Register();
 
-				this.pk = new PrivoRix(ResourceStrings.GetString(36848));
-				this.pk.Localize(this);
+				this.localization = new PrivoRix(ResourceStrings.GetString(36848));
+				this.localization.Localize(this);
 			}
 			else
 			{
@@ -134,7 +134,7 @@ namespace CS_Create_part_start_view_ML064
 
 		void BPick_Parts_Click(object sender, EventArgs e)
 		{
-			this.pickPartsString = this.pk.GetText("Pick New Parts");
+			this.pickPartsString = this.localization.GetText("Pick New Parts");
 			this.SetOutputPaths();
 		}
 
@@ -168,7 +168,7 @@ namespace CS_Create_part_start_view_ML064
 			// does not start two pickers.
 			if ((this.partsPickerThread == null) || (this.partsPickerThread.IsAlive == false))
 			{
-				this.pl = 0;
+				this.progressValue = 0;
 				this.partsPickerThread =
 					new Thread(UpdateProgress);
 				this.partsPickerThread.Start();
@@ -233,14 +233,14 @@ namespace CS_Create_part_start_view_ML064
 
 		private void WrtMainPart()
 		{
-			Part mp = this.pn;
+			Part mp = this.mainPart;
 
 			if (mp != null)
 			{
 				Tekla.Structures.Model.UI.ModelViewEnumerator mvEnumerator = ViewHandler.GetVisibleViews();
 
 				mvEnumerator.MoveNext();
-				this.ph = mvEnumerator.Current;
+				this.currentView = mvEnumerator.Current;
 				WrtPWA();
 			}
 		}
@@ -262,14 +262,14 @@ namespace CS_Create_part_start_view_ML064
 
 		private void WrtPWA()
 		{
-			Assembly assembly = this.pn.GetAssembly();
+			Assembly assembly = this.mainPart.GetAssembly();
 
-			CoordinateSystem cs = this.pn.GetCoordinateSystem();
+			CoordinateSystem cs = this.mainPart.GetCoordinateSystem();
 
-			this.pn.Select();
+			this.mainPart.Select();
 
 			Point point2;
-			Point sortedPoint = this.GetPoints(this.pn, out point2);
+			Point sortedPoint = this.GetPoints(this.mainPart, out point2);
 
 			Vector vvx = cs.AxisX;
 			vvx.Normalize();
@@ -298,8 +298,8 @@ namespace CS_Create_part_start_view_ML064
 
 			while (mvEnumeratorOrignal.MoveNext())
 			{
-				this.ph = mvEnumeratorOrignal.Current;
-				ids.Add(this.ph.Identifier.ID);
+				this.currentView = mvEnumeratorOrignal.Current;
+				ids.Add(this.currentView.Identifier.ID);
 			}
 
 			// Clear lists for scapeGoats
@@ -307,7 +307,7 @@ namespace CS_Create_part_start_view_ML064
 			{
 				if ((this.hideParts == true) || (this.hidePartsBehind == true))
 				{
-					this.pj = new List<int>();
+					this.foundIds = new List<int>();
 				}
 			}
 
@@ -328,7 +328,7 @@ namespace CS_Create_part_start_view_ML064
 			else if (this.showObjects == 1)
 			{
 				ArrayList mps = new ArrayList();
-				mps.Add(this.pn);
+				mps.Add(this.mainPart);
 				this.Hide_Show_Retiton(mps);
 				this.Hide1_Retition();
 
@@ -336,29 +336,29 @@ namespace CS_Create_part_start_view_ML064
 
 				while (mvEnumeratorOrignal.MoveNext())
 				{
-					this.ph = mvEnumeratorOrignal.Current;
+					this.currentView = mvEnumeratorOrignal.Current;
 
 					// Only the newly opened view is used. Its work area and depths are kept so
 					// they can be written back to the view that replaces it, and then it is
 					// deleted.
-					if (ids.Contains(this.ph.Identifier.ID) == false)
+					if (ids.Contains(this.currentView.Identifier.ID) == false)
 					{
-						if (this.ph.IsVisible() == false)
+						if (this.currentView.IsVisible() == false)
 						{
 							break;
 						}
 						else
 						{
-							viewParams = this.ph.WorkArea;
-							down = this.ph.ViewDepthDown;
-							up = this.ph.ViewDepthUp;
-							this.ph.Delete();
+							viewParams = this.currentView.WorkArea;
+							down = this.currentView.ViewDepthDown;
+							up = this.currentView.ViewDepthUp;
+							this.currentView.Delete();
 							break;
 						}
 					}
 				}
 
-				this.pj = new List<int>();
+				this.foundIds = new List<int>();
 
 				// In this mode both hide options are forced on, whatever the dialog says.
 				this.hideParts = true;
@@ -371,10 +371,10 @@ namespace CS_Create_part_start_view_ML064
 			{
 				SetPlane setPlane = new SetPlane(this.model);
 
-				setPlane.AddModelObjects(new ModelObject[] { this.pn });
+				setPlane.AddModelObjects(new ModelObject[] { this.mainPart });
 
 				setPlane.Begin(sortedPoint, zVec, yyVec);
-				Solid zSolid = this.pn.GetSolid(Solid.SolidCreationTypeEnum.NORMAL);
+				Solid zSolid = this.mainPart.GetSolid(Solid.SolidCreationTypeEnum.NORMAL);
 				// Whichever solid corner lies nearer to the centre line start becomes the new
 				// start point, and the other corner becomes the far end. Both are measured in the
 				// plane that was just set.
@@ -406,25 +406,25 @@ namespace CS_Create_part_start_view_ML064
 
 			}
 
-			// pm is 1000, matching the progress bar maximum. Each third adds about 333, so 100
+			// progressMaximum is 1000, matching the progress bar maximum. Each third adds about 333, so 100
 			// from DoWork plus two thirds reaches about 766 before the final report sets it to
 			// full.
-			this.pl = this.pl + (this.pm / 3);
+			this.progressValue = this.progressValue + (this.progressMaximum / 3);
 
-			this.bgWorker.ReportProgress((int)this.pl);
+			this.bgWorker.ReportProgress((int)this.progressValue);
 
 			Tekla.Structures.Model.UI.ModelViewEnumerator mvEnumerator = ViewHandler.GetVisibleViews();
 
 			while (mvEnumerator.MoveNext())
 			{
-				this.ph = mvEnumerator.Current;
+				this.currentView = mvEnumerator.Current;
 
-				if (ids.Contains(this.ph.Identifier.ID) == false)
+				if (ids.Contains(this.currentView.Identifier.ID) == false)
 				{
 					ViewCamera vcCam = new ViewCamera();
-					vcCam.View = this.ph;
+					vcCam.View = this.currentView;
 
-					if (this.ph.IsVisible() == false)
+					if (this.currentView.IsVisible() == false)
 					{
 						break;
 					}
@@ -432,16 +432,16 @@ namespace CS_Create_part_start_view_ML064
 					{
 						if (this.showObjects == 1)
 						{
-							this.ph.WorkArea.MaxPoint = viewParams.MaxPoint;
-							this.ph.WorkArea.MinPoint = viewParams.MinPoint;
-							this.ph.ViewDepthDown = down;
-							this.ph.ViewDepthUp = up;
-							this.ph.Modify();
+							this.currentView.WorkArea.MaxPoint = viewParams.MaxPoint;
+							this.currentView.WorkArea.MinPoint = viewParams.MinPoint;
+							this.currentView.ViewDepthDown = down;
+							this.currentView.ViewDepthUp = up;
+							this.currentView.Modify();
 						}
 
 						if (this.showObjects == 2)
 						{
-							Tekla.Structures.Model.UI.ViewHandler.ZoomToBoundingBox(this.ph, GetBoundingBox(this.pn));
+							Tekla.Structures.Model.UI.ViewHandler.ZoomToBoundingBox(this.currentView, GetBoundingBox(this.mainPart));
 						}
 
 						vcCam.Select();
@@ -462,17 +462,17 @@ namespace CS_Create_part_start_view_ML064
 				}
 			}
 
-			this.pl = this.pl + (this.pm / 3);
+			this.progressValue = this.progressValue + (this.progressMaximum / 3);
 
-			this.bgWorker.ReportProgress((int)this.pl);
+			this.bgWorker.ReportProgress((int)this.progressValue);
 
 			if (this.showObjects == 2)
 			{
 				if ((this.hideParts == true) || (this.hidePartsBehind == true))
 				{
-					ViewHandler.RedrawView(this.ph);
+					ViewHandler.RedrawView(this.currentView);
 
-					this.ScapeGoatMethod(this.pn,
+					this.ScapeGoatMethod(this.mainPart,
 						sortedPoint, xVec,
 						point2);
 
@@ -482,9 +482,9 @@ namespace CS_Create_part_start_view_ML064
 
 			if (this.showObjects == 1)
 			{
-				ViewHandler.RedrawView(this.ph);
+				ViewHandler.RedrawView(this.currentView);
 
-				this.ScapeGoatMethod(this.pn,
+				this.ScapeGoatMethod(this.mainPart,
 					sortedPoint, xVec,
 					point2);
 
@@ -519,11 +519,11 @@ namespace CS_Create_part_start_view_ML064
 
 		private void ScapeGoatParts(Point p, Point p2)
 		{
-			this.pi = new List<ModelObject>();
+			this.foundObjects = new List<ModelObject>();
 
 			Tekla.Structures.Model.UI.ModelObjectSelector moSelector = new Tekla.Structures.Model.UI.ModelObjectSelector();
 
-			ModelObjectEnumerator moe = moSelector.GetObjectsByBoundingBox(p, p2, this.ph);
+			ModelObjectEnumerator moe = moSelector.GetObjectsByBoundingBox(p, p2, this.currentView);
 
 			while (moe.MoveNext())
 			{
@@ -535,15 +535,15 @@ namespace CS_Create_part_start_view_ML064
 
 					assemb.Select();
 
-					// pj holds every ID already collected, so an assembly or part met again is
+					// foundIds holds every ID already collected, so an assembly or part met again is
 					// added only once. For a part, both its ID and its assembly's ID are recorded.
-					if (this.pj.Contains(assemb.Identifier.ID) == true)
+					if (this.foundIds.Contains(assemb.Identifier.ID) == true)
 					{
 						continue;
 					}
 
-					this.pi.Add(assemb);
-					this.pj.Add(assemb.Identifier.ID);
+					this.foundObjects.Add(assemb);
+					this.foundIds.Add(assemb.Identifier.ID);
 				}
 				else if (mo as Part != null)
 				{
@@ -551,17 +551,17 @@ namespace CS_Create_part_start_view_ML064
 
 					part.Select();
 
-					if (this.pj.Contains(part.Identifier.ID) == true)
+					if (this.foundIds.Contains(part.Identifier.ID) == true)
 					{
 						continue;
 					}
 
 					Assembly assemb = part.GetAssembly();
 
-					this.pi.Add(assemb);
-					this.pi.Add(part);
-					this.pj.Add(part.Identifier.ID);
-					this.pj.Add(assemb.Identifier.ID);
+					this.foundObjects.Add(assemb);
+					this.foundObjects.Add(part);
+					this.foundIds.Add(part.Identifier.ID);
+					this.foundIds.Add(assemb.Identifier.ID);
 				}
 			}
 		}
@@ -592,7 +592,7 @@ namespace CS_Create_part_start_view_ML064
 			// The search box is widened along the plane X axis by half the diagonal of the view
 			// work area on each side, so parts near the view edges are found. A 4000 diagonal adds
 			// 2000 on each side.
-			double halfWorkArea = Distance.PointToPoint(this.ph.WorkArea.MinPoint, this.ph.WorkArea.MaxPoint) / 2;
+			double halfWorkArea = Distance.PointToPoint(this.currentView.WorkArea.MinPoint, this.currentView.WorkArea.MaxPoint) / 2;
 
 			Point searchMin = new Point(boxStart - halfWorkArea * planeX);
 			Point searchMax = new Point(boxEnd + halfWorkArea * planeX);
@@ -603,14 +603,14 @@ namespace CS_Create_part_start_view_ML064
 
 			planeX.Normalize();
 
-			for (int i = 0; i < this.pi.Count; i++)
+			for (int i = 0; i < this.foundObjects.Count; i++)
 			{
-				Part useMe = this.pi[i] as Part;
+				Part useMe = this.foundObjects[i] as Part;
 				Assembly assm = null;
 
-				if ((useMe == null) && (this.pi[i] is Assembly))
+				if ((useMe == null) && (this.foundObjects[i] is Assembly))
 				{
-					assm = this.pi[i] as Assembly;
+					assm = this.foundObjects[i] as Assembly;
 
 					// An assembly found in the box stands for its main part only when it is not
 					// the picked part's own assembly. The picked part's own assembly is dropped
@@ -730,8 +730,8 @@ namespace CS_Create_part_start_view_ML064
 					return;
 				}
 
-				// pn is null when the object is not a Part, and WrtMainPart then does nothing.
-				this.pn = modelObject as Part;
+				// mainPart is null when the object is not a Part, and WrtMainPart then does nothing.
+				this.mainPart = modelObject as Part;
 
 				this.bgWorker.RunWorkerAsync();
 			}
@@ -747,21 +747,21 @@ namespace CS_Create_part_start_view_ML064
 
 		private void SetOutputPaths()
 		{
-			this.pp = string.Empty;
-			this.pq = string.Empty;
-			this.pr = string.Empty;
+			this.macroPath = string.Empty;
+			this.secondMacroPath = string.Empty;
+			this.thirdMacroPath = string.Empty;
 
-			TeklaStructuresSettings.GetAdvancedOption("YARDS_LICENSE", ref this.pp);
-			TeklaStructuresSettings.GetAdvancedOption("YARDS_LICENSE", ref this.pq);
-			TeklaStructuresSettings.GetAdvancedOption("YARDS_LICENSE", ref this.pr);
+			TeklaStructuresSettings.GetAdvancedOption("YARDS_LICENSE", ref this.macroPath);
+			TeklaStructuresSettings.GetAdvancedOption("YARDS_LICENSE", ref this.secondMacroPath);
+			TeklaStructuresSettings.GetAdvancedOption("YARDS_LICENSE", ref this.thirdMacroPath);
 
-			this.pp = this.RemoveExcistingFileName(this.pp);
-			this.pq = this.RemoveExcistingFileName(this.pq);
-			this.pr = this.RemoveExcistingFileName(this.pr);
+			this.macroPath = this.RemoveExcistingFileName(this.macroPath);
+			this.secondMacroPath = this.RemoveExcistingFileName(this.secondMacroPath);
+			this.thirdMacroPath = this.RemoveExcistingFileName(this.thirdMacroPath);
 
-			this.pp += ResourceStrings.GetString(36684);
-			this.pq += ResourceStrings.GetString(36648);
-			this.pr += ResourceStrings.GetString(36629);
+			this.macroPath += ResourceStrings.GetString(36684);
+			this.secondMacroPath += ResourceStrings.GetString(36648);
+			this.thirdMacroPath += ResourceStrings.GetString(36629);
 		}
 
 		private void Hide0_Retition()
@@ -791,9 +791,9 @@ namespace CS_Create_part_start_view_ML064
 
 		private void Hide_Selected_Return_To_Interface(string hideText)
 		{
-			// The macro text is written to the path in pp, run, and then deleted. The paths must
+			// The macro text is written to the path in macroPath, run, and then deleted. The paths must
 			// be set by SetOutputPaths before any Hide step runs.
-			StreamWriter vwRunFile = File.CreateText(this.pp);
+			StreamWriter vwRunFile = File.CreateText(this.macroPath);
 			vwRunFile.Write(ResourceStrings.GetString(35960) + hideText + ResourceStrings.GetString(36351));
 			vwRunFile.Close();
 			Operation.RunMacro(ResourceStrings.GetString(36347));
@@ -801,9 +801,9 @@ namespace CS_Create_part_start_view_ML064
 			{
 				Thread.Sleep(100);
 			}
-			File.Delete(this.pp);
-			File.Delete(this.pq);
-			File.Delete(this.pr);
+			File.Delete(this.macroPath);
+			File.Delete(this.secondMacroPath);
+			File.Delete(this.thirdMacroPath);
 		}
 
 		private void Hide_Show_Retiton(ArrayList hidenList)
@@ -853,12 +853,12 @@ namespace CS_Create_part_start_view_ML064
 		{
 			try
 			{
-				this.UpdateLabel(this.pk.GetText(ResourceStrings.GetString(36893)));
+				this.UpdateLabel(this.localization.GetText(ResourceStrings.GetString(36893)));
 
 				// The first tenth of the bar, 100 of 1000, is shown before any model work
 				// starts.
-				this.pl = this.pl + (this.pm / 10);
-				this.bgWorker.ReportProgress((int)this.pl);
+				this.progressValue = this.progressValue + (this.progressMaximum / 10);
+				this.bgWorker.ReportProgress((int)this.progressValue);
 
 				this.WrtMainPart();
 
@@ -892,7 +892,7 @@ namespace CS_Create_part_start_view_ML064
 			finally
 			{
 				this.bgWorker.ReportProgress(this.pbProg.Maximum);
-				this.UpdateLabel(this.pk.GetText("Ready..."));
+				this.UpdateLabel(this.localization.GetText("Ready..."));
 			}
 		}
 
@@ -929,7 +929,7 @@ namespace CS_Create_part_start_view_ML064
 			{
 				this.pbProg.Value = 0;
 			}
-			this.UpdateLabel(this.pk.GetText("Ready..."));
+			this.UpdateLabel(this.localization.GetText("Ready..."));
 		}
 
 		private void UpdateLabel(string progress)

@@ -108,7 +108,7 @@ namespace CS_Create_part_start_view_ML064.Tests
             {
                 Assert.Equal("Pick New Parts", form.pickPartsString);
                 // The first path of YARDS_LICENSE plus the (hidden) file names.
-                Assert.Equal("yards/36684", Field<string>(form, "pp"));
+                Assert.Equal("yards/36684", Field<string>(form, "macroPath"));
                 Choose(form, 1, 0);
 
                 var lines = Run(form);
