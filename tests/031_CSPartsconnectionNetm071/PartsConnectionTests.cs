@@ -159,7 +159,7 @@ public class PartsConnectionTests
             form.Show();
             // The three shape lists: the first entry, then the catalog's shapes.
             foreach (var name in new[] { "primaryShapeComboBox", "secondaryShapeComboBox", "tertiaryShapeComboBox" })
-                Assert.Equal(new object[] { AppResources.bt, "ANCHOR_A", "ANCHOR_B" }, Field<ComboBox>(form, name).Items.Cast<object>());
+                Assert.Equal(new object[] { AppResources.DefaultShapeName, "ANCHOR_A", "ANCHOR_B" }, Field<ComboBox>(form, name).Items.Cast<object>());
 
             // A component picked by name fills the name field; one with a number fills it with the number; a number typed
             // in the field goes to the picker.

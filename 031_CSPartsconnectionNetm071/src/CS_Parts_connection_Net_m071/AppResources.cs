@@ -13,27 +13,27 @@ namespace CS_Parts_connection_Net_m071
         /// The shared localization: the dialog's constructor makes a new one, the plugin reads it when constructed.
         /// It starts as the same PrivoRix the dialog makes, so a run without the dialog has its texts too.
         /// </summary>
-        public static PrivoRix bw = new PrivoRix(StringTable.LookupString(4487));
+        public static PrivoRix Localization = new PrivoRix(StringTable.LookupString(4487));
 
         /// <summary>The first entry of the item shape lists, and an unset item's shape.</summary>
-        public static string bt = "Default";
+        public static string DefaultShapeName = "Default";
 
         /// <summary>The component-name prefixes of the setting files (details, component parts, seams).</summary>
-        public static List<string> bx = new List<string> { StringTable.LookupString(4488), StringTable.LookupString(4500), StringTable.LookupString(4492) };
+        public static List<string> SettingFilePrefixes = new List<string> { StringTable.LookupString(4488), StringTable.LookupString(4500), StringTable.LookupString(4492) };
 
         /// <summary>Detail rows (ccpd_..1-3).</summary>
-        public const int cb = 3;
+        public const int DetailRows = 3;
         /// <summary>Component part rows (ccpp_..1-3).</summary>
-        public const int cd = 3;
+        public const int ComponentPartRows = 3;
         /// <summary>Seam rows (ccps_..1-3).</summary>
-        public const int ce = 3;
+        public const int SeamRows = 3;
         /// <summary>Item rows (..Item1-3).</summary>
-        public const int cf = 3;
+        public const int ItemRows = 3;
 
-        public const int NoCCPd = cb;
-        public const int NoCCP = cd;
-        public const int NoCCPs = ce;
-        public const int NoItem = cf;
+        public const int NoCCPd = DetailRows;
+        public const int NoCCP = ComponentPartRows;
+        public const int NoCCPs = SeamRows;
+        public const int NoItem = ItemRows;
 
         /// <summary>The most extra distances taken at the start, at the end, and evenly spaced between.</summary>
         public const int MaxExtra = 100;

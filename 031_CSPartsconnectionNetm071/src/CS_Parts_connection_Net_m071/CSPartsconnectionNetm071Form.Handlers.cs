@@ -513,7 +513,7 @@ namespace CS_Parts_connection_Net_m071
 
 		/// <summary>
 		/// Fills cb with setting-file names found in the property folders and selects one. The
-		/// first pass searches with CPN + value_t. Later passes try each AppResources.bx prefix in
+		/// first pass searches with CPN + value_t. Later passes try each AppResources.SettingFilePrefixes prefix in
 		/// turn. It stops at the first pass that finds any file. Items are cleared only here, once,
 		/// so every hit from one pass lands in the same list.
 		/// </summary>
@@ -523,25 +523,25 @@ namespace CS_Parts_connection_Net_m071
 			List<string> list = new List<string>();
 			int prefixIndex = -1;
 			string text = CPN + value_t;
-			// prefixIndex -1 is the pass that uses CPN. Indexes 0 to bx.Count-1 are the bx
-			// prefixes.
-			while (prefixIndex < AppResources.bx.Count)
+			// prefixIndex -1 is the pass that uses CPN. Indexes 0 to SettingFilePrefixes.Count-1 are the
+			// SettingFilePrefixes.
+			while (prefixIndex < AppResources.SettingFilePrefixes.Count)
 			{
 				if (prefixIndex > -1)
 				{
-					// Skips the bx entry equal to CPN, because that prefix was already searched in
+					// Skips the SettingFilePrefixes entry equal to CPN, because that prefix was already searched in
 					// the first pass. Only the one entry directly at this index is skipped.
-					if (CPN == AppResources.bx[prefixIndex])
+					if (CPN == AppResources.SettingFilePrefixes[prefixIndex])
 					{
 						prefixIndex++;
 					}
 					// The skip can step past the last prefix, so the method returns here with
 					// nothing found.
-					if (prefixIndex >= AppResources.bx.Count)
+					if (prefixIndex >= AppResources.SettingFilePrefixes.Count)
 					{
 						return;
 					}
-					text = AppResources.bx[prefixIndex] + value_t;
+					text = AppResources.SettingFilePrefixes[prefixIndex] + value_t;
 				}
 				// Each prefix gets up to three patterns, and each builds on the last. Attempt 0
 				// uses text as is. Attempt 1 puts string 4185 in front. Attempt 2 keeps that and

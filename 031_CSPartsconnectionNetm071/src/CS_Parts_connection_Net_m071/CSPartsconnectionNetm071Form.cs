@@ -12,7 +12,7 @@ namespace CS_Parts_connection_Net_m071
     {
         /// <summary>
         /// This field holds the same PrivoRix instance that the constructor stores in
-        /// AppResources.bw.
+        /// AppResources.Localization.
         /// </summary>
         private PrivoRix localization;
         private System.ComponentModel.IContainer components;
@@ -599,11 +599,11 @@ namespace CS_Parts_connection_Net_m071
             // The UIPosition object is not stored. Its constructor is given the form, and that is
             // the only use made of it here.
             UIPosition uIPosition = new UIPosition(this);
-            // AppResources.bw is assigned here before it is copied into the field and used. Other
-            // code that reads AppResources.bw sees the localization created by the most recently
+            // AppResources.Localization is assigned here before it is copied into the field and used. Other
+            // code that reads AppResources.Localization sees the localization created by the most recently
             // constructed form.
-            AppResources.bw = new PrivoRix(StringTable.LookupString(4487));
-            localization = AppResources.bw;
+            AppResources.Localization = new PrivoRix(StringTable.LookupString(4487));
+            localization = AppResources.Localization;
             // Localize runs after InitializeComponent, because it works on the controls that
             // InitializeComponent creates. Calling it earlier would leave nothing to translate.
             localization.Localize(this);
@@ -635,7 +635,7 @@ namespace CS_Parts_connection_Net_m071
         }
         /// <summary>
         /// Fills the primary, secondary and tertiary shape lists from the shape catalogue. When the
-        /// catalogue is connected, each list holds the AppResources.bt entry followed by every
+        /// catalogue is connected, each list holds the AppResources.DefaultShapeName entry followed by every
         /// catalogue shape name except one equal to that entry, ignoring case. When it is not
         /// connected, all three lists are left empty.
         /// </summary>
@@ -649,18 +649,18 @@ namespace CS_Parts_connection_Net_m071
             CatalogHandler catalogHandler = new CatalogHandler();
             bool isConnected = catalogHandler.GetConnectionStatus();
             // When the catalogue is not reachable, the three lists stay empty after the Clear
-            // calls above and the method returns without adding the AppResources.bt entry. Code
+            // calls above and the method returns without adding the AppResources.DefaultShapeName entry. Code
             // that reads SelectedIndex or Items[0] on these lists must allow for an empty list.
             if (!isConnected)
                 return;
             ShapeItemEnumerator shapeEnumerator = catalogHandler.GetShapeItems();
-            // The entry from AppResources.bt is added first in each list, so it always sits at
+            // The entry from AppResources.DefaultShapeName is added first in each list, so it always sits at
             // index 0 whenever the catalogue is connected. The loop below skips any catalogue
             // shape whose name matches it, ignoring case, so the entry appears exactly once per
             // list.
-            primaryShapeComboBox.Items.Add(AppResources.bt);
-            secondaryShapeComboBox.Items.Add(AppResources.bt);
-            tertiaryShapeComboBox.Items.Add(AppResources.bt);
+            primaryShapeComboBox.Items.Add(AppResources.DefaultShapeName);
+            secondaryShapeComboBox.Items.Add(AppResources.DefaultShapeName);
+            tertiaryShapeComboBox.Items.Add(AppResources.DefaultShapeName);
             // The enumerator is walked with MoveNext and Current, and Current is read only after
             // MoveNext returns true. The list order therefore follows the order the catalogue
             // returns.
@@ -670,7 +670,7 @@ namespace CS_Parts_connection_Net_m071
                 // The comparison lowercases both sides with the current culture's rules, so a
                 // shape named "ABC" and an entry "abc" count as the same and the shape is skipped.
                 // Both names must be non-null here, or ToLower throws.
-                if (shapeCurrent.Name.ToLower() != AppResources.bt.ToLower())
+                if (shapeCurrent.Name.ToLower() != AppResources.DefaultShapeName.ToLower())
                 {
                     // All three lists get the same items in the same order, so an index chosen in
                     // one list refers to the same shape name in the others.

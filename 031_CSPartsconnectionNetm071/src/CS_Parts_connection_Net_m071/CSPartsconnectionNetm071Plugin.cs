@@ -268,7 +268,7 @@ namespace CS_Parts_connection_Net_m071
         {
             // Localized texts must be loaded before DefineInput or Run uses them, which is why the
             // constructor calls this.
-            m_localization = AppResources.bw;
+            m_localization = AppResources.Localization;
         }
         #endregion
     }

@@ -199,15 +199,15 @@ namespace CS_Parts_connection_Net_m071
             // The ccpd, ccps, ccpp and item arrays are sized by AppResources, but only the first
             // three entries of each are set from data. Each of these sizes must therefore be at
             // least 3, or the assignments below throw IndexOutOfRangeException.
-            ccpdName = new string[AppResources.cb];
-            ccpdFile = new string[AppResources.cb];
-            ccpdOrientation = new int[AppResources.cb];
-            ccpdPos = new int[AppResources.cb];
-            ccpdCreatePos = new int[AppResources.cb];
-            ccpdHOffset = new double[AppResources.cb];
-            ccpdConTo = new int[AppResources.cb];
-            ccpdCbVerRot = new double[AppResources.cb];
-            ccpdVer = new int[AppResources.cb];
+            ccpdName = new string[AppResources.DetailRows];
+            ccpdFile = new string[AppResources.DetailRows];
+            ccpdOrientation = new int[AppResources.DetailRows];
+            ccpdPos = new int[AppResources.DetailRows];
+            ccpdCreatePos = new int[AppResources.DetailRows];
+            ccpdHOffset = new double[AppResources.DetailRows];
+            ccpdConTo = new int[AppResources.DetailRows];
+            ccpdCbVerRot = new double[AppResources.DetailRows];
+            ccpdVer = new int[AppResources.DetailRows];
             ccpdConTo[0] = data.ccpd_con_to1;
             ccpdConTo[1] = data.ccpd_con_to2;
             ccpdConTo[2] = data.ccpd_con_to3;
@@ -236,15 +236,15 @@ namespace CS_Parts_connection_Net_m071
             ccpdVer[1] = data.ccpd_ver2;
             ccpdVer[2] = data.ccpd_ver3;
 
-            ccpsName = new string[AppResources.ce];
-            ccpsFile = new string[AppResources.ce];
-            ccpsUpdir = new int[AppResources.ce];
-            ccpsCreatePos = new int[AppResources.ce];
-            ccpsHOffset = new double[AppResources.ce];
-            ccpsPos = new int[AppResources.ce];
-            ccpsDirection = new int[AppResources.ce];
-            ccpsCbVerRot = new double[AppResources.ce];
-            ccpsVer = new int[AppResources.ce];
+            ccpsName = new string[AppResources.SeamRows];
+            ccpsFile = new string[AppResources.SeamRows];
+            ccpsUpdir = new int[AppResources.SeamRows];
+            ccpsCreatePos = new int[AppResources.SeamRows];
+            ccpsHOffset = new double[AppResources.SeamRows];
+            ccpsPos = new int[AppResources.SeamRows];
+            ccpsDirection = new int[AppResources.SeamRows];
+            ccpsCbVerRot = new double[AppResources.SeamRows];
+            ccpsVer = new int[AppResources.SeamRows];
             ccpsName[0] = data.ccps_name1;
             ccpsName[1] = data.ccps_name2;
             ccpsName[2] = data.ccps_name3;
@@ -273,20 +273,20 @@ namespace CS_Parts_connection_Net_m071
             ccpsDirection[1] = data.ccps_direction2;
             ccpsDirection[2] = data.ccps_direction3;
 
-            ccppName = new string[AppResources.cd];
-            ccppFile = new string[AppResources.cd];
-            ccppRotation = new int[AppResources.cd];
-            ccppConTo = new int[AppResources.cd];
-            ccppConnection = new int[AppResources.cd];
-            ccppCreatePos = new int[AppResources.cd];
-            ccppHOffset = new double[AppResources.cd];
-            ccppPos = new int[AppResources.cd];
-            ccppDirection = new int[AppResources.cd];
-            ccppCbVerRot = new double[AppResources.cd];
-            ccppVer = new int[AppResources.cd];
-            mirrorCcpp = new int[AppResources.cd];
-            mirrorRotCcpp = new int[AppResources.cd];
-            mirrorDirCcpp = new int[AppResources.cd];
+            ccppName = new string[AppResources.ComponentPartRows];
+            ccppFile = new string[AppResources.ComponentPartRows];
+            ccppRotation = new int[AppResources.ComponentPartRows];
+            ccppConTo = new int[AppResources.ComponentPartRows];
+            ccppConnection = new int[AppResources.ComponentPartRows];
+            ccppCreatePos = new int[AppResources.ComponentPartRows];
+            ccppHOffset = new double[AppResources.ComponentPartRows];
+            ccppPos = new int[AppResources.ComponentPartRows];
+            ccppDirection = new int[AppResources.ComponentPartRows];
+            ccppCbVerRot = new double[AppResources.ComponentPartRows];
+            ccppVer = new int[AppResources.ComponentPartRows];
+            mirrorCcpp = new int[AppResources.ComponentPartRows];
+            mirrorRotCcpp = new int[AppResources.ComponentPartRows];
+            mirrorDirCcpp = new int[AppResources.ComponentPartRows];
             ccppName[0] = data.ccpp_name1;
             ccppName[1] = data.ccpp_name2;
             ccppName[2] = data.ccpp_name3;
@@ -330,26 +330,26 @@ namespace CS_Parts_connection_Net_m071
             mirrorCcpp[1] = data.mirrorCcpp2;
             mirrorCcpp[2] = data.mirrorCcpp3;
 
-            itemShape = new string[AppResources.cf];
-            itemPartPrefix = new string[AppResources.cf];
-            itemPartNumber = new int[AppResources.cf];
-            itemAssmPrefix = new string[AppResources.cf];
-            itemAssmNumber = new int[AppResources.cf];
-            itemMaterial = new string[AppResources.cf];
-            itemName = new string[AppResources.cf];
-            itemClass = new string[AppResources.cf];
-            itemHorOffset = new double[AppResources.cf];
-            itemHorPos = new int[AppResources.cf];
-            itemVertOffset = new double[AppResources.cf];
-            itemVertPos = new int[AppResources.cf];
-            itemRotation = new int[AppResources.cf];
-            itemDirection = new int[AppResources.cf];
-            itemConnectTo = new int[AppResources.cf];
-            itemConnection = new int[AppResources.cf];
-            itemCreatePos = new int[AppResources.cf];
-            mirrorItem = new int[AppResources.cf];
-            mirrorRorItem = new int[AppResources.cf];
-            mirrorDirItem = new int[AppResources.cf];
+            itemShape = new string[AppResources.ItemRows];
+            itemPartPrefix = new string[AppResources.ItemRows];
+            itemPartNumber = new int[AppResources.ItemRows];
+            itemAssmPrefix = new string[AppResources.ItemRows];
+            itemAssmNumber = new int[AppResources.ItemRows];
+            itemMaterial = new string[AppResources.ItemRows];
+            itemName = new string[AppResources.ItemRows];
+            itemClass = new string[AppResources.ItemRows];
+            itemHorOffset = new double[AppResources.ItemRows];
+            itemHorPos = new int[AppResources.ItemRows];
+            itemVertOffset = new double[AppResources.ItemRows];
+            itemVertPos = new int[AppResources.ItemRows];
+            itemRotation = new int[AppResources.ItemRows];
+            itemDirection = new int[AppResources.ItemRows];
+            itemConnectTo = new int[AppResources.ItemRows];
+            itemConnection = new int[AppResources.ItemRows];
+            itemCreatePos = new int[AppResources.ItemRows];
+            mirrorItem = new int[AppResources.ItemRows];
+            mirrorRorItem = new int[AppResources.ItemRows];
+            mirrorDirItem = new int[AppResources.ItemRows];
             itemShape[0] = data.shapeItem1;
             itemPartPrefix[0] = data.partPrefixItem1;
             itemPartNumber[0] = data.partNumberItem1;
@@ -606,9 +606,9 @@ namespace CS_Parts_connection_Net_m071
             if (m_ParrentPlugin.IsDefaultValue(distanceList2)) distanceList2 = string.Empty;
 
             // Only indices 0 to 2 of these arrays are filled from data in the constructor. Any
-            // slot beyond that, if AppResources.cb is larger, holds the language default and is
+            // slot beyond that, if AppResources.DetailRows is larger, holds the language default and is
             // handled here like an unset value would be.
-            for (int i = 0; i < AppResources.cb; i++)
+            for (int i = 0; i < AppResources.DetailRows; i++)
             {
                 if (m_ParrentPlugin.IsDefaultValue(ccpdConTo[i])) ccpdConTo[i] = 0;
                 if (m_ParrentPlugin.IsDefaultValue(ccpdName[i])) ccpdName[i] = string.Empty;
@@ -623,7 +623,7 @@ namespace CS_Parts_connection_Net_m071
                 if (m_ParrentPlugin.IsDefaultValue(ccpdVer[i])) ccpdVer[i] = 0;
             }
 
-            for (int i = 0; i < AppResources.ce; i++)
+            for (int i = 0; i < AppResources.SeamRows; i++)
             {
                 if (m_ParrentPlugin.IsDefaultValue(ccpsName[i])) ccpsName[i] = string.Empty;
                 if (m_ParrentPlugin.IsDefaultValue(ccpsFile[i])) ccpsFile[i] = "0 || 0 || 0";
@@ -636,7 +636,7 @@ namespace CS_Parts_connection_Net_m071
                 if (m_ParrentPlugin.IsDefaultValue(ccpsDirection[i])) ccpsDirection[i] = 0;
             }
 
-            for (int i = 0; i < AppResources.cd; i++)
+            for (int i = 0; i < AppResources.ComponentPartRows; i++)
             {
                 if (m_ParrentPlugin.IsDefaultValue(ccppName[i])) ccppName[i] = string.Empty;
                 if (m_ParrentPlugin.IsDefaultValue(ccppCbVerRot[i])) ccppCbVerRot[i] = 0;
@@ -658,10 +658,10 @@ namespace CS_Parts_connection_Net_m071
 
             // Only the first three items are read from data. Any item slot beyond that depends
             // entirely on these defaults.
-            for (int i = 0; i < AppResources.cf; i++)
+            for (int i = 0; i < AppResources.ItemRows; i++)
             {
-                // Unset item shapes take the shape given by AppResources.bt.
-                if (m_ParrentPlugin.IsDefaultValue(itemShape[i])) itemShape[i] = AppResources.bt;
+                // Unset item shapes take the shape given by AppResources.DefaultShapeName.
+                if (m_ParrentPlugin.IsDefaultValue(itemShape[i])) itemShape[i] = AppResources.DefaultShapeName;
                 // An empty prefix is replaced as well as an unset one, so an item never keeps a
                 // blank part prefix. The same applies to the assembly prefix below.
                 if (m_ParrentPlugin.IsDefaultValue(itemPartPrefix[i]) || itemPartPrefix[i] == string.Empty) itemPartPrefix[i] = "TpPartNumRedStrLen_Tekla Number";
