@@ -28,7 +28,7 @@ internal partial class SlabConnectionBuilder
 
         // One pass per configured slot. Slots with an empty name or a connect-to value of 3 are
         // skipped completely.
-        for (int i = 0; i < ComponentLimits.pf; i++)
+        for (int i = 0; i < ComponentLimits.DetailSlotCount; i++)
         {
             //check plugin's data
             if (dataPlugin.ccpdName[i].Length > 0 && dataPlugin.DetailConnectTo[i] != 3)

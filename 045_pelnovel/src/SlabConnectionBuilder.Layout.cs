@@ -188,10 +188,10 @@ partial class SlabConnectionBuilder
         {
             extraStartTotal += extraStartDistances[i];
         }
-        // The count is capped at ComponentLimits.ow, while the total still sums every parsed
+        // The count is capped at ComponentLimits.MaxExtra, while the total still sums every parsed
         // value.
-        if (extraStartCount > ComponentLimits.ow)
-            extraStartCount = ComponentLimits.ow;
+        if (extraStartCount > ComponentLimits.MaxExtra)
+            extraStartCount = ComponentLimits.MaxExtra;
         // A total below 0.1 is treated as no extra distances at all, which also covers an empty or
         // unparsable list.
         if (extraStartTotal < 0.1)
@@ -199,20 +199,20 @@ partial class SlabConnectionBuilder
             extraStartTotal = 0;
             extraStartCount = 0;
         }
-        // Clamped into 0..ComponentLimits.ow so the spacing divisor is at least 1 and the gap
+        // Clamped into 0..ComponentLimits.MaxExtra so the spacing divisor is at least 1 and the gap
         // slots stay bounded.
         if (dataPlugin.numberExtraDet < 0)
             dataPlugin.numberExtraDet = 0;
-        else if (dataPlugin.numberExtraDet > ComponentLimits.ow)
-            dataPlugin.numberExtraDet = ComponentLimits.ow;
+        else if (dataPlugin.numberExtraDet > ComponentLimits.MaxExtra)
+            dataPlugin.numberExtraDet = ComponentLimits.MaxExtra;
         extraEndCount = Input.ParseFloatList(dataPlugin.extraDistEnd, ref extraEndDistances);
         extraEndTotal = 0;
         for (int i = 0; i < extraEndDistances.Count; i++)
         {
             extraEndTotal += extraEndDistances[i];
         }
-        if (extraEndCount > ComponentLimits.ow)
-            extraEndCount = ComponentLimits.ow;
+        if (extraEndCount > ComponentLimits.MaxExtra)
+            extraEndCount = ComponentLimits.MaxExtra;
         if (extraEndTotal < 0.1)
         {
             extraEndTotal = 0;

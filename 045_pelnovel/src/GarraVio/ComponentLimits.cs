@@ -13,13 +13,13 @@ public static class ComponentLimits
     /// <summary>Component part rows (ccpp_..1-3).</summary>
     public const int ComponentCount = 3;
     /// <summary>The detail rows CreateComponents walks.</summary>
-    public const int pf = DetailCount;
+    public const int DetailSlotCount = DetailCount;
     /// <summary>The builder's per-slot node arrays.</summary>
-    public const int pe = DetailCount;
+    public const int NodeSlotCount = DetailCount;
     /// <summary>The most extra distances taken at the start, at the end, and evenly spaced between.</summary>
-    public const int ow = 100;
+    public const int MaxExtra = 100;
     /// <summary>The builder's vertex buffer: every layout position.</summary>
-    public const int ov = 3 * ow;
+    public const int MaxLayoutPoints = 3 * MaxExtra;
 
     /// <summary>The kind of row a side name is asked for.</summary>
     public enum ConnectionSide
