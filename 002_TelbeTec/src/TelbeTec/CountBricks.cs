@@ -21,9 +21,9 @@ namespace TelbeTec
         {
             this.wall = wall;
             this.data = data;
-            this.act = actions;
+            this.plugin = actions;
 
-            this.vp = actions.wallLimits;
+            this.wallLimits = actions.wallLimits;
             this.listWithPointsXY = actions.FirstSurfaceTreatments;
             this.listWithPointsYZ = actions.SecondSurfaceTreatments;
             this.BrickListType1 = actions.BrickListType1;
@@ -34,17 +34,17 @@ namespace TelbeTec
             this.TypeDistance = actions.baseHeight;
             // Each corner flag is true only when its combo box value is 1, so any other value
             // turns off end-brick counting for that corner.
-            this.lt = StructuresCombobox(data.LeftTopCoComBox);
-            this.rt = StructuresCombobox(data.RiTopCoComBox);
-            this.lb = StructuresCombobox(data.LeftBotCoComBox);
-            this.rb = StructuresCombobox(data.RiBotCoComBox);
+            this.leftTopCorner = StructuresCombobox(data.LeftTopCoComBox);
+            this.rightTopCorner = StructuresCombobox(data.RiTopCoComBox);
+            this.leftBottomCorner = StructuresCombobox(data.LeftBotCoComBox);
+            this.rightBottomCorner = StructuresCombobox(data.RiBotCoComBox);
             DrawCoursesInside(wall);
         }
         #region Variables
         private Part wall;
         private StructuresData data;
-        private ModelPlugin act;
-        private VariablePoint vp;
+        private ModelPlugin plugin;
+        private VariablePoint wallLimits;
         private System.Collections.ArrayList listWithPointsXY;
         private System.Collections.ArrayList listWithPointsYZ;
         private List<Beam> BrickListType1;
@@ -55,10 +55,10 @@ namespace TelbeTec
         private double TypeDistance;
 
 
-        private bool lt;
-        private bool rt;
-        private bool lb;
-        private bool rb;
+        private bool leftTopCorner;
+        private bool rightTopCorner;
+        private bool leftBottomCorner;
+        private bool rightBottomCorner;
         #endregion
         /// <summary>
         /// Borders count as outside here, so a point lying on an edge gives false.
@@ -145,13 +145,13 @@ namespace TelbeTec
             int num16 = 0;
             if (this.data.CalcSurfCombo1 == 1 && this.data.BrickType1 != 0)
             {
-                this.CalculatePositionOfBricks(ref _part, ref solid, true, this.act.UpperSurfacesWithHolesXY, this.act.UpperBricksLinesXY, this.data.BrickType1, this.data.UpperHeight, this.data.UpperLength, this.data.BrickPartLength1, this.data.MortarWidth1, this.data.MortarHeight1, ref num1, ref num2, ref num3, ref num4, ref num5, ref num6, ref num7, ref num8);
+                this.CalculatePositionOfBricks(ref _part, ref solid, true, this.plugin.UpperSurfacesWithHolesXY, this.plugin.UpperBricksLinesXY, this.data.BrickType1, this.data.UpperHeight, this.data.UpperLength, this.data.BrickPartLength1, this.data.MortarWidth1, this.data.MortarHeight1, ref num1, ref num2, ref num3, ref num4, ref num5, ref num6, ref num7, ref num8);
             }
             // The lower courses are counted only when TypeDistance is positive, in addition to
             // being enabled and having a brick type.
             if (this.data.CalcSurfCombo2 == 1 && this.data.BrickType2 != 0 && Compare.GT(this.data.TypeDistance, 0.0))
             {
-                this.CalculatePositionOfBricks(ref _part, ref solid, false, this.act.BottomSurfacesWithHolesXY, this.act.BottomBricksLinesXY, this.data.BrickType2, this.data.BottomHeight, this.data.BottomLength, this.data.BrickPartLength2, this.data.MortarWidth2, this.data.MortarHeight2, ref num9, ref num10, ref num11, ref num12, ref num13, ref num14, ref num15, ref num16);
+                this.CalculatePositionOfBricks(ref _part, ref solid, false, this.plugin.BottomSurfacesWithHolesXY, this.plugin.BottomBricksLinesXY, this.data.BrickType2, this.data.BottomHeight, this.data.BottomLength, this.data.BrickPartLength2, this.data.MortarWidth2, this.data.MortarHeight2, ref num9, ref num10, ref num11, ref num12, ref num13, ref num14, ref num15, ref num16);
             }
             this.SetUserProperty("UPPER_STEIN_NUMMER1", num1);
             this.SetUserProperty("UPPER_STEIN_NUMMER2", num2);
@@ -234,9 +234,9 @@ namespace TelbeTec
             List<Beam> brickListType1 = (List<Beam>)null;
             // The two branches cover every value of flag, so the list is never left null.
             if (flag)
-                brickListType1 = this.act.BrickListType1;
+                brickListType1 = this.plugin.BrickListType1;
             else if (!flag)
-                brickListType1 = this.act.BrickListType2;
+                brickListType1 = this.plugin.BrickListType2;
             for (int index = 0; index < brickListType1.Count; ++index)
             {
                 Solid _solidin2 = (brickListType1[index] as Part).GetSolid();
@@ -519,23 +519,23 @@ namespace TelbeTec
         private void CalcBricks(List<List<Polygon>> _MainSurface, List<List<LineSegment>> _BricksLines, List<LineSegment> BrickLines, int BrickType, ref int StoneNumber, ref int StoneNumber_, ref int StoneLength, ref int MoertelNumber, ref int MoertelNumber_, ref int EndStone, ref int EndMoertel, ref int EndStone_, ref int EndMoertel_, double MortarHeight, double OneBrickHeight, bool UpperPart)
         {
             bool flag = UpperPart;
-            bool lt = this.lt;
+            bool leftCorner = this.leftTopCorner;
             if (flag)
             {
-                lt = this.lt;
+                leftCorner = this.leftTopCorner;
             }
             else if (!flag)
             {
-                lt = this.lb;
+                leftCorner = this.leftBottomCorner;
             }
-            bool rt = this.rt;
+            bool rightCorner = this.rightTopCorner;
             if (flag)
             {
-                rt = this.rt;
+                rightCorner = this.rightTopCorner;
             }
             else if (!flag)
             {
-                rt = this.rb;
+                rightCorner = this.rightBottomCorner;
             }
             for (int index1 = 0; index1 < _MainSurface.Count; ++index1)
             {
@@ -547,8 +547,8 @@ namespace TelbeTec
                         LineSegment lineSegment2 = _BricksLines[index2][_BricksLines[index2].Count - 1];
                         if (BrickType == 1)
                         {
-                            this.BrickHasToBeNotSucessing(_MainSurface[index1][0], lineSegment1, BrickLines, lt, ref StoneNumber, ref StoneLength);
-                            this.BrickHasToBeNotSucessing(_MainSurface[index1][0], lineSegment2, BrickLines, rt, ref StoneNumber_, ref StoneLength);
+                            this.BrickHasToBeNotSucessing(_MainSurface[index1][0], lineSegment1, BrickLines, leftCorner, ref StoneNumber, ref StoneLength);
+                            this.BrickHasToBeNotSucessing(_MainSurface[index1][0], lineSegment2, BrickLines, rightCorner, ref StoneNumber_, ref StoneLength);
                         }
                         else
                         {
@@ -573,8 +573,8 @@ namespace TelbeTec
                             // before the length inside the outline is measured.
                             double LongEdgeOfPolygon = this.GetPolygonPointCuttedLength(_MainSurface[index1][0], lineSegment1, false, true, OneBrickHeight);
                             double ShortEdgeOfPolygon = this.GetPolygonPointCuttedLength(_MainSurface[index1][0], lineSegment2, false, true, OneBrickHeight);
-                            this.BrickLineHasToBeNotSucessing(_MainSurface[index1][0], lineSegment1, BrickLines, lt, LongEdgeOfPolygon, (MortarHeight + OneBrickHeight) / 2.0, ref StoneNumber, ref MoertelNumber, PartOfBrickIsCuts, ref EndStone, ref EndMoertel);
-                            this.BrickLineHasToBeNotSucessing(_MainSurface[index1][0], lineSegment2, BrickLines, rt, ShortEdgeOfPolygon, (MortarHeight + OneBrickHeight) / 2.0, ref StoneNumber_, ref MoertelNumber_, PartOfBrickIsCutted, ref EndStone_, ref EndMoertel_);
+                            this.BrickLineHasToBeNotSucessing(_MainSurface[index1][0], lineSegment1, BrickLines, leftCorner, LongEdgeOfPolygon, (MortarHeight + OneBrickHeight) / 2.0, ref StoneNumber, ref MoertelNumber, PartOfBrickIsCuts, ref EndStone, ref EndMoertel);
+                            this.BrickLineHasToBeNotSucessing(_MainSurface[index1][0], lineSegment2, BrickLines, rightCorner, ShortEdgeOfPolygon, (MortarHeight + OneBrickHeight) / 2.0, ref StoneNumber_, ref MoertelNumber_, PartOfBrickIsCutted, ref EndStone_, ref EndMoertel_);
                         }
                     }
                 }
