@@ -28,7 +28,7 @@ namespace CS_Advanced_Model_Labels
 
         private const string cPrefixPanel = "p";
         private const string cPrefixTextBox = "tb";
-        private const string cPrefixButton = "btn";
+        internal const string cPrefixButton = "btn";
         private const string cPrefixComboBox = "cb";
 
         private const string cTextValue = "Value";
@@ -98,17 +98,8 @@ namespace CS_Advanced_Model_Labels
                 // changes nothing.
                 if (!string.IsNullOrEmpty(value))
                 {
-                    // Entries are split only at a ';' that ends a third field and starts a new tag,
-                    // so a ';' typed into a text box stays part of that text.
-                    List<string> tempList = Regex.Split(value, @"(?<=,(?:null|-?\d+));(?=" + cPrefixButton + ")").ToList();
-                    foreach (string item in tempList)
+                    foreach (List<string> internalList in FileNameGenerator.SplitParts(value))
                     {
-                        // The tag ends at the first ',' and the third field starts after the last ',',
-                        // so any ',' typed into a text box stays in the middle field.
-                        int firstComma = item.IndexOf(',');
-                        int lastComma = item.LastIndexOf(',');
-                        List<string > internalList = new List<string> { item.Substring(0, firstComma), item.Substring(firstComma + 1, lastComma - firstComma - 1), item.Substring(lastComma + 1) };
-
                         //new Panel Button
                         Control.ControlCollection controlsCollection = null;
                         // The first field is the name of the original palette button, so

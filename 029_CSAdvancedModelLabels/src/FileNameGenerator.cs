@@ -132,22 +132,32 @@ namespace CS_Advanced_Model_Labels
 
         }
 
+        /// <summary>
+        /// Splits a parts string into its entries, each as its three fields (tag, text, length). An entry ends only at a
+        /// ';' that follows a third field and starts a new button tag, and its text runs from the first to the last ',',
+        /// so a ';' or ',' typed into a text box stays in that text.
+        /// </summary>
+        internal static List<List<string>> SplitParts(string parts)
+        {
+            List<List<string>> entries = new List<List<string>>();
+            foreach (string entry in Regex.Split(parts, @"(?<=,(?:null|-?\d+));(?=" + FileNameForm.cPrefixButton + ")"))
+            {
+                int firstComma = entry.IndexOf(',');
+                int lastComma = entry.LastIndexOf(',');
+                entries.Add(new List<string> { entry.Substring(0, firstComma), entry.Substring(firstComma + 1, lastComma - firstComma - 1), entry.Substring(lastComma + 1) });
+            }
+            return entries;
+        }
+
         public string GetExportFileName()
         {
             StringBuilder fileName = new StringBuilder();
             fileName.Clear();
             if (!string.IsNullOrEmpty(fileNameMaskParts))
             {
-                //seperate parts by ";" char into list; only a ';' that ends a third field and starts a new
-                //tag counts, so a ';' typed into a text box stays part of that text
-                List<string> allPartsToList = Regex.Split(fileNameMaskParts, @"(?<=,(?:null|-?\d+));(?=btn)").ToList();
-                foreach (string part in allPartsToList)
+                //seperate parts into type and info and length
+                foreach (List<string> typeInfoLenght in SplitParts(fileNameMaskParts))
                 {
-                    //seperate part to type and info and length at the first and the last ',', so any ','
-                    //typed into a text box stays in info
-                    int firstComma = part.IndexOf(',');
-                    int lastComma = part.LastIndexOf(',');
-                    List<string> typeInfoLenght = new List<string> { part.Substring(0, firstComma), part.Substring(firstComma + 1, lastComma - firstComma - 1), part.Substring(lastComma + 1) };
                     // Each segment must hold three comma-separated fields (type, info, length);
                     // fewer fields throw here, outside the try in GetText, so one short segment
                     // fails the whole name.
