@@ -75,12 +75,11 @@ internal class ComponentDimensionManipulator : Manipulator
 			// From here until End, point, point2 and point3 are in a local frame whose origin is
 			// the second point, so the overrides below are plain X and Z distances.
 			setPlane.BeginZ(new Point(secondPoint), vector, vector2);
-			// A stored length moves the second and third points to that distance along local X,
-			// e.g. 4000 puts both 4000 from the corner.
+			// A stored length moves the first point to that distance along local X,
+			// e.g. 4000 puts it 4000 from the corner.
 			if (Compare.NE(length, Constants.DEF))
 			{
-				point2.X = length;
-				point3.X = length;
+				point.X = length;
 			}
 			// A stored height is applied to the third point only, as its local Z.
 			if (Compare.NE(height, Constants.DEF))

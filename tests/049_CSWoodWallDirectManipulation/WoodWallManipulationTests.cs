@@ -109,6 +109,16 @@ namespace CS_Wood_Wall_Direct_Manipulation.Tests
         }
 
         [Fact]
+        public void StoredLengthMovesTheLengthEndOnly()
+        {
+            var wall = Wall(Activate("length.model"));
+            Assert.Equal(new[] { 3000.0, 2400.0 }, Dimensions(wall).Select(d => Math.Round(d.Measure, 6)));
+            Assert.Equal("1000,2000,0", P(wall.HandleInteractor.Handles[0].Segment.NegativeEnd));
+            Assert.Equal("4000,2000,0", P(wall.HandleInteractor.Handles[0].Segment.PositiveEnd));
+            Assert.Equal("1000,2000,2400", P(wall.HandleInteractor.Handles[1].Segment.PositiveEnd));
+        }
+
+        [Fact]
         public void OtherComponentDoesNotActivate()
         {
             Assert.Null(Activate("other.model"));
