@@ -292,7 +292,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO
 
             sw.Write((albenorBeam.Flipped
                     ? _separator + "NoseOut" + _separator + "FxdNone" + _separator
-                    : _separator + "FxdNose" + _separator + "FxdNone" + _separator),
+                    : _separator + "FxdNose" + _separator + "FxdNone" + _separator) + "{0}" + _separator,
                 count);
 
             // This is the length field. For example, if the solid runs from X = -5 to X = 2995 in

@@ -158,7 +158,8 @@ namespace CS_Steel_Frame_Export_ZALSATRO.Tests
         // Job 1 (and 2): the selected track and stud of assembly W1 go to W1.txt (one file per assembly: the file-content
         // combo is unset). The track is 3000 long; the notch cut (X 1000..1100) is cut by the 40 wide tool at centres
         // 1020, 1060 and 1080 (the last one flush with the cut's end); the dimple bolt (size 10) at X 2000 takes the
-        // HOWICK sheet's 10 mm dimple name. The stud stands from Z 44.5 to 2400: 2355.5. Neither member's Y axis is
+        // HOWICK sheet's 10 mm dimple name. The stud stands from Z 44.5 to 2400: 2355.5. Each line carries its stick count
+        // (1) before the length (mended: the count was never written). Neither member's Y axis is
         // square to the wall plane: two warnings, so the error-log link shows.
         [Fact]
         public void ExportWritesEachAssemblysMembersWithTheirToolCommands()
@@ -175,8 +176,8 @@ namespace CS_Steel_Frame_Export_ZALSATRO.Tests
                 "BTLx,2",
                 "Profile,41.0x00.0,0",
                 "Header_Info,42,Harbour,W1",
-                "StartNewFrame,T1,NoseOut,FxdNone,3000.0,NOTCH_C,1020.000,NOTCH_C,1060.000,NOTCH_C,1080.000,DIMPLE_10,2000.000",
-                "StartNewFrame,S1,NoseOut,FxdNone,2355.5",
+                "StartNewFrame,T1,NoseOut,FxdNone,1,3000.0,NOTCH_C,1020.000,NOTCH_C,1060.000,NOTCH_C,1080.000,DIMPLE_10,2000.000",
+                "StartNewFrame,S1,NoseOut,FxdNone,1,2355.5",
             }, File.ReadAllLines(Path.Combine(Exported, "W1.txt")));
             var log = File.ReadAllLines(Path.Combine(Exported, "ERRORSandWARNINGS.txt"));
             Assert.Equal(new[]
@@ -256,7 +257,7 @@ namespace CS_Steel_Frame_Export_ZALSATRO.Tests
 
             machines.SelectedIndex = 1;
             Assert.Empty(Run(f));
-            Assert.Equal("StartNewFrame,T1,NoseOut,FxdNone,3000.0,NT,1023.000,NT,1069.000,NT,1077.000,DIMPLE,2000.000",
+            Assert.Equal("StartNewFrame,T1,NoseOut,FxdNone,1,3000.0,NT,1023.000,NT,1069.000,NT,1077.000,DIMPLE,2000.000",
                          File.ReadAllLines(Path.Combine(Exported, "W1.txt"))[3]);
         }
 
@@ -275,9 +276,9 @@ namespace CS_Steel_Frame_Export_ZALSATRO.Tests
             Run(f);
 
             Assert.Equal(new[] { "BTLx;2", "Profile;;0", "Header_Info;42;Harbour;",
-                                 "StartNewFrame;T1;FxdNose;FxdNone;3000,0;NOTCH_C;1020,000;NOTCH_C;1060,000;NOTCH_C;1080,000;DIMPLE_10;2000,000" },
+                                 "StartNewFrame;T1;FxdNose;FxdNone;1;3000,0;NOTCH_C;1020,000;NOTCH_C;1060,000;NOTCH_C;1080,000;DIMPLE_10;2000,000" },
                          File.ReadAllLines(Path.Combine(Exported, "frames_x1.txt")));
-            Assert.Equal("StartNewFrame;S1;FxdNose;FxdNone;2355,5", File.ReadAllLines(Path.Combine(Exported, "frames_x2.txt"))[3]);
+            Assert.Equal("StartNewFrame;S1;FxdNose;FxdNone;1;2355,5", File.ReadAllLines(Path.Combine(Exported, "frames_x2.txt"))[3]);
             Assert.False(File.Exists(Path.Combine(Exported, "frames_x3.txt")));
 
             Field<ComboBox>(f, "comboBox1").SelectedIndex = 2;
