@@ -166,11 +166,18 @@ namespace BrimeVia.Tests
             s = Place("CreateCircular=1", "CircNumPilesOpt=1", "CircNumPiles=3", "CircBetwAngle=120", "CircularRadius=1000", "CircNotCreate=", "CircRotation=0");
             Assert.Equal(new[] { "2000,1500", "500,2366", "500,634" }, Piles(s).Select(p => Xy(p, "StartPoint")));
             Open();
-            // A rotation of 90 turns the grid: its X distances run along global Y (see the README on where it lands).
+            // A rotation of 90 turns the grid about the pick: its X distances run along global Y, at the taken level.
             s = Place("CreateRectang=1", "RectangXDist=1000 1000", "RectangYDist=500", "RectangNotCreate=", "RectangPtPos=3", "RectangRotation=90");
             var first = Piles(s).Select(p => p["StartPoint"].Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray()).ToList();
             Assert.Equal(new[] { "0,0", "0,1000", "0,2000", "500,0", "500,1000", "500,2000" },
                 first.Select(p => Math.Round(p[0] - first[0][0]) + "," + Math.Round(p[1] - first[0][1])));
+            Assert.Equal("1000,1500", Xy(Piles(s)[0], "StartPoint"));
+            Assert.Equal(-3750, Z(Piles(s)[0], "EndPoint"), 6);
+            Open();
+            // A turned grid with an unturned circle: the circle is placed as without the grid.
+            s = Place("CreateRectang=1", "RectangXDist=1000", "RectangYDist=500", "RectangNotCreate=", "RectangPtPos=3", "RectangRotation=90",
+                "CreateCircular=1", "CircNumPilesOpt=0", "CircNumPiles=4", "CircFillAngle=360", "CircularRadius=500", "CircNotCreate=3", "CircRotation=0");
+            Assert.Equal(new[] { "1500,1500", "1000,2000", "1000,1000" }, Piles(s).Skip(4).Select(p => Xy(p, "StartPoint")));
         }
 
         [Fact]

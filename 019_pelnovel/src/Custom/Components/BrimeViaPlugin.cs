@@ -210,13 +210,12 @@ namespace Custom.Components
                 }
                 if (Data.createCircular == 1)
                 {
+                    // The grid rotation is undone before the circle is placed, so the
+                    // two angles never add up.
+                    if (needTransform)
+                        Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(curTP);
                     if (Compare.NZ(Data.circularRotation))
                     {
-                        // The grid rotation is undone before the circle rotation is
-                        // applied, so the two angles never add up.
-                        if (needTransform)
-                            Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(curTP);
-
                         RotateCoordinateSystem(Data.circularRotation, Model);
                     }
                     Circular(ref positions);
@@ -792,15 +791,18 @@ namespace Custom.Components
         }
         
         /// <summary>
-        /// The new X axis sits at the given angle in the XY plane. The second vector is X+Y
-        /// rotated, which lies in the same plane, so the local Z stays vertical.
+        /// The new X axis sits at the given angle in the current work plane's XY plane, about its
+        /// origin. The second vector is X+Y rotated, which lies in the same plane, so the local Z
+        /// stays as it was.
         /// </summary>
         private static void RotateCoordinateSystem(double angelForPoints, Model model)
         {
             double angleInRadians = Constants.DEG_TO_RAD * angelForPoints;
+            T3D.Matrix toGlobal = model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal;
+            T3D.Point origin = toGlobal.Transform(new T3D.Point());
             model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane(
-                new T3D.Point(), new T3D.Vector() { X = Math.Cos(angleInRadians), Y = Math.Sin(angleInRadians) },
-                new T3D.Vector() { X = Math.Cos(angleInRadians) - Math.Sin(angleInRadians), Y = Math.Sin(angleInRadians) + Math.Cos(angleInRadians) }));
+                origin, new T3D.Vector(toGlobal.Transform(new T3D.Point(Math.Cos(angleInRadians), Math.Sin(angleInRadians), 0)) - origin),
+                new T3D.Vector(toGlobal.Transform(new T3D.Point(Math.Cos(angleInRadians) - Math.Sin(angleInRadians), Math.Sin(angleInRadians) + Math.Cos(angleInRadians), 0)) - origin)));
         }
         /// <summary>
         /// Parses text like "500 2*1000" into [0, 500, 1000, 1000], with a total of 2500 returned
