@@ -26,10 +26,10 @@ static class Startup
             MainDialog form = new MainDialog();
             try
             {
-                // Shown as a child of the modelling tool's main window; the message loop runs only
-                // if the form took focus.
+                // Shown as a child of the modelling tool's main window; the message loop runs while
+                // the shown form exists.
                 form.Show(Tekla.Structures.TeklaStructures.MainWindow);
-                if (form.ContainsFocus)
+                if (!form.IsDisposed)
                 {
                     Application.Run(form);
                 }
