@@ -71,6 +71,16 @@ public class PartsConnectionTests
     }
 
     [Fact]
+    public void MostExtrasAtStartBetweenAndEndAreAllPlaced()
+    {
+        // 100 start extras of 5, 100 between, 100 end extras of 5: the start, 302 gaps and the end.
+        var added = Run("wall.model", Item.Concat(new[] { "createPosItem1=1", "extra_dist_start=100*5", "nr_extra_det=100", "extra_dist_end=100*5" }).ToArray());
+        var items = added.Where(r => r.Type == "Brep").ToList();
+        Assert.Equal(302, items.Count);
+        Assert.Equal(new[] { P(100, 0, 3000), P(105, 0, 3000), P(2900, 0, 3000) }, new[] { items[0], items[1], items[301] }.Select(i => i["StartPoint"]));
+    }
+
+    [Fact]
     public void CastUnitItemsAtTheEndsJoinTheSlabsAssembly()
     {
         var added = Run("wall.model", Item.Concat(new[] { "createPosItem1=3", "dist_start=300", "dist_end=500", "connectionItem1=1", "connectToItem1=1" }).ToArray());

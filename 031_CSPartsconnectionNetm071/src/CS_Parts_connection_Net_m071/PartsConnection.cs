@@ -57,10 +57,10 @@ namespace CS_Parts_connection_Net_m071
 		private int[] mirrorIndxArray = new int[AppResources.NoExtra];
 		/// <summary>
 		/// Slot 0 holds the absolute start X and the following slots hold gap lengths. Start
-		/// extras, evenly spaced gaps and end extras are each capped at MaxExtra, so three times
-		/// MaxExtra bounds the array.
+		/// extras and end extras are each capped at MaxExtra and the evenly spaced gaps at
+		/// MaxExtra + 1, so three times MaxExtra plus two slots bound the array.
 		/// </summary>
-		private double[] distanceArray = new double[3 * AppResources.MaxExtra];
+		private double[] distanceArray = new double[3 * AppResources.MaxExtra + 2];
 		private double[] distanceArray1 = new double[3 * AppResources.MaxExtra];
 		private double[] distanceArray2 = new double[3 * AppResources.MaxExtra];
 		private Tekla.Structures.Geometry3d.Point[] PointAnchDis = new Point[AppResources.NoPoint];
