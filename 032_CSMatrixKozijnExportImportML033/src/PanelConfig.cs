@@ -836,7 +836,7 @@ internal class PanelConfig
                 // same direction relative to its chosen plane.
                 if (DivLineAtBack)
                 {
-                    b.StartPoint = new Point(-DepCorrect, 0, -(panel.Top + restHeight));
+                    b.StartPoint = new Point(-DepCorrect, 0, -(panel.Top - restHeight));
 
                     b.EndPoint = new Point(-DepCorrect, 0, -(panel.Bottom + endHeight));
 
@@ -846,7 +846,7 @@ internal class PanelConfig
                 {
                     b.StartPoint = new Point(DepCorrect, 0, -(panel.Bottom + endHeight));
 
-                    b.EndPoint = new Point(DepCorrect, 0, -(panel.Top + restHeight));
+                    b.EndPoint = new Point(DepCorrect, 0, -(panel.Top - restHeight));
 
                     b.Position.Plane = Position.PlaneEnum.LEFT;
                 }

@@ -125,6 +125,28 @@ namespace CS_Matrix_Kozijn_Export_Import_ML033.Tests
         }
 
         [Fact]
+        public void TaperedMembersReachPastTheirEdgeAsPlainOnesDo()
+        {
+            var form = Open("empty.model");
+            try
+            {
+                // frames.xml with both members tapered ("profile") and their first row reaching 20 past the edge.
+                string file = Path.Combine(ModelDir, "tapered.xml");
+                File.WriteAllText(file, File.ReadAllText(Path.Combine(ModelDir, "frames.xml"))
+                    .Replace("KOZIJNTYPE=\"frame\"", "KOZIJNTYPE=\"profile\" HEIGHT=\"0\"").Replace("DISTANCETOEDGE=\"0\"", "DISTANCETOEDGE=\"20\""));
+                ImportSettings(form, file);
+                Assert.Null(Run(form, "tabImport", "btnImport", "backgroundWorkerImport"));
+
+                var store = ModelStore.Current;
+                var beams = store.Inserted.Select(id => store[id]).Where(r => r.Type == "Beam").ToList();
+                Assert.Equal(2, beams.Count);
+                foreach (var beam in beams)
+                    Assert.Equal(2020, Tekla.Structures.Geometry3d.Distance.PointToPoint(beam.GetPoint("StartPoint"), beam.GetPoint("EndPoint")), 6);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void ImportOfAFileThatIsNotThereLogsOnlyTheEndEntry()
         {
             var form = Open("empty.model");
