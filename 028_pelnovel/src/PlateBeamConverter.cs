@@ -59,6 +59,7 @@ class PlateBeamConverter
 
     public void Convert(ContourPlate fromplate)
     {
+        bool converted = false;
         try
         {
             if (info.tron_duong || info.PP_result != ConversionSettings.ConversionMode.AUTO)
@@ -176,7 +177,7 @@ class PlateBeamConverter
                     List<LineSegment> Lin2_cut_by_contourpoint = Geo.CutLineByPolygon2D(new LineSegment(p3, p4), lp, true, false);
                     // The clipped line becomes one segment from the first piece's start to the
                     // last piece's end, so gaps from a concave contour are bridged. An empty clip
-                    // result throws here and ends in the catch below.
+                    // result throws here and goes on to the caller; the work part is kept.
                     LineSegment sector1 = new LineSegment(Lin1_cut_by_contourpoint[0].Point1, Lin1_cut_by_contourpoint[Lin1_cut_by_contourpoint.Count - 1].Point2);
                     LineSegment sector2 = new LineSegment(Lin2_cut_by_contourpoint[0].Point1, Lin2_cut_by_contourpoint[Lin2_cut_by_contourpoint.Count - 1].Point2);
 
@@ -254,12 +255,14 @@ class PlateBeamConverter
                     }
                 }
             }
+            converted = true;
         }
-        catch (Exception e) { }
+        catch (Exception e) { throw; }
         finally
         {
-            // The work part is always deleted, whether the conversion succeeded or not.
-            this.work_part.Delete();
+            // The work part is deleted only when the conversion went through; after an error it
+            // stays in the model and the error goes on to the caller.
+            if (converted) this.work_part.Delete();
         }
     }
 

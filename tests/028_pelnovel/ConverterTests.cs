@@ -107,6 +107,18 @@ public class ConverterTests
     }
 
     [Fact]
+    public void FoldLinesThatDoNotMeetKeepThePartAndReportTheError()
+    {
+        // Plate 3 lies parallel to the slab: its faces meet the slab's top face in no fold line.
+        Runner.Open(Path.Combine(Dir, "fold.model"));
+        var converter = new PlateBeamConverter(Get<ContourPlate>(3), Settings(ConversionSettings.ConversionMode.PART, ConversionSettings.OutputMode.A));
+        Assert.ThrowsAny<System.Exception>(() => converter.Convert(Get<ContourPlate>(1)));
+        Runner.Commit();
+        Assert.Empty(ModelStore.Current.Deleted);
+        Assert.Empty(ModelStore.Current.Inserted);
+    }
+
+    [Fact]
     public void EmptyPropertyNameSkipsThatProperty()
     {
         var info = Settings(ConversionSettings.ConversionMode.PART, ConversionSettings.OutputMode.A);
