@@ -506,7 +506,7 @@ internal partial class SlabConnectionBuilder
 
 
         // For every side mode except 3 the start point is replaced by the lowest point where a
-        // line through the end point meets the part.
+        // line through the end point meets the part; where it meets none, no plate is made.
         if (sideMode != 3)
         {
             ArrayList intersections = new ArrayList();
@@ -516,6 +516,7 @@ internal partial class SlabConnectionBuilder
 
             T3D.Point lowestPoint = null;
             FindHighestPoint(ref lowestPoint, intersections);
+            if (lowestPoint == null) return;
             startPoint = new T3D.Point(lowestPoint);
         }
 

@@ -102,6 +102,21 @@ namespace GarraVio.Tests
         }
 
         [Fact]
+        public void ACutPlateWhoseProbeMissesTheSlabIsLeftOutAndTheOthersAreMade()
+        {
+            // cutsCB7 1 (contour plates): left 500 and right 100 move each plate 200 towards -X, so at the joint's start
+            // (X 100) the probe line runs at X -100, off the slab; at its end (X 2900) both plates cut X 2400..3000.
+            Open(1, 2);
+            var made = Run("cutsCB9=1", "cutsCB7=1", "cutsOffset4=300", "cutsOffset5=300", "cutsHT2value=100", "cutsHT2value2=100",
+                           "cutsBLvalue=500", "cutsBRvalue=100");
+            var cuts = made.Where(r => r.Type == "BooleanPart").ToList();
+            Assert.Equal(2, cuts.Count);
+            Assert.All(cuts, c => Assert.Equal(new[] { "2", "ContourPlate" }, new[] { c["Father"], c["OperativePart"] }));
+            Assert.All(cuts, c => Assert.Equal(new[] { 2400.0, 2400.0, 3000.0, 3000.0 },
+                c["OperativePart.Contour"].Split(';').Select(X)));
+        }
+
+        [Fact]
         public void UnsetDistancesAreHundredFromBothEnds()
         {
             // Position 3 places a detail at each end of the joint line, distStart and distEnd inside it.
