@@ -155,6 +155,20 @@ namespace TelbeTec.Tests
         }
 
         [Fact]
+        public void BrickReachingIntoANotchInTheWallsEndIsCutBackToIt()
+        {
+            // notched.model: no point of the right end lies at the wall's bottom. The course over the end's notch
+            // (4700..5000 x 1000..2000) reaches 15 into it; the end plate over the notch cuts that brick back.
+            Open("notched.model");
+            Run();
+
+            Assert.Contains(Inserted("BooleanPart"), c => c["OperativePart"] == "ContourPlate"
+                && ModelStore.Current[c.GetInt("Father", 0)].Type == "Beam"
+                && c.GetPoints("OperativePart.Contour").Min(p => p.X) >= 4700 && c.GetPoints("OperativePart.Contour").Max(p => p.X) == 5000
+                && c.GetPoints("OperativePart.Contour").Min(p => p.Z) == 1985 && c.GetPoints("OperativePart.Contour").Max(p => p.Z) == 2000);
+        }
+
+        [Fact]
         public void ClassDialogWritesTheSixPartClassIntoTheUpperClassBox()
         {
             // Hidden string 27591 (the separator) is its number here; a blank part keeps its place.

@@ -453,7 +453,7 @@ namespace TelbeTec
             contourPts.AddRange(points);
             Point lowestPoint = solid.MinimumPoint;
             Point highestPoint = solid.MinimumPoint;
-            highestPoint.Z = solid.MinimumPoint.Z;
+            lowestPoint.Z = solid.MaximumPoint.Z;
             bool extend = false;
             double maximumPoint_X = solid.MaximumPoint.X;
             // If the wall limit lies beyond the solid, edge points are later pushed to 1 past the
@@ -627,21 +627,21 @@ namespace TelbeTec
                     Compare.NE((contourPts[pointIndex - 1] as Point).X, solid.MinimumPoint.X))
                 {
                     open = true;
-                    p_a_pt_out.Y = solid.MinimumPoint.X - 1.0;
+                    p_a_pt_out.X = solid.MinimumPoint.X - 1.0;
                     platePoints.Insert(0, p_a_pt_out);
                 }
                 else if (Compare.NE((contourPts[pointIndex] as Point).X, solid.MinimumPoint.X))
                     platePoints.Insert(0, p_a_pt_out);
                 else if (Compare.EQ((contourPts[pointIndex] as Point).X, solid.MinimumPoint.X) && open)
                 {
-                    p_a_pt_out.Y = solid.MinimumPoint.X - 1.0;
+                    p_a_pt_out.X = solid.MinimumPoint.X - 1.0;
                     platePoints.Insert(0, p_a_pt_out);
                     open = false;
                     if (extend)
                     {
                         foreach (Point point3 in platePoints)
                         {
-                            if (Compare.EQ(point3.X, solid.MinimumPoint.X))
+                            if (Compare.EQ(point3.X, solid.MinimumPoint.X - 1.0))
                                 point3.X = minimumPoint_X;
                         }
                     }
