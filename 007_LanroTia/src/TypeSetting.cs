@@ -178,8 +178,9 @@ namespace LanroTia
 
         /// <summary>
         /// Every box handler below follows the same pattern: split TxtData, replace this box's
-        /// field, rebuild the string. The guard stops the rebuild from refilling the boxes through
-        /// TxtDataTextChanged.
+        /// field, rebuild the string. Without a 16-field record the boxes were cleared, so a new
+        /// record holds only this box's field. The guard stops the rebuild from refilling the
+        /// boxes through TxtDataTextChanged.
         /// </summary>
         void PartPrefix1TextChanged(object sender, EventArgs e)
         {
@@ -197,7 +198,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Wall " + PartPrefixBox1.Text + "/S ";
+                    TxtData.Text = new string(';', 1) + PartPrefixBox1.Text + new string(';', 14);
                 // The guard is restored only after TxtData has been written, so the write above
                 // never reaches TxtDataTextChanged's parse path.
                 Changed = true;
@@ -218,7 +219,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Slab " + PartPrefixBox2.Text + "/V ";
+                    TxtData.Text = new string(';', 9) + PartPrefixBox2.Text + new string(';', 6);
                 Changed = true;
             }
         }
@@ -237,7 +238,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "# " + PartStartNr1.Text + " # ";
+                    TxtData.Text = new string(';', 2) + PartStartNr1.Text + new string(';', 13);
                 Changed = true;
             }
         }
@@ -256,7 +257,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Slab V/ " + PartStartNr2.Text + " /V";
+                    TxtData.Text = new string(';', 10) + PartStartNr2.Text + new string(';', 5);
                 Changed = true;
             }
         }
@@ -275,7 +276,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Class/ " + ClassBox1.Text + " /Class";
+                    TxtData.Text = new string(';', 4) + ClassBox1.Text + new string(';', 11);
                 Changed = true;
             }
         }
@@ -294,7 +295,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Class " + ClassBox2.Text + " /Class";
+                    TxtData.Text = new string(';', 12) + ClassBox2.Text + new string(';', 3);
                 Changed = true;
             }
         }
@@ -313,7 +314,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Wall " + CommentBox1.Text + " Wall ";
+                    TxtData.Text = new string(';', 5) + CommentBox1.Text + new string(';', 10);
                 Changed = true;
             }
         }
@@ -332,7 +333,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Slab " + CommentBox2.Text + " /Slab";
+                    TxtData.Text = new string(';', 13) + CommentBox2.Text + new string(';', 2);
                 Changed = true;
             }
         }
@@ -351,7 +352,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Wall A/ " + AssambPrefix1.Text + "";
+                    TxtData.Text = new string(';', 6) + AssambPrefix1.Text + new string(';', 9);
                 Changed = true;
             }
         }
@@ -370,7 +371,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Wall " + AssaStartNr1.Text + " /Wall";
+                    TxtData.Text = new string(';', 7) + AssaStartNr1.Text + new string(';', 8);
                 Changed = true;
             }
         }
@@ -389,7 +390,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Slab A/ " + AssambPrefix2.Text + "";
+                    TxtData.Text = new string(';', 14) + AssambPrefix2.Text + new string(';', 1);
                 Changed = true;
             }
         }
@@ -408,7 +409,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Slab " + AssaStartNr2.Text;
+                    TxtData.Text = new string(';', 15) + AssaStartNr2.Text;
                 Changed = true;
             }
         }
@@ -428,7 +429,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "Name " + NameBox2.Text + " /Name";
+                    TxtData.Text = new string(';', 11) + NameBox2.Text + new string(';', 4);
                 Changed = true;
             }
         }
@@ -447,7 +448,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "" + NameBox1.Text + " /Name";
+                    TxtData.Text = new string(';', 3) + NameBox1.Text + new string(';', 12);
                 Changed = true;
             }
         }
@@ -467,7 +468,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = MaterialBox1.Text + " Mat";
+                    TxtData.Text = MaterialBox1.Text + new string(';', 15);
                 Changed = true;
             }
         }
@@ -486,7 +487,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = "" + MaterialBox2.Text + " Mat";
+                    TxtData.Text = new string(';', 8) + MaterialBox2.Text + new string(';', 7);
                 Changed = true;
             }
         }

@@ -75,18 +75,27 @@ namespace LanroTia.Tests
         }
 
         [Fact]
-        public void DataWithoutSixteenFieldsClearsEveryBoxAndAnEditMakesNoRecord()
+        public void DataWithoutSixteenFieldsClearsEveryBoxAndAnEditStartsARecord()
         {
             var control = Show(out var form);
             using (form)
             {
+                // A new control's Data is empty: an edit writes a 16-field record holding that field.
+                Field<TextBox>(control, "NameBox2").Text = "ROOF";
+                var expected = Enumerable.Repeat("", 16).ToArray();
+                expected[11] = "ROOF";
+                Assert.Equal(expected, control.Data.Split(';'));
+
                 control.Data = string.Join(";", Values);
                 control.Data = string.Join(";", Values.Take(15));
                 Assert.All(BoxTexts(control), t => Assert.Equal("", t));
 
-                // With no 16-field record the edit does not rebuild one: the box's own fallback text stands in Data.
+                // With no 16-field record the edit starts one (the boxes are empty); a second edit keeps the first.
                 Field<TextBox>(control, "PartPrefixBox1").Text = "W";
-                Assert.Equal("Wall W/S ", control.Data);
+                Field<TextBox>(control, "NameBox2").Text = "ROOF";
+                expected[1] = "W";
+                Assert.Equal(expected, control.Data.Split(';'));
+                Assert.Equal(expected, BoxTexts(control));
             }
         }
 
