@@ -93,7 +93,8 @@ namespace PartUdaIntoDrawingList.Tests
             try
             {
                 // Row 1: part name -> title 1. Row 2: assembly user property ZONE -> drawing user property DR_ZONE
-                // (text). Row 3: project name -> drawing name. Every drawing type, the drawing's own part.
+                // (text). Row 3: project name -> drawing name. Row 4: typed text -> title 2. Every drawing type, the
+                // drawing's own part.
                 Pick(form, "partCmb1", 0);
                 Pick(form, "targetAttributeCmb1", 1);
                 Pick(form, "sourceCmb2", 1);
@@ -104,6 +105,9 @@ namespace PartUdaIntoDrawingList.Tests
                 Pick(form, "sourceCmb3", 2);
                 Pick(form, "projectCmb3", 0);
                 Pick(form, "targetAttributeCmb3", 0);
+                Pick(form, "sourceCmb4", 3);
+                Type(form, "attributeTextBox4", "REV-A");
+                Pick(form, "targetAttributeCmb4", 2);
                 Pick(form, "drawingTypeCmb", 4);
                 Pick(form, "drawingSourceCmb", 1);
                 var boxes = Answering(f => f.Close(), () => Run(form));
@@ -111,8 +115,8 @@ namespace PartUdaIntoDrawingList.Tests
                 Assert.Empty(boxes);
                 Assert.Equal(new[] { 100, 101 }, DrawingStore.Current.Modified.OrderBy(i => i));
                 var d = SavedDrawings("values.out.model");
-                Assert.Equal(new[] { "BEAM", "north", "Tower" }, new[] { d["100"]["Title1"], d["100"]["UDA:DR_ZONE"], d["100"]["Name"] });
-                Assert.Equal(new[] { "COLUMN", "south", "Tower" }, new[] { d["101"]["Title1"], d["101"]["UDA:DR_ZONE"], d["101"]["Name"] });
+                Assert.Equal(new[] { "BEAM", "north", "Tower", "REV-A" }, new[] { d["100"]["Title1"], d["100"]["UDA:DR_ZONE"], d["100"]["Name"], d["100"]["Title2"] });
+                Assert.Equal(new[] { "COLUMN", "south", "Tower", "REV-A" }, new[] { d["101"]["Title1"], d["101"]["UDA:DR_ZONE"], d["101"]["Name"], d["101"]["Title2"] });
                 Assert.Equal("plan", d["102"]["Name"]);
                 Assert.Null(d["102"]["Title1"]);
             }

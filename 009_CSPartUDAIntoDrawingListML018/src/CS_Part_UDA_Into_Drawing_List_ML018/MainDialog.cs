@@ -606,11 +606,15 @@ namespace CS_Part_UDA_Into_Drawing_List_ML018
                 }
             }
 
-            // Only source index 4 (composed format) maps here. Any other first-level choice
-            // without a usable sub combo leaves UNSET.
+            // Source index 3 (plain typed text) and index 4 (composed format) map here. Any other
+            // first-level choice without a usable sub combo leaves UNSET.
             if (firstComboBox.Enabled)
             {
-                if (firstComboBox.SelectedIndex == 4)
+                if (firstComboBox.SelectedIndex == 3)
+                {
+                    sourceAttribute = SourceAttributes.USER_INPUT;
+                }
+                else if (firstComboBox.SelectedIndex == 4)
                 {
                     sourceAttribute = SourceAttributes.ADVANCED_INPUT;
                 }
