@@ -354,7 +354,7 @@ namespace CS_Brick_wall_splitting_Net_m033
 
             var throughParts = new List<Part>();
 
-            if ( cutClasses.Count > 0 || cutNames.Count > 0 )
+            if ( throughClasses.Count > 0 || throughNames.Count > 0 )
             {
                 FindThroughParts( part, throughClasses, throughNames, ref throughParts );
             }

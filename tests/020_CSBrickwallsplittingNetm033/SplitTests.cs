@@ -167,6 +167,17 @@ public class SplitTests
         Assert.All(pieces.Concat(new[] { copy, embed }), p => Assert.Equal("1", p["UDA:ALL"]));
     }
 
+    [Fact]
+    public void ThroughBeamsAreCopiedWithoutACutPartFilter()
+    {
+        // only the through-beam class is given: no cut lines, one piece, which the copy of beam 7 cuts
+        Assert.True(Run("wall.model", "nz=20", "pj=1"));
+        var copy = Assert.Single(Added("Beam"));
+        Assert.Equal("500,0,500", copy["StartPoint"]);
+        var piece = Assert.Single(Added("ContourPlate"));
+        Assert.Contains(Added("BooleanPart"), c => c["OperativePart.StartPoint"] == "500,0,500" && c.GetInt("Father", 0) == ModelStore.IdOf(piece));
+    }
+
     [Theory]
     [InlineData(1)]
     [InlineData(2)]
