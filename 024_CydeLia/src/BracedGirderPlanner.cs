@@ -224,7 +224,7 @@ internal class BracedGirderPlanner
         List<LineSegment> segments = new List<LineSegment>();
         length = length - (data.endBracedGirdersCoverThickness + data.lastGirderSpacing);
         segments = AddLevels(segments, level, beforeLastLevel, lastLevel);
-        double z = lastLevel + spacing;
+        double z = beforeLastLevel + spacing;
         while (Compare.GE(length, 0d))
         {
             length = length - spacing;
@@ -256,7 +256,7 @@ internal class BracedGirderPlanner
         List<LineSegment> segments = new List<LineSegment>();
         length = length - (data.startBracedGirderCoverThickness + data.firstGirderSpacing);
         segments = AddLevels(segments, level, firstLevel, secondLevel);
-        double z = firstLevel - spacing;
+        double z = secondLevel - spacing;
         while (Compare.GE(length, 0d))
         {
             length = length - spacing;

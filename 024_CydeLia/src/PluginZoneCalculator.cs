@@ -92,8 +92,8 @@ class PluginZoneCalculator
 
                 // With only the slab, one zone covers the whole slab: its area comes from the slab
                 // entry, and its width is the full Z or X extent of the solid.
-                SetLongZone(1, sizesList[0].Width, MaximumPoint.Z - MinimumPoint.Z, false, false, 0, 0, 0, 0);
-                SetCrossZone(1, sizesList[0].Height, MaximumPoint.X - MinimumPoint.X);
+                SetLongZone(0, sizesList[0].Width, MaximumPoint.Z - MinimumPoint.Z, false, false, 0, 0, 0, 0);
+                SetCrossZone(0, sizesList[0].Height, MaximumPoint.X - MinimumPoint.X);
             }
             else
             {

@@ -147,6 +147,23 @@ namespace CydeLia.Tests
         }
 
         [Fact]
+        public void SlabWithoutNeighboursFillsZoneOneOfTheDialog()
+        {
+            Open("slab.model");
+            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Run("CreationMethod=1", "MinMeshAreaL=200");
+                // With no neighbour plates the slab is the one zone, across its whole 2400.
+                Assert.Equal(200, D(Field<TextBox>(form, "txt_Zone1AreaLong").Text));
+                Assert.Equal(2400, D(Field<TextBox>(form, "txt_Zone1WidthLong").Text));
+                Assert.Equal(6000, D(Field<TextBox>(form, "txt_Zone1WidthCross").Text));
+                Assert.Equal(0, D(Field<TextBox>(form, "txt_Zone2WidthLong").Text));
+            }
+        }
+
+        [Fact]
         public void BracedGirdersFromTheTableLowerTheRequiredDensity()
         {
             Open("slab.model");
@@ -166,6 +183,23 @@ namespace CydeLia.Tests
             Assert.All(inputs, i => Assert.Equal(new[] { 25.0, 5975.0 }, new[] { Math.Round(i[0][0], 3), Math.Round(i[1][0], 3) }));
             // Each girder's two chords (bar 6) take pi * 6 * 6 from the zone's 1000 * 2.4 required.
             Assert.Equal(Math.Round(1000 - 6 * 2 * Math.PI * 36 / 2.4).ToString("0.0", CultureInfo.InvariantCulture), Uda("24902"));
+        }
+
+        [Fact]
+        public void BracedGirdersFromStartOrEndFollowTheFirstOrLastGirderSpacing()
+        {
+            Func<string[], IEnumerable<double>> girderYs = attrs =>
+            {
+                Open("slab.model");
+                Run(new[] { "BracedGirderType=3", "BrGirderExcelLib=" + Path.Combine(ModelDir, "girders.txt"), "BrGirderGroup=KT",
+                    "LongDiameters=8 10", "CrossDiameters=8 10" }.Concat(attrs).ToArray());
+                return ModelStore.Current.Objects.Where(r => r.Type == "Component")
+                    .Select(g => Math.Round(D(g["Input"].Split('|')[1].Substring(6).Split(',')[1]), 3)).OrderBy(v => v).ToList();
+            };
+            // From the start cover 200 (global y 200): the second girder 100 further, then every 500, the last on the end cover.
+            Assert.Equal(new[] { 200.0, 300, 800, 1300, 1800, 2200 }, girderYs(new[] { "BrGirdSpacingType=1", "FirstGirderSpace=100" }));
+            // The same from the end cover (global y 2200).
+            Assert.Equal(new[] { 200.0, 600, 1100, 1600, 2100, 2200 }, girderYs(new[] { "BrGirdSpacingType=2", "LastGirderSpace=100" }));
         }
 
         [Fact]
