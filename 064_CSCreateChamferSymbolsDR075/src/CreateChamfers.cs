@@ -352,7 +352,7 @@ namespace CS_Create_Chamfer_Symbols_DR075
                             if (mMark.ID != 0 && !listID.Contains(mMark.ID))
                             {
                                 item.modelPart = model.SelectModelObject(mMark) as TSM.Part;
-                                item.modelPart.Select();
+                                item.modelPart?.Select();
                                 // Brep parts are excluded. A part counts as main when its ID
                                 // equals its assembly's main part ID.
                                 if (item.modelPart != null && !(item.modelPart is TSM.Brep))
@@ -388,7 +388,7 @@ namespace CS_Create_Chamfer_Symbols_DR075
                 Constants.PartItem item = new Constants.PartItem();
                 item.drawingPart = drawPart;
                 item.modelPart = model.SelectModelObject(mMark) as TSM.Part;
-                item.modelPart.Select();
+                item.modelPart?.Select();
                 if (item.modelPart != null && !(item.modelPart is TSM.Brep))
                 {
                     bool isMainPart = mMark.ID == item.modelPart.GetAssembly().GetMainPart().Identifier.ID;

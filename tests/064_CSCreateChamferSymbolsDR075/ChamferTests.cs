@@ -173,6 +173,23 @@ namespace CS_Create_Chamfer_Symbols_DR075.Tests
             Assert.Empty(Directory.GetFileSystemEntries(Attributes));
         }
 
+        // A drawing part whose model object is no part (drawing part 109 of assembly 10) is passed over, in selected
+        // objects and selected views alike (mended: it stopped the run and left the temporary symbol file behind).
+        [Fact]
+        public void ADrawingPartOfNoModelPartIsPassedOver()
+        {
+            const string noPart = "DrawingPart id=109 view=101 model=10";
+            Open(true, noPart, "Selected drawingobject=102,109,103");
+            Assert.Equal("", Press("selectedObjectsButton"));
+            Assert.Equal(Both, Symbols(101));
+            Assert.Empty(Directory.GetFileSystemEntries(Attributes));
+
+            Open(true, noPart, "Selected drawingobject=101");
+            Assert.Equal("", Press("selectedViewsButton"));
+            Assert.Equal(Both, Symbols(101));
+            Assert.Empty(Directory.GetFileSystemEntries(Attributes));
+        }
+
         // Job 2: with "delete old", selected objects delete only the tagged symbols of the picked parts; selected views
         // every tagged symbol of the view. The untagged symbol stays (mended: it took the tags read before it).
         [Fact]
