@@ -186,19 +186,24 @@ class PluginZoneCalculator
                 GeometryHelper.GetPolygonBounds(spcl[i][minzi].Outline, out xMax, out xMin, out zMax, out zMin);
 
                 // A three-part layout with the largest part in the middle is used as is. Otherwise
-                // one pair of neighbours that does not include the largest part is merged. The
-                // merge uses the index found before it, so the index is stale afterwards.
-                if (minzi == 0 || minzi == spcl[i].Count - 1 || spcl[i].Count > 3)
+                // pairs of neighbours that do not include the largest part are merged, one pair at
+                // a time, until that layout or two outlines remain or no pair can be merged. The
+                // index of the largest part is found again after each merge.
+                ZoneOutline main = spcl[i][minzi];
+                int count = 0;
+                while ((minzi == 0 || minzi == spcl[i].Count - 1 || spcl[i].Count > 3) && spcl[i].Count > 2 && spcl[i].Count != count)
                 {
+                    count = spcl[i].Count;
                     spcl[i] = MergeNeighbours(spcl[i], true, minzi);
+                    minzi = spcl[i].IndexOf(main);
+                }
 
-                    // If the merge leaves two outlines, the zone is handled as a single-sided
-                    // reduction instead.
-                    if (spcl[i].Count == 2)
-                    {
-                        SetTwoPlateReduction(i, spcl[i]);
-                        continue;
-                    }
+                // If the merges leave two outlines, the zone is handled as a single-sided
+                // reduction instead.
+                if (spcl[i].Count == 2)
+                {
+                    SetTwoPlateReduction(i, spcl[i]);
+                    continue;
                 }
 
                 // From here on the list is read as begin, main and end at indices 0, 1 and 2, with

@@ -86,6 +86,15 @@ namespace CydeLia.Tests
         }
 
         [Fact]
+        public void CrossDensityFromPercentOfUnsetLongZonesUsesTheirDefault()
+        {
+            // Mode 1: 20 % of the largest long-zone area, which defaults to the minimum 150 when not given.
+            Open("slab.model");
+            Run("MinMeshAreaCross=1");
+            Assert.Equal("30.0", Uda("25003"));
+        }
+
+        [Fact]
         public void TaggedGroupIsReadBackAsControlWire()
         {
             Open("control.model");
@@ -160,6 +169,33 @@ namespace CydeLia.Tests
                 Assert.Equal(2400, D(Field<TextBox>(form, "txt_Zone1WidthLong").Text));
                 Assert.Equal(6000, D(Field<TextBox>(form, "txt_Zone1WidthCross").Text));
                 Assert.Equal(0, D(Field<TextBox>(form, "txt_Zone2WidthLong").Text));
+            }
+        }
+
+        [Fact]
+        public void FourPlatesAlongTheSlabGiveTheLargestAsZoneAndTheRestAsReduction()
+        {
+            // Plates over x 0..3000 (400), 3000..4000 (300), 4000..5000 (250) and 5000..6000 (200), each across the whole slab.
+            Open("slab.model");
+            string model = Path.Combine(ModelDir, "slab.model");
+            double[] xs = { -500, 3000, 4000, 5000, 6500 };
+            double[] areas = { 400, 300, 250, 200 };
+            for (int k = 0; k < 4; k++)
+                File.AppendAllText(model, string.Format(CultureInfo.InvariantCulture,
+                    "ContourPlate id={0} Contour={1},-300,300;{2},-300,300;{2},2700,300;{1},2700,300 Profile=PL10 Material=C30/37 Name=ZONE Class=7 UDA:CubeLongbars={3} UDA:CubeCrossbars=100\n",
+                    k + 2, xs[k], xs[k + 1], areas[k]));
+            Runner.Open(model);
+            PluginAttributes.Values.Clear();
+            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Run("CreationMethod=1");
+                // The 400 plate is the zone; the three others are merged into one end reduction of 300 over 3000.
+                Assert.Equal(400, D(Field<TextBox>(form, "txt_Zone1AreaLong").Text));
+                Assert.Equal(2400, D(Field<TextBox>(form, "txt_Zone1WidthLong").Text));
+                Assert.Equal(300, D(Field<TextBox>(form, "txt_Mode1End1").Text));
+                Assert.Equal(3000, D(Field<TextBox>(form, "txt_CommonEnd1").Text));
             }
         }
 

@@ -1201,9 +1201,8 @@ namespace CydeLia
                     }
                 case 1:
                     {
-                        // Called from DefaultNotSetValues before the long-zone areas are
-                        // defaulted. At that point an unset long-zone area still holds its raw
-                        // value.
+                        // Called from DefaultNotSetValues after the long-zone areas are
+                        // defaulted.
                         double[] rebarLengthArray = new double[]
                         {
                     zone1AreaLong,
@@ -1340,12 +1339,20 @@ namespace CydeLia
                 groupDefinitionTypeCross = 0;
 
             // The cross-zone area is derived through CalculateMinimalMeshArea, so
-            // minMeshAreaCross, minMeshAreaCA, minMeshAreaCP and minMeshAreaL must already be
-            // defaulted.
-            if (plugin.IsDefaultValue(zone1AreaCross))
-                zone1AreaCross = this.CalculateMinimalMeshArea();
+            // minMeshAreaCross, minMeshAreaCA, minMeshAreaCP, minMeshAreaL and the long-zone
+            // areas must already be defaulted.
             if (plugin.IsDefaultValue(zone1AreaLong))
                 zone1AreaLong = minMeshAreaL;
+            if (plugin.IsDefaultValue(zone2AreaLong))
+                zone2AreaLong = minMeshAreaL;
+            if (plugin.IsDefaultValue(zone3AreaLong))
+                zone3AreaLong = minMeshAreaL;
+            if (plugin.IsDefaultValue(zone4AreaLong))
+                zone4AreaLong = minMeshAreaL;
+            if (plugin.IsDefaultValue(zone5AreaLong))
+                zone5AreaLong = minMeshAreaL;
+            if (plugin.IsDefaultValue(zone1AreaCross))
+                zone1AreaCross = this.CalculateMinimalMeshArea();
             if (plugin.IsDefaultValue(zone1AreaCrossFix))
                 zone1AreaCrossFix = 0;
             if (plugin.IsDefaultValue(zone1AreaLongFix))
@@ -1361,8 +1368,6 @@ namespace CydeLia
 
             if (plugin.IsDefaultValue(zone2AreaCross))
                 zone2AreaCross = this.CalculateMinimalMeshArea();
-            if (plugin.IsDefaultValue(zone2AreaLong))
-                zone2AreaLong = minMeshAreaL;
             if (plugin.IsDefaultValue(zone2AreaCrossFix))
                 zone2AreaCrossFix = 0;
             if (plugin.IsDefaultValue(zone2AreaLongFix))
@@ -1370,8 +1375,6 @@ namespace CydeLia
 
             if (plugin.IsDefaultValue(zone3AreaCross))
                 zone3AreaCross = CalculateMinimalMeshArea();
-            if (plugin.IsDefaultValue(zone3AreaLong))
-                zone3AreaLong = minMeshAreaL;
             if (plugin.IsDefaultValue(zone3AreaCrossFix))
                 zone3AreaCrossFix = 0;
             if (plugin.IsDefaultValue(zone3AreaLongFix))
@@ -1379,8 +1382,6 @@ namespace CydeLia
 
             if (plugin.IsDefaultValue(zone4AreaCross))
                 zone4AreaCross = CalculateMinimalMeshArea();
-            if (plugin.IsDefaultValue(zone4AreaLong))
-                zone4AreaLong = minMeshAreaL;
             if (plugin.IsDefaultValue(zone4AreaCrossFix))
                 zone4AreaCrossFix = 0;
             if (plugin.IsDefaultValue(zone4AreaLongFix))
@@ -1388,8 +1389,6 @@ namespace CydeLia
 
             if (plugin.IsDefaultValue(zone5AreaCross))
                 zone5AreaCross = CalculateMinimalMeshArea();
-            if (plugin.IsDefaultValue(zone5AreaLong))
-                zone5AreaLong = minMeshAreaL;
             if (plugin.IsDefaultValue(zone5AreaCrossFix))
                 zone5AreaCrossFix = 0;
             if (plugin.IsDefaultValue(zone5AreaLongFix))
