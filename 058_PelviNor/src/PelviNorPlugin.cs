@@ -224,6 +224,8 @@ namespace PelviNor
 		private List<ContourPlate> DrawPlates(List<RoofPlates> roofPlateList)
 		{
 			List<ContourPlate> cpList = new List<ContourPlate>();
+			// The sides that got a plate, so index i means the same side in both lists.
+			List<RoofPlates> cpSideList = new List<RoofPlates>();
 
 			// creating plates
 			for (int sideIdx = 0; sideIdx < roofPlateList.Count; sideIdx++)
@@ -290,6 +292,7 @@ namespace PelviNor
 
 				cp.Insert();
 				cpList.Add(cp);
+				cpSideList.Add(roofPlateList[sideIdx]);
 
 				//Sets additional user properties for roofs
 				cp.SetUserProperty(StringResources.GetString(4683), builder.Comment);
@@ -299,12 +302,12 @@ namespace PelviNor
 			// Fitting cuts plates against each other, so it runs only after all plates exist.
 			if (builder.FitPlates == 0)
 			{
-				ChangeAddPartSide(cpList, roofPlateList);
+				ChangeAddPartSide(cpList, cpSideList);
 
 				for (int i = 0; i < cpList.Count; i++)
 				{
 					// Plates kept only as cutting partners are removed once the cuts are made.
-					if (!roofPlateList[i].create)
+					if (!cpSideList[i].create)
 						cpList[i].Delete();
 				}
 			}
@@ -574,7 +577,7 @@ namespace PelviNor
 			double result = 0;
 
 			string doubleString = inputString.Replace(',', '.');
-			if (!double.TryParse(doubleString, out result))
+			if (!double.TryParse(doubleString, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out result))
 			{
 				doubleString = inputString.Replace('.', ',');
 				double.TryParse(doubleString, out result);

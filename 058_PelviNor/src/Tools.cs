@@ -356,8 +356,10 @@ namespace PelviNor
                 if (iNext >= inputPolygon.Count)    iNext = 0;
                 double offset = 0;
                 // Edges past the end of the offsets list reuse the last offset, so a single offset
-                // applies to every side.
-                if (i < offsets.Count)  offset = offsets[i];
+                // applies to every side. Reversed, edge i was edge Count-1-i, whose offset now sits
+                // at i + offsets.Count - Count, or at 0 (the last offset) when that is below 0.
+                if (inputPolygonClockwise) offset = offsets[Math.Max(i + offsets.Count - inputPolygon.Count, 0)];
+                else if (i < offsets.Count)  offset = offsets[i];
                 else offset = offsets[offsets.Count - 1];
 
                 Vector vectLineSegment = pelnovel.Geo.GetVectorLineSegment(inputPolygon[iNext], inputPolygon[i]); 

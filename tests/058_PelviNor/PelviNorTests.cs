@@ -90,6 +90,39 @@ namespace PelviNor.Tests
             // The cutting copies are set back to the plate's thickness; the middle-depth edges are pulled in by half of it.
             Assert.All(plates, p => Assert.Equal("20", p["Profile"]));
             Assert.NotEqual("0,4000,3000;6000,4000,3000;" + Ridge(5000), plates[0]["Contour"]);
+
+            // With the first side at angle 0 it keeps only its two outline points and gets no plate; the second side, not to be
+            // kept, is the one whose plate is deleted after fitting.
+            Open("roof.model");
+            plates = OfType(Run("PlateThickness=20", "FitPlates=0", "Angle1=0", "CreateRoof2=1"), "ContourPlate");
+            Assert.Equal(2, plates.Count);
+            Assert.Equal("0", plates[0]["Contour"].Split(',')[1]);
+            Assert.Equal("0", plates[1]["Contour"].Split(',')[0]);
+        }
+
+        [Fact]
+        public void DecimalCommaUdaUnderCommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Open("roof.model");
+                var plates = OfType(Run("udaNameOne=SLOPE", "UdaType1=2", "UdaValue1=2,5"), "ContourPlate");
+                Assert.All(plates, p => Assert.Equal(2.5, double.Parse(p["UDA:SLOPE"], System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void ClockwiseResizeReusesTheLastOffset()
+        {
+            // Clockwise square: edge 0,0-0,100 is moved by 10, the rest by the last offset 20, as with all four given.
+            var square = new List<Tekla.Structures.Geometry3d.Point> { new Tekla.Structures.Geometry3d.Point(0, 0, 0),
+                new Tekla.Structures.Geometry3d.Point(0, 100, 0), new Tekla.Structures.Geometry3d.Point(100, 100, 0), new Tekla.Structures.Geometry3d.Point(100, 0, 0) };
+            var full = Tools.ResizePolygon(square, new List<double> { 10, 20, 20, 20 });
+            var shortList = Tools.ResizePolygon(square, new List<double> { 10, 20 });
+            Assert.Equal(full.Select(p => p.ToString()), shortList.Select(p => p.ToString()));
         }
 
         [Fact]
