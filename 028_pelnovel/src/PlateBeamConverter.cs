@@ -84,11 +84,13 @@ class PlateBeamConverter
                 {
                     int count_p_greater = 0;
                     int count_p_less = 0;
+                    // The footer points are global again here; each is counted at its Z in the work part's own coordinates.
+                    Matrix toLocal = MatrixFactory.ToCoordinateSystem(this.work_part.GetCoordinateSystem());
                     foreach (List<Point> l in Lst_footer_face)
                     {
                         foreach (Point p in l)
                         {
-                            if (Compare.GE(p.Z, 0))
+                            if (Compare.GE(toLocal.Transform(p).Z, 0))
                             {
                                 count_p_greater++;
                             }

@@ -8,6 +8,7 @@ using Xunit;
 /// <summary>
 /// fold.model: slab 1 (1000 x 600, PL20 on top of z 0) rests on wall 2 (PL20 centred on x=400, z -1000..0, part W7,
 /// assembly WA3, class 5). The wall's faces x=390 and x=410 meet the slab's top face z=20 in the fold lines.
+/// Slab 4 on wall 5 is the same pair 5000 lower.
 /// </summary>
 public class ConverterTests
 {
@@ -69,6 +70,19 @@ public class ConverterTests
             slabCuts.Select(c => c["OperativePart.StartPoint"] + " " + c["OperativePart.EndPoint"]).Distinct().OrderBy(s => s));
         Assert.All(slabCuts, c => Assert.Equal("PL10*50", c["OperativePart.Profile"]));
         Assert.Contains(2, ModelStore.Current.Deleted.Select(ModelStore.IdOf));
+    }
+
+    [Fact]
+    public void FoldLinesLieOnTheSameSlabFaceAtAnyHeight()
+    {
+        // Slab 4 on wall 5 is slab 1 on wall 2 moved 5000 down: the beams lie on its top face as well.
+        Runner.Open(Path.Combine(Dir, "fold.model"));
+        var slab = Get<ContourPlate>(4);
+        var converter = new PlateBeamConverter(Get<ContourPlate>(5), Settings(ConversionSettings.ConversionMode.PART, ConversionSettings.OutputMode.A));
+        converter.Convert(slab);
+        Runner.Commit();
+        var store = ModelStore.Current;
+        Assert.Equal(new[] { "390,0,-4980 390,600,-4980", "410,0,-4980 410,600,-4980" }, Lines(Beams(store.Inserted.Select(id => store[id]).ToArray())));
     }
 
     [Fact]
