@@ -2131,8 +2131,10 @@ namespace CS_Brick_wall_splitting_Net_m033
                     {
                         pelnovel.ModelTools.CopyPartData( copy, embed );
 
-                        foreach ( ContourPoint point in source.Contour.ContourPoints )
+                        foreach ( ContourPoint sourcePoint in source.Contour.ContourPoints )
                         {
+                            var point = new ContourPoint( new Point( sourcePoint.X, sourcePoint.Y, sourcePoint.Z ), sourcePoint.Chamfer );
+
                             point.X += offset.X;
 
                             point.Y += offset.Y;
@@ -2307,8 +2309,10 @@ namespace CS_Brick_wall_splitting_Net_m033
                     {
                         pelnovel.ModelTools.CopyPartData( copy, embed );
 
-                        foreach ( ContourPoint point in source.Contour.ContourPoints )
+                        foreach ( ContourPoint sourcePoint in source.Contour.ContourPoints )
                         {
+                            var point = new ContourPoint( new Point( sourcePoint.X, sourcePoint.Y, sourcePoint.Z ), sourcePoint.Chamfer );
+
                             point.X += offset.X;
 
                             point.Y += offset.Y;

@@ -168,6 +168,22 @@ public class SplitTests
     }
 
     [Fact]
+    public void PolyBeamEmbedsAreMovedOnceByTheOffset()
+    {
+        // the poly-beam embed 9 lies in the through beam and in the lower left piece: both copies are moved by the offset once
+        Assert.True(Run("wall.model", "nx=10", "nz=20", "ob=30", "pj=1", "pd=100", "pf=50"));
+        var copies = Added("PolyBeam");
+        Assert.Equal(2, copies.Count);
+        Assert.All(copies, c => Assert.Equal("1500,0,550;1700,0,550", c["Contour"]));
+
+        // diag.model: a negative play (an overlap of 100) makes both pieces at the cut hold the embed 9 lying on it
+        Assert.True(Run("diag.model", "nx=10", "ob=30", "pj=1", "po=1", "pp=-100", "pm=1", "pn=-100", "pd=100", "pf=50"));
+        copies = Added("PolyBeam");
+        Assert.Equal(2, copies.Count);
+        Assert.All(copies, c => Assert.Equal("1000,0,2050;1200,0,2050", c["Contour"]));
+    }
+
+    [Fact]
     public void ThroughBeamsAreCopiedWithoutACutPartFilter()
     {
         // only the through-beam class is given: no cut lines, one piece, which the copy of beam 7 cuts
