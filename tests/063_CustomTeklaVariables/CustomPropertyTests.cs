@@ -99,6 +99,20 @@ namespace CustomTeklaVariables.Tests
             Assert.Equal(1000 - 0, Value("assembly.model", "CUSTOM.PART_GROSS_COG_X_IN_ASSEMBLY", 1), 6);
             Assert.Equal(0 - -100, Value("assembly.model", "CUSTOM.PART_GROSS_COG_Y_IN_ASSEMBLY", 1), 6);
             Assert.Equal(250 - -100, Value("assembly.model", "CUSTOM.PART_GROSS_COG_Y_IN_ASSEMBLY", 2), 6);
+            // Plate 4's extra contour point on its bottom edge must not pull its centre down.
+            Assert.Equal(-40 - -100, Value("assembly.model", "CUSTOM.PART_GROSS_COG_Y_IN_ASSEMBLY", 4), 6);
+        }
+
+        // rafter.model: the frame runs along the rafter, X (0.8,0,0.6) and Y (-0.6,0,0.8), from the box corner at its
+        // low end, bottom and +y side. Part 2's centre is halfway along, 100 above the bottom; part 3 is level.
+        [Fact]
+        public void FrameAlongASlopedMainPart()
+        {
+            Assert.Equal(2500, Value("rafter.model", "CUSTOM.PART_COG_X_IN_ASSEMBLY", 2), 6);
+            Assert.Equal(100, Value("rafter.model", "CUSTOM.PART_COG_Y_IN_ASSEMBLY", 2), 6);
+            Assert.Equal(50, Value("rafter.model", "CUSTOM.PART_COG_Z_IN_ASSEMBLY", 2), 6);
+            Assert.Equal(2500, Value("rafter.model", "CUSTOM.PART_GROSS_COG_X_IN_ASSEMBLY", 2), 6);
+            Assert.Equal(Math.Round(360 - Math.Atan2(3, 4) * 180 / Math.PI, 1), Value("rafter.model", "CUSTOM.PART_ROTATION_IN_ASSEMBLY", 3), 6);
         }
 
         [Fact]

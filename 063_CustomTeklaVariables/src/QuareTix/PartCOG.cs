@@ -52,10 +52,11 @@ namespace QuareTix
                 if (!mainPart.GetUserProperty("OriginPlane_Origin_X", ref cutSystem.Origin.X))
                 {
                     var coorSystem = mainPart.GetCoordinateSystem();
-                    // If AxisX has neither a zero Z nor a zero X component, no branch runs and
-                    // cutSystem stays a default CoordinateSystem.
+                    // A sloped main part whose AxisX has both a nonzero Z and a nonzero X component
+                    // takes its frame along its length, as a level one does.
                     if (pelnovel.Compare.ZR(coorSystem.AxisX.Z)) cutSystem = SetCoordinateSystem(tempView, mainAssembly, coorSystem, cogPosition, true);
                     else if (pelnovel.Compare.ZR(coorSystem.AxisX.X)) cutSystem = SetCoordinateSystem(tempView, mainAssembly, coorSystem, cogPosition, false);
+                    else cutSystem = SetCoordinateSystem(tempView, mainAssembly, coorSystem, cogPosition, true);
                     // The frame is saved to the main part only when the queried part carries
                     // CONN_SMU. Otherwise it is recomputed on every call.
                     if (part.GetUserProperty("CONN_SMU", ref tempString))
@@ -118,8 +119,8 @@ namespace QuareTix
                 // Collects every vertex of every face loop of the solid. A vertex shared by
                 // several faces is collected once per loop.
                 var tt = GetAssemblyBoundingBox(part);
-                // Takes the plain average of those vertices. Because shared vertices repeat, the
-                // result weights corners by how many loops touch them.
+                // Takes the centre of the box of those vertices, so repeated or crowded vertices
+                // do not pull it.
                 var analLocalyzedCog = GetMaxAndMin(tt);
                 tempView.AddPoints(analLocalyzedCog);
 
@@ -129,6 +130,7 @@ namespace QuareTix
                     var coorSystem = mainPart.GetCoordinateSystem();
                     if (pelnovel.Compare.ZR(coorSystem.AxisX.Z)) cutSystem = SetCoordinateSystem(tempView, mainAssembly, coorSystem, analLocalyzedCog, true);
                     else if (pelnovel.Compare.ZR(coorSystem.AxisX.X)) cutSystem = SetCoordinateSystem(tempView, mainAssembly, coorSystem, analLocalyzedCog, false);
+                    else cutSystem = SetCoordinateSystem(tempView, mainAssembly, coorSystem, analLocalyzedCog, true);
                     if (part.GetUserProperty("CONN_SMU", ref tempString))
                     {
                         mainPart.SetUserProperty("OriginPlane_Origin_X", cutSystem.Origin.X);
@@ -164,24 +166,17 @@ namespace QuareTix
         }
 
         /// <summary>
-        /// Returns the arithmetic mean of the points. For example, (0,0,0) and (2,4,6) give
-        /// (1,2,3). An empty list returns (0,0,0).
+        /// Returns the middle between the smallest and largest coordinates of the points. For
+        /// example, (0,0,0), (1,1,1) and (2,4,6) give (1,2,3). An empty list returns (0,0,0).
         /// </summary>
         private static Point GetMaxAndMin(List<Point> points)
         {
             Point point = new Point();
             if (points.Count > 0)
             {
-                double x = 0, y = 0, z = 0;
-                foreach (Point p in points)
-                {
-                    x += p.X;
-                    y += p.Y;
-                    z += p.Z;
-                }
-                x /= points.Count;
-                y /= points.Count;
-                z /= points.Count;
+                double x = (points.Min(p => p.X) + points.Max(p => p.X)) / 2;
+                double y = (points.Min(p => p.Y) + points.Max(p => p.Y)) / 2;
+                double z = (points.Min(p => p.Z) + points.Max(p => p.Z)) / 2;
                 point = new Point(x, y, z);
             }
             return point;

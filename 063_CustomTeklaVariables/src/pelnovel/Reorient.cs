@@ -80,8 +80,8 @@ namespace pelnovel
                     {
                         CoordinateSystem cs = mainPartDr.GetCoordinateSystem(); ;
                         // A horizontal main-part X axis uses the base corner. An axis with zero
-                        // global X uses the longer-edge corner. In any other case saved remains a
-                        // default CoordinateSystem.
+                        // global X uses the longer-edge corner. A sloped axis with nonzero X and Z
+                        // uses the base corner, as a horizontal one does.
                         if (Compare.ZR(cs.AxisX.Z))
                         {
                             savedCoordinatesOnMainPart = FindSecondaryPlate(sp, asmDr, cs, currentPosition, true);
@@ -89,6 +89,10 @@ namespace pelnovel
                         else if (Compare.ZR(cs.AxisX.X))
                         {
                             savedCoordinatesOnMainPart = FindSecondaryPlate(sp, asmDr, cs, currentPosition, false);
+                        }
+                        else
+                        {
+                            savedCoordinatesOnMainPart = FindSecondaryPlate(sp, asmDr, cs, currentPosition, true);
                         }
                         // The computed system is written back to the main part only when the
                         // selected part carries an S_PROPERTY string. Without it, the system is
@@ -173,6 +177,10 @@ namespace pelnovel
                         else if (Compare.ZR(cs.AxisX.X))
                         {
                             saved = FindSecondaryPlate(sp, asmDr, cs, currentPosition, false);
+                        }
+                        else
+                        {
+                            saved = FindSecondaryPlate(sp, asmDr, cs, currentPosition, true);
                         }
                         if (selectedPart.GetUserProperty("S_PROPERTY", ref savedCoordinatesAdInfo))
                         {
@@ -260,6 +268,10 @@ namespace pelnovel
                             else if (Compare.ZR(cs.AxisX.X))
                             {
                                 saved = FindSecondaryPlate(sp, asmDr, cs, currentPosition, false);
+                            }
+                            else
+                            {
+                                saved = FindSecondaryPlate(sp, asmDr, cs, currentPosition, true);
                             }
                             if (selectedPart.GetUserProperty("S_PROPERTY", ref savedCoordinatesAdInfo))
                             {
