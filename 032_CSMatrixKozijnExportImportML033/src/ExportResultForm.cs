@@ -613,10 +613,6 @@ partial class ExportResultForm : Form
                 sheet.SaveAs(destinationPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 return;
             }
-            catch (Exception)
-            {
-                return;
-            }
             finally
             {
                 // Quit runs on every path, including after an exception, so no hidden Excel
@@ -630,6 +626,7 @@ partial class ExportResultForm : Form
     {
         public string[] values;
         public ExportResultForm owner;
+        public ResultEntry entry;
         public RowBuilder()
         {
         }
@@ -638,6 +635,7 @@ partial class ExportResultForm : Form
         {
             owner.dataGrid.Rows.Add(values);
             Application.DoEvents();
+            owner.ColorLastRow(entry);
         }
     }
 
@@ -737,9 +735,10 @@ partial class ExportResultForm : Form
         RowBuilder addRowInvoker = new RowBuilder();
         addRowInvoker.owner = this;
         addRowInvoker.values = executionInfo.ToRowValues();
+        addRowInvoker.entry = executionInfo;
 
-        // Rows may be added from a worker thread. In that case the add is marshalled to the UI
-        // thread.
+        // Rows may be added from a worker thread. In that case the add and its colouring are
+        // marshalled to the UI thread. The row is coloured green on success and red on failure.
         if (dataGrid.InvokeRequired)
         {
             dataGrid.Invoke(new MethodInvoker(addRowInvoker.AddRowOnUi));
@@ -749,9 +748,8 @@ partial class ExportResultForm : Form
             dataGrid.Rows.Add(addRowInvoker.values);
             // Pumps messages so each row is painted as it arrives during a long export.
             Application.DoEvents();
+            ColorLastRow(executionInfo);
         }
-        // Colour the row green on success and red on failure.
-        ColorLastRow(executionInfo);
     }
 
     /// <summary>

@@ -86,6 +86,9 @@ namespace CS_Matrix_Kozijn_Export_Import_ML033.Tests
             var form = Open("empty.model");
             try
             {
+                // The rows are logged from the import's worker thread; their cells are coloured on the window's thread.
+                var styled = new List<int>();
+                Grid(form).CellStyleChanged += (s, e) => styled.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
                 ImportSettings(form, Path.Combine(ModelDir, "frames.xml"));
                 Assert.Null(Run(form, "tabImport", "btnImport", "backgroundWorkerImport"));
 
@@ -120,6 +123,24 @@ namespace CS_Matrix_Kozijn_Export_Import_ML033.Tests
                 Assert.StartsWith("31757" + "31909", rows[4][1]);
                 Assert.All(rows, r => Assert.Equal("FF008000", r[2]));
                 Assert.Equal(5, Grid(form).Rows.Count);
+                Assert.NotEmpty(styled);
+                Assert.All(styled, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void ALogThatCannotBeSavedIsReportedToTheCaller()
+        {
+            var form = Open("empty.model");
+            try
+            {
+                // The log's folder does not exist, so the workbook cannot be saved there.
+                var results = Field<Form>(form, "mlTool");
+                results.GetType().GetMethod("BeginExport").Invoke(results, new object[] { Path.Combine(ModelDir, "missing", "31986"), true });
+                var error = Record.Exception(() => results.GetType().GetMethod("SaveExcel").Invoke(results, null));
+                Assert.StartsWith("Error saving file", error?.InnerException?.Message);
+                Assert.False(Directory.Exists(Path.Combine(ModelDir, "missing")));
             }
             finally { form.Close(); }
         }
