@@ -81,6 +81,19 @@ public class PartsConnectionTests
     }
 
     [Fact]
+    public void OneEndChoiceKeepsTheSameEndForEndsAndAllPositions()
+    {
+        // left_right 1 keeps only the end, 2 only the start: the ends (createPos 3) and all positions (createPos 1) agree.
+        foreach (var (leftRight, end, all) in new[] { ("1", 2900, new[] { 1500, 2900 }), ("2", 100, new[] { 100, 1500 }) })
+        {
+            var ends = Run("wall.model", Item.Concat(new[] { "createPosItem1=3", "left_right=" + leftRight }).ToArray());
+            Assert.Equal(new[] { P(end, 0, 3000) }, ends.Where(r => r.Type == "Brep").Select(i => i["StartPoint"]));
+            var line = Run("wall.model", Item.Concat(new[] { "createPosItem1=1", "nr_extra_det=1", "left_right=" + leftRight }).ToArray());
+            Assert.Equal(all.Select(x => P(x, 0, 3000)), line.Where(r => r.Type == "Brep").Select(i => i["StartPoint"]));
+        }
+    }
+
+    [Fact]
     public void CastUnitItemsAtTheEndsJoinTheSlabsAssembly()
     {
         var added = Run("wall.model", Item.Concat(new[] { "createPosItem1=3", "dist_start=300", "dist_end=500", "connectionItem1=1", "connectToItem1=1" }).ToArray());

@@ -653,14 +653,14 @@ namespace CS_Parts_connection_Net_m071
 				}
 			}
 			// Left and right connections considerations
-			if (data.leftRight == 1)
+			if (data.leftRight == 2)
 			{
-				// leftRight 1 drops the last position.
+				// leftRight 2 drops the last position.
 				numberExtraDetOnsiteSlab--;
 			}
-			// leftRight 2 merges the first gap into the start, dropping the first point and
+			// leftRight 1 merges the first gap into the start, dropping the first point and
 			// shifting the remaining gaps down one slot.
-			if (data.leftRight == 2)
+			if (data.leftRight == 1)
 			{
 				distanceArray[0] += distanceArray[1];
 				for (int i = 1; i < numberExtraDetOnsiteSlab - 1; i++)
