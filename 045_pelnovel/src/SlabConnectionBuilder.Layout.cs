@@ -342,15 +342,15 @@ partial class SlabConnectionBuilder
             if (i != 0 && i != edgeIndex - 1)
                 cutPoints.Add(new Point(disBetSum, 0, 0));
         }
-        // leftRight 1 drops the last running position, so the end point is left out of the placed
+        // leftRight 2 drops the last running position, so the end point is left out of the placed
         // positions.
-        if (dataPlugin.leftRight == 1)
+        if (dataPlugin.leftRight == 2)
         {
             edgeIndex = edgeIndex - 1;
         }
-        if (dataPlugin.leftRight == 2)
+        if (dataPlugin.leftRight == 1)
         {
-            // leftRight 2 merges the first gap into the start so the start point itself is not
+            // leftRight 1 merges the first gap into the start so the start point itself is not
             // placed, then shifts later gaps down by one.
             segmentLengths[0] = segmentLengths[0] + segmentLengths[1];
             for (int i = 1; i < edgeIndex - 1; i++)

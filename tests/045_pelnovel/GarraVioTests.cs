@@ -130,6 +130,13 @@ namespace GarraVio.Tests
             Open(1, 2);
             Assert.Equal(new[] { 100.0, 2900.0 },
                 Run("ccpd_name1=DetailPlate", "ccpd_create_pos1=3", "location_system=2").Where(r => r.Type == "Detail").Select(r => X(r["ReferencePoint"])));
+            // left_right 1 keeps only the end: the ends (position 3) and all positions (1, one extra detail) alike.
+            Open(1, 2);
+            Assert.Equal(new[] { 2900.0 },
+                Run("ccpd_name1=DetailPlate", "ccpd_create_pos1=3", "left_right=1").Where(r => r.Type == "Detail").Select(r => X(r["ReferencePoint"])));
+            Open(1, 2);
+            Assert.Equal(new[] { 1500.0, 2900.0 },
+                Run("ccpd_name1=DetailPlate", "ccpd_create_pos1=1", "nr_extra_det=1", "left_right=1").Where(r => r.Type == "Detail").Select(r => X(r["ReferencePoint"])));
         }
 
         [Fact]

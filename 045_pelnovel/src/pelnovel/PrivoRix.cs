@@ -507,12 +507,11 @@ namespace pelnovel {
                 var nControl = o as Control;
                 if (nControl == null) return;
                 var dataGridView = (DataGridView)nControl;
-                // Each column gets its ToolTipText, and a Number property if it has one,
-                // translated. PropertyLocalizer skips any property the column type does not have.
-                var columnNumberStringConstant = new PropertyLocalizer(@"Number");
+                // Each column gets its HeaderText and its ToolTipText translated.
+                var columnHeaderStringConstant = new PropertyLocalizer(@"HeaderText");
                 var columnStringConstant = new PropertyLocalizer(@"ToolTipText");
                 for (var column = 0; column < dataGridView.Columns.Count; column++) {
-                    columnNumberStringConstant.ApplyTo(localization, dataGridView.Columns[column]);
+                    columnHeaderStringConstant.ApplyTo(localization, dataGridView.Columns[column]);
                     columnStringConstant.ApplyTo(localization, dataGridView.Columns[column]);
                 }
                 foreach (DataGridViewColumn column in dataGridView.Columns) {
