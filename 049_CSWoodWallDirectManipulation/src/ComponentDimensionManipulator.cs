@@ -206,14 +206,14 @@ internal class ComponentDimensionManipulator : Manipulator
 		bool isThirdSide = (bool)dimension.Tag;
 		if (isThirdSide)
 		{
-			firstHandle.Segment = new Segment3(dimension.StartPoint.Location, dimension.EndPoint.Location);
-			otherHandle = thirdHandle;
+			thirdHandle.Segment = new Segment3(dimension.StartPoint.Location, dimension.EndPoint.Location);
+			otherHandle = firstHandle;
 			otherDimension = firstDimension;
 		}
 		else
 		{
-			thirdHandle.Segment = new Segment3(dimension.StartPoint.Location, dimension.EndPoint.Location);
-			otherHandle = firstHandle;
+			firstHandle.Segment = new Segment3(dimension.StartPoint.Location, dimension.EndPoint.Location);
+			otherHandle = thirdHandle;
 		}
 		Point otherStart = new Point(otherDimension.StartPoint.Location.X, otherDimension.StartPoint.Location.Y, otherDimension.StartPoint.Location.Z);
 		Point otherEnd = new Point(otherDimension.EndPoint.Location.X, otherDimension.EndPoint.Location.Y, otherDimension.EndPoint.Location.Z);

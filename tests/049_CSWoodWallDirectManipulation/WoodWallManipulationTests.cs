@@ -97,6 +97,9 @@ namespace CS_Wood_Wall_Direct_Manipulation.Tests
             Assert.Equal("point:4000,2000,0|point:1000,2000,0|point:1000,2000,2400", ModelStore.Current[5]["Input"]);
             Assert.Equal(Empty, ModelStore.Current[5]["ATTR:19175"]);
             Assert.Equal(new[] { 3000.0, 2400.0 }, Dimensions(wall).Select(d => Math.Round(d.Measure, 6)));
+            // Each handle stays on its own edge: the length handle on the shortened length edge.
+            Assert.Equal("4000,2000,0", P(wall.HandleInteractor.Handles[0].Segment.PositiveEnd));
+            Assert.Equal("1000,2000,2400", P(wall.HandleInteractor.Handles[1].Segment.PositiveEnd));
         }
 
         [Fact]
