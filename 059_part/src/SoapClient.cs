@@ -75,10 +75,9 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(1366));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    // Encoding.ASCII replaces any non-ASCII character with '?'. Accented or other
-                    // non-ASCII text in arguments therefore reaches the server altered, not
-                    // rejected.
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    // UTF-8 without a byte order mark, so accented or other non-ASCII text in
+                    // arguments reaches the server unchanged.
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -154,7 +153,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(1022));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -221,7 +220,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(570));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -288,7 +287,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(324));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -365,7 +364,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(394));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -429,7 +428,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(236));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -509,7 +508,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(16180));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -577,7 +576,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(16316));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -636,7 +635,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(16101));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -691,7 +690,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(15712));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -751,7 +750,7 @@ class SoapClient
                     // -1 is Timeout.Infinite: this call never times out and blocks the calling
                     // thread until the server answers or the connection drops.
                     request1.Timeout = -1;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(15745));
@@ -822,7 +821,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(14865));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -881,7 +880,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(14984));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -935,7 +934,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(14604));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -993,7 +992,7 @@ class SoapClient
 
                     request1.ProtocolVersion = HttpVersion.Version11;
                     request1.Timeout = -1;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(15745));
@@ -1079,7 +1078,7 @@ class SoapClient
                 request1.ContentType = StringResources.GetString(1406);
                 request1.Headers.Add(StringResources.GetString(14357));
                 request1.ProtocolVersion = HttpVersion.Version11;
-                var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                 StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                 sbParams1.Append(StringResources.GetString(1521));
@@ -1162,7 +1161,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(14155));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -1223,7 +1222,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(14320));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -1279,7 +1278,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(13908));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -1337,7 +1336,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(13993));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -1402,7 +1401,7 @@ class SoapClient
                     request1.Headers.Add(StringResources.GetString(13823));
 
                     request1.ProtocolVersion = HttpVersion.Version11;
-                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), System.Text.Encoding.ASCII);
+                    var requestWriter1 = new StreamWriter(request1.GetRequestStream(), new System.Text.UTF8Encoding(false));
 
                     StringBuilder sbParams1 = new StringBuilder(StringResources.GetString(1288));
                     sbParams1.Append(StringResources.GetString(1521));
@@ -1488,7 +1487,7 @@ class SoapClient
 
         /// <summary>
         /// Both name and value are escaped, so values containing &lt;, &amp; or quotes cannot break
-        /// the surrounding envelope. Non-ASCII characters still become '?' when written out.
+        /// the surrounding envelope. Non-ASCII characters are written out as UTF-8.
         /// </summary>
         public string ToXml()
         {
