@@ -90,6 +90,17 @@ namespace DalmeLia.Tests
         }
 
         [Fact]
+        public void StepsFollowANotchInTheOutline()
+        {
+            // notch.model: as flat.model, but the front edge steps back to y = -300 between x = 1200 and 2500.
+            Open("notch.model");
+            Assert.Equal(new[] { "0,1200,0;0,0,0;1000,0,0;1000,1200,0",
+                                 "1000,1200,750;1000,0,750;1200,0,750;1200,-300,750;2000,-300,750;2000,1200,750",
+                                 "2000,1200,1500;2000,-300,1500;2500,-300,1500;2500,0,1500;3000,0,1500;3000,1200,1500" },
+                Of(Run("crtAsmblyBox=1"), "ContourPlate").Select(p => Points(p["Contour"])));
+        }
+
+        [Fact]
         public void AntiSlipStripsAreCutIntoTheStepsAndJoinTheAssembly()
         {
             Open();

@@ -2447,10 +2447,10 @@ namespace DalmeLia
 				}
 			}
 
-			Point newPoint = new Point();
+			Point newPoint = new Point(nextPoint);
 
-			// If no corner was found, indexor stays -1. The point then stays at its default and
-			// the pool is left untouched.
+			// If no corner was found, indexor stays -1. The point then stays at the tread point
+			// and the pool is left untouched.
 			try
 			{
 				newPoint = new Point((lstPoints[indexor] as Point).X, (lstPoints[indexor] as Point).Y,
