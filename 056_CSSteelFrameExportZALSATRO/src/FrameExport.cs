@@ -619,8 +619,9 @@ namespace CS_Steel_Frame_Export_ZALSATRO
                                 break;
                         }
                     }
-                    catch (Exception)
+                    catch (Exception exception)
                     {
+                        _logFile.WriteError(_localization.GetText("strProcessingAborted") + " - " + exception.Message);
                     }
                     finally
                     {

@@ -241,15 +241,18 @@ namespace CS_Steel_Frame_Export_ZALSATRO.Tests
 
         // Job 2: the FRAMA sheet names the tools otherwise; its only dimple is 12 mm, so the 10 mm bolt keeps the plain
         // DIMPLE name. The notch box keeps its default (46mm, no number): the 46 wide default tool, centres 1023, 1069
-        // and 1077. A sheet without operations (EMPTY) is refused with the code's message.
+        // and 1077. A sheet without operations (EMPTY) is refused with the code's message. A sheet without the NOTCH
+        // operation (NONOTCH) stops the export at the notch: the failure is logged as an error and the log link shows
+        // (mended: it was swallowed, the log said "Errors: 0").
         [Fact]
         public void SelectedMachineSheetNamesTheToolCommands()
         {
             var f = Open();
-            LoadMachines(f, Machines(("HOWICK", Howick), ("FRAMA", Frama), ("EMPTY", new[] { new object[] { "Operation", "Command" } })));
+            LoadMachines(f, Machines(("HOWICK", Howick), ("FRAMA", Frama), ("EMPTY", new[] { new object[] { "Operation", "Command" } }),
+                                     ("NONOTCH", new[] { new object[] { "DIMPLE", "DM" } })));
             Field<RadioButton>(f, "radioButtonSelPieces").Checked = true;
             var machines = Field<ComboBox>(f, "cbItemMachines");
-            Assert.Equal(new[] { "HOWICK", "FRAMA", "EMPTY" }, machines.Items.Cast<string>());
+            Assert.Equal(new[] { "HOWICK", "FRAMA", "EMPTY", "NONOTCH" }, machines.Items.Cast<string>());
 
             machines.SelectedIndex = 2;
             Assert.Equal(new[] { "MsgSelectedMachineNotOk" }, Run(f));
@@ -259,6 +262,11 @@ namespace CS_Steel_Frame_Export_ZALSATRO.Tests
             Assert.Empty(Run(f));
             Assert.Equal("StartNewFrame,T1,NoseOut,FxdNone,1,3000.0,NT,1023.000,NT,1069.000,NT,1077.000,DIMPLE,2000.000",
                          File.ReadAllLines(Path.Combine(Exported, "W1.txt"))[3]);
+
+            machines.SelectedIndex = 3;
+            Assert.Empty(Run(f));
+            Assert.Contains("Errors: 1, Warnings: 2", File.ReadAllLines(Path.Combine(Exported, "ERRORSandWARNINGS.txt")));
+            Assert.Contains("MsgOperationCompletedButErrorsOccurred", Text(f, "LabelProgressBar"));
         }
 
         // Job 1, file layouts: "F" (index 0) writes one file, split at the batch size (1 stick a file: frames_x1, _x2),
