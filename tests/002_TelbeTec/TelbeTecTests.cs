@@ -169,6 +169,17 @@ namespace TelbeTec.Tests
         }
 
         [Fact]
+        public void StraightTopAndBottomTakeNoSecondaryHeightOffsets()
+        {
+            // The wall's top and bottom run straight from corner to corner, so there is no step for the secondary
+            // top and bottom offsets to move: the upper surface still ends at the wall's top.
+            Open("wall.model");
+            Run("OutSecHorMTTop=50", "OutSecHorMTBottom=30");
+
+            Assert.Equal(new[] { 3000.0, 1000.0 }, Inserted("SurfaceTreatment").Select(t => t.GetPoints("Polygon").Max(p => p.Z)));
+        }
+
+        [Fact]
         public void ClassDialogWritesTheSixPartClassIntoTheUpperClassBox()
         {
             // Hidden string 27591 (the separator) is its number here; a blank part keeps its place.

@@ -260,8 +260,16 @@ namespace TelbeTec
                 return false;
             }
 
-            // Backward case: the pattern reads points pointIndex + 1 down to pointIndex - 4. The
-            // list is doubled when the forward neighbour could run past its end.
+            // Backward case: the pattern reads points pointIndex + 1 down to pointIndex - 4. Near
+            // the start, pointIndex is moved into the second copy of the list, so pointIndex - 4
+            // still falls on a real point. The list is doubled when the forward neighbour could
+            // run past its end.
+            if (pointIndex - 4 < 0)
+            {
+                contourPts.AddRange(contourPts);
+                pointIndex += contour.Count;
+            }
+
             if (pointIndex + 4 > contourPts.Count)
                 contourPts.AddRange(contourPts);
             else if (pointIndex + 4 >= contour.Count)

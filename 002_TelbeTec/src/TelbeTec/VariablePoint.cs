@@ -364,8 +364,21 @@ namespace TelbeTec
             int leftPointIndex = -1;
             int bottomPointIndex = -1;
 
-            // leftPointIndex and bottomPointIndex are still -1 here, and IsPointSetNextToCorner
-            // returns the input unchanged for a negative index. Both flags therefore stay false.
+            // The indexes of the outline points at the solid's maximum and minimum corners in X
+            // and Z are found first, so the corner checks below see them.
+            foreach (Point point in sortedPoints)
+            {
+                if (this.AreTwoPointsOnTheSameXOrZ(point, solid.MaximumPoint))
+                {
+                    leftPointIndex = sortedPoints.IndexOf(point);
+                }
+
+                if (this.AreTwoPointsOnTheSameXOrZ(point, solid.MinimumPoint))
+                {
+                    bottomPointIndex = sortedPoints.IndexOf(point);
+                }
+            }
+
             isLeft = this.IsLeftPointSet(sortedPoints, solid, isLeft, leftPointIndex);
             isBottom = this.IsBottomPointSet(sortedPoints, solid, isBottom, bottomPointIndex);
 
@@ -420,16 +433,6 @@ namespace TelbeTec
                     {
                         this.AssignZ(point, ref minimumLengthPoint);
                     }
-                }
-
-                if (this.AreTwoPointsOnTheSameXOrZ(point, solid.MaximumPoint))
-                {
-                    leftPointIndex = sortedPoints.IndexOf(point);
-                }
-
-                if (this.AreTwoPointsOnTheSameXOrZ(point, solid.MinimumPoint))
-                {
-                    bottomPointIndex = sortedPoints.IndexOf(point);
                 }
             }
 
