@@ -116,7 +116,7 @@ class AssemblyBounds
   }
 
   /// <summary>
-  /// Class is parsed with int.Parse, so a part whose class is not numeric throws a FormatException.
+  /// A part whose class is not a whole number is never in the exclude list, so it is measured.
   /// </summary>
   private void Iterate_All_Parts_In_Assembly(Assembly assembly, SetPlane plane)
   {
@@ -126,7 +126,7 @@ class AssemblyBounds
 
     foreach (Part part in secondaries)
     {
-      if (!_Excludelist.Contains(int.Parse(part.Class)))
+      if (!(int.TryParse(part.Class, out int partClass) && _Excludelist.Contains(partClass)))
       {
         // Include part in below calculations
         plane.AddModelObjects(new ModelObject[] { part });

@@ -193,6 +193,24 @@ namespace TorroZo.Tests
             }, File.ReadAllLines(Path.Combine(Reports, "walls.txt")).Skip(1));
         }
 
+        // A class that is no whole number is in neither list: the part is measured but is no stanchion.
+        [Fact]
+        public void ANonNumericClassIsNeitherExcludedNorListed()
+        {
+            var dialog = OpenWalls();
+            var stud = (Beam)new Model().SelectModelObject(new Tekla.Structures.Identifier(26));
+            stud.Class = "STUD";
+            stud.Modify();
+
+            // A failed export shows a message box: closed here, the run fails instead of hanging.
+            Assert.Equal(0, Answering(d => d.Close(), dialog.RunExport));
+            Assert.Equal(new[]
+            {
+                "W1,2,2,LH-NC3S,0,LH-NC3S,1477.5,LH-NC3S,2955,",
+                "W2,1,1,LH-NC3S,0,LH-NC3S,977.5,LH-NC3S,2955,",
+            }, File.ReadAllLines(Path.Combine(Reports, "walls.txt")).Skip(1));
+        }
+
         // A shorter row is padded to the widest one with two cells per missing stanchion: the W1 walls without their
         // middle studs have two stanchions to W2's four.
         [Fact]

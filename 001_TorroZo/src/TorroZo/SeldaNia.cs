@@ -515,16 +515,16 @@ namespace TorroZo
             bool res = false;
 
             Part mainPart = assembly.GetMainPart() as Part;
-            // int.Parse throws when a part's class is not a whole number, and that aborts the run.
+            // A class that is not a whole number is in neither class list.
             // A main part in an excluded class skips its whole assembly, secondaries included.
-            if (mainPart != null && !classExcludedList.Contains(int.Parse(mainPart.Class)))
+            if (mainPart != null && !(int.TryParse(mainPart.Class, out int mainClass) && classExcludedList.Contains(mainClass)))
             {
                 Part part = mainPart;
                 if (!idsAddedToList.Contains(part.Identifier.ID))
                 {
                     // The checks are exclusive: a beam in an included class is always a stanchion,
                     // even if its name is also in the nail list.
-                    if (part is Beam && classIncludedList.Contains(int.Parse(part.Class)))
+                    if (part is Beam && int.TryParse(part.Class, out int partClass) && classIncludedList.Contains(partClass))
                     {
                         beamsInAssemblyList.Add(part as Beam);
                     }
@@ -590,12 +590,12 @@ namespace TorroZo
 
                 // Excluded classes are not recorded in idsAddedToList, so the same excluded part
                 // is checked again each time it is met.
-                if (!idsAddedToList.Contains(part.Identifier.ID) && !classExcludedList.Contains(int.Parse(part.Class)))
+                if (!idsAddedToList.Contains(part.Identifier.ID) && !(int.TryParse(part.Class, out int partClass) && classExcludedList.Contains(partClass)))
                 {
                     allParts.Add(part);
                     idsAddedToList.Add(part.Identifier.ID);
 
-                    if (part is Beam && classIncludedList.Contains(int.Parse(part.Class)))
+                    if (part is Beam && int.TryParse(part.Class, out int beamClass) && classIncludedList.Contains(beamClass))
                     {
                         beamsInAssemblyList.Add(part as Beam);
                     }
@@ -960,7 +960,7 @@ namespace TorroZo
                             maxStanLength = newLen;
                     }
                 }
-                else if (classIncludedList.Contains(int.Parse(b.Class)))
+                else if (int.TryParse(b.Class, out int beamClass) && classIncludedList.Contains(beamClass))
                 {
                     double newLen = 0;
                     if (b.GetReportProperty("LENGTH", ref newLen))
