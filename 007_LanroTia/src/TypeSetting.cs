@@ -107,6 +107,15 @@ namespace LanroTia
         }
 
         /// <summary>
+        /// A 16-field record that holds only the given field, e.g. (1, "P") gives ";P" followed by
+        /// 14 separators.
+        /// </summary>
+        static string OneFieldRecord(int index, string value)
+        {
+            return new string(';', index) + value + new string(';', 15 - index);
+        }
+
+        /// <summary>
         /// Spreads a split data string over the sixteen boxes. Indexes 0-7 fill row 1 and 8-15 fill
         /// row 2, each row in the order material, part prefix, part start number, name, class,
         /// comment, assembly prefix, assembly start number.
@@ -198,7 +207,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 1) + PartPrefixBox1.Text + new string(';', 14);
+                    TxtData.Text = OneFieldRecord(1, PartPrefixBox1.Text);
                 // The guard is restored only after TxtData has been written, so the write above
                 // never reaches TxtDataTextChanged's parse path.
                 Changed = true;
@@ -219,7 +228,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 9) + PartPrefixBox2.Text + new string(';', 6);
+                    TxtData.Text = OneFieldRecord(9, PartPrefixBox2.Text);
                 Changed = true;
             }
         }
@@ -238,7 +247,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 2) + PartStartNr1.Text + new string(';', 13);
+                    TxtData.Text = OneFieldRecord(2, PartStartNr1.Text);
                 Changed = true;
             }
         }
@@ -257,7 +266,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 10) + PartStartNr2.Text + new string(';', 5);
+                    TxtData.Text = OneFieldRecord(10, PartStartNr2.Text);
                 Changed = true;
             }
         }
@@ -276,7 +285,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 4) + ClassBox1.Text + new string(';', 11);
+                    TxtData.Text = OneFieldRecord(4, ClassBox1.Text);
                 Changed = true;
             }
         }
@@ -295,7 +304,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 12) + ClassBox2.Text + new string(';', 3);
+                    TxtData.Text = OneFieldRecord(12, ClassBox2.Text);
                 Changed = true;
             }
         }
@@ -314,7 +323,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 5) + CommentBox1.Text + new string(';', 10);
+                    TxtData.Text = OneFieldRecord(5, CommentBox1.Text);
                 Changed = true;
             }
         }
@@ -333,7 +342,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 13) + CommentBox2.Text + new string(';', 2);
+                    TxtData.Text = OneFieldRecord(13, CommentBox2.Text);
                 Changed = true;
             }
         }
@@ -352,7 +361,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 6) + AssambPrefix1.Text + new string(';', 9);
+                    TxtData.Text = OneFieldRecord(6, AssambPrefix1.Text);
                 Changed = true;
             }
         }
@@ -371,7 +380,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 7) + AssaStartNr1.Text + new string(';', 8);
+                    TxtData.Text = OneFieldRecord(7, AssaStartNr1.Text);
                 Changed = true;
             }
         }
@@ -390,7 +399,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 14) + AssambPrefix2.Text + new string(';', 1);
+                    TxtData.Text = OneFieldRecord(14, AssambPrefix2.Text);
                 Changed = true;
             }
         }
@@ -409,7 +418,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 15) + AssaStartNr2.Text;
+                    TxtData.Text = OneFieldRecord(15, AssaStartNr2.Text);
                 Changed = true;
             }
         }
@@ -429,7 +438,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 11) + NameBox2.Text + new string(';', 4);
+                    TxtData.Text = OneFieldRecord(11, NameBox2.Text);
                 Changed = true;
             }
         }
@@ -448,7 +457,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 3) + NameBox1.Text + new string(';', 12);
+                    TxtData.Text = OneFieldRecord(3, NameBox1.Text);
                 Changed = true;
             }
         }
@@ -468,7 +477,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = MaterialBox1.Text + new string(';', 15);
+                    TxtData.Text = OneFieldRecord(0, MaterialBox1.Text);
                 Changed = true;
             }
         }
@@ -487,7 +496,7 @@ namespace LanroTia
                     FillDataToTeklaFetch(array1);
                 }
                 else
-                    TxtData.Text = new string(';', 8) + MaterialBox2.Text + new string(';', 7);
+                    TxtData.Text = OneFieldRecord(8, MaterialBox2.Text);
                 Changed = true;
             }
         }
