@@ -259,7 +259,6 @@ class PlateBeamConverter
             }
             converted = true;
         }
-        catch (Exception e) { throw; }
         finally
         {
             // The work part is deleted only when the conversion went through; after an error it
