@@ -570,7 +570,7 @@ namespace PelviNor
         }
         /// <summary>
         /// Takes the type of the first plate that holds both ends of each outline edge. When no
-        /// plate matches, no entry is added, so the list can end up shorter than the edge count.
+        /// plate matches, the edge gets the plain type 0, so the list keeps one entry per edge.
         /// </summary>
         private List<int> GetRoofTypeForNextLevel(List<int> roofTypes, List<RoofPlates> plates, double height, List<List<Point>> banPointList)
         {
@@ -581,14 +581,20 @@ namespace PelviNor
                 for (int i = 0; i < p.Count; i++)
                 {
                     int next = (i + 1) % p.Count;
+                    bool changedType = false;
                     foreach (RoofPlates tempPlate in plates)
                     {
                         if (Tools.ListPointContains(p[i], tempPlate.roofPoints)
                             && Tools.ListPointContains(p[next], tempPlate.roofPoints))
                         {
                             roofTypesNext.Add(tempPlate.type);
+                            changedType = true;
                             break;
                         }
+                    }
+                    if (!changedType)
+                    {
+                        roofTypesNext.Add(0);
                     }
                 }
             }
@@ -657,7 +663,7 @@ namespace PelviNor
         }
         /// <summary>
         /// Each outline edge inherits the remaining height of the first plate that holds both of
-        /// its ends.
+        /// its ends; an edge that no plate holds gets 20000, no limit.
         /// </summary>
         private List<double> GetMaxHeightForNextLevel(List<double> maxHeight, List<RoofPlates> plates, double height, List<List<Point>> banPointList)
         {
@@ -668,14 +674,20 @@ namespace PelviNor
                 for (int i = 0; i < p.Count; i++)
                 {
                     int next = (i + 1) % p.Count;
+                    bool changedHeight = false;
                     foreach (RoofPlates tempPlate in plates)
                     {
                         if (Tools.ListPointContains(p[i], tempPlate.roofPoints)
                             && Tools.ListPointContains(p[next], tempPlate.roofPoints))
                         {
                             maxHeightsNext.Add(tempPlate.remainingHeight);
+                            changedHeight = true;
                             break;
                         }
+                    }
+                    if (!changedHeight)
+                    {
+                        maxHeightsNext.Add(20000);
                     }
                 }
             }

@@ -147,6 +147,20 @@ namespace PelviNor.Tests
         }
 
         [Fact]
+        public void UpperOutlineEdgeOnNoPlateGetsItsOwnPlate()
+        {
+            // L outline, every side 500 high, side 3 (3000,2000 - 3000,4000) stopped at 500: its plate ends there, so the
+            // outline for the next level is 500,3500 / 2500,3500 / 2500,1500 / 500,500, and its closing edge
+            // 2500,1500 - 500,500 lies on no single plate below. It takes the plain type and no height limit and gets a
+            // 45 degree plate of its own, up to the left wing's top at 1500.
+            Open("lshape.model");
+            var plates = OfType(Run("SetHeight=1", "Height1=500", "Sides7=3", "RoofHeight7=500", "HeightLimit7=1"), "ContourPlate");
+            Assert.Equal(7, plates.Count);
+            var closing = Assert.Single(plates, p => p["Contour"].StartsWith("2500,1500,500;500,500,500;"));
+            Assert.EndsWith(",1500", closing["Contour"]);
+        }
+
+        [Fact]
         public void TwoPickedPointsBuildNothing()
         {
             Open("line.model");
