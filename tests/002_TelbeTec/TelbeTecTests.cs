@@ -179,6 +179,50 @@ namespace TelbeTec.Tests
             Assert.Equal(new[] { 3000.0, 1000.0 }, Inserted("SurfaceTreatment").Select(t => t.GetPoints("Polygon").Max(p => p.Z)));
         }
 
+        [Theory]
+        [InlineData("topnotch.model", "OutSecHorMTTop=50", "TypeDistance=0")]
+        [InlineData("door.model", "OutSecHorMTBottom=30", "TypeDistance=1000")]
+        [InlineData("sloped.model", "OutSecVerMALeft=100", "TypeDistance=1000")]
+        public void ASideWithNoStepTakesNoSecondaryOffset(string model, string offset, string typeDistance)
+        {
+            // No outline point lies between the wall's top and bottom (left and right ends) where the secondary offset
+            // would move a step, so the offset moves nothing: the surfaces stay inside the wall.
+            Open(model);
+            Assert.True(Run(offset, typeDistance));
+
+            var points = Inserted("SurfaceTreatment").SelectMany(t => t.GetPoints("Polygon")).ToList();
+            Assert.NotEmpty(points);
+            Assert.All(points, p => Assert.InRange(p.X, 0, 5000));
+            Assert.All(points, p => Assert.InRange(p.Z, 0, 3000));
+        }
+
+        [Fact]
+        public void DoorOffsetsWidenTheDoorCutInTheSurface()
+        {
+            // door.model: the door 2000..3000 x 0..2200 is part of the outline. The door offsets move its jambs out
+            // (150 and 100) and its head up (50) in the upper surface.
+            Open("door.model");
+            Assert.True(Run("DoorBottLeft=100", "DoorBottRight=150", "DoorTop=50"));
+
+            var upper = Inserted("SurfaceTreatment")[0].GetPoints("Polygon").Select(p => p.X + "," + p.Z);
+            Assert.Equal(new[] { "5000,3000", "5000,1000", "3100,1000", "3100,2250", "1850,2250", "1850,1000", "0,1000", "0,3000" }, upper);
+        }
+
+        [Theory]
+        [InlineData("cornercut.model")]
+        [InlineData("gable.model")]
+        public void WallWithACutCornerOrAGableIsClad(string model)
+        {
+            // The corner check of a length step reads four points on either side of it, also for a point near the
+            // start or the end of a short outline.
+            Open(model);
+            Assert.True(Run());
+
+            var surfaces = Inserted("SurfaceTreatment");
+            Assert.Equal(new[] { 3000.0, 1000.0 }, surfaces.Select(t => t.GetPoints("Polygon").Max(p => p.Z)));
+            Assert.NotEmpty(Inserted("Beam"));
+        }
+
         [Fact]
         public void ClassDialogWritesTheSixPartClassIntoTheUpperClassBox()
         {

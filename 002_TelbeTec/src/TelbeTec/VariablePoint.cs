@@ -498,7 +498,9 @@ namespace TelbeTec
                 maximumLenghtPoint = null;
             }
 
-            if (maximumLenghtPoint != null)
+            // A candidate still at its start value, the solid's minimum corner, found no real
+            // step and is dropped.
+            if (maximumLenghtPoint != null && !maximumLenghtPoint.Equals(solid.MinimumPoint))
             {
                 if (this.IfPointSIsAtStartPoint(maximumLenghtPoint, sortedPoints, solid, true))
                 {
@@ -634,7 +636,9 @@ namespace TelbeTec
                 }
             }
 
-            if (maximumHeightPoint != null)
+            // A candidate still at its start value, the solid's minimum corner, found no real
+            // step and is dropped.
+            if (maximumHeightPoint != null && !maximumHeightPoint.Equals(solid.MinimumPoint))
             {
                 if (this.IfHeightPointIsAtOpening(maximumHeightPoint, sortedPoints, solid))
                 {
@@ -664,7 +668,8 @@ namespace TelbeTec
                 }
             }
 
-            if (minimumHeightPoint != null)
+            // Likewise a candidate still at the solid's maximum corner is dropped.
+            if (minimumHeightPoint != null && !minimumHeightPoint.Equals(solid.MaximumPoint))
             {
                 if (this.IfHeightPointIsAtOpening(minimumHeightPoint, sortedPoints, solid))
                 {
@@ -881,11 +886,11 @@ namespace TelbeTec
             list.AddRange(wall);
 
             // When the edge into last is horizontal, the tripled list is reversed to walk the
-            // outline the other way. The index is not adjusted after the reverse, so it then
-            // points at the mirrored position.
+            // outline the other way, and the index is moved to last's place in the reversed list.
             if (pelnovel.Compare.EQ(last.Z, (list[indexPoint - 1] as Point).Z) && pelnovel.Compare.NE(last.X, (list[indexPoint - 1] as Point).X))
             {
                 list.Reverse();
+                indexPoint = list.Count - 1 - indexPoint;
             }
 
             int ind = indexPoint - 1;
@@ -1014,9 +1019,8 @@ namespace TelbeTec
                     this.AssignZ(
                         innerList[i] as Point,
                         ref newPoint);
-                    // The left corners use doorIndex here but doorIndex + 1 below for the bottom
-                    // list, so the two lists are read one entry apart.
-                    newPoint.X = newPoint.X + ModelPlugin.GetListItemOrLast(this.splitPointsVertical, doorIndex);
+                    // The offset lists are indexed by this opening's position plus one.
+                    newPoint.X = newPoint.X + ModelPlugin.GetListItemOrLast(this.splitPointsVertical, doorIndex + 1);
 
                     if (pelnovel.Compare.EQ(newPoint.Z, solid.MinimumPoint.Z))
                     {
@@ -1036,7 +1040,7 @@ namespace TelbeTec
                     this.AssignZ(
                         innerList[i] as Point,
                         ref newPoint);
-                    newPoint.X = newPoint.X + ModelPlugin.GetListItemOrLast(this.splitPointsVertical, doorIndex);
+                    newPoint.X = newPoint.X + ModelPlugin.GetListItemOrLast(this.splitPointsVertical, doorIndex + 1);
                     newPoint.Z = newPoint.Z + ModelPlugin.GetListItemOrLast(this.splitPointsBottom, doorIndex + 1);
 
                     this.doorPointSecondStruct.NewPoint = newPoint;
@@ -1185,8 +1189,8 @@ namespace TelbeTec
 
         /// <summary>
         /// Checks whether a length extreme is a corner of an opening that reaches the wall edge.
-        /// The list is doubled so index minus 4 through index plus 4 stays in range for any
-        /// position.
+        /// The list is taken four times so index minus 4 through index plus 4 stays in range for
+        /// any position.
         /// </summary>
         private bool IfPointSIsAtStartPoint(Point length, ArrayList listOfPoints, Solid solid, bool isMaximumLength)
         {
@@ -1200,10 +1204,13 @@ namespace TelbeTec
             ArrayList resultList = new ArrayList();
             resultList.AddRange(listOfPoints);
             resultList.AddRange(listOfPoints);
+            resultList.AddRange(listOfPoints);
+            resultList.AddRange(listOfPoints);
 
-            // Offsetting by Count points into the second copy, so index minus 4 is never negative.
+            // Offsetting by twice Count points into the third copy, so index minus 4 is never
+            // negative, even after the shift below, and index plus 4 stays within the fourth copy.
             // The list must have more than three points, which the guard above ensures.
-            int index = listOfPoints.IndexOf(length) + listOfPoints.Count;
+            int index = listOfPoints.IndexOf(length) + 2 * listOfPoints.Count;
             // For a minimum length point the six-point window is shifted two places back, so the
             // same corner pattern is found from the other side.
             if (!isMaximumLength)
