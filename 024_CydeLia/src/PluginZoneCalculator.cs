@@ -674,7 +674,8 @@ class PluginZoneCalculator
                                 cl[i].Outline = u[0].contourPolygon;
                                 cl.RemoveAt(j);
 
-                                i = 0;
+                                // The loop's i++ brings the scan back to the first piece.
+                                i = -1;
 
                                 break;
                             }
@@ -811,8 +812,8 @@ class PluginZoneCalculator
 
     /// <summary>
     /// Cuts p1 along spL2. The result is two polygons when a single chord crosses the polygon
-    /// fully, none when no proper cut happens, and a recursive split for each chord when several
-    /// chords exist.
+    /// fully, none when no proper cut happens, and, when several chords exist, the two halves of
+    /// the first chord that splits it (the caller cuts those again along the same line).
     /// </summary>
     private List<Polygon> SplitPolygon(Polygon p1, LineSegment spL2)
     {
@@ -921,6 +922,10 @@ class PluginZoneCalculator
             foreach (LineSegment sl in lineList)
             {
                 list.AddRange(SplitPolygon(p1, sl));
+                if (list.Count > 0)
+                {
+                    break;
+                }
             }
         }
 

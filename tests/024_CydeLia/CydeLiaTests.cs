@@ -200,6 +200,69 @@ namespace CydeLia.Tests
         }
 
         [Fact]
+        public void PlateWithTheSlabsValueInTheMiddleGivesOneZoneWithoutReduction()
+        {
+            // A plate over x 2000..4000 asks for the slab's own 150: the three pieces along the slab are merged into one zone.
+            Open("slab.model");
+            string model = Path.Combine(ModelDir, "slab.model");
+            File.AppendAllText(model, "ContourPlate id=2 Contour=2000,-300,300;4000,-300,300;4000,2700,300;2000,2700,300 Profile=PL10 Material=C30/37 Name=ZONE Class=7 UDA:CubeLongbars=150 UDA:CubeCrossbars=100\n");
+            Runner.Open(model);
+            PluginAttributes.Values.Clear();
+            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Run("CreationMethod=1");
+                Assert.Equal(150, D(Field<TextBox>(form, "txt_Zone1AreaLong").Text));
+                Assert.Equal(2400, D(Field<TextBox>(form, "txt_Zone1WidthLong").Text));
+                // No reduction is written at either end (once two of the three pieces were merged and the third was
+                // left over as a 4000 long end reduction).
+                Assert.True(D(Field<TextBox>(form, "txt_CommonStart1").Text) <= 0);
+                Assert.True(D(Field<TextBox>(form, "txt_CommonEnd1").Text) <= 0);
+            }
+        }
+
+        [Fact]
+        public void LineCrossingBothArmsOfAUShapedSlabSplitsItOnce()
+        {
+            // A U-shaped slab (notch x 2000..4000, y 1000..2400; its contour starts along global Y, so the long wires run
+            // along Y and the zones are strips along X) and a 300 plate over x 500..1500, y 1800..2400. The plate's edge
+            // y = 1800 crosses both arms; each arm is cut once (the whole slab was once cut for each arm, doubling pieces).
+            Open("slab.model");
+            string model = Path.Combine(ModelDir, "slab.model");
+            File.WriteAllText(model, File.ReadAllText(model).Replace("Contour=0,0,0;6000,0,0;6000,2400,0;0,2400,0",
+                "Contour=6000,0,0;6000,2400,0;4000,2400,0;4000,1000,0;2000,1000,0;2000,2400,0;0,2400,0;0,0,0"));
+            File.AppendAllText(model, "ContourPlate id=2 Contour=500,1800,300;1500,1800,300;1500,2700,300;500,2700,300 Profile=PL10 Material=C30/37 Name=ZONE Class=7 UDA:CubeLongbars=300 UDA:CubeCrossbars=100\n");
+            Runner.Open(model);
+            PluginAttributes.Values.Clear();
+            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Run("CreationMethod=1");
+                // The strip x 0..500 is a plain zone with no reduction; the strip x 500..1500 is the plate's 300 with the
+                // 1800 below it as a start reduction.
+                Assert.Equal(150, D(Field<TextBox>(form, "txt_Zone1AreaLong").Text));
+                Assert.Equal(500, Math.Round(D(Field<TextBox>(form, "txt_Zone1WidthLong").Text), 3));
+                Assert.True(D(Field<TextBox>(form, "txt_CommonEnd1").Text) <= 0);
+                Assert.Equal(300, D(Field<TextBox>(form, "txt_Zone2AreaLong").Text));
+                Assert.Equal(1000, Math.Round(D(Field<TextBox>(form, "txt_Zone2WidthLong").Text), 3));
+                Assert.Equal(1800, Math.Round(D(Field<TextBox>(form, "txt_CommonStart2").Text), 3));
+            }
+        }
+
+        [Fact]
+        public void CommonReductionLengthWithoutDistanceTypeReducesNoWire()
+        {
+            // A common start reduction of 1000 to 50 with its distance type not given: the type defaults to 0 (none), so
+            // every long wire keeps its full length (it was once a garbage type that cut wires back from the middle).
+            Open("slab.model");
+            var longs = Run("ReductionLegthBeg=1000", "Zone1MeshRedBegin=50").Where(g => g["Class"] == "14").ToList();
+            Assert.NotEmpty(longs);
+            Assert.All(longs, g => Assert.Equal(new[] { 25.0, 5975.0 }, Xs(g).Distinct().OrderBy(v => v).Select(v => Math.Round(v, 3))));
+        }
+
+        [Fact]
         public void BracedGirdersFromTheTableLowerTheRequiredDensity()
         {
             Open("slab.model");

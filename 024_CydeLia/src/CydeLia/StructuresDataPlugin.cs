@@ -505,16 +505,17 @@ namespace CydeLia
                 this.reductionLegthEnd[4] = data.ReductionLegthEnd;
             }
 
+            // The common distance type is shifted up by one, while per-zone types are stored
+            // unchanged. An unset common type stays unset, so DefaultReductionValues sets it to 0.
+            int redDistanceType = parrentPlugin.IsDefaultValue(data.RedDistanceType) ? data.RedDistanceType : data.RedDistanceType + 1;
             this.reductionDistanceBeginType = new int[5];
             if (this.reductionOptionType == 0)
             {
-                // The common distance type is shifted up by one, while per-zone types are stored
-                // unchanged.
-                this.reductionDistanceBeginType[0] = data.RedDistanceType + 1;
-                this.reductionDistanceBeginType[1] = data.RedDistanceType + 1;
-                this.reductionDistanceBeginType[2] = data.RedDistanceType + 1;
-                this.reductionDistanceBeginType[3] = data.RedDistanceType + 1;
-                this.reductionDistanceBeginType[4] = data.RedDistanceType + 1;
+                this.reductionDistanceBeginType[0] = redDistanceType;
+                this.reductionDistanceBeginType[1] = redDistanceType;
+                this.reductionDistanceBeginType[2] = redDistanceType;
+                this.reductionDistanceBeginType[3] = redDistanceType;
+                this.reductionDistanceBeginType[4] = redDistanceType;
             }
             else
             {
@@ -528,11 +529,11 @@ namespace CydeLia
             this.reductionDistanceEndType = new int[5];
             if (this.reductionOptionType == 0)
             {
-                this.reductionDistanceEndType[0] = data.RedDistanceType + 1;
-                this.reductionDistanceEndType[1] = data.RedDistanceType + 1;
-                this.reductionDistanceEndType[2] = data.RedDistanceType + 1;
-                this.reductionDistanceEndType[3] = data.RedDistanceType + 1;
-                this.reductionDistanceEndType[4] = data.RedDistanceType + 1;
+                this.reductionDistanceEndType[0] = redDistanceType;
+                this.reductionDistanceEndType[1] = redDistanceType;
+                this.reductionDistanceEndType[2] = redDistanceType;
+                this.reductionDistanceEndType[3] = redDistanceType;
+                this.reductionDistanceEndType[4] = redDistanceType;
             }
             else
             {
@@ -1774,8 +1775,7 @@ namespace CydeLia
                 if (plugin.IsDefaultValue(this.reductionLegthEnd[j]))
                     this.reductionLegthEnd[j] = 0;
             }
-            // In option 0 these types hold RedDistanceType + 1, so they are at least 1 for any
-            // non-negative input.
+            // In option 0 these types hold RedDistanceType + 1, or stay unset when it is unset.
             for (int h = 0; h < reductionDistanceBeginType.Length; h++)
             {
                 if (plugin.IsDefaultValue(this.reductionDistanceBeginType[h]))
