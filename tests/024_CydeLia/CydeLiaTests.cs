@@ -172,6 +172,19 @@ namespace CydeLia.Tests
             }
         }
 
+        private void RunOnForm(string model, Action<Form> check)
+        {
+            Runner.Open(model);
+            PluginAttributes.Values.Clear();
+            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Run("CreationMethod=1");
+                check(form);
+            }
+        }
+
         [Fact]
         public void FourPlatesAlongTheSlabGiveTheLargestAsZoneAndTheRestAsReduction()
         {
@@ -184,19 +197,14 @@ namespace CydeLia.Tests
                 File.AppendAllText(model, string.Format(CultureInfo.InvariantCulture,
                     "ContourPlate id={0} Contour={1},-300,300;{2},-300,300;{2},2700,300;{1},2700,300 Profile=PL10 Material=C30/37 Name=ZONE Class=7 UDA:CubeLongbars={3} UDA:CubeCrossbars=100\n",
                     k + 2, xs[k], xs[k + 1], areas[k]));
-            Runner.Open(model);
-            PluginAttributes.Values.Clear();
-            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            RunOnForm(model, form =>
             {
-                form.Show();
-                Application.DoEvents();
-                Run("CreationMethod=1");
                 // The 400 plate is the zone; the three others are merged into one end reduction of 300 over 3000.
                 Assert.Equal(400, D(Field<TextBox>(form, "txt_Zone1AreaLong").Text));
                 Assert.Equal(2400, D(Field<TextBox>(form, "txt_Zone1WidthLong").Text));
                 Assert.Equal(300, D(Field<TextBox>(form, "txt_Mode1End1").Text));
                 Assert.Equal(3000, D(Field<TextBox>(form, "txt_CommonEnd1").Text));
-            }
+            });
         }
 
         [Fact]
@@ -206,20 +214,15 @@ namespace CydeLia.Tests
             Open("slab.model");
             string model = Path.Combine(ModelDir, "slab.model");
             File.AppendAllText(model, "ContourPlate id=2 Contour=2000,-300,300;4000,-300,300;4000,2700,300;2000,2700,300 Profile=PL10 Material=C30/37 Name=ZONE Class=7 UDA:CubeLongbars=150 UDA:CubeCrossbars=100\n");
-            Runner.Open(model);
-            PluginAttributes.Values.Clear();
-            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            RunOnForm(model, form =>
             {
-                form.Show();
-                Application.DoEvents();
-                Run("CreationMethod=1");
                 Assert.Equal(150, D(Field<TextBox>(form, "txt_Zone1AreaLong").Text));
                 Assert.Equal(2400, D(Field<TextBox>(form, "txt_Zone1WidthLong").Text));
                 // No reduction is written at either end (once two of the three pieces were merged and the third was
                 // left over as a 4000 long end reduction).
                 Assert.True(D(Field<TextBox>(form, "txt_CommonStart1").Text) <= 0);
                 Assert.True(D(Field<TextBox>(form, "txt_CommonEnd1").Text) <= 0);
-            }
+            });
         }
 
         [Fact]
@@ -233,13 +236,8 @@ namespace CydeLia.Tests
             File.WriteAllText(model, File.ReadAllText(model).Replace("Contour=0,0,0;6000,0,0;6000,2400,0;0,2400,0",
                 "Contour=6000,0,0;6000,2400,0;4000,2400,0;4000,1000,0;2000,1000,0;2000,2400,0;0,2400,0;0,0,0"));
             File.AppendAllText(model, "ContourPlate id=2 Contour=500,1800,300;1500,1800,300;1500,2700,300;500,2700,300 Profile=PL10 Material=C30/37 Name=ZONE Class=7 UDA:CubeLongbars=300 UDA:CubeCrossbars=100\n");
-            Runner.Open(model);
-            PluginAttributes.Values.Clear();
-            using (var form = Runner.CreateForm(Dll, "CydeLia.CydeLiaForm"))
+            RunOnForm(model, form =>
             {
-                form.Show();
-                Application.DoEvents();
-                Run("CreationMethod=1");
                 // The strip x 0..500 is a plain zone with no reduction; the strip x 500..1500 is the plate's 300 with the
                 // 1800 below it as a start reduction.
                 Assert.Equal(150, D(Field<TextBox>(form, "txt_Zone1AreaLong").Text));
@@ -248,7 +246,7 @@ namespace CydeLia.Tests
                 Assert.Equal(300, D(Field<TextBox>(form, "txt_Zone2AreaLong").Text));
                 Assert.Equal(1000, Math.Round(D(Field<TextBox>(form, "txt_Zone2WidthLong").Text), 3));
                 Assert.Equal(1800, Math.Round(D(Field<TextBox>(form, "txt_CommonStart2").Text), 3));
-            }
+            });
         }
 
         [Fact]
