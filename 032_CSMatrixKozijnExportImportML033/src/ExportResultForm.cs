@@ -634,6 +634,7 @@ partial class ExportResultForm : Form
         internal void AddRowOnUi()
         {
             owner.dataGrid.Rows.Add(values);
+            // Pumps messages so each row is painted as it arrives during a long export.
             Application.DoEvents();
             owner.ColorLastRow(entry);
         }
@@ -745,10 +746,7 @@ partial class ExportResultForm : Form
         }
         else
         {
-            dataGrid.Rows.Add(addRowInvoker.values);
-            // Pumps messages so each row is painted as it arrives during a long export.
-            Application.DoEvents();
-            ColorLastRow(executionInfo);
+            addRowInvoker.AddRowOnUi();
         }
     }
 
